@@ -1,0 +1,521 @@
+using Boo.Lang.Runtime;
+using System;
+using UnityEngine;
+using UnityScript.Lang;
+
+public partial class NetProcessF : MonoBehaviour
+{
+    public static void Result_RecordGroupChamp(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        // getData splits off the status as element 0 and the body as element 1. Both are read, so
+        // a reply with no separator must still give two elements.
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        // An "E" status stops handling with no error check and no list change. Any other non-empty
+        // status goes to CheckStandardError. Only an empty status is parsed.
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != string.Empty)
+        {
+            CheckStandardError(text, lData);
+        }
+        else
+        {
+            // This test can never pass inside this branch, because the status is already known to
+            // be empty.
+            if (!(text == string.Empty))
+            {
+                return;
+            }
+            Debug.Log("Result_RecordGroupChamp ok");
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            num = 0;
+            // The first field is a start position, not a count. It is stored so the next page
+            // request can continue from it.
+            RecordF.gRecordGroupChamp_Start = (int)PubF.ArrayNum(PubF.gArr, num);
+            num++;
+            Debug.Log(RuntimeServices.op_Addition("RecordF.gRecordGroupChamp_Start=", RecordF.gRecordGroupChamp_Start.ToString()));
+            // Unlike the other replies, this one has no record count. Records are read until the
+            // fields run out, so a short final record still consumes a row. ArrayNum and ArrayStr
+            // must cope with indices past the end.
+            while (num < PubF.gArr.length)
+            {
+                // When the list is empty, an extra row is pushed first. Data then fills slots 1
+                // and up, and slot 0 stays as a leading entry that is never written here. Every
+                // parser and padding loop in this file keeps this rule.
+                if (RecordF.gRecordGroupChamp_UserID.length <= 0)
+                {
+                    RecordF.PushRecordGroupChamp();
+                }
+                RecordF.PushRecordGroupChamp();
+                // Each record takes exactly 17 fields in this fixed order. The index must advance
+                // once per field, so inserting or dropping a field shifts every later value and
+                // every later record.
+                RecordF.gRecordGroupChamp_Count[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_GRPID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_GRPName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupChamp_UserID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_FBID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
+                num++;
+                RecordF.gRecordGroupChamp_UserName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupChamp_Point[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_CurPoint[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_INT[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_G1[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_G2[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_G3[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_First[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_Second[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_Third[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_Fourth[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChamp_Lost[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+            }
+            // The list is marked with the race number it was fetched at. Callers can then compare
+            // against RaceF.gRAIRacNo to know when to refetch.
+            RecordF.gRecordGroupChamp_RefreshRacNo = RaceF.gRAIRacNo;
+            // The last row index is passed, which counts the leading slot, so this is the number
+            // of data rows received.
+            RecordF.Push_GiftList(6, RecordF.gRecordGroupChamp_UserID.length - 1);
+        }
+    }
+
+    public static void RecordGroupChampHistory()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D13H", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        // Only this log copy masks the check key; the encoded payload sent below still carries it
+        // in the clear.
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        // The command code is repeated outside the encoded body, so the server can read it without
+        // decoding; it must match the code at the head of the body.
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D13H", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        // The request goes to the record server's current port with a value of 30, the same for
+        // every request in this file. The reply is handled by the matching Result_ method.
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    public static void Result_RecordGroupChampHistory(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != string.Empty)
+        {
+            CheckStandardError(text, lData);
+        }
+        else
+        {
+            if (!(text == string.Empty))
+            {
+                return;
+            }
+            Debug.Log("Result_RecordGroupChampHistory ok");
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            num = 0;
+            // The history reply starts with a record count. Exactly that many 16-field records
+            // follow; it has CurPoint no longer, unlike the championship reply. A count of zero or
+            // less adds no rows.
+            int num2 = (int)PubF.ArrayNum(PubF.gArr, num);
+            num++;
+            for (int i = 1; i <= num2; i++)
+            {
+                if (RecordF.gRecordGroupChampHistory_UserID.length <= 0)
+                {
+                    RecordF.PushRecordGroupChampHistory();
+                }
+                RecordF.PushRecordGroupChampHistory();
+                // Fields must stay in this order, and each is followed by one index step. The
+                // layout has to match the server's history record exactly.
+                RecordF.gRecordGroupChampHistory_Count[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_GRPID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_GRPName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupChampHistory_UserID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_FBID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
+                num++;
+                RecordF.gRecordGroupChampHistory_UserName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupChampHistory_Point[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_INT[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_G1[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_G2[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_G3[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_First[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_Second[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_Third[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_Fourth[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupChampHistory_Lost[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+            }
+            // The refresh time is today at 00:15:00 as a string, compared by text. This ordering
+            // holds only if DateToStr pads its fields to a fixed width, so that text order is time
+            // order.
+            RecordF.gRecordGroupChampHistory_RefreshTime = RuntimeServices.op_Addition(PubF.Left(PubF.DateToStr(DateTime.Now), 10), " 00:15:00");
+            // If 00:15 has already passed today, the next refresh moves to 00:15 tomorrow. For
+            // example, a reply at 09:00 gives tomorrow's date plus " 00:15:00", and one at 00:10
+            // keeps today's.
+            if (RecordF.gRecordGroupChampHistory_RefreshTime.CompareTo(PubF.DateToStr(DateTime.Now)) < 0)
+            {
+                RecordF.gRecordGroupChampHistory_RefreshTime = RuntimeServices.op_Addition(PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24.0)), 10), " 00:15:00");
+            }
+            Debug.Log(RuntimeServices.op_Addition("RecordF.gRecordGroupChampHistory_RefreshTime=", RecordF.gRecordGroupChampHistory_RefreshTime));
+        }
+    }
+
+    public static void RecordGroupTopGroup()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D17", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D17", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    public static void Result_RecordGroupTopGroup(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        // This log prints the whole reply body before the status check, so error replies are
+        // logged too.
+        Debug.Log(RuntimeServices.op_Addition("lData=", lData));
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != string.Empty)
+        {
+            CheckStandardError(text, lData);
+        }
+        else
+        {
+            if (!(text == string.Empty))
+            {
+                return;
+            }
+            Debug.Log("Result_RecordGroupTopGroup ok");
+            int num2 = 0;
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            num = 0;
+            // The count is cast to int from the numeric field. Any fractional part is dropped
+            // before the loop bound is used.
+            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
+            num++;
+            for (num2 = 1; num2 <= num3; num2++)
+            {
+                if (RecordF.gRecordGroupTopGroup_UserID.length <= 0)
+                {
+                    RecordF.PushRecordGroupTopGroup();
+                }
+                RecordF.PushRecordGroupTopGroup();
+                // A top-group record has 15 fields with no Count or Point. RacGroup comes last, so
+                // it sits after the placing counts.
+                RecordF.gRecordGroupTopGroup_GRPID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_GRPName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroup_UserID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_FBID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
+                num++;
+                RecordF.gRecordGroupTopGroup_UserName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroup_INT[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_G1[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_G2[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_G3[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_First[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_Second[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_Third[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_Fourth[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_Lost[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroup_RacGroup[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+            }
+            // This list is marked by race count, not race number. Its freshness is judged against
+            // RaceF.gRAICount.
+            RecordF.gRecordGroupTopGroup_RefreshCount = RaceF.gRAICount;
+        }
+    }
+
+    public static void RecordGroupTopGroupCur()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D18", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    public static void Result_RecordGroupTopGroupCur(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != String.Empty)
+        {
+            CheckStandardError(text, lData);
+        }
+        else
+        {
+            if (!(text == String.Empty))
+            {
+                return;
+            }
+            Debug.Log("Result_RecordGroupTopGroupCur ok");
+            int num2 = 0;
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            num = 0;
+            // Rows appended here always follow any rows already in the list. The list is assumed
+            // to be cleared before the request, or results would pile up across calls.
+            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
+            num++;
+            num2 = 1;
+            while (num2 <= num3)
+            {
+                if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
+                {
+                    RecordF.PushRecordGroupTopGroupCur();
+                }
+                RecordF.PushRecordGroupTopGroupCur();
+                // Current-period records carry 14 fields, the same as top-group but without
+                // RacGroup. Keep this in step with the previous-period parser.
+                RecordF.gRecordGroupTopGroupCur_GRPID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_GRPName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_UserID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_FBID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_UserName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_INT[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_G1[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_G2[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_G3[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_First[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_Second[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_Third[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_Fourth[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupCur_Lost[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                num2++;
+            }
+            // Slot 12 of the race event tables is read here, the same number passed to
+            // Push_GiftList below. The check uses strict comparisons, so a time exactly equal to
+            // the start or end date counts as outside the event.
+            if (RecordF.gRaceEvents_StartDate[12].CompareTo(PubF.DateToStr(DateTime.Now)) < 0 && RecordF.gRaceEvents_EndDate[12].CompareTo(PubF.DateToStr(DateTime.Now)) > 0)
+            {
+                // While the event runs, empty rows are added until the list holds five entries
+                // after the leading row. For example, three groups from the server get two blank
+                // rows. A count of five or more adds nothing.
+                for (num2 = num3 + 1; num2 <= 5; num2++)
+                {
+                    if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
+                    {
+                        RecordF.PushRecordGroupTopGroupCur();
+                    }
+                    RecordF.PushRecordGroupTopGroupCur();
+                }
+            }
+            else
+            {
+                // Outside the event, at most one blank row is added, and only when the server sent
+                // no groups. The list then never shows empty.
+                for (num2 = num3 + 1; num2 <= 1; num2++)
+                {
+                    if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
+                    {
+                        RecordF.PushRecordGroupTopGroupCur();
+                    }
+                    RecordF.PushRecordGroupTopGroupCur();
+                }
+            }
+            RecordF.gRecordGroupTopGroupCur_RefreshRacNo = RaceF.gRAIRacNo;
+            // The list length here includes the leading row and any padding rows, so the index
+            // passed counts the blanks as well.
+            RecordF.Push_GiftList(12, RecordF.gRecordGroupTopGroupCur_UserID.length - 1);
+        }
+    }
+
+    public static void RecordGroupTopGroupPrev()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D18P", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18P", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    public static void Result_RecordGroupTopGroupPrev(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != string.Empty)
+        {
+            CheckStandardError(text, lData);
+        }
+        else
+        {
+            if (!(text == string.Empty))
+            {
+                return;
+            }
+            Debug.Log("Result_RecordGroupTopGroupPrev ok");
+            int num2 = 0;
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            num = 0;
+            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
+            num++;
+            for (num2 = 1; num2 <= num3; num2++)
+            {
+                if (RecordF.gRecordGroupTopGroupPrev_UserID.length <= 0)
+                {
+                    RecordF.PushRecordGroupTopGroupPrev();
+                }
+                RecordF.PushRecordGroupTopGroupPrev();
+                // Previous-period records use the same 14-field layout as the current-period ones.
+                RecordF.gRecordGroupTopGroupPrev_GRPID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_GRPName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_UserID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_FBID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_UserName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_INT[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_G1[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_G2[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_G3[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_First[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_Second[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_Third[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_Fourth[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+                RecordF.gRecordGroupTopGroupPrev_Lost[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
+                num++;
+            }
+            // The previous-period list follows the race count for refresh, like the top-group
+            // list.
+            RecordF.gRecordGroupTopGroupPrev_RefreshCount = RaceF.gRAICount;
+        }
+    }
+
+    public static void RecordGroupNoofG1()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D19", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        // D19 sends a start position ahead of the check key, unlike the other requests here. The
+        // server reads fields by position, so this order must not change.
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(RecordF.gRecordGroupNoofG1_Start)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D19", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+}

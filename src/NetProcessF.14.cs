@@ -1,0 +1,536 @@
+using Boo.Lang.Runtime;
+using UnityEngine;
+
+#pragma warning disable 168
+#pragma warning disable 219
+
+public partial class NetProcessF : MonoBehaviour
+{
+	/// <summary>
+	/// Sends the training request for the selected horse. The reply is handled by
+	/// Result_HorseTraining.
+	/// </summary>
+	public static void HorseTraining()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H02C", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.CStr(MainScrF.gTrainingNew_Train))), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.CStr(MainScrF.gTrainingNew_SingleDouble))), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.CStr(MainScrF.gTrainingNew_NormalHard))), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gMsgUpdateTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		// The whole field list is encoded as one block and then prefixed again with a plain "H02C"
+		// and separator, so the command code can be read before decoding; gInd closes the message.
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H02C", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gTrainingCurPort, output, 30);
+	}
+
+	/// <summary>
+	/// Applies the training reply: refusals show a message, and success replaces the selected
+	/// horse's stats and the notification counters.
+	/// </summary>
+	public static void Result_HorseTraining(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		// Element 0 of the reply is the status and element 1 the body. An empty status means
+		// success, "E" means a game-level refusal whose first body field is a sub-code, and any
+		// other status goes to the retry or standard error path.
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			// Body fields are read strictly in server order, and num advances by one per field.
+			// Inserting, removing or reordering a read shifts every later field onto the wrong
+			// variable.
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				string id = "Horse_AlreadyTraining";
+				object obj = PubF.gHORName[MainScrF.gSelectHorseNo];
+				// The stored name may not be a string, so it is coerced before being passed to the
+				// message text.
+				if (!(obj is string))
+				{
+					obj = RuntimeServices.Coerce(obj, typeof(string));
+				}
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)obj), 1);
+			}
+			if (num2 == 2)
+			{
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				// The group is derived from the race count just stored, so the count has to be
+				// assigned first.
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				string id2 = "Horse_RacingNow";
+				object obj2 = PubF.gHORName[MainScrF.gSelectHorseNo];
+				if (!(obj2 is string))
+				{
+					obj2 = RuntimeServices.Coerce(obj2, typeof(string));
+				}
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id2, (string)obj2), 1);
+			}
+			if (num2 == 3)
+			{
+				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				// Sub-code 3 refreshes the action values from the reply before opening the recover
+				// screen.
+				RecoverAPF.Start_RecoverAP();
+			}
+		}
+		else if (text != string.Empty)
+		{
+			// A "C" status is retried at most twice: gTranRetry goes 0→1→2, and the third "C"
+			// falls through to CheckStandardError like any other status.
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				// gConnectType names the request to send again once gNetProcessStartAgain is
+				// picked up, so each Result_ handler must set its own code here.
+				gConnectType = "H02";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			Debug.Log("Result_HorseTraining");
+			// Success body order: four notification counters, three mail counters, then the
+			// horse's stats, flags and training values, then the action count and race number.
+			// PushPublicMsg reads what follows.
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			PubF.gGroupAction = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gGroupMsg = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gFriendRequest = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// Any new gift marks the gift list as needing another fetch.
+			if (PubF.gNewGift > 0)
+			{
+				PubF.gUserGiftConnected = false;
+			}
+			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gNewMail = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gNewUserMail = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gNewGroupMail = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// The mail screen counters mirror the three mail totals just read.
+			MailF.gMailQty = PubF.gNewMail;
+			MailF.gMailUserQty = PubF.gNewUserMail;
+			MailF.gMailGroupQty = PubF.gNewGroupMail;
+			PubF.gHORWeight[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORAllowTrain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORMinDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORMaxDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORSpeedPer[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORPower[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORGreen[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORDirt[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORRain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORStarting[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORTurnRound[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORControl[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORHeart[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHOROblique[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORClockwise[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORCounterClock[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORFit[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORFitNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORNoofTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gHORTrainMonth[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// The training type comes from the local selection that was sent, not from the reply,
+			// so it consumes no field and num does not move.
+			PubF.gHORTrain1[MainScrF.gSelectHorseNo] = MainScrF.gTrainingNew_Train;
+			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// PushPublicMsg reads the remaining fields from num and returns the next unread index.
+			num = PushPublicMsg(PubF.gArr, num);
+			MainScrF.gTrainingActionStart = true;
+			// The tutorial step moves forward only when training succeeds at step 10 (10 becomes
+			// 11, with an intro message) or at step 18 (18 becomes 19).
+			if (PubF.gNewUser == 10)
+			{
+				PubF.gNewUser = 11;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("NewUser_StableIntro3"), 1);
+			}
+			if (PubF.gNewUser == 18)
+			{
+				PubF.gNewUser = 19;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Sends the retire request for the selected horse on the shared "other" port.
+	/// </summary>
+	public static void HorseRetire()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H03", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H03", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, output, 30);
+	}
+
+	/// <summary>
+	/// Applies the retire reply: on success the horse is removed locally and credits are updated.
+	/// </summary>
+	public static void Result_HorseRetire(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				// A horse already registered for a race cannot retire. The reply carries its
+				// registration so the local copy matches the server.
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				string id = "Horse_RetireRegistered";
+				object obj = PubF.gHORName[MainScrF.gSelectHorseNo];
+				if (!(obj is string))
+				{
+					obj = RuntimeServices.Coerce(obj, typeof(string));
+				}
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)obj), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "H03";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// The horse's data is cleared only after the horse total and credits are read, and the
+			// stable view is then flagged for a refresh.
+			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
+			MainScrF.gUpdateStableCam = true;
+		}
+	}
+
+	/// <summary>
+	/// Sends the stable-space purchase for the plan chosen in AddSpaceF.
+	/// </summary>
+	public static void HorseAddSpace()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H04", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(AddSpaceF.gHorseAddSpacePlan)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H04", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, output, 30);
+		Debug.Log(RuntimeServices.op_Addition("gConnectCheckKey=", gConnectCheckKey));
+	}
+
+	/// <summary>
+	/// Applies the space purchase reply and closes the add-space dialog.
+	/// </summary>
+	public static void Result_HorseAddSpace(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				// Sub-code 1 returns the current coin count, which is shown in the
+				// not-enough-coins message.
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+				AddSpaceF.gCloseAddSpace = true;
+			}
+			else if (num2 == 2)
+			{
+				// Sub-code 2 still updates the space limits so the display matches the server even
+				// though the purchase was refused.
+				PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gExpiredRace = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpaceFull"), 1);
+				AddSpaceF.gCloseAddSpace = true;
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "H04";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+				// The add-space dialog is closed on every outcome except a pending retry, which
+				// leaves it open until the resent request returns.
+				AddSpaceF.gCloseAddSpace = true;
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			// num is still 0 here, so the success body starts with coins, then max horses, then
+			// expired race.
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gExpiredRace = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			AddSpaceF.gCloseAddSpace = true;
+		}
+	}
+
+	/// <summary>
+	/// Sends the special-item request for the selected horse.
+	/// </summary>
+	public static void HorseSpecialItem()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H05", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H05", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, output, 30);
+	}
+
+	/// <summary>
+	/// Applies the special-item reply to the points and the selected horse.
+	/// </summary>
+	public static void Result_HorseSpecialItem(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				// Even when refused, the reply carries the current special points so the local
+				// total stays in step.
+				PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoSpecialPoint"), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "H05";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			// On success the reply gives the new point total, then the special training value for
+			// the selected horse.
+			PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+		}
+	}
+
+	/// <summary>
+	/// Sends the selected horse's comment text.
+	/// </summary>
+	public static void HorseComment()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H06", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		// The comment is converted with gStrToUTF8 before being joined, so any text the player
+		// typed goes out in that form.
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gStrToUTF8(MainScrF.gHorseComment)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		Debug.Log(RuntimeServices.op_Addition("lSendData=", output));
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H06", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, output, 30);
+	}
+
+	public static void Result_HorseComment(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		// An "E" status is ignored here. Other statuses go to CheckStandardError, and this handler
+		// has no retry path.
+		if (!(text == "E"))
+		{
+			if (text != string.Empty)
+			{
+				CheckStandardError(text, lData);
+			}
+			else if (text == string.Empty)
+			{
+				// The local comment is updated only on success and is taken from the text that was
+				// sent, since the reply carries no comment.
+				PubF.gHORComment[MainScrF.gSelectHorseNo] = MainScrF.gHorseComment;
+			}
+		}
+	}
+}

@@ -1,0 +1,507 @@
+using UnityEngine;
+
+public partial class NetProcessF : MonoBehaviour {
+    /// <summary>
+    /// Parses the group championship fight detail reply. Field 0 of the split is the status and
+    /// field 1 is the payload. Empty status means success, "E" is a reply-specific error, and any
+    /// other status goes to the shared handler.
+    /// </summary>
+    public static void Result_GroupChampFightDetail(string lData) {
+        string tStatus = string.Empty;
+        int pDat = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        tStatus = PubF.gGDArr[0];
+        // With "E", the payload's first number is an error code. Only code 1 (record expired)
+        // shows a message; other codes return silently.
+        if (tStatus == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            pDat = 0;
+            double tErrorCode = PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            if (tErrorCode == 1) {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampFightRecordExpired"), 1);
+            }
+            return;
+        }
+        // This must run after the "E" check, because "E" is also non-empty and would otherwise
+        // reach the standard error handler.
+        if (tStatus != "") {
+            CheckStandardError(tStatus, lData);
+            return;
+        }
+        if (tStatus == "") {
+            int i = 0;
+            int tMemberCount = 0;
+            long tGroupID = 0;
+            int tIndex1 = 0;
+            int tIndex2 = 0;
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            pDat = 0;
+            // Payload field 0 is skipped on success. Credits start at field 1.
+            pDat++;
+            UserGroupF.gChampFightDetail_Credits = (long)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            UserGroupF.gChampFightDetail_Coin = (long)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            UserGroupF.gChampFightDetail_GRP_ID_1 = (long)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            UserGroupF.gChampFightDetail_GRP_Name_1 = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+            pDat++;
+            UserGroupF.gChampFightDetail_GRP_ID_2 = (long)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            UserGroupF.gChampFightDetail_GRP_Name_2 = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+            pDat++;
+            // Each member record is a group ID followed by 13 fields, in this order: user ID,
+            // FBID, name, point, INT, G1, G2, G3, First, Second, Third, Fourth, Lost.
+            tMemberCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            // A member is filed under side 1 or side 2 by comparing its group ID with the two IDs
+            // read above. So those IDs must be parsed before this loop.
+            for (i = 1; i <= tMemberCount; i++) {
+                tGroupID = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+                if (tGroupID == UserGroupF.gChampFightDetail_GRP_ID_1) {
+                    // The index is incremented before it is used, so slot 0 of every side array is
+                    // never filled and members start at 1. The Length check stops writes past the
+                    // array end when a side has more members than slots.
+                    tIndex1++;
+                    if (tIndex1 < UserGroupF.gChampFightDetail_USR_ID_1.Length) {
+                        UserGroupF.gChampFightDetail_USR_ID_1[tIndex1] = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_FBID_1[tIndex1] = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_USR_Name_1[tIndex1] = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Point_1[tIndex1] = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_INT_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G1_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G2_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G3_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_First_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Second_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Third_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Fourth_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Lost_1[tIndex1] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                    }
+                } else if (tGroupID == UserGroupF.gChampFightDetail_GRP_ID_2) {
+                    tIndex2++;
+                    if (tIndex2 < UserGroupF.gChampFightDetail_USR_ID_2.Length) {
+                        UserGroupF.gChampFightDetail_USR_ID_2[tIndex2] = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_FBID_2[tIndex2] = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_USR_Name_2[tIndex2] = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Point_2[tIndex2] = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_INT_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G1_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G2_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_G3_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_First_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Second_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Third_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Fourth_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                        UserGroupF.gChampFightDetail_Lost_2[tIndex2] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                        pDat++;
+                    }
+                }
+            }
+            // The refresh flag and race number are set only after all arrays are filled, so the UI
+            // never redraws from a partly filled detail.
+            UserGroupF.gGroupChampFightDetail_Refresh = true;
+            UserGroupF.gGroupChampFightDetail_Refresh_RacNo = RaceF.gRAIRacNo;
+            UserGroupF.gUserGroupInfo = 9;
+        }
+    }
+    /// <summary>
+    /// Requests one page of the ranch horse list. gRanchListLastNo is the paging cursor: 0 asks for
+    /// the first page, and the reply supplies the next value.
+    /// </summary>
+    public static void RanchList() {
+        string lSendData = string.Empty;
+        lSendData = "C01A" + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gRanchListLastNo) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserTCPRecLen) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        // The whole field list, including its own "C01A", is encoded. A plain "C01A" is then
+        // prefixed outside the encoding, followed by the gInd terminator.
+        lSendData = "C01A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+    }
+    /// <summary>
+    /// Handles one page of the ranch list. Payload order: total ranch horses, rows in this page,
+    /// next-page cursor, then 19 fields per horse.
+    /// </summary>
+    public static void Result_RanchList(string lData) {
+        string tStatus = string.Empty;
+        int pDat = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        tStatus = PubF.gGDArr[0];
+        if (tStatus == "E") {
+            return;
+        }
+        if (tStatus != "") {
+            CheckStandardError(tStatus, lData);
+            return;
+        }
+        if (tStatus == "") {
+            Debug.Log("Result_RanchList ok");
+            int tCount = 0;
+            int i = 0;
+            long tID = 0;
+            int tHHCNo = 0;
+            string tName = string.Empty;
+            int tGrade = 0;
+            int tGradePer = 0;
+            string tSex = string.Empty;
+            int tMinDistance = 0;
+            int tMaxDistance = 0;
+            string tRunningMethod = string.Empty;
+            string tFather = string.Empty;
+            string tMother = string.Empty;
+            int tBorn = 0;
+            int tNoofMonth = 0;
+            long tCoinChampCount = 0;
+            int tHR = 0;
+            int tHair = 0;
+            int tNotTransfer = 0;
+            int tTransferHorse = 0;
+            int tHorseStatus = 0;
+            // A cursor of 0 marks the first page, so the local list is cleared only then. Later
+            // pages append to what earlier pages loaded.
+            if (PubF.gRanchListLastNo == 0) {
+                RanchF.ClearRanchList();
+                PubF.gRanchListLastNo = 0;
+            }
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            pDat = 0;
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            tCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            // The cursor is overwritten before the rows are read. A non-zero value means more
+            // pages remain (see below).
+            PubF.gRanchListLastNo = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            Debug.Log("Result_RanchList lCount=" + tCount.ToString());
+            Debug.Log("Result_RanchList PubF.gRanchListLastNo=" + PubF.gRanchListLastNo.ToString());
+            if (tCount > 0) {
+                // When the list is empty, one extra entry is pushed first so that real horses
+                // start at index 1. This matches HighlightRanchNo(1) below.
+                if (RanchF.gRanchID.length <= 0) {
+                    RanchF.PushRanchList();
+                }
+                for (i = 1; i <= tCount; i++) {
+                    tID = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHHCNo = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tName = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+                    pDat++;
+                    tGrade = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tGradePer = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tSex = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tMinDistance = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tMaxDistance = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tRunningMethod = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tBorn = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tNoofMonth = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tCoinChampCount = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHR = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHair = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tNotTransfer = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tTransferHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHorseStatus = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    // Each horse gets a new entry. Every parallel array is then written at the
+                    // last index, so they must all grow together in PushRanchList.
+                    RanchF.PushRanchList();
+                    RanchF.gRanchID[RanchF.gRanchID.length - 1] = tID;
+                    RanchF.gRanchHHCNo[RanchF.gRanchID.length - 1] = tHHCNo;
+                    // The sort number is the arrival position, which keeps server order available
+                    // after other sorts.
+                    RanchF.gRanchSortNo[RanchF.gRanchID.length - 1] = RanchF.gRanchID.length - 1;
+                    RanchF.gRanchName[RanchF.gRanchID.length - 1] = tName;
+                    RanchF.gRanchGrade[RanchF.gRanchID.length - 1] = tGrade;
+                    RanchF.gRanchGradePer[RanchF.gRanchID.length - 1] = tGradePer;
+                    // Grade and percent are combined into one sort key. For example, grade 3 at 45
+                    // percent gives 345. This only orders correctly while the percent stays below
+                    // 100.
+                    RanchF.gRanchSortGrade[RanchF.gRanchID.length - 1] = (tGrade * 100) + tGradePer;
+                    RanchF.gRanchSex[RanchF.gRanchID.length - 1] = tSex;
+                    // Any value other than "M", including an empty one, maps to 2.
+                    if ((string)RanchF.gRanchSex[RanchF.gRanchID.length - 1] == "M") {
+                        RanchF.gRanchSexInt[RanchF.gRanchID.length - 1] = 1;
+                    } else {
+                        RanchF.gRanchSexInt[RanchF.gRanchID.length - 1] = 2;
+                    }
+                    RanchF.gRanchMinDistance[RanchF.gRanchID.length - 1] = tMinDistance;
+                    RanchF.gRanchMaxDistance[RanchF.gRanchID.length - 1] = tMaxDistance;
+                    // The distance key is built by joining the digits, not by adding. For example,
+                    // min 1200 and max 2400 give 12002400. Keys sort by min first only when the
+                    // digit counts match.
+                    RanchF.gRanchDistance[RanchF.gRanchID.length - 1] = PubF.Val(PubF.CStr(tMinDistance) + PubF.CStr(tMaxDistance));
+                    RanchF.gRanchRunningMethod[RanchF.gRanchID.length - 1] = tRunningMethod;
+                    RanchF.gRanchFather[RanchF.gRanchID.length - 1] = tFather;
+                    RanchF.gRanchMother[RanchF.gRanchID.length - 1] = tMother;
+                    RanchF.gRanchBorn[RanchF.gRanchID.length - 1] = tBorn;
+                    RanchF.gRanchNoofMonth[RanchF.gRanchID.length - 1] = tNoofMonth;
+                    RanchF.gRanchCoinChamp_Count[RanchF.gRanchID.length - 1] = tCoinChampCount;
+                    RanchF.gRanchHR[RanchF.gRanchID.length - 1] = tHR;
+                    RanchF.gRanchHair[RanchF.gRanchID.length - 1] = tHair;
+                    RanchF.gRanchNotTransfer[RanchF.gRanchID.length - 1] = tNotTransfer;
+                    RanchF.gRanchTransferHorse[RanchF.gRanchID.length - 1] = tTransferHorse;
+                    RanchF.gRanchStatus[RanchF.gRanchID.length - 1] = tHorseStatus;
+                }
+                Debug.Log("Result_RanchList ok");
+                // A non-zero cursor queues another C01 request through the restart flag. Sorting
+                // and the scene change wait for the final page.
+                if (PubF.gRanchListLastNo > 0) {
+                    gConnectType = "C01"; // get again
+                    gNetProcessStartAgain = true;
+                }
+                else {
+                    RanchF.SortRanchList(RanchF.gRanchSortBy);
+                    PubF.gRanchListConnected = true;
+                    RanchF.HighlightRanchNo(1);
+                    LoadingBoxF.GoScene("Ranch");
+                }
+            } else {
+                PubF.gRanchListConnected = true;
+                RanchF.HighlightRanchNo(1);
+                LoadingBoxF.GoScene("Ranch");
+            }
+        }
+    }
+    /// <summary>
+    /// Requests horses newly added to the ranch. It has no paging cursor and no record-length
+    /// field, unlike C01A.
+    /// </summary>
+    public static void RanchNewHorseList() {
+        string lSendData = string.Empty;
+        lSendData = "C02A" + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        // The same envelope as C01A: a plain command prefix, the encoded field list, then the gInd
+        // terminator.
+        lSendData = "C02A" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+    }
+    /// <summary>
+    /// Appends new horses to the existing ranch list without clearing it. Payload order: total
+    /// ranch horses, daily event count 19, row count, then the same 19 fields per horse as the
+    /// ranch list.
+    /// </summary>
+    public static void Result_RanchNewHorseList(string lData) {
+        string tStatus = string.Empty;
+        int pDat = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        tStatus = PubF.gGDArr[0];
+        if (tStatus == "E") {
+            return;
+        }
+        if (tStatus != "") {
+            CheckStandardError(tStatus, lData);
+            return;
+        }
+        if (tStatus == "") {
+            Debug.Log("Result_RanchList ok");
+            int tCount = 0;
+            int i = 0;
+            long tID = 0;
+            int tHHCNo = 0;
+            string tName = string.Empty;
+            int tGrade = 0;
+            int tGradePer = 0;
+            string tSex = string.Empty;
+            int tMinDistance = 0;
+            int tMaxDistance = 0;
+            string tRunningMethod = string.Empty;
+            string tFather = string.Empty;
+            string tMother = string.Empty;
+            int tBorn = 0;
+            int tNoofMonth = 0;
+            long tCoinChampCount = 0;
+            int tHR = 0;
+            int tHair = 0;
+            int tNotTransfer = 0;
+            int tTransferHorse = 0;
+            int tHorseStatus = 0;
+            string tNames = string.Empty;
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            pDat = 0;
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            // The new-horse reply is the only reply here that refreshes this daily event counter.
+            PubF.gDailyEventsCount[19] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            tCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            if (tCount > 0) {
+                if (RanchF.gRanchID.length <= 0) {
+                    RanchF.PushRanchList();
+                }
+                for (i = 1; i <= tCount; i++) {
+                    tID = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHHCNo = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tName = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
+                    pDat++;
+                    tGrade = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tGradePer = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tSex = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tMinDistance = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tMaxDistance = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tRunningMethod = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    tBorn = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tNoofMonth = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tCoinChampCount = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHR = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHair = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tNotTransfer = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tTransferHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    tHorseStatus = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    RanchF.PushRanchList();
+                    // Builds a comma-separated list of names for the message. For example, "A"
+                    // then "B" gives "A,B", with no leading comma.
+                    if (tNames != string.Empty) {
+                        tNames = tNames + "," + tName;
+                    } else {
+                        tNames = tNames + tName;
+                    }
+                    RanchF.gRanchID[RanchF.gRanchID.length - 1] = tID;
+                    RanchF.gRanchHHCNo[RanchF.gRanchID.length - 1] = tHHCNo;
+                    RanchF.gRanchSortNo[RanchF.gRanchID.length - 1] = RanchF.gRanchID.length - 1;
+                    RanchF.gRanchName[RanchF.gRanchID.length - 1] = tName;
+                    RanchF.gRanchGrade[RanchF.gRanchID.length - 1] = tGrade;
+                    RanchF.gRanchGradePer[RanchF.gRanchID.length - 1] = tGradePer;
+                    RanchF.gRanchSortGrade[RanchF.gRanchID.length - 1] = (tGrade * 100) + tGradePer;
+                    RanchF.gRanchSex[RanchF.gRanchID.length - 1] = tSex;
+                    if ((string)RanchF.gRanchSex[RanchF.gRanchID.length - 1] == "M") {
+                        RanchF.gRanchSexInt[RanchF.gRanchID.length - 1] = 1;
+                    } else {
+                        RanchF.gRanchSexInt[RanchF.gRanchID.length - 1] = 2;
+                    }
+                    RanchF.gRanchMinDistance[RanchF.gRanchID.length - 1] = tMinDistance;
+                    RanchF.gRanchMaxDistance[RanchF.gRanchID.length - 1] = tMaxDistance;
+                    RanchF.gRanchDistance[RanchF.gRanchID.length - 1] = PubF.Val(PubF.CStr(tMinDistance) + PubF.CStr(tMaxDistance));
+                    RanchF.gRanchRunningMethod[RanchF.gRanchID.length - 1] = tRunningMethod;
+                    RanchF.gRanchFather[RanchF.gRanchID.length - 1] = tFather;
+                    RanchF.gRanchMother[RanchF.gRanchID.length - 1] = tMother;
+                    RanchF.gRanchBorn[RanchF.gRanchID.length - 1] = tBorn;
+                    RanchF.gRanchNoofMonth[RanchF.gRanchID.length - 1] = tNoofMonth;
+                    RanchF.gRanchCoinChamp_Count[RanchF.gRanchID.length - 1] = tCoinChampCount;
+                    RanchF.gRanchHR[RanchF.gRanchID.length - 1] = tHR;
+                    RanchF.gRanchHair[RanchF.gRanchID.length - 1] = tHair;
+                    RanchF.gRanchNotTransfer[RanchF.gRanchID.length - 1] = tNotTransfer;
+                    RanchF.gRanchTransferHorse[RanchF.gRanchID.length - 1] = tTransferHorse;
+                    RanchF.gRanchStatus[RanchF.gRanchID.length - 1] = tHorseStatus;
+                }
+                Debug.Log("RanchNewHorseList ok");
+                // Highlights the last appended horse, which is the final one in this reply.
+                RanchF.HighlightRanchNo((RanchF.gRanchID.length - 1));
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_NewHorseAdd", PubF.CStr(tCount), tNames), 1);
+                RanchF.gRanchScreen = 5;
+            }
+            // The new-horse flag is cleared even when the count is 0, so an empty reply still ends
+            // the pending state.
+            PubF.gNewHorse = 0;
+        }
+    }
+    /// <summary>
+    /// Requests newborn horses, paged by gBornHorseListLastNo in the same way as the ranch list.
+    /// Its command is "C03", without the "A" suffix, and it uses one random field where C01A uses
+    /// two.
+    /// </summary>
+    public static void BornHorseList() {
+        string lSendData = string.Empty;
+        lSendData = "C03" + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gBornHorseListLastNo) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserTCPRecLen) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "C03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+    }
+}
