@@ -1544,7 +1544,7 @@ public class BreedInfoF : MonoBehaviour
 		ControlF.gMouseMove = true;
 	}
 
-	public override void Main()
+	public virtual void Main()
 	{
 	}
 }

@@ -135,10 +135,18 @@ public class DrawF : MonoBehaviour
         // and wrap changes made above stay in place after the call.
         UnityEngine.GUI.color = lDefaultColor;
     }
+    public static void DrawText(string lText, float lLeft, float lTop, float lWidth, float lHeight, UnityEngine.Vector3 lFont, UnityEngine.Color lColor, UnityEngine.Color lDefaultColor, int lAlignment, bool lWrap = false)
+    {
+        DrawText(lText, (int)lLeft, (int)lTop, (int)lWidth, (int)lHeight, lFont, lColor, lDefaultColor, lAlignment, lWrap);
+    }
+    public static void DrawTextScroll(string lText, int lLeft, int lTop, int lWidth, int lHeight, int lLang, int lFontSize, UnityEngine.Color lColor)
+    {
+        DrawTextScroll(lText, lLeft, lTop, lWidth, lHeight, lLang, lFontSize, lColor, PubF.gDefaultColor, 4);
+    }
     public static void DrawTextScroll(string lText, int lLeft, int lTop, int lWidth, int lHeight,
                                        int lLang, int lFontSize, 
                                        UnityEngine.Color lColor, UnityEngine.Color lDefaultColor,
-                                       int lAlignment, bool lWrap)
+                                       int lAlignment, bool lWrap = false)
     {
         DrawTextScroll(lText, lLeft, lTop, lWidth, lHeight, lLang, lFontSize, lColor, lDefaultColor, lAlignment, lWrap, false);
     }
@@ -643,7 +651,7 @@ public class DrawF : MonoBehaviour
     public static string InputText(string lText, int lLeft, int lTop, int lWidth, int lHeight,
                                     UnityEngine.Vector3 lFont, int lMaxLength,
                                     UnityEngine.Color lColor, UnityEngine.Color lDefaultColor,
-                                    int lAlignment, bool lWordWrap)
+                                    int lAlignment, bool lWordWrap = false)
     {
         int lFontNum;
         lFontNum = default(int);
@@ -679,7 +687,7 @@ public class DrawF : MonoBehaviour
     }
     //======== New Drawing
     //---- Box
-    public static UnityEngine.Vector4 Draw_NewBox(int lBoxType, int lWidth, int lHeight, bool lHaveExit)
+    public static UnityEngine.Vector4 Draw_NewBox(int lBoxType, int lWidth, int lHeight, bool lHaveExit = true)
     {
         return Draw_NewBox(lBoxType, -9999, -9999, lWidth, lHeight, lHaveExit, string.Empty, 4, false);
     }
@@ -830,7 +838,7 @@ public class DrawF : MonoBehaviour
     }
 
     //---- Box: SeparateBar └
-    public static void Draw_New_Separate(int lType, int lLeft, int lTop, int lWidthHeight, bool lScroll)
+    public static void Draw_New_Separate(int lType, int lLeft, int lTop, int lWidthHeight, bool lScroll = false)
     {
         if (lType == 1)
         {

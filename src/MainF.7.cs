@@ -99,7 +99,7 @@ public partial class MainF : MonoBehaviour
 			RunV.gRacRunActionWinPost = 9992;
 		} else {
 			// j is meant to fall in 1 to 4. Each value maps to a pose from 9993 to 9996.
-			j = PubF.Int (PubF.Rnd() * 4) + 1;
+			j = (int)PubF.Int (PubF.Rnd() * 4) + 1;
 			if (j == 1) RunV.gRacRunActionWinPost = 9993;
 			if (j == 2) RunV.gRacRunActionWinPost = 9994;
 			if (j == 3) RunV.gRacRunActionWinPost = 9995;

@@ -1,8 +1,7 @@
 using System;
 using UnityEngine;
 
-[Serializable()]
-public class MainF : MonoBehaviour
+public partial class MainF : MonoBehaviour
 {
 
     /// <summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using Debug = UnityEngine.Debug;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

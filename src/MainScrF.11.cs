@@ -2,7 +2,7 @@ using UnityEngine;
 
 public partial class MainScrF : MonoBehaviour
 {
-    public override void MouseDown()
+    public virtual void MouseDown()
     {
         int i2;
         int i3;
@@ -279,7 +279,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void MouseMove()
+    public virtual void MouseMove()
     {
         // A move is handled only once per raised flag. The flag is cleared at the end, so the same
         // drag delta is not applied twice.
@@ -344,7 +344,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void CheckMouseClickObject()
+    public virtual void CheckMouseClickObject()
     {
     }
 
@@ -352,7 +352,7 @@ public partial class MainScrF : MonoBehaviour
     /// Returns false as soon as the position hits any of these horse buttons, and true only when it
     /// hits none. The order of the checks does not change the result.
     /// </summary>
-    public override bool CheckClick2DButton(Vector2 lPos)
+    public virtual bool CheckClick2DButton(Vector2 lPos)
     {
         bool rtn = true;
         if (ControlF.isMouseDown(ButHorseDetail, lPos.x, lPos.y))
@@ -390,7 +390,7 @@ public partial class MainScrF : MonoBehaviour
         return rtn;
     }
 
-    public override void PrepareTraining()
+    public virtual void PrepareTraining()
     {
         var linkRtn = true;
         // Training is blocked only when the current action points are strictly below the cost, so
@@ -408,7 +408,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void PrepareEat()
+    public virtual void PrepareEat()
     {
         var linkRtn = true;
         // Credits are checked before stock, so a player short on both sees only the credits
@@ -452,7 +452,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void PrepareHospital()
+    public virtual void PrepareHospital()
     {
         var linkRtn = true;
         // Option 5 is not sent as a hospital request. It checks the same stock as eat choice 3
@@ -516,7 +516,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void PrepareRopeTex(int lRopeColour)
+    public virtual void PrepareRopeTex(int lRopeColour)
     {
         // Each call builds a new 60x60 RGBA32 texture with mipmaps, copies the stock rope image
         // into it and then replaces the field with the tinted result of TexAddcolor.
@@ -529,7 +529,7 @@ public partial class MainScrF : MonoBehaviour
     /// Index 0 is skipped. Both layers are rebuilt for every slot from 1 on, and each rebuild
     /// creates new textures. The line layer uses the same equipment_face_2 image as PrepareFaceTex.
     /// </summary>
-    public override void PrepareHeadTex(int lHeadColour1, int lLineColour)
+    public virtual void PrepareHeadTex(int lHeadColour1, int lLineColour)
     {
         int i;
         for (i = 1; i < TexTempHead1.Length; i++)
@@ -543,7 +543,7 @@ public partial class MainScrF : MonoBehaviour
         }
     }
 
-    public override void PrepareFaceTex(int lFaceColour1, int lLineColour)
+    public virtual void PrepareFaceTex(int lFaceColour1, int lLineColour)
     {
         int i;
         for (i = 1; i < TexTempFace1.Length; i++)
@@ -561,7 +561,7 @@ public partial class MainScrF : MonoBehaviour
     /// All three eye textures use the fixed colour 20, not a caller-chosen colour. Only slots 1 to
     /// 3 are filled.
     /// </summary>
-    public override void PrepareEyeTex()
+    public virtual void PrepareEyeTex()
     {
         TexTempEye[1] = new Texture2D(60, 60, TextureFormat.RGBA32, true);
         PubF.CopyTex(TexTempEye[1], ((Texture2D)(Resources.Load("equipment_eye_full"))));
@@ -578,7 +578,7 @@ public partial class MainScrF : MonoBehaviour
     /// The slot index is appended to the resource name, so slot i loads its own front-leg image. A
     /// resource must exist for every index from 1 up to Length - 1.
     /// </summary>
-    public override void PrepareLegTex(int lHLColor)
+    public virtual void PrepareLegTex(int lHLColor)
     {
         int i;
         for (i = 1; i < TexTempLeg.Length; i++)

@@ -8,7 +8,7 @@ public partial class MainScrF : MonoBehaviour {
 	/// value reaches lMaxAbility. When lScroll is false the icon sits 10 px further right to match
 	/// the larger non-scroll text.
 	/// </summary>
-	public virtual void  Draw_Ability (String lTitle, int lAbility, int lNewAbility, int lMaxAbility, int lAbilityFlag, int lLeft, int lTop, bool lScroll)
+	public virtual void  Draw_Ability (String lTitle, int lAbility, int lNewAbility, int lMaxAbility, int lAbilityFlag, int lLeft, int lTop, bool lScroll = false)
 	{
 		bool  _scroll = true;
 		int lABLeft = 100;
@@ -52,7 +52,7 @@ int)(lLeft + lABLeft)), ((int)(lTop - 3)), lScroll);
 	/// Draws the fitness row. The bar is always type 3 (green). When lDisplayWord is set, an
 	/// up/down label is drawn over the bar.
 	/// </summary>
-	public virtual void  Draw_Fit (String lTitle, int lFit, int lNewFit, int lFitNo, int lLeft, int lTop, bool lDisplayWord, bool lScroll)
+	public virtual void  Draw_Fit (String lTitle, int lFit, int lNewFit, int lFitNo, int lLeft, int lTop, bool lDisplayWord = true, bool lScroll = false)
 	{
 		bool  _scroll = true;
 		int lABLeft = 90;

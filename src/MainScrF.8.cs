@@ -93,9 +93,9 @@ public partial class MainScrF : MonoBehaviour
 			GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), (float) 1));
 			lMsgPos = GUI.BeginScrollView(lMsgScrollDispArea, lMsgPos, lMsgScrollArea, GUIStyle.none, GUIStyle.none);
 			if (!RuntimeServices.EqualityOperator(PubF.gMsgUSRName[lMsgCount], String.Empty))
-				DrawF.DrawTextScroll(PubF.gMsgUSRName[lMsgCount] + " : " + PubF.gMsgText[lMsgCount], PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
+				DrawF.DrawTextScroll(PubF.gMsgUSRName[lMsgCount] + " : " + PubF.gMsgText[lMsgCount], (int)PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
 			else
-				DrawF.DrawTextScroll(((string) (RuntimeServices.Coerce(PubF.gMsgText[lMsgCount], typeof(String)))), PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
+				DrawF.DrawTextScroll(((string) (RuntimeServices.Coerce(PubF.gMsgText[lMsgCount], typeof(String)))), (int)PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
 			GUI.EndScrollView();
 			GUI.matrix = Matrix4x4.Scale(new Vector3((float) 1, (float) 1, (float) 1));
 		}

@@ -2,7 +2,7 @@ using UnityEngine;
 using System;
 
 [System.Serializable]
-public class MainScrF : MonoBehaviour {
+public partial class MainScrF : MonoBehaviour {
 	// Access from other script
 	public static	int 				gMainScreen;				// Top Menu
 	public static	bool				gUpdateStableCam;			// To update TopMenu's HorseStable camara.

@@ -1,6 +1,7 @@
 using System;
 using System.Text;
 using System.Diagnostics;
+using Debug = UnityEngine.Debug;
 using System.Threading;
 using UnityEngine;
 using UnityEngine.UI;

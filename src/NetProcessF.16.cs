@@ -54,7 +54,7 @@ public partial class NetProcessF : MonoBehaviour
 			{
 				// The horse's details are refreshed from the payload starting at field 1, just
 				// after the code.
-				ChangeHorseInfo(num, lparam2: false, MainScrF.gSelectHorseNo);
+				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_HorseWaitNextMonth"), 1);
 			}
 			else if (num3 == 1.0)
@@ -63,7 +63,7 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else if (num3 == 2.0)
 			{
-				ChangeHorseInfo(num, lparam2: false, MainScrF.gSelectHorseNo);
+				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
 				// The jockey name is read only when the stored ID indexes gJOCName. Otherwise it
 				// stays empty in the message.
 				if (PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo]) > 0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo]) < Extensions.get_length(JockeyF.gJOCName))
@@ -85,7 +85,7 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else if ((num3 >= 4.0 && num3 <= 11.0) || (num3 >= 16.0 && num3 <= 25.0))
 			{
-				ChangeHorseInfo(num, lparam2: false, MainScrF.gSelectHorseNo);
+				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
 				if (num3 == 4.0 || num3 == 5.0)
 				{
 					MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(num3)), PubF.gHORPoint[MainScrF.gSelectHorseNo].ToString()), 1);

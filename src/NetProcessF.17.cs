@@ -12,8 +12,7 @@ public partial class NetProcessF : MonoBehaviour
 		lCode = PubF.gGDArr[0];
 		if (lCode == "E")
 		{
-			lFields = PubF.getData2(lData, PubF.gSep);
-			PubF.gArr = lFields;
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lIndex = 0;
 			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
 			lIndex++;
@@ -51,8 +50,7 @@ public partial class NetProcessF : MonoBehaviour
 			int i = 0;
 			RaceF.gRaceTierceOpen = 0;
 			RaceF.gRaceTierceJackpot = 0L;
-			lFields = PubF.getData2(lData, PubF.gSep);
-			PubF.gArr = lFields;
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lIndex = 0;
 			if (PubF.gRaceCardLastNo == 0)
 			{

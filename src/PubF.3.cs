@@ -5,7 +5,7 @@ using UnityScript.Lang;
 
 public partial class PubF : MonoBehaviour
 {
-	public static void Draw_TopBar(int lDisplayType, bool lDisplayCurRace, int lRaceCardType, int lGroup, int lRacNo, bool lAddButton)
+	public static void Draw_TopBar(int lDisplayType, bool lDisplayCurRace, int lRaceCardType, int lGroup, int lRacNo, bool lAddButton = true)
 	{
 		bool flag = true;
 		int weather = 0;
@@ -150,7 +150,7 @@ public partial class PubF : MonoBehaviour
 		}
 	}
 
-	public static void Draw_Line(int lType, int lLeft, int lTop, int lWidthHeight, bool lScroll)
+	public static void Draw_Line(int lType, int lLeft, int lTop, int lWidthHeight, bool lScroll = true)
 	{
 		if (lType == 1)
 		{
@@ -160,6 +160,32 @@ public partial class PubF : MonoBehaviour
 		{
 			DrawF.DrawSimpleTexture(TexMA_box_leather_inside_separate_2, lLeft, lTop, 1, lWidthHeight, lScroll);
 		}
+	}
+
+	// The horse's stars: lGrade full stars (orange for a bred horse), a half star from 50% to the next.
+	public static void DrawHorseStar(int lBorn, int lGrade, int lGradePer, int lLeft, int lTop, bool lScroll = true)
+	{
+		Texture2D lStar = (lBorn > 0) ? TexPT_BigorangeStar : TexPT_Bigstar;
+		for (int i = 0; i < lGrade; i++)
+		{
+			DrawF.DrawSimpleTexture(lStar, lLeft + i * lStar.width, lTop, lScroll);
+		}
+		if (lGradePer >= 50)
+		{
+			DrawF.DrawSimpleTexture(TexBN_horse_star_mating_half_2, lLeft + lGrade * lStar.width, lTop, lScroll);
+		}
+	}
+
+	// A sortable column heading: the arrow of the current order, and the heading's rect to press.
+	public static Rect DrawNewSimpleSortArrow(int lLeft, int lTop, int lWidth, int lHeight, bool lAscending, bool lDescending)
+	{
+		int lArrowLeft = lLeft + lWidth - TexBR_arrow_bg.width;
+		DrawF.DrawSimpleTexture(TexBR_arrow_bg, lArrowLeft, lTop + (lHeight - TexBR_arrow_bg.height) / 2);
+		if (lAscending)
+			DrawF.DrawSimpleTexture(TexBR_arrow_up, lArrowLeft, lTop + (lHeight - TexBR_arrow_up.height) / 2);
+		else if (lDescending)
+			DrawF.DrawSimpleTexture(TexBR_arrow_down, lArrowLeft, lTop + (lHeight - TexBR_arrow_down.height) / 2);
+		return ARect(lLeft, lTop, lWidth, lHeight);
 	}
 
 	public static void DrawHeader(string lTitle, bool lScrollBar, Color lDefaultColor, int lCurPage, int lMaxPage)

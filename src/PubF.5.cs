@@ -463,4 +463,32 @@ public partial class PubF : MonoBehaviour
         // Load Girl
         LoadGirl();
     }
+
+    // The texture already loaded, else the one of that name from Resources.
+    public static Texture LoadTextureFromRes(Texture lTex, string lName)
+    {
+        if (lTex != null)
+            return lTex;
+        return (Texture)Resources.Load(lName);
+    }
+
+    // The hostess (gGirlNo) shown in message boxes: her picture and her name.
+    public static void LoadGirl()
+    {
+        TexMD_Girl = (Texture2D)Resources.Load("Girl" + CStr(gGirlNo));
+        gGirlName = ArrayStr(getData2(TxtF.Login_GirlInfo[gGirlNo], "/"), 0, false);
+    }
+
+    // Race names are drawn as text (Draw_RaceName), so there is no texture to load for them.
+    public static void LoadRaceNameTexture()
+    {
+    }
+
+    // Forgets the textures built for the player (hostess, special horse icons).
+    public static void Reset_Texture()
+    {
+        TexMD_Girl = null;
+        System.Array.Clear(TexPT_icon_horse_female, 0, TexPT_icon_horse_female.Length);
+        System.Array.Clear(TexPT_icon_horse_male, 0, TexPT_icon_horse_male.Length);
+    }
 }

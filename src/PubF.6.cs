@@ -275,6 +275,23 @@ public partial class PubF : MonoBehaviour
 		return new Rect(PubF.ALeft(lLeft), PubF.ATop(lTop), PubF.AWidth(lWidth), PubF.AHeight(lHeight));
 	}
 	
+	// A position or size of the 1280x720 design screen on the device's screen.
+	public static float ALeft(float lLeft) {
+		return lLeft * Screen.width / gScreenWidth;
+	}
+	
+	public static float ATop(float lTop) {
+		return lTop * Screen.height / gScreenHeight;
+	}
+	
+	public static float AWidth(float lWidth) {
+		return lWidth * Screen.width / gScreenWidth;
+	}
+	
+	public static float AHeight(float lHeight) {
+		return lHeight * Screen.height / gScreenHeight;
+	}
+	
 	/// <summary>
 	/// Months outside 1 to 12 return an empty string.
 	/// </summary>
@@ -346,6 +363,260 @@ public partial class PubF : MonoBehaviour
 	/// </summary>
 	public static float Int(object lValue) {
 		return Mathf.Floor(RuntimeServices.UnboxSingle(lValue));
+	}
+	
+	// ---- String helpers (1-based like the Basic functions they are named after) ----
+	public static string CStr(object lValue) {
+		if (lValue == null) {
+			return string.Empty;
+		}
+		if (lValue is IFormattable) {
+			return ((IFormattable)lValue).ToString(null, System.Globalization.CultureInfo.InvariantCulture);
+		}
+		return lValue.ToString();
+	}
+	
+	public static int Len(string lStr) {
+		return (lStr == null) ? 0 : lStr.Length;
+	}
+	
+	public static string Left(string lStr, int lLen) {
+		if (lStr == null || lLen <= 0) {
+			return string.Empty;
+		}
+		return (lLen >= lStr.Length) ? lStr : lStr.Substring(0, lLen);
+	}
+	
+	public static string Right(string lStr, int lLen) {
+		if (lStr == null || lLen <= 0) {
+			return string.Empty;
+		}
+		return (lLen >= lStr.Length) ? lStr : lStr.Substring(lStr.Length - lLen);
+	}
+	
+	public static string Mid(string lStr, int lStart, int lLen) {
+		if (lStr == null || lStart > lStr.Length || lLen <= 0) {
+			return string.Empty;
+		}
+		if (lStart < 1) {
+			lStart = 1;
+		}
+		return lStr.Substring(lStart - 1, Math.Min(lLen, lStr.Length - lStart + 1));
+	}
+	
+	// Position (from 1) of lFind in lStr, 0 when it is not there.
+	public static int inStr(string lStr, string lFind) {
+		if (lStr == null || lFind == null) {
+			return 0;
+		}
+		return lStr.IndexOf(lFind, StringComparison.Ordinal) + 1;
+	}
+	
+	public static string Chr(int lCode) {
+		return ((char)lCode).ToString();
+	}
+	
+	public static long Asc(string lStr) {
+		return (Len(lStr) == 0) ? 0 : (long)lStr[0];
+	}
+	
+	// The number at the start of the text ("12abc" gives 12); text without one gives 0.
+	static double ValNum(string lStr) {
+		if (lStr == null) {
+			return 0;
+		}
+		lStr = lStr.Trim();
+		int i = 0;
+		if (i < lStr.Length && (lStr[i] == '-' || lStr[i] == '+')) {
+			i++;
+		}
+		while (i < lStr.Length && (char.IsDigit(lStr[i]) || lStr[i] == '.')) {
+			i++;
+		}
+		double lNum;
+		double.TryParse(lStr.Substring(0, i), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out lNum);
+		return lNum;
+	}
+	
+	public static long Val(string lStr) {
+		return (long)ValNum(lStr);
+	}
+	
+	public static int ObjVal(object lValue) {
+		if (lValue == null) {
+			return 0;
+		}
+		if (lValue is string) {
+			return (int)ValNum((string)lValue);
+		}
+		return (int)Convert.ToDouble(lValue, System.Globalization.CultureInfo.InvariantCulture);
+	}
+	
+	public static float Round(float lValue, int lDigits) {
+		return (float)Math.Round(lValue, lDigits, MidpointRounding.AwayFromZero);
+	}
+	
+	// ---- Splitting a reply ----
+	// The text before the first lSep and the text after it.
+	public static string[] getData(string lStr, string lSep) {
+		string[] lArr = new string[2];
+		int lPos = inStr(lStr, lSep);
+		if (lPos > 0) {
+			lArr[0] = Left(lStr, lPos - 1);
+			lArr[1] = lStr.Substring(lPos - 1 + lSep.Length);
+		}
+		else {
+			lArr[0] = (lStr == null) ? string.Empty : lStr;
+			lArr[1] = string.Empty;
+		}
+		return lArr;
+	}
+	
+	// Every field of lStr; lSep ends each field, so a last lSep adds no empty field.
+	public static Array getData2(string lStr, string lSep) {
+		Array lArr = new Array();
+		if (Len(lStr) == 0) {
+			return lArr;
+		}
+		string[] lFields = lStr.Split(new string[] { lSep }, StringSplitOptions.None);
+		int lCount = lFields.Length;
+		if (lStr.EndsWith(lSep, StringComparison.Ordinal)) {
+			lCount--;
+		}
+		for (int i = 0; i < lCount; i++) {
+			lArr.Push(lFields[i]);
+		}
+		return lArr;
+	}
+	
+	// Field lNo of a split reply as a number; a field that is not there reads as 0.
+	public static float ArrayNum(Array lArr, int lNo) {
+		return (lNo >= 0 && lNo < lArr.length) ? (float)ValNum(CStr(lArr[lNo])) : 0;
+	}
+	
+	public static float ArrayNum(string[] lArr, int lNo) {
+		return (lNo >= 0 && lNo < lArr.Length) ? (float)ValNum(lArr[lNo]) : 0;
+	}
+	
+	// Field lNo as text; lUTF8 reads the hex text format (see gUTF8ToStr).
+	public static string ArrayStr(Array lArr, int lNo, bool lUTF8) {
+		string lStr = (lNo >= 0 && lNo < lArr.length) ? CStr(lArr[lNo]) : string.Empty;
+		return lUTF8 ? gUTF8ToStr(lStr) : lStr;
+	}
+	
+	public static string ArrayStr(string[] lArr, int lNo, bool lUTF8) {
+		string lStr = (lNo >= 0 && lNo < lArr.Length && lArr[lNo] != null) ? lArr[lNo] : string.Empty;
+		return lUTF8 ? gUTF8ToStr(lStr) : lStr;
+	}
+	
+	// ---- Text that is not ASCII: "<bytes-1> <HEX of the UTF-8 bytes>" + gUTF8 ----
+	public static string gStrToUTF8(string lStr) {
+		if (lStr == null) {
+			return string.Empty;
+		}
+		bool lAscii = true;
+		foreach (char c in lStr) {
+			if (c > 126 || c < 32) {
+				lAscii = false;
+			}
+		}
+		if (lAscii) {
+			return lStr;
+		}
+		byte[] lBytes = System.Text.Encoding.UTF8.GetBytes(lStr);
+		return CStr(lBytes.Length - 1) + " " + Convert.ToHexString(lBytes) + gUTF8;
+	}
+	
+	// Text without the marker is given back as it is.
+	public static string gUTF8ToStr(string lStr) {
+		int lSpace = inStr(lStr, " ");
+		if (lSpace <= 1 || !lStr.EndsWith(gUTF8, StringComparison.Ordinal)) {
+			return (lStr == null) ? string.Empty : lStr;
+		}
+		string lHex = lStr.Substring(lSpace, lStr.Length - lSpace - gUTF8.Length);
+		if (Val(Left(lStr, lSpace - 1)) + 1 != lHex.Length / 2) {
+			return lStr;
+		}
+		try {
+			return System.Text.Encoding.UTF8.GetString(Convert.FromHexString(lHex));
+		}
+		catch (FormatException) {
+			return lStr;
+		}
+	}
+	
+	// ---- Wire and save data: key number (getEncodeRndNo) + gEnc + HEX of the bytes xor the key ----
+	public static string EncodeStr(string lStr) {
+		int lKeyNo = (int)Int(UnityEngine.Random.value * 50) + 1;
+		if (lKeyNo > 50) {
+			lKeyNo = 50;
+		}
+		byte[] lBytes = System.Text.Encoding.UTF8.GetBytes(lStr == null ? string.Empty : lStr);
+		XorKey(lBytes, getEncodeRndNo(lKeyNo));
+		return CStr(lKeyNo) + gEnc + Convert.ToHexString(lBytes);
+	}
+	
+	public static string DecodeStr(string lStr) {
+		string[] lArr = getData(lStr, gEnc);
+		int lKeyNo = (int)Val(lArr[0]);
+		if (lKeyNo < 1 || lKeyNo > 50 || inStr(lStr, gEnc) == 0) {
+			return string.Empty;
+		}
+		try {
+			byte[] lBytes = Convert.FromHexString(lArr[1]);
+			XorKey(lBytes, getEncodeRndNo(lKeyNo));
+			return System.Text.Encoding.UTF8.GetString(lBytes);
+		}
+		catch (FormatException) {
+			return string.Empty;
+		}
+	}
+	
+	static void XorKey(byte[] lBytes, string lKey) {
+		for (int i = 0; i < lBytes.Length; i++) {
+			lBytes[i] = (byte)(lBytes[i] ^ lKey[i % lKey.Length]);
+		}
+	}
+	
+	// ---- Dates: "yyyy/MM/dd HH:mm:ss" ----
+	public static string DateToStr(DateTime lDate) {
+		return lDate.ToString("yyyy/MM/dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture);
+	}
+	
+	public static DateTime StrToDate(string lStr) {
+		DateTime lDate;
+		string[] lFormats = { "yyyy/MM/dd HH:mm:ss", "yyyy/M/d H:m:s", "yyyy/MM/dd HH:mm", "yyyy/MM/dd", "yyyy/M/d" };
+		if (DateTime.TryParseExact(lStr == null ? string.Empty : lStr.Trim(), lFormats, System.Globalization.CultureInfo.InvariantCulture, System.Globalization.DateTimeStyles.None, out lDate)) {
+			return lDate;
+		}
+		return default(DateTime);
+	}
+	
+	// Whole seconds (or hours) from lFrom to lTo; negative when lTo is earlier.
+	public static long DateBetweenToSecond(DateTime lFrom, DateTime lTo) {
+		return (long)Math.Floor((lTo - lFrom).TotalSeconds);
+	}
+	
+	public static int DateBetweenToHours(DateTime lFrom, DateTime lTo) {
+		return (int)Math.Floor((lTo - lFrom).TotalHours);
+	}
+	
+	// "mm:ss:ff.f" (minutes, seconds, hundredths) as hundredths of a second; "" gives 0.
+	public static long TimeToNumber(string lTime) {
+		string[] lArr = (lTime == null) ? new string[0] : lTime.Split(':');
+		if (lArr.Length < 3) {
+			return 0;
+		}
+		return (long)(Val(lArr[0]) * 6000 + Val(lArr[1]) * 100 + Math.Round(ValNum(lArr[2])));
+	}
+	
+	// Seconds as "h:mm:ss"; none left shows "0:00:00".
+	public static string TimeStrFromSec(string lSec) {
+		long lNum = Val(lSec);
+		if (lNum < 0) {
+			lNum = 0;
+		}
+		return CStr(lNum / 3600) + ":" + Right("0" + CStr((lNum / 60) % 60), 2) + ":" + Right("0" + CStr(lNum % 60), 2);
 	}
 	
 	/// <summary>
@@ -616,6 +887,16 @@ public partial class PubF : MonoBehaviour
 		return lCurVec;
 	}
 	
+	// The point lDistance from lFrom on the way to lTo.
+	public static Vector3 MovePointBetweenVector(Vector3 lFrom, Vector3 lTo, long lDistance) {
+		float lLen = Vector3.Distance(lFrom, lTo);
+		if (lLen == 0) {
+			return lFrom;
+		}
+		float lRate = lDistance / lLen;
+		return new Vector3(lFrom.x + (lTo.x - lFrom.x) * lRate, lFrom.y + (lTo.y - lFrom.y) * lRate, lFrom.z + (lTo.z - lFrom.z) * lRate);
+	}
+	
 	/// <summary>
 	/// Returns the first index whose value equals lValue, or -1 when there is none.
 	/// </summary>
@@ -847,6 +1128,41 @@ public partial class PubF : MonoBehaviour
 		return result;
 	}
 	
+	// The saddle cloth colour of a race: international races 1, series races 2, others 0.
+	public static int getClothColor(int lRaceInt, int lRaceClass, int lRaceSeries) {
+		if (lRaceInt > 0) {
+			return 1;
+		}
+		return (lRaceSeries > 0) ? 2 : 0;
+	}
+	
+	// Action points come back one a race: (gActionCount, gActionRacNo) is the race at which they are full.
+	public static int getCurActionPoint() {
+		long lLeft = (gActionCount * RaceF.gNoofRaceList + gActionRacNo) - (RaceF.gRAICount * RaceF.gNoofRaceList + RaceF.gRAIRacNo);
+		if (lLeft <= 0) {
+			return gMaxActionPoint;
+		}
+		return (int)Math.Max(0, gMaxActionPoint - lLeft);
+	}
+	
+	public static void AddCredits(long lCredits) {
+		gCredits += lCredits;
+	}
+	
+	public static void ReduceCredits(long lCredits) {
+		gCredits -= lCredits;
+	}
+	
+	// lValue as a percentage of lMax.
+	public static float CalBarRatio(float lValue, int lMax) {
+		return lValue * 100 / lMax;
+	}
+	
+	// The device type sent with requests: 1 iOS, 2 Android (the plug-ins are the Android ones).
+	public static void PlatformSetup() {
+		gDeviceType = 2;
+	}
+	
 	/// <summary>
 	/// Series not listed default to 1.
 	/// </summary>
@@ -945,6 +1261,78 @@ public partial class PubF : MonoBehaviour
 			Resources.UnloadAsset(lPNG);
 			lPNG = null;
 		}
+		return lTex;
+	}
+	
+	// Copies lSrc into lDst; each pixel of lDst takes the nearest pixel of lSrc.
+	public static void CopyTex(Texture2D lDst, Texture2D lSrc) {
+		if (lDst == null || lSrc == null) {
+			return;
+		}
+		Color[] lFrom = lSrc.GetPixels();
+		Color[] lTo = new Color[lDst.width * lDst.height];
+		for (int y = 0; y < lDst.height; y++) {
+			for (int x = 0; x < lDst.width; x++) {
+				lTo[y * lDst.width + x] = lFrom[(y * lSrc.height / lDst.height) * lSrc.width + x * lSrc.width / lDst.width];
+			}
+		}
+		lDst.SetPixels(lTo);
+		lDst.Apply();
+	}
+	
+	// Tints every pixel of lTex with lColor (alpha kept).
+	public static Texture2D TexAddcolor(Texture2D lTex, Color lColor) {
+		Color[] lPixels = lTex.GetPixels();
+		for (int i = 0; i < lPixels.Length; i++) {
+			lPixels[i] = new Color(lPixels[i].r * lColor.r, lPixels[i].g * lColor.g, lPixels[i].b * lColor.b, lPixels[i].a);
+		}
+		lTex.SetPixels(lPixels);
+		lTex.Apply();
+		return lTex;
+	}
+	
+	// A copy of lBase with lTop laid over it at lLeft, lBottom (by lTop's alpha).
+	public static Texture2D CombineTexNew(Texture2D lBase, Texture2D lTop, int lLeft, int lBottom) {
+		Texture2D lTex = new Texture2D(lBase.width, lBase.height, TextureFormat.RGBA32, false);
+		Color[] lPixels = lBase.GetPixels();
+		if (lTop != null) {
+			Color[] lOver = lTop.GetPixels();
+			for (int y = 0; y < lTop.height && y + lBottom < lBase.height; y++) {
+				for (int x = 0; x < lTop.width && x + lLeft < lBase.width; x++) {
+					Color c = lOver[y * lTop.width + x];
+					Color b = lPixels[(y + lBottom) * lBase.width + x + lLeft];
+					lPixels[(y + lBottom) * lBase.width + x + lLeft] = new Color(b.r + (c.r - b.r) * c.a, b.g + (c.g - b.g) * c.a, b.b + (c.b - b.b) * c.a, Math.Max(b.a, c.a));
+				}
+			}
+		}
+		lTex.SetPixels(lPixels);
+		lTex.Apply();
+		return lTex;
+	}
+	
+	// The horse's skin: the base skin (blank without one) tinted with its first mark colour.
+	public static Texture2D Prepare_HorseTexture(int lHR, int lSex, int lPhase, int lSelect1, int lSelect2, int lBPos, bool lChange, int lClothColor, int lHorseNo, int lMarkColor1, int lMarkColor2, int lPattern, int lPatternColor, int lLineColor, int lHA, int lHD, int lHE, int lHF, int lHG, int lHH, int lHI, int lHJ, int lHK, int lHL, int lHLColor, int lHC) {
+		return Prepare_HorseTexture(lHR, lSex, lPhase, lSelect1, lSelect2, lBPos, lChange, lClothColor, lHorseNo, lMarkColor1, lMarkColor2, lPattern, lPatternColor, lLineColor, lHA, lHD, false, null, lHE, lHF, lHG, lHH, lHI, lHJ, lHK, lHL, lHLColor, lHC);
+	}
+	
+	public static Texture2D Prepare_HorseTexture(int lHR, int lSex, int lPhase, int lSelect1, int lSelect2, int lBPos, bool lChange, int lClothColor, int lHorseNo, int lMarkColor1, int lMarkColor2, int lPattern, int lPatternColor, int lLineColor, int lHA, int lHD, bool lUserItem, Texture2D lBaseTexture, int lHE, int lHF, int lHG, int lHH, int lHI, int lHJ, int lHK, int lHL, int lHLColor, int lHC) {
+		Texture2D lTex = new Texture2D(128, 128, TextureFormat.RGBA32, false);
+		CopyTex(lTex, lBaseTexture);
+		return TexAddcolor(lTex, ComHorseF.getJockeyColor(lMarkColor1));
+	}
+	
+	// The jockey's silks: cap (top quarter), body and sleeves (outer quarters) in their first colours.
+	public static Texture2D Prepare_UserShirtTexture(int lCapStyle, int lCapColour0, int lCapColour1, int lCapColour2, int lBodyStyle, int lBodyColour0, int lBodyColour1, int lBodyColour2, int lSleeveStyle, int lSleeveColour0, int lSleeveColour1, int lSleeveColour2, int lWidth, int lHeight) {
+		Texture2D lTex = new Texture2D(lWidth, lHeight, TextureFormat.RGBA32, false);
+		Color[] lPixels = new Color[lWidth * lHeight];
+		for (int y = 0; y < lHeight; y++) {
+			for (int x = 0; x < lWidth; x++) {
+				int lColour = (y >= lHeight * 3 / 4) ? lCapColour0 : ((x < lWidth / 4 || x >= lWidth * 3 / 4) ? lSleeveColour0 : lBodyColour0);
+				lPixels[y * lWidth + x] = ComHorseF.getJockeyColor(lColour);
+			}
+		}
+		lTex.SetPixels(lPixels);
+		lTex.Apply();
 		return lTex;
 	}
 	

@@ -73,7 +73,7 @@ public class RaceCupF : MonoBehaviour
     }
     public virtual void Draw_BG()
     {
-        PubF.Draw_TopBar(3, true, 1f, RaceF.gRAIGroup, RaceF.gRAIRacNo);
+        PubF.Draw_TopBar(3, true, 1, RaceF.gRAIGroup, RaceF.gRAIRacNo);
     }
     public virtual void Draw_Main()
     {

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public partial class RecordF : MonoBehaviour {
-	public override void Draw_GroupNoofG1() {
+	public virtual void Draw_GroupNoofG1() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_Group_NoofG1, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -111,7 +111,7 @@ public partial class RecordF : MonoBehaviour {
         GUI.matrix = Matrix4x4.Scale(new Vector3(1,1,1));
 	}
 
-	public override void Draw_UserBet() {
+	public virtual void Draw_UserBet() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_UserBet, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -169,7 +169,7 @@ public partial class RecordF : MonoBehaviour {
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1,1,1));
 	}
 
-	public override void Draw_UserBetHistory() {
+	public virtual void Draw_UserBetHistory() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_UserBetHistory, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -219,7 +219,7 @@ public partial class RecordF : MonoBehaviour {
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1,1,1));
 	}
 
-	public override void Draw_UserAccBet() {
+	public virtual void Draw_UserAccBet() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_UserAccBet, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -269,7 +269,7 @@ public partial class RecordF : MonoBehaviour {
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1,1,1));
 	}
 
-	public override void Draw_UserAccBetHistory() {
+	public virtual void Draw_UserAccBetHistory() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_UserAccBetHistory, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -314,7 +314,7 @@ public partial class RecordF : MonoBehaviour {
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1,1,1));
 	}
 
-	public override void Draw_CurBet() {
+	public virtual void Draw_CurBet() {
 		int i=0;
 		PubF.DrawHeader(TxtF.Record_CurBet, true, PubF.gDefaultColor, lCurPage, lMaxPage);
 
@@ -359,7 +359,7 @@ public partial class RecordF : MonoBehaviour {
     /// The column widths and order here must match the positions used in Draw_Detail_Gift: credits,
     /// coin, horse and gift.
     /// </summary>
-    public override void Draw_Heading_Gift(Texture2D lTex) {
+    public virtual void Draw_Heading_Gift(Texture2D lTex) {
 		PubF.SetHeaderArr("", 80);
 		PubF.SetHeaderArr(lTex, 300);
 		PubF.SetHeaderArr("", 80);
@@ -372,10 +372,10 @@ public partial class RecordF : MonoBehaviour {
 	/// <summary>
 	/// This overload does nothing. All callers shown use the three-argument form.
 	/// </summary>
-	public override void Draw_Detail_Gift(int x, int lTop) {
+	public virtual void Draw_Detail_Gift(int x, int lTop) {
 	}
 
-	public override void Draw_Detail_Gift(int x, int lLeft, int lTop) {
+	public virtual void Draw_Detail_Gift(int x, int lLeft, int lTop) {
 		// Gifts appear only on the last page. The bounds check on x keeps rows that have no gift
 		// entry from indexing past the gift lists.
 		if(lCurPage == lMaxPage && x>0 && x<gRecordGift_Credits.length) {

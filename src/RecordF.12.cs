@@ -1,4 +1,3 @@
-[System.Serializable]
 public partial class RecordF : UnityEngine.MonoBehaviour {
     /// <summary>
     /// Handles one mouse release on the records screen. isPress works as a "handled" flag: every

@@ -10,7 +10,7 @@ public partial class RecordF : MonoBehaviour
     /// This records which buttons the press started on. Every lMD flag set here is read later when
     /// the press is released.
     /// </summary>
-    public override void MouseDown()
+    public virtual void MouseDown()
     {
         bool bTmp = true;
         int i = 0;
@@ -52,7 +52,7 @@ public partial class RecordF : MonoBehaviour
                 // scrolled out of view is ignored. Only the buttons for the current gRecordType
                 // are tested.
                 if (((PubF.CheckInArea(lPressPos, this.lRecordScrollDispArea)) == (bTmp)))
-                    if (this.gRecordType == 1)//用户
+                    if (gRecordType == 1)//用户
                     {
                         this.lMDCoinChamp = ControlF.isMouseDown(this.ButCoinChamp, lPressPos.x, lPressPos.y);
                         this.lMDUserG1Champ = ControlF.isMouseDown(this.ButUserG1Champ, lPressPos.x, lPressPos.y);
@@ -62,13 +62,13 @@ public partial class RecordF : MonoBehaviour
                         this.lMDUserNoofG1 = ControlF.isMouseDown(this.ButUserNoofG1, lPressPos.x, lPressPos.y);
                         this.lMDUserFullWin = ControlF.isMouseDown(this.ButUserFullWin, lPressPos.x, lPressPos.y);
                     }
-                    else if (this.gRecordType == 2)//马主
+                    else if (gRecordType == 2)//马主
                     {
                         this.lMDHorseChamp = ControlF.isMouseDown(this.ButHorseChamp, lPressPos.x, lPressPos.y);
                         this.lMDHorseTopHorseCur = ControlF.isMouseDown(this.ButHorseTopHorseCur, lPressPos.x, lPressPos.y);
                         this.lMDHorseRaceSeries = ControlF.isMouseDown(this.ButHorseRaceSeries, lPressPos.x, lPressPos.y);
                     }
-                    else if (this.gRecordType == 3)//分组
+                    else if (gRecordType == 3)//分组
                     {
                         this.lMDGroupG1Champ = ControlF.isMouseDown(this.ButGroupG1Champ, lPressPos.x, lPressPos.y);
                         this.lMDGroupChamp = ControlF.isMouseDown(this.ButGroupChamp, lPressPos.x, lPressPos.y);
@@ -77,7 +77,7 @@ public partial class RecordF : MonoBehaviour
                         this.lMDGroupNoofG1 = ControlF.isMouseDown(this.ButGroupNoofG1, lPressPos.x, lPressPos.y);
                     }
                     else
-                        if (this.gRecordType == 4)////投注红人
+                        if (gRecordType == 4)////投注红人
                         {
                             this.lMDUserBet = ControlF.isMouseDown(this.ButUserBet, lPressPos.x, lPressPos.y);
                             this.lMDUserAccBet = ControlF.isMouseDown(this.ButUserAccBet, lPressPos.x, lPressPos.y);
@@ -134,7 +134,7 @@ public partial class RecordF : MonoBehaviour
                             }
                     }
                 }
-                if ((this.gRecordSubType == "HorseRaceSeries"))//*** 系列赛 ***
+                if ((gRecordSubType == "HorseRaceSeries"))//*** 系列赛 ***
                 {
                     i = 1;
                     for (; i < lMDSeriesNo.Length; i++)
@@ -154,7 +154,7 @@ public partial class RecordF : MonoBehaviour
                     this.lMDSeriesNo[9] = ControlF.isMouseDown(this.ButSeriesNo[9], lPressPos.x, lPressPos.y);
 
                 }
-                if (this.gRecordSubType == "CoinChamp")
+                if (gRecordSubType == "CoinChamp")
                 {
                     this.lMDCoinChampNo = ControlF.isMouseDown(this.ButCoinChampNo, lPressPos.x, lPressPos.y);
                 }
@@ -176,7 +176,7 @@ public partial class RecordF : MonoBehaviour
     /// Each drag is applied once to the scroll view that matches the current sub-type. The flag is
     /// then cleared so the same move is not applied twice.
     /// </summary>
-    public override void MouseMove()
+    public virtual void MouseMove()
     {
         bool bTmp = true;
         if ((ControlF.gMouseMove == bTmp))// *** MouseMove ***
@@ -195,7 +195,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override bool getRecordAlterG1()
+    public virtual bool getRecordAlterG1()
     {
         bool bTmp = false;
         //***** 段位大赛比赛结果为下周排名 *****
@@ -204,7 +204,7 @@ public partial class RecordF : MonoBehaviour
         return bTmp;
     }
     //*************************************************/
-    public override void Load_RecordUserNoofG1(bool lFirst)
+    public virtual void Load_RecordUserNoofG1(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -234,15 +234,15 @@ public partial class RecordF : MonoBehaviour
             gRecordUserNoofG1_Third.Clear();
             gRecordUserNoofG1_Fourth.Clear();
             gRecordUserNoofG1_Lost.Clear();
-            this.gRecordUserNoofG1_Start = 1;
+            gRecordUserNoofG1_Start = 1;
         }
         // When lFirst is true and a later page has already been fetched (Start > 1), the existing
         // data is kept and no request is sent.
-        if ((lFirst == bTmp) && (this.gRecordUserNoofG1_Start > 1))
+        if ((lFirst == bTmp) && (gRecordUserNoofG1_Start > 1))
             return;
         // A request is sent when the data is stale, or when Start is nonzero, which includes the
         // Start = 1 set just above.
-        if ((bString == bTmp) || (this.gRecordUserNoofG1_Start != 0))
+        if ((bString == bTmp) || (gRecordUserNoofG1_Start != 0))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D01";
@@ -268,7 +268,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override void Load_RecordUserG1Champ(bool lFirst)
+    public virtual void Load_RecordUserG1Champ(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -295,13 +295,13 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG1Champ_Third.Clear();
             gRecordUserG1Champ_Fourth.Clear();
             gRecordUserG1Champ_Lost.Clear();
-            this.gRecordUserG1Champ_Start = 1;
+            gRecordUserG1Champ_Start = 1;
         }
-        if ((lFirst == bTmp) && (this.gRecordUserG1Champ_Start > 1))
+        if ((lFirst == bTmp) && (gRecordUserG1Champ_Start > 1))
         {
             return;
         }
-        if ((bString == bTmp) || (this.gRecordUserG1Champ_Start != 0))
+        if ((bString == bTmp) || (gRecordUserG1Champ_Start != 0))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D02";
@@ -310,7 +310,7 @@ public partial class RecordF : MonoBehaviour
         // rows, the last index passed is n - 1.
         if ((((bString)) != (bTmp)))
         {
-            this.Push_GiftList(2, ((gRecordUserG1Champ_UserID.Count) - (1)));
+            Push_GiftList(2, ((gRecordUserG1Champ_UserID.Count) - (1)));
         }
     }
 
@@ -332,7 +332,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override void Load_RecordUserG2Champ(bool lFirst)
+    public virtual void Load_RecordUserG2Champ(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -355,19 +355,19 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG2Champ_Third.Clear();
             gRecordUserG2Champ_Fourth.Clear();
             gRecordUserG2Champ_Lost.Clear();
-            this.gRecordUserG2Champ_Start = 1;
+            gRecordUserG2Champ_Start = 1;
         }
         // This is the same rule as the G1 loader: skip when lFirst is true and a later page is
         // loaded, otherwise request when the data is stale or Start is nonzero.
-        if (((lFirst != bTmp) || (this.gRecordUserG2Champ_Start <= 1)) &&
-        ((bString == bTmp) || (this.gRecordUserG2Champ_Start != 0)))
+        if (((lFirst != bTmp) || (gRecordUserG2Champ_Start <= 1)) &&
+        ((bString == bTmp) || (gRecordUserG2Champ_Start != 0)))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D32";
         }
         if ((((bString)) != (bTmp)))
         {
-            this.Push_GiftList(13, ((gRecordUserG2Champ_UserID.Count) - (1)));
+            Push_GiftList(13, ((gRecordUserG2Champ_UserID.Count) - (1)));
         }
     }
 
@@ -388,7 +388,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override void Load_RecordUserG1ChampHistory(bool lFirst)
+    public virtual void Load_RecordUserG1ChampHistory(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -416,7 +416,7 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG1ChampHistory_Third.Clear();
             gRecordUserG1ChampHistory_Fourth.Clear();
             gRecordUserG1ChampHistory_Lost.Clear();
-            this.gRecordUserG1ChampHistory_Start = 1;
+            gRecordUserG1ChampHistory_Start = 1;
         }
         // History is fetched only when stale. lFirst and the Start value do not affect the
         // request.
@@ -445,7 +445,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override void Load_RecordUserG2ChampHistory(bool lFirst)
+    public virtual void Load_RecordUserG2ChampHistory(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -471,7 +471,7 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG2ChampHistory_Third.Clear();
             gRecordUserG2ChampHistory_Fourth.Clear();
             gRecordUserG2ChampHistory_Lost.Clear();
-            this.gRecordUserG2ChampHistory_Start = 1;
+            gRecordUserG2ChampHistory_Start = 1;
         }
         if ((bString == bTmp))
         {
@@ -497,7 +497,7 @@ public partial class RecordF : MonoBehaviour
     }
 
     //*************************************************/
-    public override void Load_RecordUserChamp(bool lFirst)
+    public virtual void Load_RecordUserChamp(bool lFirst)
     {
         //***** String *****
         bool bTmp = true;
@@ -546,7 +546,7 @@ public partial class RecordF : MonoBehaviour
         // at this point.
         if ((((bString)) != (bTmp)))
         {
-            this.Push_GiftList(1, ((gRecordUserChamp_UserID.Count) - (1)));
+            Push_GiftList(1, ((gRecordUserChamp_UserID.Count) - (1)));
         }
     }
 

@@ -5,7 +5,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
     /// placings, and any other page shows gifts. The method also records screen-space hit rects for
     /// the add-friend, gift and reload buttons.
     /// </summary>
-    public override void Draw_UserChamp()
+    public virtual void Draw_UserChamp()
     {
         int i = 0;
         PubF.DrawHeader(TxtF.Record_User_Champ, true, PubF.gDefaultColor, lCurPage, lMaxPage);
@@ -118,7 +118,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
     /// Draws the past champions table with point and placing pages only. The first row carries the
     /// tag image.
     /// </summary>
-    public override void Draw_UserChampHistory()
+    public virtual void Draw_UserChampHistory()
     {
         int i = 0;
         PubF.DrawHeader(TxtF.Record_User_ChampHistory, true, PubF.gDefaultColor, lCurPage, lMaxPage);
@@ -192,7 +192,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
     /// Draws the top trainer table. Row 1 carries the tag, and on page 1 it also carries a
     /// magnifier button.
     /// </summary>
-    public override void Draw_UserTopTrainer()
+    public virtual void Draw_UserTopTrainer()
     {
         int i = 0;
         PubF.DrawHeader(TxtF.Record_User_TopTrainer, true, PubF.gDefaultColor, lCurPage, lMaxPage);
@@ -275,7 +275,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
     /// Draws the current top trainer table. The title, the prize page and the gift column all
     /// switch on whether event 10 is running.
     /// </summary>
-    public override void Draw_UserTopTrainerCur()
+    public virtual void Draw_UserTopTrainerCur()
     {
         int i = 0;
         long credits = 0L;

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class NewBoxType : MonoBehaviour
+{
+	// Box types of DrawF.Draw_NewBox.
+	public const int FullType = 1;
+}

@@ -1,0 +1,105 @@
+using UnityEngine;
+using System;
+using Array = UnityScript.Lang.Array;
+
+public partial class NetProcessF : MonoBehaviour
+{
+	public static void BornHorseProcess() { }
+	public static void GroupAddRequest() { }
+	public static void GroupChampFightAccept() { }
+	public static void GroupChampFightAdd() { }
+	public static void GroupChampFightDetail() { }
+	public static void GroupChampFightList() { }
+	public static void GroupChampInAdd() { }
+	public static void GroupChampInDelete() { }
+	public static void GroupChampInList() { }
+	public static void GroupChangeInfo() { }
+	public static void GroupChangeLeader() { }
+	public static void GroupDeleteRecord() { }
+	public static void GroupLeaderMemberPaid() { }
+	public static void GroupLeaderQuitMember() { }
+	public static void GroupMemberList() { }
+	public static void GroupMemberQuit() { }
+	public static void GroupRequestAccept() { }
+	public static void GroupRequestDelete() { }
+	public static void GroupRequestList() { }
+	public static void HorseEat() { }
+	public static void HorseInfo() { }
+	public static void HorseItem() { }
+	public static void HorseToBorn() { }
+	public static void RaceEvents() { }
+	public static void RanchAddBornSpace() { }
+	public static void RanchAddSpace() { }
+	public static void RanchBornRecover() { }
+	public static void RanchBornRetire() { }
+	public static void RanchBreedInfo() { }
+	public static void RanchBuyHorse() { }
+	public static void RanchCombine() { }
+	public static void RanchEventBuyHorse() { }
+	public static void RanchRetire() { }
+	public static void RanchToBorn() { }
+	public static void RanchToRace() { }
+	public static void RanchTransfer() { }
+	public static void RecordAllRanking() { }
+	public static void RecordBuyHorse() { }
+	public static void RecordCurBet() { }
+	public static void RecordUserAccBet() { }
+	public static void RecordUserAccBetHistory() { }
+	public static void RecordUserBet() { }
+	public static void RecordUserBetHistory() { }
+	public static void RecordUserG1Champ() { }
+	public static void RecordUserG2Champ() { }
+	public static void RecordUserG2ChampHistory() { }
+	public static void RecordUserNoofG1() { }
+	public static void Result_BornHorseList(string p0) { }
+	public static void Result_BornHorseProcess(string p0) { }
+	public static void Result_GroupAddRequest(string p0) { }
+	public static void Result_GroupChampFightAccept(string p0) { }
+	public static void Result_GroupChampFightAdd(string p0) { }
+	public static void Result_GroupChampFightList(string p0) { }
+	public static void Result_GroupChampInAdd(string p0) { }
+	public static void Result_GroupChampInDelete(string p0) { }
+	public static void Result_GroupChampInList(string p0) { }
+	public static void Result_GroupChangeInfo(string p0) { }
+	public static void Result_GroupChangeLeader(string p0) { }
+	public static void Result_GroupCreate(string p0) { }
+	public static void Result_GroupDeleteRecord(string p0) { }
+	public static void Result_GroupLeaderMemberPaid(string p0) { }
+	public static void Result_GroupLeaderQuitMember(string p0) { }
+	public static void Result_GroupMemberList(string p0) { }
+	public static void Result_GroupMemberQuit(string p0) { }
+	public static void Result_GroupRequestAccept(string p0) { }
+	public static void Result_GroupRequestDelete(string p0) { }
+	public static void Result_GroupRequestList(string p0) { }
+	public static void Result_HorseEat(string p0) { }
+	public static void Result_HorseInfo(string p0) { }
+	public static void Result_HorseToBorn(string p0) { }
+	public static void Result_RaceEvents(string p0) { }
+	public static void Result_RaceJockeyGuide(string p0) { }
+	public static void Result_RanchAddBornSpace(string p0) { }
+	public static void Result_RanchAddSpace(string p0) { }
+	public static void Result_RanchBornRecover(string p0) { }
+	public static void Result_RanchBornRetire(string p0) { }
+	public static void Result_RanchBreedInfo(string p0) { }
+	public static void Result_RanchBuyHorse(string p0) { }
+	public static void Result_RanchCombine(string p0) { }
+	public static void Result_RanchEventBuyHorse(string p0) { }
+	public static void Result_RanchRetire(string p0) { }
+	public static void Result_RanchToBorn(string p0) { }
+	public static void Result_RanchToRace(string p0) { }
+	public static void Result_RanchTransfer(string p0) { }
+	public static void Result_RecordAllRanking(string p0) { }
+	public static void Result_RecordBuyHorse(string p0) { }
+	public static void Result_RecordCurBet(string p0) { }
+	public static void Result_RecordGroupNoofG1(string p0) { }
+	public static void Result_RecordUserAccBet(string p0) { }
+	public static void Result_RecordUserAccBetHistory(string p0) { }
+	public static void Result_RecordUserBet(string p0) { }
+	public static void Result_RecordUserBetHistory(string p0) { }
+	public static void Result_RecordUserG2Champ(string p0) { }
+	public static void Result_RecordUserG2ChampHistory(string p0) { }
+	public static void Result_RecordUserNoofG1(string p0) { }
+	public static void Result_WorldRaceList(string p0) { }
+	public static void WorldRaceDetail() { }
+	public static void WorldRaceList() { }
+}
