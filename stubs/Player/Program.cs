@@ -85,7 +85,7 @@ namespace Player
 
 		static string StartServer()
 		{
-			return "127.0.0.1";
+			return GameServer.Server.Start().Address;
 		}
 	}
 }

@@ -17,6 +17,10 @@ namespace Game.Tests
 		{
 			Host.PrefsPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".txt");
 			Host.ResetPrefs();
+			Environment.SetEnvironmentVariable("GAME_SERVER_DATA", Path.Combine(Path.GetTempPath(), "game-tests-server.json"));
+			GameServer.Server.Start();
+			GameServer.Server.Current.State = GameServer.State.New();
+			LangF.gSysIPAddress = GameServer.Server.Current.Address;
 			CloseOverlays();
 			Runner runner = new Runner();
 			runner.Load(scene);
@@ -35,6 +39,20 @@ namespace Game.Tests
 			NetProcessF.gConnectRetry = false;
 			LoadingBoxF.gShowLoadingBox = false;
 			LoginScrF.gLoginScreen = 0;
+		}
+
+		// Runs frames (with the network's real time between them) until the condition holds.
+		public static bool Until(Runner runner, Func<bool> condition, float seconds = 10)
+		{
+			DateTime end = DateTime.Now.AddSeconds(seconds);
+			while (!condition())
+			{
+				if (DateTime.Now > end)
+					return false;
+				runner.Frame();
+				System.Threading.Thread.Sleep(5);
+			}
+			return true;
 		}
 
 		public static bool Drew(string text) => Host.Drawn.Any(d => d.Text == text);
