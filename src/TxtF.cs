@@ -1,5 +1,7 @@
 using UnityEngine;
 using System;
+using System.Collections.Generic;
+using System.IO;
 
 public partial class TxtF : MonoBehaviour
 {
@@ -706,4 +708,53 @@ public partial class TxtF : MonoBehaviour
 	gCBlue = string.Empty,
 	gCRed = string.Empty,
 	gCGreen = string.Empty;
+	
+	// Message texts by key, read once from Messages.txt (Key<TAB>text, {0} {1} {2} where the values go).
+	static Dictionary<string, string> gMsgList;
+	
+	public static string getMsg(string lKey)
+	{
+		return getMsg(lKey, string.Empty, string.Empty, string.Empty);
+	}
+	
+	public static string getMsg(string lKey, string lValue1)
+	{
+		return getMsg(lKey, lValue1, string.Empty, string.Empty);
+	}
+	
+	public static string getMsg(string lKey, string lValue1, string lValue2)
+	{
+		return getMsg(lKey, lValue1, lValue2, string.Empty);
+	}
+	
+	/// <summary>
+	/// The message text of lKey with the values put in; an unknown or empty key gives an empty string.
+	/// </summary>
+	public static string getMsg(string lKey, string lValue1, string lValue2, string lValue3)
+	{
+		string lText;
+		if (gMsgList == null)
+			Load_Messages();
+		if (!gMsgList.TryGetValue(lKey, out lText))
+			return string.Empty;
+		return lText.Replace("{0}", lValue1).Replace("{1}", lValue2).Replace("{2}", lValue3);
+	}
+	
+	// "\n" in the file is a line break, which the message box makes at Chr(13).
+	static void Load_Messages()
+	{
+		Dictionary<string, string> lList = new Dictionary<string, string>();
+		string lLine;
+		int lTab;
+		using (StreamReader lReader = new StreamReader(typeof(TxtF).Assembly.GetManifestResourceStream("Messages.txt")))
+		{
+			while ((lLine = lReader.ReadLine()) != null)
+			{
+				lTab = lLine.IndexOf('\t');
+				if (lTab > 0)
+					lList[lLine.Substring(0, lTab)] = lLine.Substring(lTab + 1).Replace("\\n", PubF.Chr(13));
+			}
+		}
+		gMsgList = lList;
+	}
 }
