@@ -712,6 +712,20 @@ public partial class TxtF : MonoBehaviour
 	// Message texts by key, read once from Messages.txt (Key<TAB>text, {0} {1} {2} where the values go).
 	static Dictionary<string, string> gMsgList;
 	
+	/// <summary>
+	/// Fills the text fields in the language of PubF.gLang: 1 traditional Chinese, 3 simplified
+	/// Chinese, any other English.
+	/// </summary>
+	public static void Init_Language()
+	{
+		if (PubF.gLang == 1)
+			Init_Chinese();
+		else if (PubF.gLang == 3)
+			Init_SimChinese();
+		else
+			Init_English();
+	}
+	
 	public static string getMsg(string lKey)
 	{
 		return getMsg(lKey, string.Empty, string.Empty, string.Empty);
@@ -756,5 +770,14 @@ public partial class TxtF : MonoBehaviour
 			}
 		}
 		gMsgList = lList;
+	}
+	
+	// A system message from the server is "@Key@value1@value2@value3" and shows as getMsg(Key, values); any other text stays as it is.
+	public static string ChangeSystemMessage(string lMsg)
+	{
+		if (PubF.Left(lMsg, 1) != "@")
+			return lMsg;
+		UnityScript.Lang.Array lPart = PubF.getData2(lMsg, "@");
+		return getMsg(PubF.ArrayStr(lPart, 1, false), PubF.ArrayStr(lPart, 2, false), PubF.ArrayStr(lPart, 3, false), PubF.ArrayStr(lPart, 4, false));
 	}
 }
