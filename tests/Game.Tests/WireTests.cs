@@ -42,6 +42,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void RefusalShowsItsMessageWithTheValuePutIn()
+		{
+			Play.Start();
+			NetProcessF.gConnectType = "U06";
+			NetProcessF.gConnectCheckKey = "KEY";
+			Receive("U06B", "KEY", "E" + S + "1" + S + "7" + S);
+			Assert.Equal(7, PubF.gCoin);
+			Assert.True(MsgBoxF.gShowMsgBox);
+			Assert.Equal(TxtF.getMsg("User_NoCoin", "7"), MsgBoxF.gMessage);
+			Assert.Contains("7", MsgBoxF.gMessage);
+		}
+
+		[Fact]
 		public void EncodedTextComesBackWhole()
 		{
 			string text = "U01" + S + "名字" + S + "x\u0004y" + S;
