@@ -35,18 +35,39 @@ namespace GameServer
 		public User UserByID(long id) => Users.Find(u => u.ID == id);
 	}
 
+	// The fields most parts read; a part adds the rest in its own file.
 	public partial class User
 	{
 		public long ID;
 		public string Name = "";
 		public string PWD = "";
 		public string LoginCode = "";
+		public int Lang, GirlNo, Region;
+		public long Credits, Coin;
+		public long ActionCount, ActionRacNo;
+		public int MaxActionPoint, MaxHorse, MaxRanchHorse, MaxBornHorse;
+		public int CapStyle, CapColour0, CapColour1, CapColour2, BodyStyle, BodyColour0, BodyColour1, BodyColour2, SleeveStyle, SleeveColour0, SleeveColour1, SleeveColour2;
+		public int Food1, Food15, Food16, Food17, Food18, JockeyCoupon;
+		public int[] Item = new int[5];
+		public long GroupID;
+		public int GroupPosition;
 	}
+
+	// Where a horse is: in the stable (racing), on the ranch, at the stud (breeding), or a foal not yet named.
+	public enum Place { Stable, Ranch, Breeding, Born, Retired }
 
 	public partial class Horse
 	{
 		public long ID;
 		public long Owner;
 		public string Name = "";
+		public Place Place;
+		public string Sex = "M";
+		public int Age, Point, Weight, Grade, GradePer, Born, HR, Hair;
+		public int MinDistance, MaxDistance;
+		public string RunningMethod = "1";
+		public string Father = "", Mother = "";
+		public int MaxSpeed, MinSpeed, Power, Green, Dirt, Rain, Starting, Control, TurnRound, Heart, Clockwise, CounterClock, Oblique, Fit;
+		public string TopSpeed = "";
 	}
 }
