@@ -467,4 +467,62 @@ public partial class NetProcessF : MonoBehaviour
         // Sent to the race port with 30 passed as the final argument.
         NetF.NetConnect(gServerIP, gRaceCurPort, lData, 30);
     }
+
+    /// <summary>
+    /// On success the riding guide's fee is paid: the reply carries the credits left and the
+    /// running method now set, which is marked on the player's runner before the guide closes.
+    /// "E" 1 means too few credits and carries the balance.
+    /// </summary>
+    public static void Result_RaceJockeyGuide(string lData)
+    {
+        string lCode = string.Empty;
+        int lFrom = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lCode = PubF.gGDArr[0];
+        if (lCode == "E")
+        {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lFrom = 0;
+            double num = PubF.ArrayNum(PubF.gArr, lFrom);
+            lFrom++;
+            if (num == 1)
+            {
+                PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lFrom);
+                lFrom++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
+            }
+        }
+        else if (lCode != string.Empty)
+        {
+            if (lCode == "C" && gTranRetry < 2)
+            {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "R05";
+                gNetProcessStartAgain = true;
+            }
+            else
+            {
+                CheckStandardError(lCode, lData);
+            }
+        }
+        else
+        {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            lFrom = 0;
+            PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFrom++;
+            RaceCardF.gRaceCardChangeRM = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFrom++;
+            for (int i = 1; i <= RunV.gNoofRacingHorse; i++)
+            {
+                if (RaceF.gRAC_USR_ID[i] == PubF.gUserID)
+                {
+                    RaceF.gRAC_HOR_ChangeRunningMethod[i] = RaceCardF.gRaceCardChangeRM;
+                }
+            }
+            RaceCardF.gRaceCardScreen = 0;
+        }
+    }
 }

@@ -444,4 +444,109 @@ public partial class NetProcessF : MonoBehaviour
         LoadingBoxF.GoScene("RaceCard");
     }
   }
+
+	// ===========================================================
+	// World race
+	// ===========================================================
+
+	public static void WorldRaceList()
+	{
+		// Builds the "W01" request for the world races open to the selected horse. It only reads,
+		// so it carries no transaction number.
+		string lSendData = string.Empty;
+
+		lSendData  = "W01" + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.RndShortStrNo() + PubF.gSep;
+		lSendData += PubF.gPWD  + PubF.gSep;
+		lSendData += PubF.gLoginCode  + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lSendData += gConnectCheckKey  + PubF.gSep;
+		lSendData += gConnectTime  + PubF.gSep;
+
+		lSendData = "W01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
+	}
+
+	/// <summary>
+	/// Reads the world races into the gRAW_* lists from index 1 (index 0 is an empty entry), in the
+	/// order: country, count, then per race number, name, distance, land, ground, racecourse,
+	/// class, international flag, action point, register fee, first and second prize, weight.
+	/// The entry dialog (main screen 16) shows race 1.
+	/// </summary>
+	public static void Result_WorldRaceList(string lData)
+	{
+		string lCode = string.Empty;
+		int lNo = 0;
+		int i = 0;
+		int lCount = 0;
+
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lCode = PubF.gGDArr[0];
+		if (lCode != string.Empty)
+		{
+			CheckStandardError(lCode, lData);
+			return;
+		}
+		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		lNo = 0;
+		RaceF.gRAW_CurCountry = (int)PubF.ArrayNum(PubF.gArr, lNo);			lNo++;
+		lCount = (int)PubF.ArrayNum(PubF.gArr, lNo);					lNo++;
+		RaceF.ClearRaceWorldList();
+		RaceF.PushRaceWorldList();
+		for (i = 1; i <= lCount; i++)
+		{
+			RaceF.PushRaceWorldList();
+			RaceF.gRAW_No[i]              = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_Desc[i]            = PubF.ArrayStr(PubF.gArr, lNo, true);		lNo++;
+			RaceF.gRAW_Distance[i]        = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_Land[i]            = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_Ground[i]          = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_Racecourse[i]      = PubF.ArrayStr(PubF.gArr, lNo, true);		lNo++;
+			RaceF.gRAW_Class[i]           = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_Int[i]             = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_ActionPoint[i]     = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_RegisterCredits[i] = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_FirstCredits[i]    = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_SecondCredits[i]   = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+			RaceF.gRAW_WT[i]              = (int)PubF.ArrayNum(PubF.gArr, lNo);		lNo++;
+		}
+		if (lCount > 0)
+		{
+			RaceListF.gSelectWorldRacNo = 1;
+			MainScrF.gOldWorldRace_SelectHorseNo = MainScrF.gSelectHorseNo;
+			MainScrF.gMainScreen = 16;
+		}
+	}
+
+	public static void WorldRaceDetail()
+	{
+		// Builds the "W02" request that enters the selected horse in the chosen world race with the
+		// chosen jockey; the reply carries the whole race.
+		string lSendData = string.Empty;
+
+		lSendData  = "W02" + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.RndShortStrNo() + PubF.gSep;
+		lSendData += PubF.gPWD  + PubF.gSep;
+		lSendData += PubF.gLoginCode  + PubF.gSep;
+		lSendData += PubF.CStr(gTranNo)  + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo]) + PubF.gSep;
+		lSendData += PubF.CStr(RaceF.gRAW_No[RaceListF.gSelectWorldRacNo]) + PubF.gSep;
+		lSendData += PubF.CStr(RaceListF.gSelectJockeyID) + PubF.gSep;
+		lSendData += gConnectCheckKey  + PubF.gSep;
+		lSendData += gConnectTime  + PubF.gSep;
+
+		lSendData = "W02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect(gServerIP, gRaceCurPort, lSendData, 30);
+	}
 }

@@ -75,7 +75,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_HorseInfo(string p0) { }
 	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
-	public static void Result_RaceJockeyGuide(string p0) { }
 	public static void Result_RanchAddBornSpace(string p0) { }
 	public static void Result_RanchAddSpace(string p0) { }
 	public static void Result_RanchBornRecover(string p0) { }
@@ -99,7 +98,4 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RecordUserG2Champ(string p0) { }
 	public static void Result_RecordUserG2ChampHistory(string p0) { }
 	public static void Result_RecordUserNoofG1(string p0) { }
-	public static void Result_WorldRaceList(string p0) { }
-	public static void WorldRaceDetail() { }
-	public static void WorldRaceList() { }
 }
