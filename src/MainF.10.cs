@@ -895,4 +895,12 @@ public partial class MainF : MonoBehaviour {
         // When the count reaches 0, the next call starts a new cycle.
         RunV.gRacRunRemindCount[lHorseNo] = RunV.gRacRunRemindCount[lHorseNo] - 1;
     }
+
+    /// <summary>
+    /// The speed settles halfway to lAvgSpeed each cycle: getHorsePosition passes the speed itself
+    /// capped 30 under the best, and in the last 400 m that cap, so a horse is carried on towards it.
+    /// </summary>
+    public virtual void CalHorseRunAvgSpeed(int lHorseNo, float lAvgSpeed) {
+        RunV.gRacRunCurSpeed[lHorseNo] = (RunV.gRacRunCurSpeed[lHorseNo] + lAvgSpeed) / 2;
+    }
 }

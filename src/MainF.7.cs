@@ -384,4 +384,62 @@ public partial class MainF : MonoBehaviour
 		SharedMaterialSameName (GO, "TV06");
 		GO = null;
 	}
+	
+	
+	/// <summary>
+	/// The object named lName takes the source's materials as shared materials, so the copies of a
+	/// scenery piece draw with one material.
+	/// </summary>
+	public void SharedMaterialSameName (GameObject lSource, string lName) {
+		GameObject	GO;
+
+		GO = GameObject.Find(lName);
+		GO.GetComponent<Renderer>().sharedMaterials = lSource.GetComponent<Renderer>().sharedMaterials;
+		GO = null;
+	}
+	
+	
+	public void Prepare_OutsideGround () {
+		GameObject	GO;
+
+		GO = null;
+		GO = GameObject.Find("PlayGround_HK_SaiTin_OutsideGround/OutSideGround02");
+		GO.name = "OutSideGround02_Source";
+		SharedMaterialSameName (GO, "OutSideGround02");
+		GO = null;
+	}
+	
+	
+	/// <summary>
+	/// The rails of the 1000 (straight course) and the 1800 stand only for their own race.
+	/// </summary>
+	public void Prepare_Lugger () {
+		ObjLugger_W_Race1000 = GameObject.Find("PlayGround_HK_SaiTin_Track/Lugger_W_Race1000");
+		ObjLugger_W_Race1800 = GameObject.Find("PlayGround_HK_SaiTin_Track/Lugger_W_Race1800");
+		ObjLugger_W_Race1000.SetActive(RunV.gRacDistance == 1000);
+		ObjLugger_W_Race1800.SetActive(RunV.gRacDistance == 1800);
+	}
+	
+	
+	// Happy Valley keeps its scenery in the groups PlayGround_HK_HappyValley_Lugger, _Tree, _Lamp
+	// and _Land. As at Sha Tin, display level 0 drops the trees (and the lamps) and draws the rest
+	// unlit.
+	public void Prepare_Lugger_HV () {
+		if (PubF.gDisplayLevel == 0) GameObject.Find("PlayGround_HK_HappyValley_Lugger").GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Transparent");
+	}
+	
+	
+	public void Prepare_Tree_HV () {
+		if (PubF.gDisplayLevel == 0) Destroy (GameObject.Find ("PlayGround_HK_HappyValley_Tree"));
+	}
+	
+	
+	public void Prepare_Lamp_HV () {
+		if (PubF.gDisplayLevel == 0) Destroy (GameObject.Find ("PlayGround_HK_HappyValley_Lamp"));
+	}
+	
+	
+	public void Prepare_Land_HV () {
+		if (PubF.gDisplayLevel == 0) GameObject.Find("PlayGround_HK_HappyValley_Land").GetComponent<Renderer>().material.shader = Shader.Find("Unlit/Texture");
+	}
 }

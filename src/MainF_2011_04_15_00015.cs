@@ -681,4 +681,82 @@
 		        Camera.main.transform.eulerAngles = Camera.main.transform.eulerAngles + new Vector3((float)lCCCurAdj.x, (float)lCCCurAdj.y, 0);
 		    }
 		}
+
+		/// <summary>
+		/// One tick of the run: every runner moves (getHorsePosition), except one still standing in
+		/// its stall until its gate delay (milliseconds) has run out. Once every runner is past the
+		/// post the race is over (status 9) and the replay follows.
+		/// </summary>
+		public virtual void StartCalRunning()
+		{
+			int lHorseNo;
+
+			for (lHorseNo = 1; lHorseNo <= RunV.gNoofRacingHorse; lHorseNo++)
+			{
+				if (RunV.gRacRunGateDelate[lHorseNo] > 0)
+				{
+					RunV.gRacRunGateDelate[lHorseNo] = RunV.gRacRunGateDelate[lHorseNo] - 45;
+					if (RunV.gRacRunGateDelate[lHorseNo] < 0) RunV.gRacRunGateDelate[lHorseNo] = 0;
+				}
+				else
+				{
+					getHorsePosition(lHorseNo);
+				}
+			}
+			if (RunV.gRacRunResult[RunV.gNoofRacingHorse] > 0)
+			{
+				RunV.gRacStatus = 9;
+			}
+		}
+
+		/// <summary>
+		/// Turns the finished race into its replay (mode 2): the recorded ticks are played from the
+		/// first, the first at once, and the camera picks its shot anew.
+		/// </summary>
+		public virtual void ReadyReplay()
+		{
+			RunV.gRacReplayHorCount = 0;
+			RunV.gRacReplayVerCount = 0;
+			RunV.gRacReplayImageNoCount = 0;
+			RunV.gRacReplayCurSpeedCount = 0;
+			lRunInterval = 0;
+			lRunReplyInterval = 0;
+			lCCOldStatus = 0;
+			RunV.gRacMode = 2;
+			RunV.gRacStatus = 8;
+		}
+
+		/// <summary>
+		/// The camera follows the leader: lCCHorSortNo is the runner in front, looked at from lane
+		/// lVer (gRacRunVer units).
+		/// </summary>
+		public virtual void FindHorVerFrontHorse(int lVer)
+		{
+			lCCHorSortNo = RunV.gRacRunSortHor[1];
+			if (lCCHorSortNo == 0)
+			{
+				lCCHorSortNo = 1;
+			}
+			lCCHorVer = lVer;
+		}
+
+		/// <summary>
+		/// The middle of the field, in the x100 units of the camera, for the wide shots that look at
+		/// every runner.
+		/// </summary>
+		public virtual Vector3 CalAllHorsePos()
+		{
+			Vector3 lPos = Vector3.zero;
+			int lHorseNo;
+
+			for (lHorseNo = 1; lHorseNo <= RunV.gNoofRacingHorse; lHorseNo++)
+			{
+				lPos = lPos + lHorsePos[lHorseNo];
+			}
+			if (RunV.gNoofRacingHorse > 0)
+			{
+				lPos = lPos * (100.0F / RunV.gNoofRacingHorse);
+			}
+			return lPos;
+		}
 	}
