@@ -806,17 +806,17 @@ public partial class MainF : MonoBehaviour {
                         int lHitHorse1 = RunV.gCRHRetHorseNo;
                         if (lHitHorse1 > 0) {
                             if (RunF.CheckRightHorse(lHitHorse1, 5) < 5) {
-                                int lHitHorse2 = RunV.gCLHRetHorseNo;
+                                int lHitHorse2 = RunV.gCRHRetHorseNo;
                                 if (RunF.CheckRightHorse(lHitHorse2, 5) < 5) {
-                                    int lHitHorse3 = RunV.gCLHRetHorseNo;
+                                    int lHitHorse3 = RunV.gCRHRetHorseNo;
                                     if (RunF.CheckRightHorse(lHitHorse3, 5) < 5) {
-                                        int lHitHorse4 = RunV.gCLHRetHorseNo;
+                                        int lHitHorse4 = RunV.gCRHRetHorseNo;
                                         if (RunF.CheckRightHorse(lHitHorse4, 5) < 5) {
-                                            int lHitHorse5 = RunV.gCLHRetHorseNo;
+                                            int lHitHorse5 = RunV.gCRHRetHorseNo;
                                             if (RunF.CheckRightHorse(lHitHorse5, 5) < 5) {
-                                                int lHitHorse6 = RunV.gCLHRetHorseNo;
+                                                int lHitHorse6 = RunV.gCRHRetHorseNo;
                                                 if (RunF.CheckRightHorse(lHitHorse6, 5) < 5) {
-                                                    int lHitHorse7 = RunV.gCLHRetHorseNo;
+                                                    int lHitHorse7 = RunV.gCRHRetHorseNo;
                                                     RunF.HorseRightMove(lHitHorse7, 5, false);
                                                 }
                                                 RunF.HorseRightMove(lHitHorse6, 5, false);
