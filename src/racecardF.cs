@@ -2540,7 +2540,7 @@ public class RaceCardF : MonoBehaviour {
 		if (gCur_RaceLand == 1 || gCur_RaceLand == 3) {
 			LoadingBoxF.GoScene("PlayGround_HK_SaiTin");
 		} else if (gCur_RaceLand == 2) {
-			LoadingBoxF.GoScene("PlayGroun_HK_HappyValley");
+			LoadingBoxF.GoScene("PlayGround_HK_HappyValley");
 		} else if (gCur_RaceLand == 4 || gCur_RaceLand == 5) {
 			LoadingBoxF.GoScene("PlayGround_Tokyo");
 		} else if (gCur_RaceLand == 6) {
