@@ -37,7 +37,7 @@ public partial class NetProcessF : MonoBehaviour {
 				int RacHorseNo = 0;
 				
 				// Reply layout: seed, payout, horse count, then for each horse its number followed
-				// by 15 stat fields.
+				// by 14 stat fields.
 				PubF.gArr = PubF.getData2( lData, PubF.gSep);
 				
 				
@@ -70,10 +70,10 @@ public partial class NetProcessF : MonoBehaviour {
 								RaceF.gRAC_HOR_MinSpeed, RaceF.gRAC_HOR_TopSpeed, RaceF.gRAC_HOR_Adj1,
 								RaceF.gRAC_HOR_Adj2, RaceF.gRAC_HOR_Adj3, RaceF.gRAC_HOR_Adj4,
 								RaceF.gRAC_HOR_RunningMethod, RunV.gRacHORRunningMethod, RaceF.gRAC_HOR_Fire)) {
-							// Skips the 15 fields left in this horse's record (every stat after
+							// Skips the 14 fields left in this horse's record (every stat after
 							// the horse number), so the next horse is still read from its own
 							// start.
-							lcounter2 += 15;
+							lcounter2 += 14;
 							continue;
 						}
 						RaceF.gRAC_No[RacHorseNo] = lHorNo;
