@@ -184,7 +184,7 @@ public partial class MainF : MonoBehaviour
             }
 
             // Place-quinella pays when both horses of the pair are among the top three. The test
-            // below lists the first/second, second/third and first/third pairings.
+            // below lists the first/second, second/third and first/third pairings, each both ways.
             if (lHasBetPQ == lTrue)
             {
                 if (lLeft <= 866)
@@ -201,9 +201,9 @@ public partial class MainF : MonoBehaviour
                                 if ((RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[2] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[1] == lHorseNo2 && RunV.gRacRunSortHor[2] == lHorseNo) ||
                                     (RunV.gRacRunSortHor[2] == lHorseNo && RunV.gRacRunSortHor[3] == lHorseNo2) ||
-                                    (RunV.gRacRunSortHor[3] == lHorseNo2 && RunV.gRacRunSortHor[2] == lHorseNo) ||
+                                    (RunV.gRacRunSortHor[3] == lHorseNo && RunV.gRacRunSortHor[2] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[3] == lHorseNo2) ||
-                                    (RunV.gRacRunSortHor[3] == lHorseNo2 && RunV.gRacRunSortHor[1] == lHorseNo))
+                                    (RunV.gRacRunSortHor[3] == lHorseNo && RunV.gRacRunSortHor[1] == lHorseNo2))
                                 {
                                     if (lShrinkOn == lTrue)
                                         Draw_HorseNo(lLeft, 688, lHorseNo, true);
@@ -229,9 +229,9 @@ public partial class MainF : MonoBehaviour
                                 if ((RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[2] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[1] == lHorseNo2 && RunV.gRacRunSortHor[2] == lHorseNo) ||
                                     (RunV.gRacRunSortHor[2] == lHorseNo && RunV.gRacRunSortHor[3] == lHorseNo2) ||
-                                    (RunV.gRacRunSortHor[3] == lHorseNo2 && RunV.gRacRunSortHor[2] == lHorseNo) ||
+                                    (RunV.gRacRunSortHor[3] == lHorseNo && RunV.gRacRunSortHor[2] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[3] == lHorseNo2) ||
-                                    (RunV.gRacRunSortHor[3] == lHorseNo2 && RunV.gRacRunSortHor[1] == lHorseNo))
+                                    (RunV.gRacRunSortHor[3] == lHorseNo && RunV.gRacRunSortHor[1] == lHorseNo2))
                                 {
                                 }
                                 else
