@@ -117,14 +117,13 @@ public class SelectJockeyF : UnityEngine.MonoBehaviour
                 DrawF.Draw_NewBar(1, lLeft2 + 110, lTop2 + 2, 108, 31, "", 4, false);
                 DrawF.DrawSimpleTexture(PubF.TexMA_style_sign_bg, lLeft2 + 114, lTop2 - 11);
                 // Each of the four style slots adds 15 for a half mark (value 1) or 30 for a full
-                // mark (value 2). For example, grade 4 with two full marks on a "1" horse scores
-                // 20 + 60 = 80.
+                // mark (value 2). For example, grade 4 with a full mark in slot 1 on a "1" horse
+                // scores 20 + 30 = 50.
                 if (JockeyF.gJOCRunningMethod1[(int)(gJockeyList[i])] == 1)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign_half, lLeft2 + 113, lTop2 + 6);
-                    // Every style bonus is gated on the horse's running-method code starting with
-                    // "1", so a horse with code 2, 3 or 4 gets only the grade and history parts of
-                    // the score.
+                    // Slot k's bonus counts only for a horse whose running-method code starts with
+                    // k.
                     if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
                         lCompetence = lCompetence + 15;
                 }
@@ -137,37 +136,37 @@ public class SelectJockeyF : UnityEngine.MonoBehaviour
                 if (JockeyF.gJOCRunningMethod2[(int)(gJockeyList[i])] == 1)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign_half, lLeft2 + 139, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "2")
                         lCompetence = lCompetence + 15;
                 }
                 else if (JockeyF.gJOCRunningMethod2[(int)(gJockeyList[i])] == 2)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign, lLeft2 + 139, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "2")
                         lCompetence = lCompetence + 30;
                 }
                 if (JockeyF.gJOCRunningMethod3[(int)(gJockeyList[i])] == 1)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign_half, lLeft2 + 165, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "3")
                         lCompetence = lCompetence + 15;
                 }
                 else if (JockeyF.gJOCRunningMethod3[(int)(gJockeyList[i])] == 2)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign, lLeft2 + 165, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "3")
                         lCompetence = lCompetence + 30;
                 }
                 if (JockeyF.gJOCRunningMethod4[(int)(gJockeyList[i])] == 1)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign_half, lLeft2 + 191, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "4")
                         lCompetence = lCompetence + 15;
                 }
                 else if (JockeyF.gJOCRunningMethod4[(int)(gJockeyList[i])] == 2)
                 {
                     DrawF.DrawSimpleTexture(TexSJ_style_sign, lLeft2 + 191, lTop2 + 6);
-                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "1")
+                    if (PubF.Left(System.Convert.ToString(PubF.gHORRunningMethod[MainScrF.gSelectHorseNo]), 1) == "4")
                         lCompetence = lCompetence + 30;
                 }
                 lTop2 = lTop2 + 40;
