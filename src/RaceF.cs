@@ -775,10 +775,9 @@ public class RaceF : MonoBehaviour
 		int x = 0;
 		
 		if (lRacCount > gRAICount) {
-			// This first adds the lengths of the races after the current one up to race 70. It
-			// sums gRaceNoofSec[group, x], not x-1 as getCurRaceInfo does, so the result differs
-			// by how the races line up.
-			x = gRAIRacNo + 1;
+			// This first adds the lengths of the current race and the ones after it up to race 70:
+			// as in getCurRaceInfo, a race starts when the one before it has run its length.
+			x = gRAIRacNo;
 			while (x <= RaceF.gNoofRaceList) {
 				tTime = tTime.AddSeconds((double)RaceF.gRaceNoofSec[RaceF.gRAIGroup, x]);
 				x++;
