@@ -1439,18 +1439,14 @@ public class RaceF : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Checks the race distance against the horse's range. For 1200 the only test is a minimum of
-	/// 1200 or less, and the maximum is ignored. For 1000 the minimum must also be 1200 or less,
-	/// and the general range test applies as well.
+	/// Checks the race distance against the horse's range. For 1000 and 1200 the only test is a
+	/// minimum of 1200 or less, and the maximum is ignored.
 	/// </summary>
 	public static bool CheckRaceDistance(int lHorseNo, int lDistance)
 	{
 		bool tOk = true;
 		
-		if (lDistance == 1000 && PubF.ObjVal(PubF.gHORMinDistance[lHorseNo]) > 1200) {
-			tOk = false;
-		}
-		if (lDistance == 1200) {
+		if (lDistance == 1000 || lDistance == 1200) {
 			if (PubF.ObjVal(PubF.gHORMinDistance[lHorseNo]) > 1200) {
 				tOk = false;
 			}
