@@ -12,19 +12,23 @@ namespace GameServer
 	// The answer to each request code is the method of that name (the request's outer code, e.g. U04A) in a part of this class.
 	public partial class Server
 	{
-		public const int FirstPort = 3000, LastPort = 3009;
 		public static Server Current { get; private set; }
 		public State State;
 		public string Address;
+		public int FirstPort, LastPort;
 		readonly List<TcpListener> listeners = new List<TcpListener>();
 
-		// Starts the server once; State comes from the data file (GAME_SERVER_DATA, default server-data.json).
+		// Starts the server once, on ports 3000-3009 or the one port GAME_PORT names; State comes from the data
+		// file (GAME_SERVER_DATA, default server-data.json).
 		public static Server Start(string address = "127.0.0.1")
 		{
 			if (Current != null)
 				return Current;
-			Server s = new Server { Address = address, State = State.Load() };
-			for (int port = FirstPort; port <= LastPort; port++)
+			string one = Environment.GetEnvironmentVariable("GAME_PORT");
+			Server s = new Server { Address = address, State = State.Load(), FirstPort = 3000, LastPort = 3009 };
+			if (!string.IsNullOrEmpty(one))
+				s.FirstPort = s.LastPort = int.Parse(one);
+			for (int port = s.FirstPort; port <= s.LastPort; port++)
 			{
 				TcpListener l = new TcpListener(IPAddress.Parse(address), port);
 				l.Start();

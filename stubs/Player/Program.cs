@@ -15,6 +15,8 @@ namespace Player
 			if (string.IsNullOrEmpty(server))
 				server = StartServer();
 			LangF.gSysIPAddress = server;
+			if (Environment.GetEnvironmentVariable("GAME_PORT") is { Length: > 0 } port)
+				LangF.gDefaultStartPort = LangF.gDefaultEndPort = int.Parse(port);
 
 			ConcurrentQueue<string> lines = new ConcurrentQueue<string>();
 			bool ended = false;

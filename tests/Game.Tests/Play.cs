@@ -18,7 +18,10 @@ namespace Game.Tests
 			Host.PrefsPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".txt");
 			Host.ResetPrefs();
 			Environment.SetEnvironmentVariable("GAME_SERVER_DATA", Path.Combine(Path.GetTempPath(), "game-tests-server.json"));
+			if (GameServer.Server.Current == null)
+				Environment.SetEnvironmentVariable("GAME_PORT", FreePort().ToString());
 			GameServer.Server.Start();
+			LangF.gDefaultStartPort = LangF.gDefaultEndPort = GameServer.Server.Current.FirstPort;
 			GameServer.Server.Current.State = GameServer.State.New();
 			LangF.gSysIPAddress = GameServer.Server.Current.Address;
 			CloseOverlays();
@@ -26,6 +29,15 @@ namespace Game.Tests
 			runner.Load(scene);
 			runner.Frames(10);
 			return runner;
+		}
+
+		static int FreePort()
+		{
+			System.Net.Sockets.TcpListener l = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+			l.Start();
+			int port = ((System.Net.IPEndPoint)l.LocalEndpoint).Port;
+			l.Stop();
+			return port;
 		}
 
 		// A fresh start has no box open and no request running; earlier tests may have left some.
