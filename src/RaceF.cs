@@ -775,10 +775,9 @@ public class RaceF : MonoBehaviour
 		int x = 0;
 		
 		if (lRacCount > gRAICount) {
-			// This first adds the lengths of the races after the current one up to race 70. It
-			// sums gRaceNoofSec[group, x], not x-1 as getCurRaceInfo does, so the result differs
-			// by how the races line up.
-			x = gRAIRacNo + 1;
+			// This first adds the lengths of the current race and the ones after it up to race 70:
+			// as in getCurRaceInfo, a race starts when the one before it has run its length.
+			x = gRAIRacNo;
 			while (x <= RaceF.gNoofRaceList) {
 				tTime = tTime.AddSeconds((double)RaceF.gRaceNoofSec[RaceF.gRAIGroup, x]);
 				x++;
@@ -1440,18 +1439,14 @@ public class RaceF : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Checks the race distance against the horse's range. For 1200 the only test is a minimum of
-	/// 1200 or less, and the maximum is ignored. For 1000 the minimum must also be 1200 or less,
-	/// and the general range test applies as well.
+	/// Checks the race distance against the horse's range. For 1000 and 1200 the only test is a
+	/// minimum of 1200 or less, and the maximum is ignored.
 	/// </summary>
 	public static bool CheckRaceDistance(int lHorseNo, int lDistance)
 	{
 		bool tOk = true;
 		
-		if (lDistance == 1000 && PubF.ObjVal(PubF.gHORMinDistance[lHorseNo]) > 1200) {
-			tOk = false;
-		}
-		if (lDistance == 1200) {
+		if (lDistance == 1000 || lDistance == 1200) {
 			if (PubF.ObjVal(PubF.gHORMinDistance[lHorseNo]) > 1200) {
 				tOk = false;
 			}
