@@ -205,9 +205,8 @@ public partial class MainScrF : MonoBehaviour
         PubF.gHORSortSTCRatio.Push(0f);
 
         PubF.gHORCondition.Push(0);
-        // This list receives a Type object, not a Texture2D instance, so code that reads an entry
-        // as a texture has to handle a horse whose entry has not yet been replaced.
-        PubF.gHORTexture.Push(typeof(Texture2D));
+        // No base texture yet: the entry stays empty until one is made.
+        PubF.gHORTexture.Push(null);
 
     }
 

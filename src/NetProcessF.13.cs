@@ -518,4 +518,79 @@ public partial class NetProcessF : MonoBehaviour
         text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D19", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
         NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
     }
+
+    /// <summary>
+    /// Asks for the owner's record in the horse auction's event (BuyHorseF): its dates, points,
+    /// reimbursed diamonds, tiers and gift horse, and the prices of a bid.
+    /// </summary>
+    public static void RecordBuyHorse()
+    {
+        string lSendData = "D33" + PubF.gSep;
+        lSendData += PubF.gVersion + PubF.gSep;
+        lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData += gConnectCheckKey + PubF.gSep;
+        lSendData += gConnectTime + PubF.gSep;
+        lSendData = "D33" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
+    }
+
+    /// <summary>
+    /// Start and end of the event and the next refresh come as seconds from now (-9999 = none),
+    /// then points, reimbursed diamonds, last purchase, gift taken, tiers, the gift horse's name,
+    /// grade, born, colour and sex, and the prices of a bid for 1 and for 10.
+    /// </summary>
+    public static void Result_RecordBuyHorse(string lData)
+    {
+        string lReturn = string.Empty;
+        int i = 0;
+        long lSec = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        lReturn = PubF.gGDArr[0];
+        if (lReturn == "E")
+        {
+            return;
+        }
+        if (lReturn != string.Empty)
+        {
+            CheckStandardError(lReturn, lData);
+            return;
+        }
+        PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        lSec = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorse_StartDate = lSec == -9999L ? string.Empty : PubF.DateToStr(System.DateTime.Now.AddSeconds(lSec));
+        lSec = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorse_EndDate = lSec == -9999L ? string.Empty : PubF.DateToStr(System.DateTime.Now.AddSeconds(lSec));
+        BuyHorseF.gBuyHorseRecord_RefreshTime = PubF.DateToStr(System.DateTime.Now.AddSeconds(PubF.ArrayNum(PubF.gArr, i)));
+        i++;
+        BuyHorseF.gBuyHorse_TotalPoint = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorse_TotalCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorse_LastBuyDate = PubF.ArrayStr(PubF.gArr, i, false);
+        i++;
+        BuyHorseF.gBuyHorseRecord_Gift_Get = (int)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorseRecord_GiftList = PubF.ArrayStr(PubF.gArr, i, false);
+        i++;
+        BuyHorseF.gBuyHorseRecord_Name = PubF.ArrayStr(PubF.gArr, i, true);
+        i++;
+        BuyHorseF.gBuyHorseRecord_Grade = (int)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorseRecord_Born = (int)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorseRecord_HR = (int)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorseRecord_Sex = PubF.ArrayStr(PubF.gArr, i, false);
+        i++;
+        BuyHorseF.gBuyHorsePrice1 = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.gBuyHorsePrice10 = (long)PubF.ArrayNum(PubF.gArr, i);
+        i++;
+        BuyHorseF.SortBuyHorseRecord();
+    }
 }

@@ -7,6 +7,73 @@ using UnityEngine;
 public partial class NetProcessF : MonoBehaviour
 {
 	/// <summary>
+	/// Asks for one page of the stable's horses after login (chained from U01); gHorseInfoLastNo
+	/// is the paging cursor, 0 for the first page. The server also checks the login code here.
+	/// </summary>
+	public static void HorseInfo()
+	{
+		string lSendData = "H01" + PubF.gSep;
+		lSendData += PubF.RndShortStrNo() + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.gPWD + PubF.gSep;
+		lSendData += PubF.gLoginCode + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gHorseInfoLastNo) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserTCPRecLen) + PubF.gSep;
+		lSendData += gConnectCheckKey + PubF.gSep;
+		lSendData += gConnectTime + PubF.gSep;
+		lSendData = "H01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gOtherCurPort, lSendData, 30);
+	}
+
+	/// <summary>
+	/// One page of the stable: gHorse, the rows in this page, the next-page cursor, then one
+	/// HORSEREC (ChangeHorseInfo) a horse. After the last page the first horse is selected and the
+	/// main screen opens.
+	/// </summary>
+	public static void Result_HorseInfo(string lData)
+	{
+		string lReturn = string.Empty;
+		int i = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lReturn = PubF.gGDArr[0];
+		if (lReturn != string.Empty)
+		{
+			CheckStandardError(lReturn, lData);
+			return;
+		}
+		if (PubF.gHorseInfoLastNo == 0)
+		{
+			MainScrF.ClearHorseInfo();
+		}
+		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+		i++;
+		int lCount = (int)PubF.ArrayNum(PubF.gArr, i);
+		i++;
+		PubF.gHorseInfoLastNo = (int)PubF.ArrayNum(PubF.gArr, i);
+		i++;
+		for (int lNo = 1; lNo <= lCount; lNo++)
+		{
+			i = ChangeHorseInfo(i, true, 0);
+		}
+		if (PubF.gHorseInfoLastNo > 0)
+		{
+			gConnectType = "H01";
+			gNetProcessStartAgain = true;
+		}
+		else
+		{
+			MainScrF.gSelectHorseNo = PubF.gHORID.length > 1 ? 1 : 0;
+			PubF.gHorseInfoConnected = true;
+			LoadingBoxF.GoScene("MainScr");
+		}
+	}
+
+	/// <summary>
 	/// Sends the training request for the selected horse. The reply is handled by
 	/// Result_HorseTraining.
 	/// </summary>

@@ -84,10 +84,9 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else if ( object.Equals( ErrType, "8" ) )
 			{
-				// This reads from PubF.gArr, not from vArry, which was parsed from this reply. vI
-				// is still 0 here, so the number shown in the Login_MaxLogin message is whatever
-				// sits at index 0 of gArr from an earlier parse.
-				int vLng1 = (int)PubF.ArrayNum( PubF.gArr, vI );
+				// The maximum follows the reason code in this reply.
+				vI += 1;
+				int vLng1 = (int)PubF.ArrayNum( vArry, vI );
 				vI += 1;
 				MsgBoxF.Start_MsgBox( TxtF.getMsg( "Login_MaxLogin", PubF.CStr( vLng1 ) ), 1 );
 				LoginScrF.gLoginScreen = 0;

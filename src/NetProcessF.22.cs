@@ -338,6 +338,246 @@ public partial class NetProcessF : MonoBehaviour {
 	}
 	
 	/// <summary>
+	/// A bid at the horse auction for BuyHorseF.gBuyHorseQty horses (1 or 10).
+	/// </summary>
+	public static void RanchBuyHorse()
+	{
+		string lSendData = "B02" + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.gPWD + PubF.gSep;
+		lSendData += PubF.gLoginCode + PubF.gSep;
+		lSendData += PubF.CStr(BuyHorseF.gBuyHorseQty) + PubF.gSep;
+		lSendData += PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData += gConnectCheckKey + PubF.gSep;
+		lSendData += gConnectTime + PubF.gSep;
+		lSendData = "B02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+	}
+
+	/// <summary>
+	/// E: 1 not enough diamonds (gCoin) · 2 ranch full (ranch horses, maximum) · 3 nothing at
+	/// auction. Success: gCoin · gRanchHorse · gDailyEventsCount[23] · event points · count ·
+	/// count × BUYHORSE. A new owner's first horse takes the game on to the ranch.
+	/// </summary>
+	public static void Result_RanchBuyHorse(string lData)
+	{
+		string lReturn = string.Empty;
+		int i = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lReturn = PubF.gGDArr[0];
+		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		if (lReturn == "E")
+		{
+			int lCode = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			if (lCode == 1)
+			{
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+			}
+			else if (lCode == 2)
+			{
+				PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+				i++;
+				PubF.gMaxRanchHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_Full", PubF.CStr(PubF.gMaxRanchHorse)), 1);
+			}
+			else if (lCode == 3)
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("BuyHorse_NoHorse"), 1);
+			}
+		}
+		else if (lReturn != string.Empty)
+		{
+			if (lReturn == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "B02";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(lReturn, lData);
+			}
+		}
+		else
+		{
+			string lNames = string.Empty;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gDailyEventsCount[23] = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			BuyHorseF.gBuyHorse_TotalPoint = (long)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			BuyHorseF.gBuyHorseCount = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			for (int lNo = 1; lNo <= BuyHorseF.gBuyHorseCount; lNo++)
+			{
+				i = AddHorseToRanchList(i, lNo);
+				lNames += (lNo > 1 ? "," : string.Empty) + BuyHorseF.gBuyHorseName[lNo];
+			}
+			BuyHorseF.SortBuyHorseRecord();
+			if (PubF.gNewUser == 2)
+			{
+				PubF.gNewUser = 3;
+				LoadingBoxF.GoScene("Ranch");
+			}
+			else
+			{
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_NewHorseAdd", PubF.CStr(BuyHorseF.gBuyHorseCount), lNames), 1);
+			}
+		}
+	}
+
+	/// <summary>
+	/// Takes the auction event's horse, which the top tier of points earns.
+	/// </summary>
+	public static void RanchEventBuyHorse()
+	{
+		string lSendData = "B01" + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.gPWD + PubF.gSep;
+		lSendData += PubF.gLoginCode + PubF.gSep;
+		lSendData += PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData += gConnectCheckKey + PubF.gSep;
+		lSendData += gConnectTime + PubF.gSep;
+		lSendData = "B01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+	}
+
+	/// <summary>
+	/// E: 1 not enough points (the owner's points) · 2 already taken. Success: gift taken ·
+	/// gRanchHorse · BUYHORSE.
+	/// </summary>
+	public static void Result_RanchEventBuyHorse(string lData)
+	{
+		string lReturn = string.Empty;
+		int i = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lReturn = PubF.gGDArr[0];
+		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		if (lReturn == "E")
+		{
+			int lCode = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			if (lCode == 1)
+			{
+				BuyHorseF.gBuyHorse_TotalPoint = (long)PubF.ArrayNum(PubF.gArr, i);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("BuyHorse_NotEnoughPoint", PubF.CStr(BuyHorseF.gBuyHorse_TopPoint), PubF.CStr(BuyHorseF.gBuyHorse_TotalPoint)), 1);
+			}
+			else if (lCode == 2)
+			{
+				BuyHorseF.gBuyHorseRecord_Gift_Get = 1;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("BuyHorse_GiftGot"), 1);
+			}
+		}
+		else if (lReturn != string.Empty)
+		{
+			if (lReturn == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "B01";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(lReturn, lData);
+			}
+		}
+		else
+		{
+			BuyHorseF.gBuyHorseRecord_Gift_Get = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			i = AddHorseToRanchList(i, 1);
+			BuyHorseF.gBuyHorseCount = 1;
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_NewHorseAdd", "1", BuyHorseF.gBuyHorseName[1]), 1);
+		}
+	}
+
+	/// <summary>
+	/// Moves the selected ranch horse to the stable under the name typed (RanchF.gInputHorseName).
+	/// </summary>
+	public static void RanchToRace()
+	{
+		string lSendData = "B08" + PubF.gSep;
+		lSendData += PubF.gVersion + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData += PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData += PubF.gPWD + PubF.gSep;
+		lSendData += PubF.gLoginCode + PubF.gSep;
+		lSendData += PubF.CStr(gTranNo) + PubF.gSep;
+		lSendData += PubF.CStr(RanchF.gRanchID[PubF.ObjVal(RanchF.gRanchSortNo[RanchF.gRanchSelect])]) + PubF.gSep;
+		lSendData += PubF.gStrToUTF8(RanchF.gInputHorseName) + PubF.gSep;
+		lSendData += gConnectCheckKey + PubF.gSep;
+		lSendData += gConnectTime + PubF.gSep;
+		lSendData = "B08" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+		NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+	}
+
+	/// <summary>
+	/// E: 1 stable full (gMaxHorse). Success: gHorse · gRanchHorse · HORSEREC of the horse, which
+	/// leaves the ranch list and joins the stable. A new owner goes on to the stable.
+	/// </summary>
+	public static void Result_RanchToRace(string lData)
+	{
+		string lReturn = string.Empty;
+		int i = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lReturn = PubF.gGDArr[0];
+		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		if (lReturn == "E")
+		{
+			i++;
+			PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
+		}
+		else if (lReturn != string.Empty)
+		{
+			if (lReturn == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "B08";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(lReturn, lData);
+			}
+		}
+		else
+		{
+			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, i);
+			i++;
+			i = ChangeHorseInfo(i, true, 0);
+			RanchF.DeleteRanchList(PubF.ObjVal(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
+			if (PubF.gNewUser == 5)
+			{
+				PubF.gNewUser = 6;
+				LoadingBoxF.GoScene("MainScr");
+			}
+		}
+	}
+
+	/// <summary>
 	/// Reads one bought horse from PubF.gArr starting at index lNo into BuyHorseF slot lHorseNo,
 	/// and appends it to the ranch list. It returns the index after the last field read, so a
 	/// caller can parse several horses back to back.

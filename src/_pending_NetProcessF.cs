@@ -24,7 +24,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void GroupRequestDelete() { }
 	public static void GroupRequestList() { }
 	public static void HorseEat() { }
-	public static void HorseInfo() { }
 	public static void HorseItem() { }
 	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
@@ -33,15 +32,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void RanchBornRecover() { }
 	public static void RanchBornRetire() { }
 	public static void RanchBreedInfo() { }
-	public static void RanchBuyHorse() { }
 	public static void RanchCombine() { }
-	public static void RanchEventBuyHorse() { }
 	public static void RanchRetire() { }
 	public static void RanchToBorn() { }
-	public static void RanchToRace() { }
 	public static void RanchTransfer() { }
 	public static void RecordAllRanking() { }
-	public static void RecordBuyHorse() { }
 	public static void RecordCurBet() { }
 	public static void RecordUserAccBet() { }
 	public static void RecordUserAccBetHistory() { }
@@ -72,7 +67,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_GroupRequestDelete(string p0) { }
 	public static void Result_GroupRequestList(string p0) { }
 	public static void Result_HorseEat(string p0) { }
-	public static void Result_HorseInfo(string p0) { }
 	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
@@ -81,15 +75,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchBornRecover(string p0) { }
 	public static void Result_RanchBornRetire(string p0) { }
 	public static void Result_RanchBreedInfo(string p0) { }
-	public static void Result_RanchBuyHorse(string p0) { }
 	public static void Result_RanchCombine(string p0) { }
-	public static void Result_RanchEventBuyHorse(string p0) { }
 	public static void Result_RanchRetire(string p0) { }
 	public static void Result_RanchToBorn(string p0) { }
-	public static void Result_RanchToRace(string p0) { }
 	public static void Result_RanchTransfer(string p0) { }
 	public static void Result_RecordAllRanking(string p0) { }
-	public static void Result_RecordBuyHorse(string p0) { }
 	public static void Result_RecordCurBet(string p0) { }
 	public static void Result_RecordGroupNoofG1(string p0) { }
 	public static void Result_RecordUserAccBet(string p0) { }

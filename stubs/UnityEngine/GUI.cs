@@ -85,6 +85,8 @@ namespace UnityEngine
 		/// <summary>The content is offset by position.xy minus scrollPosition; the scroll position comes back unchanged.</summary>
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
+			// As Unity does, the position is kept within the content.
+			scrollPosition = new Vector2(Math.Clamp(scrollPosition.x, 0, Math.Max(0, viewRect.width - position.width)), Math.Clamp(scrollPosition.y, 0, Math.Max(0, viewRect.height - position.height)));
 			offsets.Push(Offset + new Vector2(position.x, position.y) - scrollPosition);
 			return scrollPosition;
 		}

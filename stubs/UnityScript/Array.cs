@@ -15,8 +15,9 @@ namespace UnityScript.Lang
 
 		public int length { get { return Count; } }
 
-		// Setting an index at or past the end grows the list, the new slots holding null.
-		public object this[int index]
+		// Setting an index at or past the end grows the list, the new slots holding null. An element is
+		// untyped as in UnityScript: a read converts to what its use asks, e.g. (int) of a stored number.
+		public dynamic this[int index]
 		{
 			get { return InnerList[index]; }
 			set { while (index >= Count) InnerList.Add(null); InnerList[index] = value; }
