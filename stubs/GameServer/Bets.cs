@@ -11,8 +11,8 @@ namespace GameServer
 		// VER LANG DEV UID PWD COUNT RACNO SERVERNO WIN PLACE Q PQ TRIO LC TRAN: new bets join the owner's bets on the race, paid from the credits.
 		string E01B(Request q)
 		{
-			User u = Player(q, 4, 5, out string refusal);
-			if (refusal != null)
+			User u = Owner(q, 4, 5, 14, out string refusal);
+			if (u == null)
 				return refusal;
 			long count = q.Num(6);
 			int racNo = (int)q.Num(7);
@@ -76,8 +76,8 @@ namespace GameServer
 		// RND VER LANG DEV UID PWD LC TRAN COUNT RACNO SERVERNO: once the race is over, its first three and the odds pay the owner's winning bets.
 		string E02A(Request q)
 		{
-			User u = Player(q, 5, 6, out string refusal);
-			if (refusal != null)
+			User u = Owner(q, 5, 6, 7, out string refusal);
+			if (u == null)
 				return refusal;
 			long count = q.Num(9);
 			int racNo = (int)q.Num(10);
