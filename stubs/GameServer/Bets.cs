@@ -92,7 +92,7 @@ namespace GameServer
 			Run(r);
 			int n = r.Runners.Count;
 			int[] at = new int[4];
-			foreach (Runner x in r.Runners.Where(x => x.Result <= 3))
+			foreach (Starter x in r.Runners.Where(x => x.Result <= 3))
 				at[x.Result] = x.No;
 			Odds(r, out float[] win, out float[] place, out float[] qo, out float[] pqo);
 			int p12 = Pair(n, at[1], at[2]), p13 = Pair(n, at[1], at[3]), p23 = Pair(n, at[2], at[3]);
@@ -126,7 +126,7 @@ namespace GameServer
 			float Round(float v, float min, int top, int over) => v < min ? min : v < 1.1f ? PubF.Round(v, 2) : v <= 9.99f ? PubF.Round(v, 1) : v > top ? over + PubF.Int(Rnd() * 1000) : PubF.Int(v);
 			int n = r.Runners.Count;
 			int[] bp = new int[n + 1];
-			foreach (Runner x in r.Runners)
+			foreach (Starter x in r.Runners)
 				bp[x.No] = x.BetPoint;
 			win = new float[n + 1];
 			place = new float[n + 1];
