@@ -130,10 +130,10 @@ namespace UnityEngine
 		public Texture GetTexture(string propertyName) => textures.TryGetValue(propertyName, out Texture t) ? t : null;
 	}
 
-	/// <summary>Placeholder meshes have two material slots. As in Unity, material/materials give this renderer its own copies of shared materials.</summary>
+	/// <summary>Placeholder meshes have five material slots, as many as the scripts address on a scene object (the racecourse buildings). As in Unity, material/materials give this renderer its own copies of shared materials.</summary>
 	public class Renderer : Component
 	{
-		Material[] mats = { new Material(), new Material() };
+		Material[] mats = { new Material(), new Material(), new Material(), new Material(), new Material() };
 		bool own;
 		Material[] Own()
 		{
