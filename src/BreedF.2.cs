@@ -178,4 +178,70 @@ public partial class BreedF : MonoBehaviour {
 		PubF.DrawNumber(PubF.CStr(lBreedPage)+"/4",(int)(RightMenuBox.x+10),(int)(RightMenuBox.y+35),PubF.TexPT_btn_Detail.width,PubF.TexPT_btn_Detail.height,4,Color.white);	//**聞脹
 		//**
 	}
+
+	/// <summary>
+	/// Builds the sire (lBorn 2) or dam (lBorn 1) candidates from the farm's horses of that breeding
+	/// type, in the list's current order. Slot 0 is a placeholder and the rows are already in
+	/// display order, so lSelectBorn_SortNo maps each row to itself.
+	/// </summary>
+	public virtual void PrepareSelectBornList(int lBorn) {
+		System.Collections.Generic.List<int> lSlot = new System.Collections.Generic.List<int>();
+		lSlot.Add(0);
+		for (int i = 1; i < gBHO_ID.length; i++) {
+			int k = System.Convert.ToInt32(gBHO_SortNo[i]);
+			if (System.Convert.ToInt32(gBHO_Born[k]) == lBorn) lSlot.Add(k);
+		}
+		System.Func<UnityScript.Lang.Array, object[]> Pick = (UnityScript.Lang.Array lArr) => lSlot.ConvertAll(k => lArr[k]).ToArray();
+		lSelectBorn_ID = Pick(gBHO_ID);
+		lSelectBorn_SortNo = lSlot.ConvertAll(k => (object)lSlot.IndexOf(k)).ToArray();
+		lSelectBorn_Name = Pick(gBHO_Name);
+		lSelectBorn_Born = Pick(gBHO_Born);
+		lSelectBorn_BornFlag = Pick(gBHO_BornFlag);
+		lSelectBorn_Recover = Pick(gBHO_Recover);
+		lSelectBorn_Sex = Pick(gBHO_Sex);
+		lSelectBorn_HR = Pick(gBHO_HR);
+		lSelectBorn_SpeedPer = Pick(gBHO_SpeedPer);
+		lSelectBorn_Power = Pick(gBHO_Power);
+		lSelectBorn_Green = Pick(gBHO_Green);
+		lSelectBorn_Dirt = Pick(gBHO_Dirt);
+		lSelectBorn_Rain = Pick(gBHO_Rain);
+		lSelectBorn_Starting = Pick(gBHO_Starting);
+		lSelectBorn_TurnRound = Pick(gBHO_TurnRound);
+		lSelectBorn_Control = Pick(gBHO_Control);
+		lSelectBorn_Heart = Pick(gBHO_Heart);
+		lSelectBorn_Oblique = Pick(gBHO_Oblique);
+		lSelectBorn_Clockwise = Pick(gBHO_Clockwise);
+		lSelectBorn_CounterClock = Pick(gBHO_CounterClock);
+		lSelectBorn_INT = Pick(gBHO_INT);
+		lSelectBorn_G1 = Pick(gBHO_G1);
+		lSelectBorn_G2 = Pick(gBHO_G2);
+		lSelectBorn_G3 = Pick(gBHO_G3);
+		lSelectBorn_Grade = Pick(gBHO_Grade);
+		lSelectBorn_GradePer = Pick(gBHO_GradePer);
+		lSelectBorn_MinDistance = Pick(gBHO_MinDistance);
+		lSelectBorn_MaxDistance = Pick(gBHO_MaxDistance);
+		lSelectBorn_BRunningMethod = Pick(gBHO_BRunningMethod);
+		lSelectBorn_SpecialList = Pick(gBHO_SpecialList);
+		lSelectBorn_SpecialList2 = Pick(gBHO_SpecialList2);
+		lSelectBorn_SpecialList3 = Pick(gBHO_SpecialList3);
+		lSelectBorn_SpecialList4 = Pick(gBHO_SpecialList4);
+		ButSelectBorn = new UnityScript.Lang.Array(Pick(ButBreedLine));
+		lSelectBornSelectNo = 0;
+		lSelectBornScrollPos = Vector2.zero;
+	}
+
+	/// <summary>
+	/// Finds the data slot of the candidate on row lRow by its ID and keeps it as the sire (gBornMode
+	/// 1) or the dam (gBornMode 2).
+	/// </summary>
+	public virtual void SelectBornFMID(int lRow) {
+		object lID = lSelectBorn_ID[System.Convert.ToInt32(lSelectBorn_SortNo[lRow])];
+		for (int i = 1; i < gBHO_ID.length; i++) {
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gBHO_ID[i], lID)) {
+				if (gBornMode == 1) gBorn_Father_ArrNo = i;
+				else gBorn_Mother_ArrNo = i;
+				break;
+			}
+		}
+	}
 }

@@ -616,4 +616,16 @@ public partial class BreedF : MonoBehaviour
         gMDBreed.Push(false);
         gBHO_Texture.Push(null);
     }
+    /// <summary>
+    /// Empties every array that PushBornHorseList grows, and the selection. No placeholder slot is
+    /// left, so the next list load pushes it again (ChangeBornHorseInfo).
+    /// </summary>
+    public static void ClearBornHorseList()
+    {
+        foreach (UnityScript.Lang.Array lArr in new UnityScript.Lang.Array[] { gBHO_ID, gBHO_SortNo, gBHO_Name, gBHO_Age, gBHO_Sex, gBHO_BornFlag, gBHO_MinDistance, gBHO_MaxDistance, gBHO_Distance, gBHO_BRunningMethod, gBHO_SpeedPer, gBHO_Power, gBHO_Green, gBHO_Dirt, gBHO_Rain, gBHO_Starting, gBHO_Control, gBHO_TurnRound, gBHO_Heart, gBHO_Clockwise, gBHO_CounterClock, gBHO_Oblique, gBHO_HR, gBHO_Hair, gBHO_HHC_No, gBHO_HOR_ID, gBHO_Grade, gBHO_GradePer, gBHO_SortGrade, gBHO_INT, gBHO_G1, gBHO_G2, gBHO_G3, gBHO_SpecialList, gBHO_SpecialList2, gBHO_SpecialList3, gBHO_SpecialList4, gBHO_Born, gBHO_BreedPoint, gBHO_Recover, gBHO_Father, gBHO_Mother, ButBreedLine, ButBreed, gMDBreed, gBHO_Texture })
+        {
+            lArr.Clear();
+        }
+        gBHO_Select = 0;
+    }
 }

@@ -229,4 +229,72 @@ public partial class BreedF : UnityEngine.MonoBehaviour
 		// Set last, so recover mode only turns on once the list and scroll area are fully built.
 		gRecoverMode = true;
 	}
+
+	/// <summary>
+	/// Same code table as SortBornHorseList, applied to the recovery list.
+	/// </summary>
+	public virtual void SortRecoverList(int lSortBy)
+	{
+		UnityScript.Lang.Array lKey = null;
+		bool lText = false;
+		switch (lSortBy / 2)
+		{
+			case 1: lKey = lRecover_Name; lText = true; break;
+			case 2: lKey = lRecover_SortGrade; break;
+			case 3: lKey = lRecover_Born; break;
+			case 4: lKey = lRecover_Sex; lText = true; break;
+			case 5: lKey = lRecover_Distance; break;
+			case 6: lKey = lRecover_BRunningMethod; lText = true; break;
+			case 7: lKey = lRecover_Green; break;
+			case 8: lKey = lRecover_Dirt; break;
+			case 9: lKey = lRecover_Rain; break;
+		}
+		if (lKey != null)
+		{
+			lRecover_SortNo = PubF.SortArray(lKey, lRecover_SortNo, lText, lSortBy % 2 + 1);
+		}
+	}
+
+	/// <summary>
+	/// Toggles recovery horse k. The readiness shown adds what each picked horse gives, at most
+	/// 100; the fee is a flat gRecoverHorseCoin once one horse is picked, 0 with none.
+	/// </summary>
+	public virtual void RecoverSelect(int k)
+	{
+		lRecover_Select[k] = !Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRecover_Select[k], true);
+		lRecover_TempBornFlag = gRecoverToBHO_BornFlag;
+		lRecover_TempCoin = 0;
+		for (int i = 1; i < lRecover_Select.length; i++)
+		{
+			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRecover_Select[i], true))
+			{
+				lRecover_TempBornFlag = System.Math.Min(100, lRecover_TempBornFlag + getAddBornFlag(PubF.ObjVal(lRecover_INT[i]), PubF.ObjVal(lRecover_G1[i]), (string)lRecover_SpecialList[i], (string)lRecover_SpecialList2[i], (string)lRecover_SpecialList3[i], (string)lRecover_SpecialList4[i]));
+				lRecover_TempCoin = PubF.gRecoverHorseCoin;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Needs enough coins for the fee. The picked horses' IDs are kept for the B15 request.
+	/// </summary>
+	public virtual void PrepareRecoverHorse()
+	{
+		if (PubF.gCoin < lRecover_TempCoin)
+		{
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+		}
+		else
+		{
+			gRecoverHorseID.Clear();
+			for (int i = 1; i < lRecover_Select.length; i++)
+			{
+				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRecover_Select[i], true))
+				{
+					gRecoverHorseID.Push(lRecover_ID[i]);
+				}
+			}
+			NetProcessF.gNetProcessStart = true;
+			NetProcessF.gConnectType = "B15";
+		}
+	}
 }

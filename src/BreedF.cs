@@ -1,8 +1,512 @@
 using UnityEngine;
 using System;
+using Boo.Lang.Runtime;
 
+[Serializable]
 public partial class BreedF : MonoBehaviour
 {
+	/// <summary>
+	/// Breeding screen controller. The horses of the breeding farm live in the static parallel gBHO_*
+	/// arrays (slot 0 a placeholder, gBHO_SortNo maps a displayed row to its data slot), as the ranch
+	/// keeps its horses in RanchF. gBreedScreen 0 is the farm with its buttons (gBornMode 1/2 picks the
+	/// sire and then the dam), 2 the list of its horses (gRecoverMode the list of recovery horses).
+	/// </summary>
+	public Vector2 lPressPos;
+	public bool isPress;
+	[NonSerialized]
+	public static int gBreedScreen;
+	[NonSerialized]
+	public static int gBornMode;
+	[NonSerialized]
+	public static bool gRecoverMode;
+	[NonSerialized]
+	public static int gFinishBreedStatus;
+	public int lBreedPage = 1;
+	public Rect ButBack;
+	public Rect ButBornHorseList;
+	public Rect ButHorseBorn;
+	public Rect ButHorseDetailClose;
+	public Rect ButHorseListClose;
+	public Rect ButHorseRecover;
+	public Rect ButHorseToDelete;
+	public Rect ButPage;
+	public Rect ButSortName;
+	public Rect ButSortGrade;
+	public Rect ButSortBorn;
+	public Rect ButSortSex;
+	public Rect ButSortDistance;
+	public Rect ButSortRunningMethod;
+	public Rect ButSortGreen;
+	public Rect ButSortDirt;
+	public Rect ButSortRain;
+	public Rect ButSelectBornNo;
+	public Rect ButRecoverYes;
+	public Rect ButRecoverNo;
+	public Rect ButCoinToRecover;
+	public bool lMDBack;
+	public bool lMDBornHorseList;
+	public bool lMDHorseBorn;
+	public bool lMDHorseRecover;
+	public bool lMDHorseToDelete;
+	public bool lMDPage;
+	public bool lMDRecoverYes;
+	public bool lMDCoinToRecover;
+	public bool lConfirmRetire;
+	public bool lConfirmRecover;
+	public bool lConfirmCoinToRecover;
+	public Texture2D TexPT_btn_horse_data;
+	public Texture2D TexRH_btn_mating;
+	public Texture2D TexBN_btn_blood_relationship;
+	public Texture2D TexBN_btn_blood_relationship_2;
+	public Texture2D TexBN_memu_table_btn_8;
+	public Texture2D TexMA_memu_table_btn_2;
+	public Texture2D TexMA_style_arrow1;
+	public Texture2D TexMA_style_sign_bg;
+	public GameObject ObjHorseMHPmodel;
+	public GameObject ObjHorseFHPmodel;
+	public AudioClip AudBGMusic;
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_ID = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SortNo = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Name = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Age = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Sex = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_BornFlag = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_MinDistance = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_MaxDistance = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Distance = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_BRunningMethod = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SpeedPer = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Power = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Green = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Dirt = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Rain = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Starting = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Control = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_TurnRound = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Heart = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Clockwise = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_CounterClock = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Oblique = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_HR = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Hair = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_HHC_No = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_HOR_ID = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Grade = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_GradePer = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SortGrade = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_INT = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_G1 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_G2 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_G3 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SpecialList = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SpecialList2 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SpecialList3 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_SpecialList4 = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Born = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_BreedPoint = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Recover = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Father = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Mother = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array gBHO_Texture = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array ButBreedLine = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static UnityScript.Lang.Array ButBreed = new UnityScript.Lang.Array();
+	/// <summary>
+	/// Pressed state of each row's bloodline button, indexed by row like ButBreed.
+	/// </summary>
+	[NonSerialized]
+	public static UnityScript.Lang.Array gMDBreed = new UnityScript.Lang.Array();
+	[NonSerialized]
+	public static int gBHO_Select;
+	/// <summary>
+	/// Sort code, in even/odd pairs as in the ranch (see MouseUp); 4 = grade.
+	/// </summary>
+	[NonSerialized]
+	public static int gBHO_SortBy = 4;
+	[NonSerialized]
+	public static Vector2 gBreedScrollPos = Vector2.zero;
+	[NonSerialized]
+	public static Rect gBreedScrollArea = new Rect(0, 0, 989, 570);
+	[NonSerialized]
+	public static Rect gBreedScrollDispArea = new Rect(20, 130, 1010, 570);
+	public Vector2 lHorseDetailScrollPos = Vector2.zero;
+	public Rect lHorseDetailScrollDispArea = new Rect(0, 0, 0, 0);
+	/// <summary>
+	/// The sire's and the dam's data slots in the gBHO_* arrays, set by SelectBornFMID.
+	/// </summary>
+	[NonSerialized]
+	public static int gBorn_Father_ArrNo;
+	[NonSerialized]
+	public static int gBorn_Mother_ArrNo;
+	/// <summary>
+	/// The horse whose readiness is recovered (U10, B15), and the recovery horses picked for it (B15).
+	/// </summary>
+	[NonSerialized]
+	public static long gRecoverToBHO_ID;
+	[NonSerialized]
+	public static string gRecoverToBHO_Name = string.Empty;
+	[NonSerialized]
+	public static int gRecoverToBHO_BornFlag;
+	[NonSerialized]
+	public static UnityScript.Lang.Array gRecoverHorseID = new UnityScript.Lang.Array();
+	public int lRecover_TempBornFlag;
+	public int lRecover_TempCoin;
+	public Vector2 lRecoverScrollPos = Vector2.zero;
+	public Rect lRecoverScrollArea = new Rect(0, 0, 989, 0);
+	public Rect lRecoverScrollDispArea = new Rect(146, 160, 1010, 460);
+	/// <summary>
+	/// Recovery horses, built by PrepareRecoverList in the layout of the gBHO_* arrays.
+	/// </summary>
+	public UnityScript.Lang.Array lRecover_No = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_ID = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SortNo = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Name = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Age = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Sex = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_BornFlag = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_MinDistance = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_MaxDistance = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Distance = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_BRunningMethod = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SpeedPer = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Power = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Green = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Dirt = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Rain = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Starting = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Control = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_TurnRound = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Heart = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Clockwise = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_CounterClock = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Oblique = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_HR = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Hair = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_HHC_No = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_HOR_ID = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Grade = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_GradePer = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SortGrade = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_INT = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_G1 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_G2 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_G3 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SpecialList = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SpecialList2 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SpecialList3 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_SpecialList4 = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Born = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_BreedPoint = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Recover = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array lRecover_Select = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array ButRecover = new UnityScript.Lang.Array();
+	public Vector2 lSelectBornScrollPos = Vector2.zero;
+	public Rect lSelectBornScrollArea = new Rect(0, 0, 989, 0);
+	public Rect lSelectBornScrollDispArea = new Rect(20, 170, 1010, 530);
+	public int lSelectBornSelectNo;
+	/// <summary>
+	/// Sire or dam candidates, built by PrepareSelectBornList in display order (slot 0 a placeholder).
+	/// </summary>
+	public UnityScript.Lang.Array lSelectBorn_ID = new UnityScript.Lang.Array();
+	public object[] lSelectBorn_SortNo = new object[0];
+	public object[] lSelectBorn_Name = new object[0];
+	public object[] lSelectBorn_Born = new object[0];
+	public object[] lSelectBorn_BornFlag = new object[0];
+	public object[] lSelectBorn_Recover = new object[0];
+	public object[] lSelectBorn_Sex = new object[0];
+	public object[] lSelectBorn_HR = new object[0];
+	public object[] lSelectBorn_SpeedPer = new object[0];
+	public object[] lSelectBorn_Power = new object[0];
+	public object[] lSelectBorn_Green = new object[0];
+	public object[] lSelectBorn_Dirt = new object[0];
+	public object[] lSelectBorn_Rain = new object[0];
+	public object[] lSelectBorn_Starting = new object[0];
+	public object[] lSelectBorn_TurnRound = new object[0];
+	public object[] lSelectBorn_Control = new object[0];
+	public object[] lSelectBorn_Heart = new object[0];
+	public object[] lSelectBorn_Oblique = new object[0];
+	public object[] lSelectBorn_Clockwise = new object[0];
+	public object[] lSelectBorn_CounterClock = new object[0];
+	public object[] lSelectBorn_INT = new object[0];
+	public object[] lSelectBorn_G1 = new object[0];
+	public object[] lSelectBorn_G2 = new object[0];
+	public object[] lSelectBorn_G3 = new object[0];
+	public object[] lSelectBorn_Grade = new object[0];
+	public object[] lSelectBorn_GradePer = new object[0];
+	public object[] lSelectBorn_MinDistance = new object[0];
+	public object[] lSelectBorn_MaxDistance = new object[0];
+	public object[] lSelectBorn_BRunningMethod = new object[0];
+	public object[] lSelectBorn_SpecialList = new object[0];
+	public object[] lSelectBorn_SpecialList2 = new object[0];
+	public object[] lSelectBorn_SpecialList3 = new object[0];
+	public object[] lSelectBorn_SpecialList4 = new object[0];
+	public UnityScript.Lang.Array ButSelectBorn = new UnityScript.Lang.Array();
+	
+	public virtual void Start()
+	{
+		Init();
+	}
+
+	/// <summary>
+	/// The farm opens on its main screen with the list sorted and its selected horse shown.
+	/// </summary>
+	public virtual void Init()
+	{
+		SoundF.Prepare_AudioChannel(2);
+		AudBGMusic = (AudioClip) Resources.Load("menu02_22050_stereo", typeof(AudioClip));
+		Input.ResetInputAxes();
+		Input.multiTouchEnabled = false;
+		LoadPrivateTexture();
+		ObjHorseMHPmodel = GameObject.Find("HorseMHPmodel");
+		ObjHorseFHPmodel = GameObject.Find("HorseFHPmodel");
+		gBreedScreen = 0;
+		gBornMode = 0;
+		gRecoverMode = false;
+		SortBornHorseList(gBHO_SortBy);
+		if (gBHO_Select <= 0 && gBHO_ID.length > 1)
+		{
+			gBHO_Select = 1;
+		}
+		ChangeSelectHorse();
+	}
+
+	public virtual void LoadPrivateTexture()
+	{
+		TexPT_btn_horse_data = (Texture2D) Resources.Load("PT_btn_horse_data" + PubF.gLangStr);
+		TexRH_btn_mating = (Texture2D) Resources.Load("RH_btn_mating" + PubF.gLangStr);
+		TexBN_btn_blood_relationship = (Texture2D) Resources.Load("BN_btn_blood_relationship");
+		TexBN_btn_blood_relationship_2 = (Texture2D) Resources.Load("BN_btn_blood_relationship_2");
+		TexBN_memu_table_btn_8 = (Texture2D) Resources.Load("BN_memu_table_btn_8" + PubF.gLangStr);
+		TexMA_memu_table_btn_2 = (Texture2D) Resources.Load("MA_memu_table_btn_2" + PubF.gLangStr);
+		TexMA_style_arrow1 = (Texture2D) Resources.Load("MA_style_arrow1");
+		TexMA_style_sign_bg = (Texture2D) Resources.Load("MA_style_sign_bg");
+	}
+
+	public virtual void Update()
+	{
+		SoundF.SoundPlay(1, AudBGMusic, SoundF.gBGMusicVolume, true);
+		ControlF.gMouseMove = true;
+	}
+
+	/// <summary>
+	/// Per-frame order as in the ranch: the base, the overlay of gBreedScreen, the shared boxes, the
+	/// message-box results, then input while nothing is processing.
+	/// </summary>
+	public virtual void OnGUI()
+	{
+		PubF.gTimeElapsed = Time.deltaTime * 1000;
+		PubF.CheckSystemProcess();
+		Draw_BG();
+		Draw_Main();
+		if (gBreedScreen == 0 && (gBornMode == 1 || gBornMode == 2))
+		{
+			Draw_SelectBorn();
+		}
+		else if (gBreedScreen == 2)
+		{
+			Draw_BornHorseList();
+			if (gRecoverMode)
+			{
+				Draw_HorseRecover();
+			}
+		}
+		PubF.Draw_PublicBox(PubF.gDefaultColor);
+		CheckMsgBoxResult();
+		if (!PubF.gSystemProcessing)
+		{
+			MouseMove();
+			MouseDown();
+			MouseUp();
+		}
+	}
+
+	/// <summary>
+	/// Each confirm flag waits until the message box is closed, reads the result once (1 = yes) and
+	/// clears itself.
+	/// </summary>
+	public virtual void CheckMsgBoxResult()
+	{
+		if (NetProcessF.gConnectRetry == true)
+		{
+			NetProcessF.ConnectionRetry();
+		}
+		if (lConfirmRetire && MsgBoxF.gMessageMode == 0)
+		{
+			if (MsgBoxF.gMessageResult == 1)
+			{
+				NetProcessF.gNetProcessStart = true;
+				NetProcessF.gConnectType = "B14";
+			}
+			lConfirmRetire = false;
+		}
+		if (lConfirmRecover && MsgBoxF.gMessageMode == 0)
+		{
+			if (MsgBoxF.gMessageResult == 1)
+			{
+				PrepareRecoverList();
+			}
+			lConfirmRecover = false;
+		}
+		if (lConfirmCoinToRecover && MsgBoxF.gMessageMode == 0)
+		{
+			// The coin button's price: one coin for each point of readiness still missing.
+			if (MsgBoxF.gMessageResult == 1)
+			{
+				if (PubF.gCoin < 100 - gRecoverToBHO_BornFlag)
+				{
+					MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+				}
+				else
+				{
+					NetProcessF.gNetProcessStart = true;
+					NetProcessF.gConnectType = "U10";
+				}
+			}
+			lConfirmCoinToRecover = false;
+		}
+	}
+
+	public virtual void Draw_BG()
+	{
+		PubF.Draw_TopBar(4, true, 1, RaceF.gRAIGroup, RaceF.gRAIRacNo);
+	}
+
+	/// <summary>
+	/// The farm's buttons, and the selected horse with its readiness.
+	/// </summary>
+	public virtual void Draw_Main()
+	{
+		ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int) PubF.gLButton1.xMin, (int) PubF.gLButton1.yMin, lMDBack);
+		ButBornHorseList = DrawF.DrawButtonDown(TexPT_btn_horse_data, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDBornHorseList);
+		ButHorseBorn = DrawF.DrawButtonDown(TexRH_btn_mating, (int) PubF.gLButton3.xMin, (int) PubF.gLButton3.yMin, lMDHorseBorn);
+		if (gBHO_Select > 0 && gBHO_Select < gBHO_ID.length)
+		{
+			int k = RuntimeServices.UnboxInt32(gBHO_SortNo[gBHO_Select]);
+			DrawF.DrawText((string) gBHO_Name[k] + "  " + TxtF.Horse_BornFigure + " " + PubF.CStr(gBHO_BornFlag[k]) + "%", 40, 620, 800, 60, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 3);
+		}
+	}
+
+	public virtual void Back_Process()
+	{
+		LoadingBoxF.BackScene(1);
+	}
+
+	/// <summary>
+	/// Shows the model of the selected horse's sex, or none when nothing is selected.
+	/// </summary>
+	public virtual void ChangeSelectHorse()
+	{
+		bool lShow = gBHO_Select > 0 && gBHO_Select < gBHO_ID.length;
+		bool lMale = lShow && (string) gBHO_Sex[RuntimeServices.UnboxInt32(gBHO_SortNo[gBHO_Select])] == "M";
+		ObjHorseMHPmodel.SetActive(lShow && lMale);
+		ObjHorseFHPmodel.SetActive(lShow && !lMale);
+	}
+
+	/// <summary>
+	/// Breeding needs a stallion (Born 2) and a mare (Born 1) on the farm. The sire is picked first
+	/// (gBornMode 1), then the dam (gBornMode 2).
+	/// </summary>
+	public virtual void CheckHaveBornHorse()
+	{
+		bool lFather = false;
+		bool lMother = false;
+		for (int i = 1; i < gBHO_ID.length; i++)
+		{
+			lFather = lFather || RuntimeServices.EqualityOperator(gBHO_Born[i], 2);
+			lMother = lMother || RuntimeServices.EqualityOperator(gBHO_Born[i], 1);
+		}
+		if (!lFather || !lMother)
+		{
+			MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_NoHorse"), 1);
+		}
+		else
+		{
+			lBreedPage = 1;
+			gBornMode = 1;
+			PrepareSelectBornList(2);
+		}
+	}
+
+	/// <summary>
+	/// The readiness a recovery horse adds, from its wins: 20 for each international G1, 10 for each
+	/// G1 and 5 for each completed series in its special lists (one character each), at most 100.
+	/// </summary>
+	public virtual int getAddBornFlag(int lINT, int lG1, string lSpecialList, string lSpecialList2, string lSpecialList3, string lSpecialList4)
+	{
+		int lAdd = lINT * 20 + lG1 * 10 + (PubF.Len(lSpecialList) + PubF.Len(lSpecialList2) + PubF.Len(lSpecialList3) + PubF.Len(lSpecialList4)) * 5;
+		return Math.Min(lAdd, 100);
+	}
+
+	/// <summary>
+	/// Rebuilds the order map from one key, as RanchF.SortRanchList does: each column has an
+	/// even/odd pair of codes (even ascending, odd descending). Unknown codes keep the order.
+	/// </summary>
+	public static void SortBornHorseList(int lSortBy)
+	{
+		UnityScript.Lang.Array lKey = null;
+		bool lText = false;
+		switch (lSortBy / 2)
+		{
+			case 1: lKey = gBHO_Name; lText = true; break;
+			case 2: lKey = gBHO_SortGrade; break;
+			case 3: lKey = gBHO_Born; break;
+			case 4: lKey = gBHO_Sex; lText = true; break;
+			case 5: lKey = gBHO_Distance; break;
+			case 6: lKey = gBHO_BRunningMethod; lText = true; break;
+			case 7: lKey = gBHO_Green; break;
+			case 8: lKey = gBHO_Dirt; break;
+			case 9: lKey = gBHO_Rain; break;
+		}
+		if (lKey != null)
+		{
+			gBHO_SortNo = PubF.SortArray(lKey, gBHO_SortNo, lText, lSortBy % 2 + 1);
+		}
+	}
+
 	public void Draw_BornHorseList()
 	{
 		int i, k, l;
