@@ -337,7 +337,7 @@ public partial class NetProcessF : MonoBehaviour
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
-		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(AddSpaceF.gHorseAddSpacePlan)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(RanchF.gHorseAddSpacePlan)), PubF.gSep);
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
 		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);

@@ -504,4 +504,419 @@ public partial class NetProcessF : MonoBehaviour {
         lSendData = "C03" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
         NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
     }
+
+    // ---- Ranch and breeding-farm changes: every request has the user fields first, then the
+    // ids of the horses it acts on, then TRAN, KEY and TIME, and goes to the ranch port. ----
+
+    /// <summary>
+    /// Sends request lCode with the fields lIDs (each followed by gSep) after RND, VER, LANG, DEV,
+    /// UID, PWD and LC.
+    /// </summary>
+    static void RanchSend(string lCode, string lIDs) {
+        string lSendData = lCode + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + lIDs;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = lCode + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+    }
+
+    /// <summary>
+    /// Splits a reply into PubF.gArr and returns its status. A transfer error ("C") resends lCode
+    /// up to twice; any other status but "" and "E" goes to CheckStandardError.
+    /// </summary>
+    static string RanchReply(string lData, string lCode) {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        string tStatus = PubF.gGDArr[0];
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        if (tStatus == "C" && gTranRetry < 2) {
+            gTranRetry++;
+            gTranReset = false;
+            gConnectType = lCode;
+            gNetProcessStartAgain = true;
+        } else if (tStatus != "" && tStatus != "E") {
+            CheckStandardError(tStatus, PubF.gGDArr[1]);
+        }
+        return tStatus;
+    }
+
+    /// <summary>
+    /// The data slot of the ranch horse with ID lID, 0 when it is not in the list.
+    /// </summary>
+    static int RanchSlot(object lID) {
+        for (int i = 1; i < RanchF.gRanchID.length; i++) {
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RanchF.gRanchID[i], lID)) return i;
+        }
+        return 0;
+    }
+
+    static string SelectedRanchID() {
+        return PubF.CStr(RanchF.gRanchID[System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect])]) + PubF.gSep;
+    }
+
+    /// <summary>
+    /// Replaces the breeding-farm list with the one a reply carries from lNo (count, then one
+    /// BORNREC a horse), sorted as shown, keeping the selected row where it can. Returns the index
+    /// after it.
+    /// </summary>
+    static int ReplaceBornHorseList(int lNo) {
+        int tSelect = BreedF.gBHO_Select;
+        int tCount = (int)PubF.ArrayNum(PubF.gArr, lNo);
+        lNo++;
+        BreedF.ClearBornHorseList();
+        for (int i = 1; i <= tCount; i++) {
+            lNo = ChangeBornHorseInfo(lNo, true, 0);
+        }
+        BreedF.SortBornHorseList(BreedF.gBHO_SortBy);
+        BreedF.gBHO_Select = System.Math.Max(0, System.Math.Min(tSelect, BreedF.gBHO_ID.length - 1));
+        BreedF.gBreedScrollPos = Vector2.zero;
+        return lNo;
+    }
+
+    /// <summary>
+    /// One page of the breeding-farm list, paged by gBornHorseListLastNo as the ranch list is:
+    /// farm horses, rows in this page, next cursor, then one BORNREC a horse. After the last page
+    /// the list counts as loaded and scene "Breed" opens.
+    /// </summary>
+    public static void Result_BornHorseList(string lData) {
+        int pDat = 0;
+        string tStatus = RanchReply(lData, "C03");
+        if (tStatus == "") {
+            if (PubF.gBornHorseListLastNo == 0) {
+                BreedF.ClearBornHorseList();
+            }
+            PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            int tCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            PubF.gBornHorseListLastNo = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            for (int i = 1; i <= tCount; i++) {
+                pDat = ChangeBornHorseInfo(pDat, true, 0);
+            }
+            if (PubF.gBornHorseListLastNo > 0) {
+                gConnectType = "C03"; // get again
+                gNetProcessStartAgain = true;
+            } else {
+                PubF.gBornHorseListConnected = true;
+                BreedF.gBHO_Select = BreedF.gBHO_ID.length > 1 ? 1 : 0;
+                BreedF.gBreedScrollPos = Vector2.zero;
+                LoadingBoxF.GoScene("Breed");
+            }
+        }
+    }
+
+    /// <summary>B03: gives the selected ranch horse to the user gTransferToUserID for gTransferHorseCredits.</summary>
+    public static void RanchTransfer() {
+        RanchSend("B03", SelectedRanchID() + RanchF.gTransferToUserID + PubF.gSep);
+    }
+
+    public static void Result_RanchTransfer(string lData) {
+        string tStatus = RanchReply(lData, "B03");
+        if (tStatus == "E") {
+            // 1: not enough credits (the balance follows); 2: no such user.
+            if (PubF.ArrayNum(PubF.gArr, 0) == 1) {
+                PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, 1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
+            } else {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_UserIDNotFound"), 1);
+            }
+        } else if (tStatus == "") {
+            PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            RanchF.DeleteRanchList(System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
+        }
+    }
+
+    /// <summary>B04: retires the selected ranch horse.</summary>
+    public static void RanchRetire() {
+        RanchSend("B04", SelectedRanchID());
+    }
+
+    public static void Result_RanchRetire(string lData) {
+        if (RanchReply(lData, "B04") == "") {
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
+            RanchF.DeleteRanchList(System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
+        }
+    }
+
+    /// <summary>B08: moves the selected ranch horse to the stable under the name gInputHorseName.</summary>
+    public static void RanchToRace() {
+        RanchSend("B08", SelectedRanchID() + PubF.gStrToUTF8(RanchF.gInputHorseName) + PubF.gSep);
+    }
+
+    /// <summary>
+    /// Success: stable horses, ranch horses, then the horse's record (HORSEREC), which joins the
+    /// stable list. The tutorial's move step (5) ends here and goes on in the stable (6).
+    /// </summary>
+    public static void Result_RanchToRace(string lData) {
+        string tStatus = RanchReply(lData, "B08");
+        if (tStatus == "E") {
+            // 1: the stable is full (stable horses and places follow).
+            PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, 2);
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
+        } else if (tStatus == "") {
+            PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            ChangeHorseInfo(2, true, 0);
+            RanchF.DeleteRanchList(System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
+            if (PubF.gNewUser == 5) {
+                PubF.gNewUser = 6;
+                LoadingBoxF.GoScene("MainScr");
+            }
+        }
+    }
+
+    /// <summary>B09: combines the horses of gRanchCombineURRNo[1..5] into gRanchCombineToURRNo.</summary>
+    public static void RanchCombine() {
+        string lIDs = PubF.CStr(RanchF.gRanchCombineToURRNo) + PubF.gSep;
+        for (int i = 1; i < RanchF.gRanchCombineURRNo.Length; i++) {
+            lIDs = lIDs + PubF.CStr(RanchF.gRanchCombineURRNo[i]) + PubF.gSep;
+        }
+        RanchSend("B09", lIDs);
+    }
+
+    /// <summary>
+    /// Success: coins, ranch horses, then the grade and grade percent the horse reached. The
+    /// combined horses leave the list and the horse stays selected.
+    /// </summary>
+    public static void Result_RanchCombine(string lData) {
+        string tStatus = RanchReply(lData, "B09");
+        if (tStatus == "E") {
+            // 1: not enough coins (the balance follows).
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 1);
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+        } else if (tStatus == "") {
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            for (int i = 1; i < RanchF.gRanchCombineURRNo.Length; i++) {
+                if (RanchF.gRanchCombineURRNo[i] != 0 && RanchSlot(RanchF.gRanchCombineURRNo[i]) > 0) {
+                    RanchF.DeleteRanchList(RanchSlot(RanchF.gRanchCombineURRNo[i]), false);
+                }
+            }
+            int tSlot = RanchSlot(RanchF.gRanchCombineToURRNo);
+            RanchF.gRanchGrade[tSlot] = (int)PubF.ArrayNum(PubF.gArr, 2);
+            RanchF.gRanchGradePer[tSlot] = (int)PubF.ArrayNum(PubF.gArr, 3);
+            RanchF.gRanchSortGrade[tSlot] = PubF.ObjVal(RanchF.gRanchGrade[tSlot]) * 100 + PubF.ObjVal(RanchF.gRanchGradePer[tSlot]);
+            RanchF.SortRanchList(RanchF.gRanchSortBy);
+            for (int i = 1; i < RanchF.gRanchSortNo.length; i++) {
+                if (System.Convert.ToInt32(RanchF.gRanchSortNo[i]) == tSlot) RanchF.gRanchSelect = i;
+            }
+            RanchF.gRanchCombineMode = false;
+        }
+    }
+
+    /// <summary>B11: buys one more ranch place for gRanchAddSpaceCoin.</summary>
+    public static void RanchAddSpace() {
+        RanchSend("B11", string.Empty);
+    }
+
+    public static void Result_RanchAddSpace(string lData) {
+        string tStatus = RanchReply(lData, "B11");
+        if (tStatus == "E") {
+            // 1: not enough coins (the balance follows).
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 1);
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+        } else if (tStatus == "") {
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gMaxRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+        }
+        if (tStatus != "C") AddSpaceF.gCloseAddSpace = true;
+    }
+
+    /// <summary>
+    /// B12: the pedigree of the horse(s) BreedInfoF waits for (by pedigree number, else horse ID).
+    /// </summary>
+    public static void RanchBreedInfo() {
+        RanchSend("B12", PubF.CStr(BreedInfoF.gBreedInfo_FromHHCNo) + PubF.gSep + PubF.CStr(BreedInfoF.gBreedInfo_FromHORID) + PubF.gSep
+            + PubF.CStr(BreedInfoF.gBreedInfo_FromHHCNo2) + PubF.gSep + PubF.CStr(BreedInfoF.gBreedInfo_FromHORID2) + PubF.gSep);
+    }
+
+    /// <summary>
+    /// Success: count, then a horse each: HHCNo, HORID, its own bloodline, ability and breed point,
+    /// then name, bloodline, ability and breed point of each of its 30 ancestors (father's side
+    /// first, each parent followed by its own parents); then the bloodline table: count and
+    /// {ID, name, root bloodline ID} (kept at index ID). The records join the cache (slot 0 a
+    /// placeholder) and Start_BreedInfo is called again with what it was called with.
+    /// </summary>
+    public static void Result_RanchBreedInfo(string lData) {
+        string tStatus = RanchReply(lData, "B12");
+        if (tStatus == "E") {
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("Ranch_HorseNotFound"), 1);
+        } else if (tStatus == "") {
+            UnityScript.Lang.Array[] lNames = {
+            BreedInfoF.gBreedInfo_Father, BreedInfoF.gBreedInfo_Father_F, BreedInfoF.gBreedInfo_Father_F_F, BreedInfoF.gBreedInfo_Father_F_F_F,
+            BreedInfoF.gBreedInfo_Father_F_F_M, BreedInfoF.gBreedInfo_Father_F_M, BreedInfoF.gBreedInfo_Father_F_M_F, BreedInfoF.gBreedInfo_Father_F_M_M,
+            BreedInfoF.gBreedInfo_Father_M, BreedInfoF.gBreedInfo_Father_M_F, BreedInfoF.gBreedInfo_Father_M_F_F, BreedInfoF.gBreedInfo_Father_M_F_M,
+            BreedInfoF.gBreedInfo_Father_M_M, BreedInfoF.gBreedInfo_Father_M_M_F, BreedInfoF.gBreedInfo_Father_M_M_M, BreedInfoF.gBreedInfo_Mother,
+            BreedInfoF.gBreedInfo_Mother_F, BreedInfoF.gBreedInfo_Mother_F_F, BreedInfoF.gBreedInfo_Mother_F_F_F, BreedInfoF.gBreedInfo_Mother_F_F_M,
+            BreedInfoF.gBreedInfo_Mother_F_M, BreedInfoF.gBreedInfo_Mother_F_M_F, BreedInfoF.gBreedInfo_Mother_F_M_M, BreedInfoF.gBreedInfo_Mother_M,
+            BreedInfoF.gBreedInfo_Mother_M_F, BreedInfoF.gBreedInfo_Mother_M_F_F, BreedInfoF.gBreedInfo_Mother_M_F_M, BreedInfoF.gBreedInfo_Mother_M_M,
+            BreedInfoF.gBreedInfo_Mother_M_M_F, BreedInfoF.gBreedInfo_Mother_M_M_M };
+            UnityScript.Lang.Array[] lSonIDs = {
+            BreedInfoF.gBreedInfo_Name_Son_ID, BreedInfoF.gBreedInfo_Father_Son_ID, BreedInfoF.gBreedInfo_Father_F_Son_ID, BreedInfoF.gBreedInfo_Father_F_F_Son_ID,
+            BreedInfoF.gBreedInfo_Father_F_F_F_Son_ID, BreedInfoF.gBreedInfo_Father_F_F_M_Son_ID, BreedInfoF.gBreedInfo_Father_F_M_Son_ID, BreedInfoF.gBreedInfo_Father_F_M_F_Son_ID,
+            BreedInfoF.gBreedInfo_Father_F_M_M_Son_ID, BreedInfoF.gBreedInfo_Father_M_Son_ID, BreedInfoF.gBreedInfo_Father_M_F_Son_ID, BreedInfoF.gBreedInfo_Father_M_F_F_Son_ID,
+            BreedInfoF.gBreedInfo_Father_M_F_M_Son_ID, BreedInfoF.gBreedInfo_Father_M_M_Son_ID, BreedInfoF.gBreedInfo_Father_M_M_F_Son_ID, BreedInfoF.gBreedInfo_Father_M_M_M_Son_ID,
+            BreedInfoF.gBreedInfo_Mother_Son_ID, BreedInfoF.gBreedInfo_Mother_F_Son_ID, BreedInfoF.gBreedInfo_Mother_F_F_Son_ID, BreedInfoF.gBreedInfo_Mother_F_F_F_Son_ID,
+            BreedInfoF.gBreedInfo_Mother_F_F_M_Son_ID, BreedInfoF.gBreedInfo_Mother_F_M_Son_ID, BreedInfoF.gBreedInfo_Mother_F_M_F_Son_ID, BreedInfoF.gBreedInfo_Mother_F_M_M_Son_ID,
+            BreedInfoF.gBreedInfo_Mother_M_Son_ID, BreedInfoF.gBreedInfo_Mother_M_F_Son_ID, BreedInfoF.gBreedInfo_Mother_M_F_F_Son_ID, BreedInfoF.gBreedInfo_Mother_M_F_M_Son_ID,
+            BreedInfoF.gBreedInfo_Mother_M_M_Son_ID, BreedInfoF.gBreedInfo_Mother_M_M_F_Son_ID, BreedInfoF.gBreedInfo_Mother_M_M_M_Son_ID };
+            UnityScript.Lang.Array[] lAbilities = {
+            BreedInfoF.gBreedInfo_Name_Ability, BreedInfoF.gBreedInfo_Father_Ability, BreedInfoF.gBreedInfo_Father_F_Ability, BreedInfoF.gBreedInfo_Father_F_F_Ability,
+            BreedInfoF.gBreedInfo_Father_F_F_F_Ability, BreedInfoF.gBreedInfo_Father_F_F_M_Ability, BreedInfoF.gBreedInfo_Father_F_M_Ability, BreedInfoF.gBreedInfo_Father_F_M_F_Ability,
+            BreedInfoF.gBreedInfo_Father_F_M_M_Ability, BreedInfoF.gBreedInfo_Father_M_Ability, BreedInfoF.gBreedInfo_Father_M_F_Ability, BreedInfoF.gBreedInfo_Father_M_F_F_Ability,
+            BreedInfoF.gBreedInfo_Father_M_F_M_Ability, BreedInfoF.gBreedInfo_Father_M_M_Ability, BreedInfoF.gBreedInfo_Father_M_M_F_Ability, BreedInfoF.gBreedInfo_Father_M_M_M_Ability,
+            BreedInfoF.gBreedInfo_Mother_Ability, BreedInfoF.gBreedInfo_Mother_F_Ability, BreedInfoF.gBreedInfo_Mother_F_F_Ability, BreedInfoF.gBreedInfo_Mother_F_F_F_Ability,
+            BreedInfoF.gBreedInfo_Mother_F_F_M_Ability, BreedInfoF.gBreedInfo_Mother_F_M_Ability, BreedInfoF.gBreedInfo_Mother_F_M_F_Ability, BreedInfoF.gBreedInfo_Mother_F_M_M_Ability,
+            BreedInfoF.gBreedInfo_Mother_M_Ability, BreedInfoF.gBreedInfo_Mother_M_F_Ability, BreedInfoF.gBreedInfo_Mother_M_F_F_Ability, BreedInfoF.gBreedInfo_Mother_M_F_M_Ability,
+            BreedInfoF.gBreedInfo_Mother_M_M_Ability, BreedInfoF.gBreedInfo_Mother_M_M_F_Ability, BreedInfoF.gBreedInfo_Mother_M_M_M_Ability };
+            UnityScript.Lang.Array[] lBreedPoints = {
+            BreedInfoF.gBreedInfo_Name_BreedPoint, BreedInfoF.gBreedInfo_Father_BreedPoint, BreedInfoF.gBreedInfo_Father_F_BreedPoint, BreedInfoF.gBreedInfo_Father_F_F_BreedPoint,
+            BreedInfoF.gBreedInfo_Father_F_F_F_BreedPoint, BreedInfoF.gBreedInfo_Father_F_F_M_BreedPoint, BreedInfoF.gBreedInfo_Father_F_M_BreedPoint, BreedInfoF.gBreedInfo_Father_F_M_F_BreedPoint,
+            BreedInfoF.gBreedInfo_Father_F_M_M_BreedPoint, BreedInfoF.gBreedInfo_Father_M_BreedPoint, BreedInfoF.gBreedInfo_Father_M_F_BreedPoint, BreedInfoF.gBreedInfo_Father_M_F_F_BreedPoint,
+            BreedInfoF.gBreedInfo_Father_M_F_M_BreedPoint, BreedInfoF.gBreedInfo_Father_M_M_BreedPoint, BreedInfoF.gBreedInfo_Father_M_M_F_BreedPoint, BreedInfoF.gBreedInfo_Father_M_M_M_BreedPoint,
+            BreedInfoF.gBreedInfo_Mother_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_F_F_BreedPoint,
+            BreedInfoF.gBreedInfo_Mother_F_F_M_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_M_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_M_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_F_M_M_BreedPoint,
+            BreedInfoF.gBreedInfo_Mother_M_BreedPoint, BreedInfoF.gBreedInfo_Mother_M_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_M_F_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_M_F_M_BreedPoint,
+            BreedInfoF.gBreedInfo_Mother_M_M_BreedPoint, BreedInfoF.gBreedInfo_Mother_M_M_F_BreedPoint, BreedInfoF.gBreedInfo_Mother_M_M_M_BreedPoint };
+            int pDat = 0;
+            int tCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            if (BreedInfoF.gBreedInfo_HHCNo.length <= 0) {
+                BreedInfoF.PushBreedInfo();
+            }
+            for (int i = 1; i <= tCount; i++) {
+                BreedInfoF.PushBreedInfo();
+                int n = BreedInfoF.gBreedInfo_HHCNo.length - 1;
+                BreedInfoF.gBreedInfo_HHCNo[n] = PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+                BreedInfoF.gBreedInfo_HORID[n] = PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+                for (int j = 0; j < lSonIDs.Length; j++) {
+                    if (j > 0) {
+                        lNames[j - 1][n] = PubF.ArrayStr(PubF.gArr, pDat, true);
+                        pDat++;
+                    }
+                    lSonIDs[j][n] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                    lAbilities[j][n] = PubF.ArrayStr(PubF.gArr, pDat, false);
+                    pDat++;
+                    lBreedPoints[j][n] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                    pDat++;
+                }
+            }
+            tCount = (int)PubF.ArrayNum(PubF.gArr, pDat);
+            pDat++;
+            for (int i = 1; i <= tCount; i++) {
+                int tID = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+                while (BreedInfoF.gBSD_ID.length <= tID) {
+                    BreedInfoF.PushBreedSeed();
+                }
+                BreedInfoF.gBSD_ID[tID] = tID;
+                BreedInfoF.gBSD_Name[tID] = PubF.ArrayStr(PubF.gArr, pDat, true);
+                pDat++;
+                BreedInfoF.gBSD_Blood_BSD_ID[tID] = (int)PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+            }
+            BreedInfoF.Start_BreedInfo(BreedInfoF.gBreedInfo_Scene, BreedInfoF.gBreedInfo_FromHHCNo, BreedInfoF.gBreedInfo_FromName, BreedInfoF.gBreedInfo_FromHHCNo2, BreedInfoF.gBreedInfo_FromName2, BreedInfoF.gBreedInfo_FromHORID, BreedInfoF.gBreedInfo_FromHORID2, BreedInfoF.gBreedInfo_FatherAbility, BreedInfoF.gBreedInfo_MotherAbility, BreedInfoF.gBreedInfo_FatherBreedPoint, BreedInfoF.gBreedInfo_MotherBreedPoint);
+        }
+    }
+
+    /// <summary>B13: sends the selected ranch horse to the breeding farm.</summary>
+    public static void RanchToBorn() {
+        RanchSend("B13", SelectedRanchID());
+    }
+
+    /// <summary>
+    /// Success: ranch horses, farm horses, then the horse's BORNREC, which joins the farm list
+    /// once that is loaded.
+    /// </summary>
+    public static void Result_RanchToBorn(string lData) {
+        if (RanchReply(lData, "B13") == "") {
+            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            RanchF.DeleteRanchList(System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
+            if (PubF.gBornHorseListConnected) {
+                ChangeBornHorseInfo(2, true, 0);
+            }
+        }
+    }
+
+    /// <summary>B14: retires the selected breeding-farm horse.</summary>
+    public static void RanchBornRetire() {
+        RanchSend("B14", PubF.CStr(BreedF.gBHO_ID[System.Convert.ToInt32(BreedF.gBHO_SortNo[BreedF.gBHO_Select])]) + PubF.gSep);
+    }
+
+    /// <summary>Success: farm horses, then the farm list.</summary>
+    public static void Result_RanchBornRetire(string lData) {
+        if (RanchReply(lData, "B14") == "") {
+            PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
+            ReplaceBornHorseList(1);
+        }
+    }
+
+    /// <summary>B15: recovers gRecoverToBHO_ID's readiness with the recovery horses gRecoverHorseID (count first).</summary>
+    public static void RanchBornRecover() {
+        string lIDs = PubF.CStr(BreedF.gRecoverToBHO_ID) + PubF.gSep + PubF.CStr(BreedF.gRecoverHorseID.length) + PubF.gSep;
+        for (int i = 0; i < BreedF.gRecoverHorseID.length; i++) {
+            lIDs = lIDs + PubF.CStr(BreedF.gRecoverHorseID[i]) + PubF.gSep;
+        }
+        RanchSend("B15", lIDs);
+    }
+
+    /// <summary>Success: coins, farm horses, then the farm list without the recovery horses used.</summary>
+    public static void Result_RanchBornRecover(string lData) {
+        string tStatus = RanchReply(lData, "B15");
+        if (tStatus == "E") {
+            // 1: not enough coins (the balance follows).
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 1);
+            MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+        } else if (tStatus == "") {
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            ReplaceBornHorseList(2);
+            BreedF.gRecoverMode = false;
+        }
+    }
+
+    /// <summary>C04: breeds the chosen sire and dam; the foal is named gBreedInputHorseName.</summary>
+    public static void BornHorseProcess() {
+        RanchSend("C04", PubF.CStr(BreedF.gBHO_ID[BreedF.gBorn_Father_ArrNo]) + PubF.gSep + PubF.CStr(BreedF.gBHO_ID[BreedF.gBorn_Mother_ArrNo]) + PubF.gSep
+            + PubF.gStrToUTF8(BreedInfoF.gBreedInputHorseName) + PubF.gSep);
+    }
+
+    /// <summary>
+    /// Success: new horses (the foal waits at the ranch as a new horse), farm horses, then the farm
+    /// list with the parents' readiness used up. The pedigree screen closes.
+    /// </summary>
+    public static void Result_BornHorseProcess(string lData) {
+        string tStatus = RanchReply(lData, "C04");
+        if (tStatus == "E") {
+            // 1: the stable is full (stable horses and places follow); 2: a parent is not ready.
+            if (PubF.ArrayNum(PubF.gArr, 0) == 1) {
+                PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+                PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, 2);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
+            } else {
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_FatherNot100"), 1);
+            }
+        } else if (tStatus == "") {
+            PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
+            ReplaceBornHorseList(2);
+            BreedInfoF.gBreedInfo_InputName = false;
+            BreedInfoF.gCloseBreedInfo = true;
+        }
+    }
 }

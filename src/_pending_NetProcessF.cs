@@ -4,7 +4,6 @@ using Array = UnityScript.Lang.Array;
 
 public partial class NetProcessF : MonoBehaviour
 {
-	public static void BornHorseProcess() { }
 	public static void GroupAddRequest() { }
 	public static void GroupChampFightAccept() { }
 	public static void GroupChampFightAdd() { }
@@ -29,17 +28,8 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
 	public static void RanchAddBornSpace() { }
-	public static void RanchAddSpace() { }
-	public static void RanchBornRecover() { }
-	public static void RanchBornRetire() { }
-	public static void RanchBreedInfo() { }
 	public static void RanchBuyHorse() { }
-	public static void RanchCombine() { }
 	public static void RanchEventBuyHorse() { }
-	public static void RanchRetire() { }
-	public static void RanchToBorn() { }
-	public static void RanchToRace() { }
-	public static void RanchTransfer() { }
 	public static void RecordAllRanking() { }
 	public static void RecordBuyHorse() { }
 	public static void RecordCurBet() { }
@@ -51,8 +41,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void RecordUserG2Champ() { }
 	public static void RecordUserG2ChampHistory() { }
 	public static void RecordUserNoofG1() { }
-	public static void Result_BornHorseList(string p0) { }
-	public static void Result_BornHorseProcess(string p0) { }
 	public static void Result_GroupAddRequest(string p0) { }
 	public static void Result_GroupChampFightAccept(string p0) { }
 	public static void Result_GroupChampFightAdd(string p0) { }
@@ -77,17 +65,8 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
 	public static void Result_RanchAddBornSpace(string p0) { }
-	public static void Result_RanchAddSpace(string p0) { }
-	public static void Result_RanchBornRecover(string p0) { }
-	public static void Result_RanchBornRetire(string p0) { }
-	public static void Result_RanchBreedInfo(string p0) { }
 	public static void Result_RanchBuyHorse(string p0) { }
-	public static void Result_RanchCombine(string p0) { }
 	public static void Result_RanchEventBuyHorse(string p0) { }
-	public static void Result_RanchRetire(string p0) { }
-	public static void Result_RanchToBorn(string p0) { }
-	public static void Result_RanchToRace(string p0) { }
-	public static void Result_RanchTransfer(string p0) { }
 	public static void Result_RecordAllRanking(string p0) { }
 	public static void Result_RecordBuyHorse(string p0) { }
 	public static void Result_RecordCurBet(string p0) { }
