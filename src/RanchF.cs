@@ -211,6 +211,7 @@ public class RanchF : MonoBehaviour
 	public UnityScript.Lang.Array lCombineTransferHorse = new UnityScript.Lang.Array();
 	public UnityScript.Lang.Array lCombineStatus = new UnityScript.Lang.Array();
 	public UnityScript.Lang.Array lCombineSelect = new UnityScript.Lang.Array();
+	public UnityScript.Lang.Array ButCombine = new UnityScript.Lang.Array();
 	[NonSerialized]
 	public static long gRanchCombineToURRNo;
 	public string lRanchCombineToName = string.Empty;
@@ -312,7 +313,11 @@ public class RanchF : MonoBehaviour
 		PubF.CheckSystemProcess();
 		Draw_BG();
 		Draw_Main();
-		if (gRanchScreen == 2)
+		if (gRanchScreen == 0 && gRanchCombineMode)
+		{
+			Draw_CombineList();
+		}
+		else if (gRanchScreen == 2)
 		{
 			Draw_TransferHorse();
 		}
@@ -461,6 +466,7 @@ public class RanchF : MonoBehaviour
 		ButBuyHorse = DrawF.DrawButtonDown(TexRH_btn_buy_horse, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDBuyHorse);
 		ButBornHorse = DrawF.DrawButtonDown(TexRH_btn_mating, (int) PubF.gLButton3.xMin, (int) PubF.gLButton3.yMin, lMDBornHorse);
 		ButRanchHorseList = DrawF.DrawButtonDown(TexRH_btn_horse_data_overseas, (int) PubF.gLButton4.xMin, (int) PubF.gLButton4.yMin, lMDRanchHorseList);
+		ButHorseExchange = DrawF.DrawButtonDown(TexRH_btn_exchange, (int) PubF.gLButton5.xMin, (int) PubF.gLButton5.yMin, lMDHorseExchange);
 		// Shows the count of new horses as a badge on the list button.
 		if (PubF.gNewHorse > 0)
 		{
@@ -738,6 +744,55 @@ public class RanchF : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// The combine candidates, drawn on screen 0 in combine mode. Rows follow lCombineSortNo and
+	/// picked rows are highlighted; the coin button shows the fee of the picks.
+	/// </summary>
+	public virtual void Draw_CombineList()
+	{
+		int i = 0;
+		int k = 0;
+		int w = 0;
+		DrawF.Draw_Dark_BG();
+		Vector4 lDispBox = DrawF.Draw_NewBox(1, 10, 60, 860, 560, false, lRanchCombineToName, false);
+		lCombineScrollDispArea = new Rect(lDispBox.x + 10, lDispBox.y + 110, 831, 354);
+		PubF.ClearHeaderArr();
+		PubF.SetHeaderArr(TxtF.Race_HorseNo, 70);
+		PubF.SetHeaderArr(PubF.TexPT_Horse_icon, 280);
+		PubF.SetHeaderArr(TxtF.Horse_Grade, 230);
+		PubF.SetHeaderArr(TxtF.Horse_Sex, 80);
+		PubF.SetHeaderArr(TxtF.Horse_Age, 76);
+		PubF.Draw_New_Bar_Heading(3, (int) (lDispBox.x + 10), (int) (lDispBox.y + 50));
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		lCombineScrollPos = GUI.BeginScrollView(lCombineScrollDispArea, lCombineScrollPos, lCombineScrollArea, false, false);
+		ButCombine.Clear();
+		ButCombine.Push(new Rect(0, 0, 0, 0));
+		for (i = 1; i < lCombineID.length; i++)
+		{
+			ButCombine.Push(new Rect(0, 0, 0, 0));
+			if (lCombineScrollPos.y > i * 60 || lCombineScrollPos.y + lCombineScrollDispArea.height < (i - 1) * 60)
+			{
+				continue;
+			}
+			k = RuntimeServices.UnboxInt32(lCombineSortNo[i]);
+			PubF.SetDetailArr(0, PubF.CStr(i), 3, Color.white, 4);
+			PubF.SetDetailArr(1, (string) RuntimeServices.Coerce(lCombineName[k], typeof(string)), 1, Color.white, 3);
+			PubF.SetDetailArr(3, PubF.getSpecialHorseTex((string) RuntimeServices.Coerce(lCombineSex[k], typeof(string)), RuntimeServices.UnboxInt32(lCombineHR[k])));
+			PubF.SetDetailArr(4, PubF.getHorseAge(RuntimeServices.UnboxInt32(lCombineNoofMonth[k])), 3, Color.yellow, 4);
+			w = PubF.Draw_New_Bar_Detail(3, i, false, 0, 60 * (i - 1));
+			PubF.DrawHorseStar(RuntimeServices.UnboxInt32(lCombineBorn[k]), RuntimeServices.UnboxInt32(lCombineGrade[k]), RuntimeServices.UnboxInt32(lCombineGradePer[k]), (int) (PubF.ObjVal(PubF.gHeaderLeft[2]) + 20), 60 * (i - 1), true);
+			ButCombine[i] = PubF.ARect((int) lCombineScrollDispArea.x, (int) (lCombineScrollDispArea.y + 60 * (i - 1) - lCombineScrollPos.y), w, 60);
+			if (RuntimeServices.EqualityOperator(lCombineSelect[k], true))
+			{
+				DrawF.Draw_HighLight(0, 60 * (i - 1), w, 60, true);
+			}
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
+		ButCombineYes = DrawF.Draw_NewButtonDown(12, (int) (lDispBox.x + 530), (int) (lDispBox.y + 480), 144, lCombineTempCoin, lMDCombineYes);
+		ButCombineNo = DrawF.DrawButtonDown(PubF.TexPT_btn_no, (int) (lDispBox.x + 716), (int) (lDispBox.y + 480), lMDCombineNo);
+	}
+	
 	public virtual void Draw_TransferHorse()
 	{
 		DrawF.Draw_Dark_BG();
@@ -775,6 +830,28 @@ public class RanchF : MonoBehaviour
 		isPress = false;
 		if (gRanchScreen == 0)
 		{
+			// In combine mode a row toggles its pick, yes merges the picks (B09), no leaves the mode.
+			if (!isPress && gRanchCombineMode && ControlF.isMouseUp(ButCombineYes, lPressPos.x, lPressPos.y))
+			{
+				PrepareCombineHorse();
+				SoundF.SoundPlay(0, SoundF.AudCoin, SoundF.gSoundVolume, false);
+				isPress = true;
+			}
+			if (!isPress && gRanchCombineMode && ControlF.isMouseUp(ButCombineNo, lPressPos.x, lPressPos.y))
+			{
+				gRanchCombineMode = false;
+				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
+				isPress = true;
+			}
+			for (num = 1; !isPress && gRanchCombineMode && num < ButCombine.length; num++)
+			{
+				if (ControlF.isMouseUp((Rect) ButCombine[num], lPressPos.x, lPressPos.y))
+				{
+					CombineHorseSelect(RuntimeServices.UnboxInt32(lCombineSortNo[num]));
+					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
+					isPress = true;
+				}
+			}
 			if (!isPress && ControlF.isMouseUp(PubF.ButAddActionPoint, lPressPos.x, lPressPos.y))
 			{
 				RecoverAPF.Start_RecoverAP();
@@ -823,9 +900,15 @@ public class RanchF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			// Exchange and help only play a sound, and only when gAllowUserRecover is true.
+			// Exchange and help work only when gAllowUserRecover is true. Exchange asks to combine
+			// other horses into the selected one (lConfirmMixHorse); help only plays a sound.
 			if (!isPress && PubF.gAllowUserRecover == lTransferable && ControlF.isMouseUp(ButHorseExchange, lPressPos.x, lPressPos.y))
 			{
+				if (gRanchSelect > 0 && gRanchSelect < gRanchID.length)
+				{
+					MsgBoxF.Start_MsgBox(TxtF.getMsg("RanchMix_Confirm", (string) RuntimeServices.Coerce(gRanchName[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])], typeof(string))), 2);
+					lConfirmMixHorse = true;
+				}
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
@@ -1904,11 +1987,15 @@ public class RanchF : MonoBehaviour
 		else if (PubF.gHorse >= PubF.gMaxHorse && RuntimeServices.EqualityOperator(gRanchCoinChamp_Count[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])], 0))
 		{
 			transferable = false;
-			// The full-stable message appears only when the cap is at least 20. Below that, the
-			// click is dropped with no message.
+			// At the space cap of 20 the stable is simply full. Below it, more space is offered.
 			if (PubF.gMaxHorse >= 20 && RuntimeServices.EqualityOperator(gRanchCoinChamp_Count[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])], 0))
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
+			}
+			else
+			{
+				lComfirmAddSpace = true;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_FullAddSpace", PubF.CStr(PubF.gMaxHorse)), 2);
 			}
 		}
 		if (transferable == true)

@@ -21,6 +21,15 @@ namespace UnityEngine
 			else if (obj is Component c && c.gameObject is not null) c.gameObject.components.Remove(c);
 		}
 
+		/// <summary>The first live component of type T in the scene, or null.</summary>
+		public static T FindObjectOfType<T>() where T : Object
+		{
+			foreach (GameObject o in Host.objects)
+				foreach (Component c in o.components)
+					if (c is T t && !c.destroyed) return t;
+			return null;
+		}
+
 		/// <summary>As in Unity, a destroyed object compares equal to null.</summary>
 		public static bool operator ==(Object a, Object b)
 		{
