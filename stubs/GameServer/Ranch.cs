@@ -1,0 +1,285 @@
+// Stand-in of the game server: the ranch (C01-C03 lists, B03 B04 B08 B09 B11 B12 B13 changes, H04 stable space).
+using System;
+using System.Collections.Generic;
+using System.Linq;
+
+namespace GameServer
+{
+	// A horse's pedigree number (HHCNo) is its ID; FatherID/MotherID link the parents kept in Horses
+	// (ancestors that are no one's horse have Owner 0), Line is its bloodline in State.Lines.
+	public partial class Horse
+	{
+		public int NoofMonth, BornFlag, Recover, BreedPoint, SpeedPer, INT, G1, G2, G3, CoinChampCount, NotTransfer, TransferHorse, Status, Line;
+		public string SpecialList = "";
+		public long FatherID, MotherID;
+		public bool New;
+	}
+
+	public class Bloodline
+	{
+		public int ID, Root;
+		public string Name = "";
+	}
+
+	public partial class State
+	{
+		public List<Bloodline> Lines = new List<Bloodline>();
+
+		// The bloodlines that pedigrees name.
+		void SeedRanch()
+		{
+			foreach (string name in new[] { "Northern Star", "Royal Wind", "Golden Hoof" })
+				Lines.Add(new Bloodline { ID = Lines.Count + 1, Root = Lines.Count + 1, Name = name });
+		}
+
+		public List<Horse> HorsesOf(long owner, Place place) => Horses.FindAll(h => h.Owner == owner && h.Place == place);
+	}
+
+	public partial class Server
+	{
+		public const int StableSpaceCap = 20;
+
+		// The user of a request whose UID and PWD stand at fields uid and pwd; null when they don't match.
+		User UserOf(Request q, int uid, int pwd)
+		{
+			User u = State.UserByID(q.Num(uid));
+			return u != null && u.PWD == q[pwd] ? u : null;
+		}
+
+		// A horse of user u at the given place, by its ID at field i.
+		Horse HorseOf(Request q, int i, User u, Place place) => State.Horses.Find(h => h.ID == q.Num(i) && h.Owner == u.ID && h.Place == place);
+
+		// RANCHREC: the 19 fields a ranch row holds (C01, C02).
+		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.ID, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
+			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.Status };
+
+		// HORSEREC: the 147 fields of a stable horse (NetProcessF.ChangeHorseInfo); what this server keeps no state for is 0 or empty.
+		static IEnumerable<object> HorseRec(Horse h)
+		{
+			object[] speed = { h.SpeedPer, h.Power, h.Green, h.Dirt, h.Rain, h.Starting, h.Control, h.TurnRound, h.Heart, h.Clockwise, h.CounterClock, h.Oblique };
+			List<object> r = new List<object> { h.ID, Reply.U(h.Name), 0, 0, 0, 0, 0, h.Point, h.Age, 0, 0, h.Sex, "", h.Weight, h.Weight, h.Weight, h.BornFlag,
+				h.MaxSpeed, h.MaxSpeed, h.MinSpeed, h.MinSpeed, h.TopSpeed, 1, 1, h.MaxDistance, h.MinDistance, h.MaxDistance, h.RunningMethod, h.RunningMethod, 0, h.RunningMethod };
+			r.AddRange(speed);
+			r.Add(h.Fit);
+			r.Add(0);
+			r.AddRange(speed);
+			r.AddRange(Enumerable.Repeat<object>(0, 12));
+			r.Add(h.HR);
+			r.Add(h.Hair);
+			r.AddRange(Enumerable.Repeat<object>(0, 17));
+			r.Add("");
+			r.AddRange(Enumerable.Repeat<object>(0, 5));
+			r.Add(Reply.U(h.Father));
+			r.Add(Reply.U(h.Mother));
+			r.AddRange(Enumerable.Repeat<object>(0, 11));
+			r.Add("");
+			r.AddRange(new object[] { h.Grade, h.GradePer, 0, "", 0, h.INT, h.G1, h.G2, h.G3, 0, 0, 0, 0, 0, 0, 0, 0, 0, 0, "", "", "", h.SpecialList, "" });
+			r.AddRange(Enumerable.Repeat<object>(0, 6));
+			r.AddRange(new object[] { "", "", h.Born, h.BreedPoint, h.ID, h.CoinChampCount, "", h.TransferHorse, h.Status });
+			return r;
+		}
+
+		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint.
+		// Reply: ranch horses · rows · next last number (0 = no more) · rows × RANCHREC.
+		string C01A(Request q)
+		{
+			User u = UserOf(q, 4, 7);
+			if (u == null)
+				return Reply.Status("P");
+			List<Horse> all = State.HorsesOf(u.ID, Place.Ranch);
+			int from = (int)q.Num(9), size = Math.Max(1, (int)q.Num(10) / 200);
+			List<Horse> page = all.Skip(from).Take(size).ToList();
+			int next = from + page.Count < all.Count ? from + page.Count : 0;
+			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(RanchRec).ToList());
+		}
+
+		// C02A: the horses new at the ranch (foals, transfers), which stop being new. Fields: 4 UID, 6 PWD.
+		// Reply: ranch horses · daily event 19 · rows · rows × RANCHREC.
+		string C02A(Request q)
+		{
+			User u = UserOf(q, 4, 6);
+			if (u == null)
+				return Reply.Status("P");
+			List<Horse> fresh = State.HorsesOf(u.ID, Place.Ranch).FindAll(h => h.New);
+			fresh.ForEach(h => h.New = false);
+			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, 0, fresh.Count, fresh.SelectMany(RanchRec).ToList());
+		}
+
+		// B03: gives a ranch horse to another user for the transfer fee. Fields: 5 UID, 6 PWD, 8 horse, 9 user ID.
+		// Refusals: E 1 · credits (too few), E 2 (no such user).
+		string B03(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			User to = State.UserByID(q.Num(9));
+			if (h == null)
+				return Reply.Status("R2");
+			if (u.Credits < PubF.gTransferHorseCredits)
+				return Reply.Err(1, u.Credits);
+			if (to == null || to == u)
+				return Reply.Err(2);
+			u.Credits -= PubF.gTransferHorseCredits;
+			h.Owner = to.ID;
+			h.TransferHorse = 1;
+			h.New = true;
+			return Reply.Ok(u.Credits, State.HorsesOf(u.ID, Place.Ranch).Count);
+		}
+
+		// B04: retires a ranch horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses.
+		string B04(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			if (h == null)
+				return Reply.Status("R2");
+			if (h.Status == 1)
+				return Reply.Status("R4");
+			h.Place = Place.Retired;
+			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count);
+		}
+
+		// B08: moves a ranch horse to the stable under a new name. Fields: 5 UID, 6 PWD, 8 horse, 9 name.
+		// Refusal: E 1 · stable horses · places (full). Reply: stable horses · ranch horses · HORSEREC.
+		string B08(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			if (h == null)
+				return Reply.Status(State.Horses.Exists(x => x.ID == q.Num(8) && x.Owner == u.ID && x.Place == Place.Stable) ? "R5" : "R2");
+			if (h.Status == 1)
+				return Reply.Status("R4");
+			int stable = State.HorsesOf(u.ID, Place.Stable).Count;
+			if (stable >= u.MaxHorse && h.CoinChampCount == 0)
+				return Reply.Err(1, stable, u.MaxHorse);
+			h.Place = Place.Stable;
+			h.Name = q.Text(9);
+			return Reply.Ok(stable + 1, State.HorsesOf(u.ID, Place.Ranch).Count, HorseRec(h).ToList());
+		}
+
+		// B09: combines up to five ranch horses into one for gCombineHorseCoin; each adds 20 grade
+		// percent, and each full 100 is one grade more (at most 6). Fields: 5 UID, 6 PWD, 8 horse, 9-13 horses combined (0 = none).
+		// Refusal: E 1 · coins. Reply: coins · ranch horses · grade · grade percent.
+		string B09(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			Horse to = HorseOf(q, 8, u, Place.Ranch);
+			List<Horse> parts = Enumerable.Range(9, 5).Where(i => q.Num(i) != 0).Select(i => HorseOf(q, i, u, Place.Ranch)).ToList();
+			if (to == null || parts.Count == 0 || parts.Contains(null) || parts.Contains(to))
+				return Reply.Status("R2");
+			if (u.Coin < PubF.gCombineHorseCoin)
+				return Reply.Err(1, u.Coin);
+			u.Coin -= PubF.gCombineHorseCoin;
+			foreach (Horse p in parts)
+			{
+				p.Place = Place.Retired;
+				to.GradePer += 20;
+				if (to.GradePer >= 100 && to.Grade < 6)
+				{
+					to.Grade++;
+					to.GradePer -= 100;
+				}
+			}
+			if (to.Grade >= 6)
+				to.GradePer = 0;
+			return Reply.Ok(u.Coin, State.HorsesOf(u.ID, Place.Ranch).Count, to.Grade, to.GradePer);
+		}
+
+		// B11: one more ranch place for gRanchAddSpaceCoin. Fields: 5 UID, 6 PWD. Refusal: E 1 · coins. Reply: coins · ranch places.
+		string B11(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			if (u.Coin < PubF.gRanchAddSpaceCoin)
+				return Reply.Err(1, u.Coin);
+			u.Coin -= PubF.gRanchAddSpaceCoin;
+			u.MaxRanchHorse++;
+			return Reply.Ok(u.Coin, u.MaxRanchHorse);
+		}
+
+		// H04: more stable places; plan p costs gHorseAddSpace_Plan<p> and adds p places, up to 20.
+		// Fields: 6 UID, 7 PWD, 9 plan. Refusals: E 1 · coins, E 2 · places · expiry race (at the cap). Reply: coins · places · expiry race.
+		string H04(Request q)
+		{
+			User u = UserOf(q, 6, 7);
+			if (u == null)
+				return Reply.Status("P");
+			int plan = Math.Clamp((int)q.Num(9), 1, 3);
+			int price = plan == 1 ? PubF.gHorseAddSpace_Plan1 : plan == 2 ? PubF.gHorseAddSpace_Plan2 : PubF.gHorseAddSpace_Plan3;
+			if (u.MaxHorse >= StableSpaceCap)
+				return Reply.Err(2, u.MaxHorse, 0);
+			if (u.Coin < price)
+				return Reply.Err(1, u.Coin);
+			u.Coin -= price;
+			u.MaxHorse = Math.Min(StableSpaceCap, u.MaxHorse + plan);
+			return Reply.Ok(u.Coin, u.MaxHorse, 0);
+		}
+
+		// B12: pedigrees. Fields: 5 UID, 6 PWD, 8/9 pedigree number/horse ID of one horse, 10/11 of a second (0 = none).
+		// Reply: horses · each: the two numbers as asked, its bloodline · ability · breed point, then its 30 ancestors
+		// (father's side first, each one followed by its own parents) as name · bloodline · ability · breed point;
+		// then the bloodlines: count · count × {ID, name, root ID}. Refusal: E 1 (not found).
+		string B12(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			List<object> r = new List<object>();
+			int count = 0;
+			for (int i = 8; i <= 10; i += 2)
+			{
+				if (q.Num(i) == 0 && q.Num(i + 1) == 0)
+					continue;
+				Horse h = State.Horses.Find(x => x.ID == (q.Num(i) != 0 ? q.Num(i) : q.Num(i + 1)));
+				if (h == null)
+					return Reply.Err(1);
+				r.AddRange(new object[] { q.Num(i), q.Num(i + 1), h.Line, Ability(h), h.BreedPoint });
+				Ancestors(r, h.FatherID, h.Father, 1);
+				Ancestors(r, h.MotherID, h.Mother, 1);
+				count++;
+			}
+			r.Add(State.Lines.Count);
+			foreach (Bloodline l in State.Lines)
+				r.AddRange(new object[] { l.ID, Reply.U(l.Name), l.Root });
+			return Reply.Ok(count, r);
+		}
+
+		// One ancestor and, up to the fourth generation, its parents; one known by name only has no line, ability or points.
+		void Ancestors(List<object> r, long id, string name, int generation)
+		{
+			Horse h = id == 0 ? null : State.Horses.Find(x => x.ID == id);
+			r.AddRange(h == null ? new object[] { Reply.U(name), 0, "", 0 } : new object[] { Reply.U(h.Name), h.Line, Ability(h), h.BreedPoint });
+			if (generation < 4)
+			{
+				Ancestors(r, h?.FatherID ?? 0, h?.Father ?? "", generation + 1);
+				Ancestors(r, h?.MotherID ?? 0, h?.Mother ?? "", generation + 1);
+			}
+		}
+
+		// The twelve abilities, each followed by "~", in the order the pedigree screen reads them.
+		static string Ability(Horse h) => string.Concat(new[] { h.SpeedPer, h.Power, h.Green, h.Dirt, h.Rain, h.Starting, h.Control, h.TurnRound, h.Heart, h.Oblique, h.Clockwise, h.CounterClock }.Select(v => v + "~"));
+
+		// B13: sends a ranch horse to the breeding farm. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses · farm horses · BORNREC.
+		string B13(Request q)
+		{
+			User u = UserOf(q, 5, 6);
+			if (u == null)
+				return Reply.Status("P");
+			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			if (h == null)
+				return Reply.Status("R2");
+			if (h.Status == 1)
+				return Reply.Status("R4");
+			h.Place = Place.Breeding;
+			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, State.HorsesOf(u.ID, Place.Breeding).Count, BornRec(h).ToList());
+		}
+	}
+}
