@@ -28,6 +28,8 @@ namespace Game.Tests
 			PubF.gMaxBornHorse = u.MaxBornHorse;
 			PubF.gMaxRanchHorse = u.MaxRanchHorse;
 			PubF.gNewUser = 0;
+			PubF.gBornHorseListConnected = false;
+			PubF.gBornHorseListLastNo = 0;
 			NetProcessF.gServerIP = Server.Current.Address;
 			NetProcessF.gServerCurPort = NetProcessF.gRanchCurPort = NetProcessF.gOtherCurPort = Server.FirstPort;
 			for (int i = 1; i <= ranchHorses; i++)
