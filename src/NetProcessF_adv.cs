@@ -648,34 +648,6 @@ public partial class NetProcessF : MonoBehaviour {
         }
     }
 
-    /// <summary>B08: moves the selected ranch horse to the stable under the name gInputHorseName.</summary>
-    public static void RanchToRace() {
-        RanchSend("B08", SelectedRanchID() + PubF.gStrToUTF8(RanchF.gInputHorseName) + PubF.gSep);
-    }
-
-    /// <summary>
-    /// Success: stable horses, ranch horses, then the horse's record (HORSEREC), which joins the
-    /// stable list. The tutorial's move step (5) ends here and goes on in the stable (6).
-    /// </summary>
-    public static void Result_RanchToRace(string lData) {
-        string tStatus = RanchReply(lData, "B08");
-        if (tStatus == "E") {
-            // 1: the stable is full (stable horses and places follow).
-            PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
-            PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, 2);
-            MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
-        } else if (tStatus == "") {
-            PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, 0);
-            PubF.gRanchHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
-            ChangeHorseInfo(2, true, 0);
-            RanchF.DeleteRanchList(System.Convert.ToInt32(RanchF.gRanchSortNo[RanchF.gRanchSelect]), true);
-            if (PubF.gNewUser == 5) {
-                PubF.gNewUser = 6;
-                LoadingBoxF.GoScene("MainScr");
-            }
-        }
-    }
-
     /// <summary>B09: combines the horses of gRanchCombineURRNo[1..5] into gRanchCombineToURRNo.</summary>
     public static void RanchCombine() {
         string lIDs = PubF.CStr(RanchF.gRanchCombineToURRNo) + PubF.gSep;

@@ -23,15 +23,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void GroupRequestDelete() { }
 	public static void GroupRequestList() { }
 	public static void HorseEat() { }
-	public static void HorseInfo() { }
 	public static void HorseItem() { }
 	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
 	public static void RanchAddBornSpace() { }
-	public static void RanchBuyHorse() { }
-	public static void RanchEventBuyHorse() { }
 	public static void RecordAllRanking() { }
-	public static void RecordBuyHorse() { }
 	public static void RecordCurBet() { }
 	public static void RecordUserAccBet() { }
 	public static void RecordUserAccBetHistory() { }
@@ -60,15 +56,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_GroupRequestDelete(string p0) { }
 	public static void Result_GroupRequestList(string p0) { }
 	public static void Result_HorseEat(string p0) { }
-	public static void Result_HorseInfo(string p0) { }
 	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
 	public static void Result_RanchAddBornSpace(string p0) { }
-	public static void Result_RanchBuyHorse(string p0) { }
-	public static void Result_RanchEventBuyHorse(string p0) { }
 	public static void Result_RecordAllRanking(string p0) { }
-	public static void Result_RecordBuyHorse(string p0) { }
 	public static void Result_RecordCurBet(string p0) { }
 	public static void Result_RecordGroupNoofG1(string p0) { }
 	public static void Result_RecordUserAccBet(string p0) { }

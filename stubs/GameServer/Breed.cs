@@ -12,7 +12,7 @@ namespace GameServer
 		// BORNREC: the 34 fields of a farm horse (NetProcessF.ChangeBornHorseInfo).
 		static IEnumerable<object> BornRec(Horse h) => new object[] { h.ID, Reply.U(h.Name), h.Age, h.Sex, h.BornFlag, h.MinDistance, h.MaxDistance, h.RunningMethod,
 			h.SpeedPer, h.Power, h.Green, h.Dirt, h.Rain, h.Starting, h.Control, h.TurnRound, h.Heart, h.Clockwise, h.CounterClock, h.Oblique, h.HR, h.Hair,
-			h.ID, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover };
+			h.HHCNo, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover };
 
 		// The whole farm list: count · count × BORNREC.
 		List<object> Farm(User u)
@@ -25,9 +25,9 @@ namespace GameServer
 		// Reply: farm horses · rows · next last number (0 = no more) · rows × BORNREC.
 		string C03(Request q)
 		{
-			User u = UserOf(q, 4, 6);
+			User u = Owner(q, 4, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			List<Horse> all = State.HorsesOf(u.ID, Place.Breeding);
 			int from = (int)q.Num(8), size = Math.Max(1, (int)q.Num(9) / 200);
 			List<Horse> page = all.Skip(from).Take(size).ToList();
@@ -41,9 +41,9 @@ namespace GameServer
 		// Reply: new horses · farm horses · the farm list.
 		string C04(Request q)
 		{
-			User u = UserOf(q, 5, 6);
+			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			Horse f = HorseOf(q, 8, u, Place.Breeding), m = HorseOf(q, 9, u, Place.Breeding);
 			if (f == null || m == null || f.Born != 2 || m.Born != 1)
 				return Reply.Status("R2");
@@ -53,9 +53,10 @@ namespace GameServer
 			if (f.BornFlag < 100 || m.BornFlag < 100)
 				return Reply.Err(2);
 			Func<Func<Horse, int>, int> avg = a => (a(f) + a(m)) / 2;
+			long id = State.NewID();
 			State.Horses.Add(new Horse
 			{
-				ID = State.NewID(), Owner = u.ID, Place = Place.Ranch, New = true, Name = q.Text(10), Sex = State.NextID % 2 == 0 ? "M" : "F",
+				ID = id, HHCNo = (int)id, Owner = u.ID, Place = Place.Ranch, New = true, Name = q.Text(10), Sex = State.NextID % 2 == 0 ? "M" : "F",
 				Father = f.Name, Mother = m.Name, FatherID = f.ID, MotherID = m.ID, Line = f.Line, Grade = 1, RunningMethod = f.RunningMethod, HR = m.HR, Hair = f.Hair,
 				MinDistance = avg(h => h.MinDistance), MaxDistance = avg(h => h.MaxDistance), MaxSpeed = avg(h => h.MaxSpeed), MinSpeed = avg(h => h.MinSpeed),
 				SpeedPer = avg(h => h.SpeedPer), Power = avg(h => h.Power), Green = avg(h => h.Green), Dirt = avg(h => h.Dirt), Rain = avg(h => h.Rain),
@@ -73,9 +74,9 @@ namespace GameServer
 		// B14: retires a farm horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: farm horses · the farm list.
 		string B14(Request q)
 		{
-			User u = UserOf(q, 5, 6);
+			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			Horse h = HorseOf(q, 8, u, Place.Breeding);
 			if (h == null)
 				return Reply.Status("R2");
@@ -88,9 +89,9 @@ namespace GameServer
 		// Fields: 5 UID, 6 PWD, 8 horse, 9 count, then the recovery horses. Refusal: E 1 · coins. Reply: coins · farm horses · the farm list.
 		string B15(Request q)
 		{
-			User u = UserOf(q, 5, 6);
+			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			Horse h = HorseOf(q, 8, u, Place.Breeding);
 			List<Horse> used = Enumerable.Range(10, (int)q.Num(9)).Select(i => HorseOf(q, i, u, Place.Breeding)).ToList();
 			if (h == null || h.Born == 0 || used.Count == 0 || used.Exists(x => x == null || x.Born != 0))
@@ -111,9 +112,9 @@ namespace GameServer
 		// Refusal: E 1 · coins. Reply: coins.
 		string U10(Request q)
 		{
-			User u = UserOf(q, 5, 6);
+			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			Horse h = HorseOf(q, 8, u, Place.Breeding);
 			if (h == null)
 				return Reply.Status("R2");

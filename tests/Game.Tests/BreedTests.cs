@@ -64,7 +64,7 @@ namespace Game.Tests
 			Click(runner, BreedInfoF.ButBreedConfirmInputName);
 			Assert.True(Play.Until(runner, () => !BreedInfoF.gShowBreedInfo));
 			Assert.Equal(1, PubF.gNewHorse);
-			Assert.All(BreedF.gBHO_BornFlag.Cast<object>().Skip(1), f => Assert.Equal(0f, f));
+			Assert.All(BreedF.gBHO_BornFlag.Cast<object>().Skip(1), f => Assert.Equal(0, PubF.ObjVal(f)));
 			Click(runner, Screen<BreedF>().ButBack);
 			Assert.True(Play.Until(runner, () => runner.Scene == "Ranch" && !LoadingBoxF.gShowLoadingBox));
 			runner.Frames(3);
@@ -125,7 +125,7 @@ namespace Game.Tests
 			Click(runner, Screen<BreedF>().ButRecoverYes);
 			Assert.True(Play.Until(runner, () => !BreedF.gRecoverMode));
 			Assert.Equal(2, BreedF.gBHO_ID.length);
-			Assert.Equal(70f, BreedF.gBHO_BornFlag[1]);
+			Assert.Equal(70, PubF.ObjVal(BreedF.gBHO_BornFlag[1]));
 			Assert.Equal(100 - PubF.gRecoverHorseCoin, PubF.gCoin);
 		}
 
@@ -144,7 +144,7 @@ namespace Game.Tests
 			Yes(runner);
 			Assert.True(Play.Until(runner, () => !BreedF.gRecoverMode));
 			Assert.Equal(100, dam.BornFlag);
-			Assert.Equal(100, BreedF.gBHO_BornFlag[1]);
+			Assert.Equal(100, PubF.ObjVal(BreedF.gBHO_BornFlag[1]));
 			Assert.Equal(40, PubF.gCoin);
 		}
 	}

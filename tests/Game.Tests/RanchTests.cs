@@ -8,6 +8,9 @@ namespace Game.Tests
 	public class RanchTests
 	{
 		// A user of the stand-in server, signed in on the client as the login screen and U01 leave it, with horses on the ranch.
+		// Pedigrees stay cached on the client by number, so each test numbers its horses afresh.
+		static long firstID = 100000;
+
 		internal static User SignIn(int ranchHorses, int maxHorse = 5)
 		{
 			PubF.gLang = 2;
@@ -16,10 +19,12 @@ namespace Game.Tests
 			PubF.LoadPublicTexture();
 			RaceF.getRaceList();
 			State s = Server.Current.State;
+			s.NextID = firstID += 10000;
 			User u = new User { ID = s.NewID(), PWD = "pw", Coin = 100, Credits = 100, MaxHorse = maxHorse, MaxRanchHorse = 30, MaxBornHorse = 10 };
 			s.Users.Add(u);
 			PubF.gUserID = u.ID;
 			PubF.gPWD = u.PWD;
+			PubF.gLoginCode = u.LoginCode;
 			PubF.gCoin = u.Coin;
 			PubF.gCredits = u.Credits;
 			PubF.gHorse = 0;
@@ -31,7 +36,7 @@ namespace Game.Tests
 			PubF.gBornHorseListConnected = false;
 			PubF.gBornHorseListLastNo = 0;
 			NetProcessF.gServerIP = Server.Current.Address;
-			NetProcessF.gServerCurPort = NetProcessF.gRanchCurPort = NetProcessF.gOtherCurPort = Server.FirstPort;
+			NetProcessF.gServerCurPort = NetProcessF.gRanchCurPort = NetProcessF.gOtherCurPort = Server.Current.FirstPort;
 			for (int i = 1; i <= ranchHorses; i++)
 				Add(u, Place.Ranch, "Horse" + i, grade: i);
 			return u;
@@ -39,7 +44,8 @@ namespace Game.Tests
 
 		internal static Horse Add(User u, Place place, string name, int grade = 1, int born = 0, string sex = "M")
 		{
-			Horse h = new Horse { ID = Server.Current.State.NewID(), Owner = u.ID, Place = place, Name = name, Grade = grade, Born = born, Sex = sex, MinDistance = 1200, MaxDistance = 2000 };
+			long id = Server.Current.State.NewID();
+			Horse h = new Horse { ID = id, HHCNo = (int)id, Owner = u.ID, Place = place, Name = name, Grade = grade, Born = born, Sex = sex, MinDistance = 1200, MaxDistance = 2000 };
 			Server.Current.State.Horses.Add(h);
 			return h;
 		}
