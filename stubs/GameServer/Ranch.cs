@@ -25,11 +25,37 @@ namespace GameServer
 	{
 		public List<Bloodline> Lines = new List<Bloodline>();
 
-		// The bloodlines that pedigrees name.
+		// The bloodlines that pedigrees name, and a sample breeder (password "breeder123", 300 diamonds): four horses in the stable, a young
+		// stallion and two horses of known pedigree on the ranch, a stallion and a mare ready to breed and a recovery horse on the farm.
 		void SeedRanch()
 		{
 			foreach (string name in new[] { "Northern Star", "Royal Wind", "Golden Hoof" })
 				Lines.Add(new Bloodline { ID = Lines.Count + 1, Root = Lines.Count + 1, Name = name });
+			User b = new User { ID = NewUserID(), Name = "Sample Breeder", PWD = "SAMPLEPWD2", Password = "breeder123", Lang = 2, GirlNo = 1, Region = 1 };
+			b.Start(this);
+			b.Coin = 300;
+			Users.Add(b);
+			Horse old = Sample(0, Place.Retired, "Northern Star", "M", 0, 1, "Polar Light", "Snow Queen");
+			Horse sire = Sample(0, Place.Retired, "Star Dancer", "M", 0, 1, old.Name, "Dance Hall", old.ID);
+			Horse dam = Sample(0, Place.Retired, "Dawn Light", "F", 0, 2, "Royal Wind", "First Dawn");
+			foreach (string name in new[] { "Field Day", "Good Hope", "Quiet Lane", "Red Sky" })
+				Sample(b.ID, Place.Stable, name, "M", 0, 3, "Golden Hoof", "Hay Field");
+			Sample(b.ID, Place.Ranch, "Storm Son", "M", 2, 1, sire.Name, dam.Name, sire.ID, dam.ID);
+			Sample(b.ID, Place.Ranch, "Sun Dancer", "F", 1, 1, sire.Name, dam.Name, sire.ID, dam.ID);
+			Sample(b.ID, Place.Ranch, "Blue Note", "F", 0, 2, "Royal Wind", "Blue Bell");
+			Sample(b.ID, Place.Breeding, "Proud Star", "M", 2, 1, sire.Name, "Evening Song", sire.ID).BornFlag = 100;
+			Sample(b.ID, Place.Breeding, "Lady Dawn", "F", 1, 2, "Royal Wind", dam.Name, 0, dam.ID).BornFlag = 100;
+			Sample(b.ID, Place.Breeding, "Old Champion", "M", 0, 3, "Golden Hoof", "Gold Mine").G1 = 3;
+		}
+
+		Horse Sample(long owner, Place place, string name, string sex, int born, int line, string father, string mother, long fatherID = 0, long motherID = 0)
+		{
+			Horse h = Horse.Plain(name, sex, 3, 1 + (int)(NextID % 10), 1200, 2000, "2", father, mother);
+			h.ID = NewID();
+			h.HHCNo = (int)h.ID;
+			(h.Owner, h.Place, h.Born, h.Line, h.FatherID, h.MotherID, h.NoofMonth) = (owner, place, born, line, fatherID, motherID, 24);
+			Horses.Add(h);
+			return h;
 		}
 
 		public List<Horse> HorsesOf(long owner, Place place) => Horses.FindAll(h => h.Owner == owner && h.Place == place);
