@@ -2,15 +2,15 @@ using UnityEngine;
 using System;
 using Boo.Lang.Runtime;
 
+/// <summary>
+/// Breeding screen controller. The horses of the breeding farm live in the static parallel gBHO_*
+/// arrays (slot 0 a placeholder, gBHO_SortNo maps a displayed row to its data slot), as the ranch
+/// keeps its horses in RanchF. gBreedScreen 0 is the farm with its buttons (gBornMode 1/2 picks the
+/// sire and then the dam), 2 the list of its horses (gRecoverMode the list of recovery horses).
+/// </summary>
 [Serializable]
 public partial class BreedF : MonoBehaviour
 {
-	/// <summary>
-	/// Breeding screen controller. The horses of the breeding farm live in the static parallel gBHO_*
-	/// arrays (slot 0 a placeholder, gBHO_SortNo maps a displayed row to its data slot), as the ranch
-	/// keeps its horses in RanchF. gBreedScreen 0 is the farm with its buttons (gBornMode 1/2 picks the
-	/// sire and then the dam), 2 the list of its horses (gRecoverMode the list of recovery horses).
-	/// </summary>
 	public Vector2 lPressPos;
 	public bool isPress;
 	[NonSerialized]

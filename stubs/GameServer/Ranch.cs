@@ -72,7 +72,7 @@ namespace GameServer
 		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.HHCNo, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
 			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.Status };
 
-		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint.
+		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint (200 characters a row).
 		// Reply: ranch horses · rows · next last number (0 = no more) · rows × RANCHREC.
 		string C01A(Request q)
 		{
@@ -95,7 +95,7 @@ namespace GameServer
 				return refusal;
 			List<Horse> fresh = State.HorsesOf(u.ID, Place.Ranch).FindAll(h => h.New);
 			fresh.ForEach(h => h.New = false);
-			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, 0, fresh.Count, fresh.SelectMany(RanchRec).ToList());
+			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, u.Daily[19], fresh.Count, fresh.SelectMany(RanchRec).ToList());
 		}
 
 		// B03: gives a ranch horse to another user for the transfer fee. Fields: 5 UID, 6 PWD, 8 horse, 9 user ID.
