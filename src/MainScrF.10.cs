@@ -807,6 +807,15 @@ public partial class MainScrF : MonoBehaviour
 							SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 							isPress = true;
 						}
+						// The comment is typed in the input box (type 3: English, up to 15
+						// characters) and sent by CheckMsgBoxResult once the box closes.
+						if (!isPress && ControlF.isMouseUp(ButHorseComment, lPressPos.x, lPressPos.y))
+						{
+							lConfirmInputComment = true;
+							InputCodeF.Start_InputCode(AsString(PubF.gHORName[gSelectHorseNo]), TxtF.Horse_Info, AsString(PubF.gHORComment[gSelectHorseNo]), 3);
+							SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+							isPress = true;
+						}
 						if (gHorseDetailScreen == 0 || gHorseDetailScreen == 1 || gHorseDetailScreen == 2)
 						{
 							// Each detail tab takes taps only inside its own scroll area: info,

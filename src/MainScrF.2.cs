@@ -342,9 +342,7 @@ public partial class MainScrF : MonoBehaviour {
 		lStableHorseAnimator[3] = (Animator)ObjHorseHPmodel3.GetComponent("Animator");
 		lStableHorseAnimator[3].CrossFade("StablesIdleA", 0f, 0);
 		lStableHorseAnimator[3].SetInteger("StableHorse", 0);
-		// The ranch animator is taken from HorseHPmodel3, not from ObjHorseHPmodelRanch, so it is
-		// the same Animator as lStableHorseAnimator[3].
-		lStableHorseRanchAnimator = (Animator)ObjHorseHPmodel3.GetComponent("Animator");
+		lStableHorseRanchAnimator = (Animator)ObjHorseHPmodelRanch.GetComponent("Animator");
 		lStableHorseRanchAnimator.CrossFade("StablesIdleA", 0f, 0);
 		lStableHorseRanchAnimator.SetInteger("StableHorse", 0);
 		ObjHorseNo[1] = GameObject.Find("HorseNo1");

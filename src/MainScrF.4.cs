@@ -266,10 +266,10 @@ public partial class MainScrF : MonoBehaviour
 											// This dialog confirms with result 9, not 1.
 											if (MsgBoxF.gMessageResult == 9)
 											{
-												// Buying a born space needs at least 15 coins; with
-												// fewer the player sees the current coin count
-												// instead of a request.
-												if (PubF.gCoin < 15)
+												// Buying a born space needs gRanchAddBornSpaceCoin
+												// coins; with fewer the player sees the current coin
+												// count instead of a request.
+												if (PubF.gCoin < PubF.gRanchAddBornSpaceCoin)
 												{
 													MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 												}

@@ -687,6 +687,7 @@ public partial class MainScrF : MonoBehaviour {
 	public	bool						lConfirmAddBornSpace;
 	
 	public	bool						lConfirmInputComment;
+	public	Rect						ButHorseComment;
 	public	Vector2						lOldClickObjectPos;
 	
 	//Horse Zoom

@@ -136,6 +136,8 @@ public partial class MainScrF : MonoBehaviour
 		DrawF.DrawSimpleTexture(PubF.TexMA_box_leather_bg, 470, 70);
 		DrawF.DrawSimpleTexture(PubF.TexMA_btn_no_w46_box_leather, 1037, 50);
 		DrawF.DrawSimpleTexture(TexMA_box_leather_bg_pencil, 1040, 370);
+		// The pencil opens the horse's comment for editing.
+		ButHorseComment = PubF.ARect(1040, 370, TexMA_box_leather_bg_pencil.width, TexMA_box_leather_bg_pencil.height);
 		ButHorseDetailClose = PubF.ARect(1037, 50, 46, 46);
 		boxPos.x = 470;
 		boxPos.y = 70;

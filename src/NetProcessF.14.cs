@@ -533,4 +533,241 @@ public partial class NetProcessF : MonoBehaviour
 			}
 		}
 	}
+
+	/// <summary>
+	/// Sends the selected horse to the breeding farm, on the shared "other" port like retiring.
+	/// </summary>
+	public static void HorseToBorn()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H07", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H07", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gOtherCurPort, output, 30);
+	}
+
+	/// <summary>
+	/// Applies the breeding reply: on success the horse leaves the stable, the horse totals are
+	/// updated and the breeding list is loaded again next time.
+	/// </summary>
+	public static void Result_HorseToBorn(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				// Registered for a race, as for retiring: the reply carries the registration.
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RetireRegistered", (string)PubF.gHORName[MainScrF.gSelectHorseNo]), 1);
+			}
+			else if (num2 == 2)
+			{
+				// The breeding farm is full: the reply carries its count and size.
+				PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_FullAddSpace", PubF.CStr(PubF.gMaxBornHorse)), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "H07";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
+			MainScrF.gUpdateStableCam = true;
+			PubF.gBornHorseListConnected = false;
+		}
+	}
+
+	/// <summary>
+	/// Sends the feeding request: the selected horse and the food chosen in gTrainingNew_Eat.
+	/// </summary>
+	public static void HorseEat()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H08", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(MainScrF.gTrainingNew_Eat)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H08", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gTrainingCurPort, output, 30);
+	}
+
+	/// <summary>
+	/// Applies the feeding reply: refusals show why, and success sets the credits and food stocks
+	/// and refreshes the whole record of the selected horse.
+	/// </summary>
+	public static void Result_HorseEat(string lData)
+	{
+		string text = string.Empty;
+		int num = 0;
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		text = PubF.gGDArr[0];
+		if (text == "E")
+		{
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			double num2 = PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			if (num2 == 1)
+			{
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
+			}
+			if (num2 == 2)
+			{
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RacingNow", (string)PubF.gHORName[MainScrF.gSelectHorseNo]), 1);
+			}
+			if (num2 == 3)
+			{
+				// Out of the chosen food: foods 3, 4 and 5 are the stocks gUserFood1, 15 and 16.
+				int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
+				num++;
+				if (MainScrF.gTrainingNew_Eat == 3)
+				{
+					PubF.gUserFood1 = num3;
+				}
+				else if (MainScrF.gTrainingNew_Eat == 4)
+				{
+					PubF.gUserFood15 = num3;
+				}
+				else if (MainScrF.gTrainingNew_Eat == 5)
+				{
+					PubF.gUserFood16 = num3;
+				}
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpecialItemNoStock", TxtF.TrainingNew_Eat[MainScrF.gTrainingNew_Eat]), 1);
+			}
+		}
+		else if (text != string.Empty)
+		{
+			if (text == "C" && gTranRetry < 2)
+			{
+				gTranRetry++;
+				gTranReset = false;
+				gConnectType = "H08";
+				gNetProcessStartAgain = true;
+			}
+			else
+			{
+				CheckStandardError(text, lData);
+			}
+		}
+		else if (text == string.Empty)
+		{
+			// Success body: credits, the three food stocks, the feeding event count, then the
+			// horse's record in the horse-list layout.
+			PubF.gArr = PubF.getData2(lData, PubF.gSep);
+			num = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gUserFood1 = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gUserFood15 = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gUserFood16 = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			PubF.gDailyEventsCount[21] = (int)PubF.ArrayNum(PubF.gArr, num);
+			num++;
+			num = ChangeHorseInfo(num, false, MainScrF.gSelectHorseNo);
+			// The tutorial moves on after each of its two feedings: 14 to the horse switch (15),
+			// 22 to the care button (221).
+			if (PubF.gNewUser == 14)
+			{
+				PubF.gNewUser = 15;
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("NewUser_StableIntro4"), 1);
+			}
+			if (PubF.gNewUser == 22)
+			{
+				PubF.gNewUser = 221;
+			}
+		}
+	}
+
+	/// <summary>
+	/// Sends the care request: the selected horse, the item chosen in gTrainingNew_Hospital, and
+	/// the public-message time, since the reply ends with new public messages. The reply is
+	/// handled by Result_HorseItem.
+	/// </summary>
+	public static void HorseItem()
+	{
+		string output = string.Empty;
+		output = RuntimeServices.op_Addition("H09", PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.RndShortStrNo()), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gVersion), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gLang)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gUserID)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gPWD), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gLoginCode), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(gTranNo)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(PubF.gHORID[MainScrF.gSelectHorseNo])), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.CStr(MainScrF.gTrainingNew_Hospital)), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, PubF.gMsgUpdateTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectCheckKey), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(output, gConnectTime), PubF.gSep);
+		output = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("H09", PubF.gSep), PubF.EncodeStr(output)), PubF.gInd);
+		NetF.NetConnect(gServerIP, gTrainingCurPort, output, 30);
+	}
 }

@@ -134,6 +134,63 @@ public partial class NetProcessF : MonoBehaviour {
         }
     }
     /// <summary>
+    /// Buys one more place on the breeding farm, at the price gRanchAddBornSpaceCoin that the
+    /// confirmation box shows.
+    /// </summary>
+    public static void RanchAddBornSpace() {
+        string lSendData = string.Empty;
+        lSendData = "B16" + PubF.gSep;
+        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
+        lSendData = lSendData + PubF.gVersion + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+        lSendData = lSendData + PubF.gPWD + PubF.gSep;
+        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
+        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
+        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+        lSendData = lSendData + gConnectTime + PubF.gSep;
+        lSendData = "B16" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+    }
+    /// <summary>
+    /// Success gives the coins left and the new size of the breeding farm; "E" 1 is a shortage of
+    /// coins, with the coins held.
+    /// </summary>
+    public static void Result_RanchAddBornSpace(string lData) {
+        string tStatus = string.Empty;
+        int pDat = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        tStatus = PubF.gGDArr[0];
+        if (tStatus == "E") {
+            PubF.gArr = PubF.getData2(lData, PubF.gSep);
+            if (PubF.ArrayNum(PubF.gArr, pDat) == 1) {
+                pDat++;
+                PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, pDat);
+                pDat++;
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
+            }
+            return;
+        }
+        if (tStatus != "") {
+            if (tStatus == "C" && gTranRetry < 2) {
+                gTranRetry++;
+                gTranReset = false;
+                gConnectType = "B16";
+                gNetProcessStartAgain = true;
+            } else {
+                CheckStandardError(tStatus, lData);
+            }
+            return;
+        }
+        PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, pDat);
+        pDat++;
+        PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
+        pDat++;
+    }
+    /// <summary>
     /// Requests one page of the ranch horse list. gRanchListLastNo is the paging cursor: 0 asks for
     /// the first page, and the reply supplies the next value.
     /// </summary>

@@ -374,9 +374,7 @@ public partial class PubF : MonoBehaviour
             gItemAddCoin = 5;
             gItemAddSpeed -= 2;
             gItemAddPower += 2;
-            // Unlike the sibling branches, this assigns rather than adds: it discards the
-            // turn-round total built up by earlier slots and bases it on the starting total.
-            gItemAddTurnRound = gItemAddStarting + 2;
+            gItemAddTurnRound += 2;
             gItemAddControl += 2;
         }
         else if (lHH == 5)

@@ -434,9 +434,7 @@ public class RanchF : MonoBehaviour
 			// The add-born-space box uses result code 9 for accept, not 1.
 			if (MsgBoxF.gMessageResult == 9)
 			{
-				// A fixed check against 15 coins. The price shown in the box comes from
-				// gRanchAddBornSpaceCoin.
-				if (PubF.gCoin < 15)
+				if (PubF.gCoin < PubF.gRanchAddBornSpaceCoin)
 				{
 					MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 				}

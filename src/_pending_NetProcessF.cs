@@ -23,12 +23,8 @@ public partial class NetProcessF : MonoBehaviour
 	public static void GroupRequestAccept() { }
 	public static void GroupRequestDelete() { }
 	public static void GroupRequestList() { }
-	public static void HorseEat() { }
 	public static void HorseInfo() { }
-	public static void HorseItem() { }
-	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
-	public static void RanchAddBornSpace() { }
 	public static void RanchAddSpace() { }
 	public static void RanchBornRecover() { }
 	public static void RanchBornRetire() { }
@@ -71,12 +67,9 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_GroupRequestAccept(string p0) { }
 	public static void Result_GroupRequestDelete(string p0) { }
 	public static void Result_GroupRequestList(string p0) { }
-	public static void Result_HorseEat(string p0) { }
 	public static void Result_HorseInfo(string p0) { }
-	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
-	public static void Result_RanchAddBornSpace(string p0) { }
 	public static void Result_RanchAddSpace(string p0) { }
 	public static void Result_RanchBornRecover(string p0) { }
 	public static void Result_RanchBornRetire(string p0) { }
