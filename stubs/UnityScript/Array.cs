@@ -15,8 +15,9 @@ namespace UnityScript.Lang
 
 		public int length { get { return Count; } }
 
-		// Setting an index at or past the end grows the list, the new slots holding null.
-		public object this[int index]
+		// Setting an index at or past the end grows the list, the new slots holding null. An element
+		// is typed at run time, as in UnityScript: (int)a[i] converts the number it holds.
+		public dynamic this[int index]
 		{
 			get { return InnerList[index]; }
 			set { while (index >= Count) InnerList.Add(null); InnerList[index] = value; }
