@@ -6,9 +6,9 @@ namespace GameServer
 		// B16: RND VER LANG DEV UID PWD LC TRAN; one more place on the breeding farm for gRanchAddBornSpaceCoin coins.
 		string B16(Request q)
 		{
-			User u = Who(q, 5, 6);
+			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
-				return Reply.Status("P");
+				return refusal;
 			if (u.Coin < PubF.gRanchAddBornSpaceCoin)
 				return Reply.Err(1, u.Coin);
 			u.Spend(State, PubF.gRanchAddBornSpaceCoin);

@@ -15,8 +15,8 @@ namespace UnityScript.Lang
 
 		public int length { get { return Count; } }
 
-		// Setting an index at or past the end grows the list, the new slots holding null. An element
-		// is typed at run time, as in UnityScript: (int)a[i] converts the number it holds.
+		// Setting an index at or past the end grows the list, the new slots holding null. An element is
+		// untyped as in UnityScript: a read converts to what its use asks, e.g. (int) of a stored number.
 		public dynamic this[int index]
 		{
 			get { return InnerList[index]; }
