@@ -15,6 +15,9 @@ namespace UnityScript.Lang
 
 		public int length { get { return Count; } }
 
+		// An element may be null, as in UnityScript (CollectionBase would refuse removing one).
+		protected override void OnValidate(object value) { }
+
 		// Setting an index at or past the end grows the list, the new slots holding null. An element is
 		// untyped as in UnityScript: a read converts to what its use asks, e.g. (int) of a stored number.
 		public dynamic this[int index]
