@@ -51,7 +51,7 @@ namespace GameServer
 			List<object> f = new List<object> { horses + ranch == 0 ? "N" : "" };
 			f.AddRange(new object[] { FirstPort, FirstPort, Address, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, Address, FirstPort });
 			f.AddRange(new object[] { u.ID, u.PWD, u.LoginCode, Reply.U(u.Name), u.GirlNo, u.LoginGift, bonus, 0, 1, 0, PubF.DateToStr(DateTime.Now) });
-			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, 0, u.MaxBornHorse, 0 });
+			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, State.Horses.Count(h => h.Owner == u.ID && h.Place == Place.Breeding), u.MaxBornHorse, 0 });
 			f.AddRange(new object[] { 0, u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2, 0, u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2 });
 			f.AddRange(new object[] { 0, u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2 });
 			f.AddRange(Zeros(12));                          // friends, races and places

@@ -49,6 +49,7 @@ namespace Game.Tests
 			Assert.True(NetProcessF.gNetProcessStart);
 			Assert.True(Play.Until(r, () => !NetProcessF.gNetProcessStart));
 			r.Frames(2);
+			Assert.False(MsgBoxF.gShowMsgBox && MsgBoxF.gMessage == TxtF.getMsg("Sys_DataTransferError"));
 		}
 
 		// The horse's detail, scrolled down to its buttons.
@@ -141,7 +142,7 @@ namespace Game.Tests
 			Runner r = Stable(out User u, out Horse h);
 			int ap = PubF.getCurActionPoint();
 			Send(r, Screen.ButNextMonth);
-			Assert.Equal(2, (int)PubF.gNoofWeek);
+			Assert.Equal(5, (int)PubF.gNoofWeek);
 			Assert.Equal(100, (int)PubF.gHORAge[1]);
 			Assert.Equal(100, h.Age);
 			Assert.Equal(ap - PubF.gNextMonthActionPoint, PubF.getCurActionPoint());
@@ -190,6 +191,7 @@ namespace Game.Tests
 			Send(r, MsgBoxF.ButYes);
 			Assert.Equal(2, PubF.gHORID.length);
 			Assert.Equal(Place.Retired, h.Place);
+			Assert.False(MsgBoxF.gShowMsgBox);
 			Assert.Empty(r.Errors);
 		}
 
