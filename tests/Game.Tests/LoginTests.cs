@@ -51,7 +51,10 @@ namespace Game.Tests
 			r.Load("LoginScr");
 			r.Frames(5);
 			r.Click(580, 480);
-			Assert.True(Play.Until(r, () => r.Scene == "MainScr"));
+			Assert.True(Play.Until(r, () => r.Scene == "MainScr" && (DailyGiftF.gShowDailyGift || PubF.gEventRacCount != 0)));
+			// The day's login bonus shows first.
+			if (DailyGiftF.gShowDailyGift)
+				r.Click(DailyGiftF.ButDailyGiftBack.x + 23, DailyGiftF.ButDailyGiftBack.y + 23);
 			Assert.True(Play.Until(r, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
 			return r;
 		}
