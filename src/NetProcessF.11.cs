@@ -40,7 +40,7 @@ public partial class NetProcessF:MonoBehaviour
 				// the order read below. Adding, dropping or reordering a field shifts every later
 				// row, because lIndex is the only cursor. A count of zero adds no rows but still
 				// stamps the refresh count.
-				float lDataCount= PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
+				float lDataCount= (float)PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
 				for( lCount= 1;lCount<= lDataCount;lCount+=1) {
 					// The empty-list check must come before the normal push. Otherwise the first
 					// row would be written into the slot the extra push holds back.
@@ -109,7 +109,7 @@ public partial class NetProcessF:MonoBehaviour
 				lIndex=0;
 				// Rows here are four fields: user id, FB id, name, and top count. ArrayStr with
 				// true is used only for names, so keep that flag with the name fields.
-				float lDataCount= PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
+				float lDataCount= (float)PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
 				for( lCount= 1;lCount<= lDataCount;lCount+=1) {
 					if (RecordF.gRecordUserNoofTopTrainer_UserID.length<= 0 ){
 						RecordF. PushRecordUserNoofTopTrainer() ; 
@@ -160,7 +160,7 @@ public partial class NetProcessF:MonoBehaviour
 				lIndex=0;
 				// Each row is five fields and starts with the date-time text, not the user id like
 				// the other lists.
-				float lDataCount= PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
+				float lDataCount= (float)PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
 				for( lCount= 1;lCount<= lDataCount;lCount+=1) {
 					if (RecordF.gRecordUserFullWin_UserID.length<= 0 ){
 						RecordF. PushRecordFullWin() ; 
@@ -332,7 +332,7 @@ public partial class NetProcessF:MonoBehaviour
 				lIndex=0;
 				// History rows are fifteen fields. CurPoint is absent, so the field after Point is
 				// INT.
-				float lDataCount= PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
+				float lDataCount= (float)PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
 				for( lCount= 1;lCount<= lDataCount;lCount+=1) {
 					if (RecordF.gRecordHorseChampHistory_UserID.length<= 0 ){
 						RecordF. PushRecordHorseChampHistory() ; 
@@ -407,7 +407,7 @@ public partial class NetProcessF:MonoBehaviour
 				lIndex=0;
 				// Top horse rows are thirteen fields, with the horse name after the user name and
 				// the race group last.
-				float lDataCount= PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
+				float lDataCount= (float)PubF. ArrayNum(PubF.gArr,lIndex) ; lIndex +=1 ; 
 				for( lCount= 1;lCount<= lDataCount;lCount+=1) {
 					if (RecordF.gRecordHorseTopHorse_UserID.length<= 0 ){
 						RecordF. PushRecordHorseTopHorse() ; 

@@ -490,12 +490,12 @@ public partial class PubF : MonoBehaviour
 	}
 	
 	// Field lNo of a split reply as a number; a field that is not there reads as 0.
-	public static float ArrayNum(Array lArr, int lNo) {
-		return (lNo >= 0 && lNo < lArr.length) ? (float)ValNum(CStr(lArr[lNo])) : 0;
+	public static double ArrayNum(Array lArr, int lNo) {
+		return (lNo >= 0 && lNo < lArr.length) ? ValNum(CStr(lArr[lNo])) : 0;
 	}
 	
-	public static float ArrayNum(string[] lArr, int lNo) {
-		return (lNo >= 0 && lNo < lArr.Length) ? (float)ValNum(lArr[lNo]) : 0;
+	public static double ArrayNum(string[] lArr, int lNo) {
+		return (lNo >= 0 && lNo < lArr.Length) ? ValNum(lArr[lNo]) : 0;
 	}
 	
 	// Field lNo as text; lUTF8 reads the hex text format (see gUTF8ToStr).
