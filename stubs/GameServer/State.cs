@@ -10,7 +10,8 @@ namespace GameServer
 	// Each part of the game adds its own lists and its own Seed… method (sample data) in its own file.
 	public partial class State
 	{
-		public long NextID = 100001;
+		// Owner ids have 9 digits, as the client checks an owner id typed in (InputCodeF, type 1).
+		public long NextID = 100000001;
 		public List<User> Users = new List<User>();
 		public List<Horse> Horses = new List<Horse>();
 
@@ -51,6 +52,8 @@ namespace GameServer
 		public int[] Item = new int[5];
 		public long GroupID;
 		public int GroupPosition;
+		// The player's record as friend lists, groups and rankings show it: this season, all seasons, cups, titles.
+		public int CurPoint, CurG1, CurG2, CurG3, INT, G1, G2, G3, First, Second, Third, Fourth, Lost, CupINT, CupG1, CupG2, CupG3, NoofFullWin, NoofTopTrainer, NoofTopHorse;
 	}
 
 	// Where a horse is: in the stable (racing), on the ranch, at the stud (breeding), or a foal not yet named.
