@@ -93,6 +93,9 @@ public bool lConfirmInputCode;
 		//Bag
 		ButBag = PubF.ARect(PubF.gLButton2);
 		
+		//Invite Code
+		ButInviteCode = PubF.ARect(PubF.gLButton3);
+		
 		ButInviteCodeYes = new Rect (PubF.ALeft(634),PubF.ATop(252),PubF.AWidth(78),PubF.AHeight(53));
 		ButInviteCodeNo = new Rect (PubF.ALeft(676),PubF.ATop(48),PubF.AWidth(80),PubF.AHeight(80));
 	}
@@ -187,6 +190,10 @@ public bool lConfirmInputCode;
 		
 		//Bag
 		DrawF.DrawButtonDown(TexPT_btn_item_list_pack,(int)PubF.gLButton2.xMin,(int)PubF.gLButton2.yMin,lMDBag);
+		
+		//Invite Code
+		if(PubF.gAllowUserRecover == true)
+			DrawF.DrawButtonDown(TexGF_btn_invitation_code,(int)PubF.gLButton3.xMin,(int)PubF.gLButton3.yMin,lMDInviteCode);
 	}
 
 	public virtual void Draw_GiftList()
