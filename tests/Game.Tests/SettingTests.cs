@@ -1,0 +1,78 @@
+using System.Linq;
+using GameServer;
+using UnityEngine;
+using Xunit;
+
+namespace Game.Tests
+{
+	public class SettingTests
+	{
+		// Where the last frame drew the named picture or text (the n-th time).
+		static Rect At(string text, int n = 0) => Host.Drawn.Where(d => d.Text == text).ElementAt(n).Rect;
+
+		[Fact]
+		public void MusicAndSoundOffAreKeptAfterARestart()
+		{
+			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			SoundF.gBGMusic = SoundF.gSoundOpen = 1;
+			SaveDataF.SaveSetting();
+			Owners.Click(runner, At("ST_btn_off_on", 0));
+			Owners.Click(runner, At("ST_btn_off_on", 1));
+			Assert.Equal((0, 0), (SoundF.gBGMusic, SoundF.gSoundOpen));
+			Owners.Click(runner, PubF.gLButton1);
+
+			Host.ResetPrefs();
+			SoundF.gBGMusic = SoundF.gSoundOpen = 1;
+			runner.Load("LoginScr");
+			runner.Frames(3);
+			Assert.Equal((0, 0), (SoundF.gBGMusic, SoundF.gSoundOpen));
+		}
+
+		[Fact]
+		public void NewGraphicsLevelIsKeptAndRestartsTheGame()
+		{
+			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			int level = PubF.gDisplayLevel;
+			Owners.Click(runner, At("ST_btn_hd_sd"));
+			Owners.Click(runner, PubF.gLButton1);
+			Assert.Equal(TxtF.getMsg("Setting_ChangeDisplayRestart"), MsgBoxF.gMessage);
+			runner.Click(640, 360);
+			Owners.Answered(runner);
+			Assert.Equal("LoginScr", runner.Scene);
+			Assert.Equal(1 - level, PubF.ArrayNum(SaveDataF.CheckNewSave(), 2));
+		}
+
+		[Fact]
+		public void ServiceAgreementOpensItsPage()
+		{
+			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			Owners.Click(runner, At(TxtF.Setting_ServiceAgree));
+			Assert.Equal(LangF.gServerAgreementLink, Host.OpenedUrls.Last());
+		}
+
+		[Fact]
+		public void ResetAccountForgetsTheOwnerOnThisPhone()
+		{
+			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			SaveDataF.SaveSetting();
+			Owners.Click(runner, At(TxtF.Setting_ResetAccount));
+			Owners.Click(runner, MsgBoxF.ButYes);
+			Assert.Equal(TxtF.getMsg("Setting_ConfirmReset"), MsgBoxF.gMessage);
+			Owners.Click(runner, MsgBoxF.ButYes);
+			Owners.Answered(runner);
+			Assert.Equal("LoginScr", runner.Scene);
+			Assert.Equal(0, PubF.ArrayNum(SaveDataF.CheckNewSave(), 6));
+			Assert.Empty(runner.Errors);
+		}
+
+		[Fact]
+		public void ExitQuitsTheGame()
+		{
+			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			Host.QuitRequested = false;
+			Owners.Click(runner, PubF.gLButton2);
+			Assert.True(Host.QuitRequested);
+			Host.QuitRequested = false;
+		}
+	}
+}
