@@ -16,31 +16,36 @@ namespace GameServer
 		// The client's own limit of friends (PubF.gUserMaxFriend).
 		const int MaxFriend = 50;
 
-		// The player sending a request: user id at field i, password after it; null when either is wrong.
-		User Sender(Request q, int i) => State.UserByID(q.Num(i)) is User u && u.PWD == q[i + 1] ? u : null;
-
-		// FRIEND: UserID · FBID (no player signs in to Facebook here) · Name · silks · this season · all seasons · cups · titles.
-		static object[] FriendRec(User f) => new object[] { f.ID, "", Reply.U(f.Name),
+		// FRIEND: UserID · FBID · Name · silks · this season · all seasons · cups · titles.
+		static object[] FriendRec(User f) => new object[] { f.ID, f.FBID, Reply.U(f.Name),
 			f.BodyStyle, f.BodyColour0, f.BodyColour1, f.BodyColour2, f.SleeveStyle, f.SleeveColour0, f.SleeveColour1, f.SleeveColour2,
 			f.CapStyle, f.CapColour0, f.CapColour1, f.CapColour2, f.CurPoint, f.CurG1, f.CurG2, f.CurG3,
 			f.INT, f.G1, f.G2, f.G3, f.First, f.Second, f.Third, f.Fourth, f.Lost, f.CupINT, f.CupG1, f.CupG2, f.CupG3,
 			f.NoofFullWin, f.NoofTopTrainer, f.NoofTopHorse };
 
-		// RND · RND · VER · LANG · DEV · UID · PWD · LC · KEY · TIME → count · {1 FRIEND | 2 UserID FBID Name INT G1 G2 G3} · friends · coin.
+		// The daily event 11 counts the friends one has ("Have {0} friend(s)").
+		static void Counted(params User[] users)
+		{
+			foreach (User u in users)
+				if (u != null)
+					u.Daily[11] = u.Friends.Count;
+		}
+
+		// RND · RND · VER · LANG · DEV · UID · PWD · LC · KEY · TIME → count · {1 FRIEND | 2 UserID FBID Name INT G1 G2 G3} · daily count 11 (friends) · coin.
 		string F01(Request q)
 		{
-			if (Sender(q, 6) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 6, 7, 8, out string refusal) is not User u)
+				return refusal;
 			IEnumerable<object> friends = u.Friends.Select(State.UserByID).Where(f => f != null).SelectMany(f => new object[] { 1 }.Concat(FriendRec(f)));
-			IEnumerable<object> asking = u.FriendRequests.Select(State.UserByID).Where(f => f != null).SelectMany(f => new object[] { 2, f.ID, "", Reply.U(f.Name), f.INT, f.G1, f.G2, f.G3 });
-			return Reply.Ok(u.Friends.Count + u.FriendRequests.Count, friends, asking, u.Friends.Count, u.Coin);
+			IEnumerable<object> asking = u.FriendRequests.Select(State.UserByID).Where(f => f != null).SelectMany(f => new object[] { 2, f.ID, f.FBID, Reply.U(f.Name), f.INT, f.G1, f.G2, f.G3 });
+			return Reply.Ok(u.Friends.Count + u.FriendRequests.Count, friends, asking, u.Daily[11], u.Coin);
 		}
 
 		// RND · VER · LANG · DEV · RND · UID · PWD · LC · friend id · TRAN · KEY · TIME → name; the invited player gets a notice by mail.
 		string F03(Request q)
 		{
-			if (Sender(q, 6) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 6, 7, 8, out string refusal) is not User u)
+				return refusal;
 			User f = State.UserByID(q.Num(9));
 			if (f == null)
 				return Reply.Err(1);
@@ -59,11 +64,11 @@ namespace GameServer
 			return Reply.Ok(Reply.U(f.Name));
 		}
 
-		// VER · RND · LANG · DEV · UID · PWD · LC · id of the player who invited · TRAN · KEY · TIME → FRIEND · friends · coin.
+		// VER · RND · LANG · DEV · UID · PWD · LC · id of the player who invited · TRAN · KEY · TIME → FRIEND · daily count 11 · coin.
 		string F05(Request q)
 		{
-			if (Sender(q, 5) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 5, 6, 7, out string refusal) is not User u)
+				return refusal;
 			User f = State.UserByID(q.Num(8));
 			if (f == u)
 				return Reply.Err(2);
@@ -75,19 +80,24 @@ namespace GameServer
 			f.FriendRequests.Remove(u.ID);
 			u.Friends.Add(f.ID);
 			f.Friends.Add(u.ID);
-			return Reply.Ok(FriendRec(f).ToList(), u.Friends.Count, u.Coin);
+			Counted(u, f);
+			return Reply.Ok(FriendRec(f).ToList(), u.Daily[11], u.Coin);
 		}
 
 		// RND · VER · LANG · DEV · UID · PWD · LC · friend id · 1 to reject an invite · TRAN · RND · KEY · TIME → friends · invites.
 		string F06(Request q)
 		{
-			if (Sender(q, 5) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 5, 6, 7, out string refusal) is not User u)
+				return refusal;
 			long id = q.Num(8);
 			if (q.Num(9) == 1)
 				u.FriendRequests.Remove(id);
 			else if (u.Friends.Remove(id))
-				State.UserByID(id)?.Friends.Remove(u.ID);
+			{
+				User f = State.UserByID(id);
+				f?.Friends.Remove(u.ID);
+				Counted(u, f);
+			}
 			return Reply.Ok(u.Friends.Count, u.FriendRequests.Count);
 		}
 	}

@@ -48,8 +48,8 @@ namespace GameServer
 		// RND · VER · LANG · DEV · UID · PWD · LC · KEY · TIME → count · {ID · date, expiry in seconds from now · Type · ItemNo · HHC_No · Qty · EVT_No}.
 		string G01(Request q)
 		{
-			if (Sender(q, 5) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 5, 6, 7, out string refusal) is not User u)
+				return refusal;
 			List<Gift> l = State.Gifts.Where(g => (g.Owner == u.ID || g.Owner == 0) && !g.TakenBy.Contains(u.ID) && g.Expiry > DateTime.Now).ToList();
 			return Reply.Ok(l.Count, l.SelectMany(g => new object[] { g.ID, (long)(g.Date - DateTime.Now).TotalSeconds, (long)(g.Expiry - DateTime.Now).TotalSeconds, g.Type, g.ItemNo, g.HHC_No, g.Qty, g.EVT_No }));
 		}
@@ -57,8 +57,8 @@ namespace GameServer
 		// RND · RND · VER · LANG · DEV · UID · PWD · LC · gift id · TRAN · KEY · TIME → credits · coin · action count · action race · Stock.
 		string G02(Request q)
 		{
-			if (Sender(q, 6) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 6, 7, 8, out string refusal) is not User u)
+				return refusal;
 			Gift g = State.Gifts.Find(x => x.ID == q.Num(9) && (x.Owner == u.ID || x.Owner == 0));
 			if (g == null || g.Expiry <= DateTime.Now)
 				return Reply.Err(1);
@@ -89,8 +89,8 @@ namespace GameServer
 		// RND · RND · VER · LANG · DEV · UID · PWD · invite code · LC · TRAN · KEY · TIME → credits · coin · Stock.
 		string U07(Request q)
 		{
-			if (Sender(q, 6) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 6, 7, 9, out string refusal) is not User u)
+				return refusal;
 			InviteCode c = State.InviteCodes.Find(x => x.Code == q[8]);
 			if (u.InviteCodeEntered)
 				return Reply.Err(3);

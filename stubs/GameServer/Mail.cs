@@ -30,8 +30,8 @@ namespace GameServer
 		// → more · new system, user, group mail · count · {ID · seconds from now · Type · Title · has text · FromUserID · FromUserName}.
 		string M01A(Request q)
 		{
-			if (Sender(q, 6) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 6, 7, 8, out string refusal) is not User u)
+				return refusal;
 			List<Mail> l = State.Mails.Where(m => (m.To == u.ID || m.To == 0) && m.Type >= 1 && m.Type <= 3 && m.ID > q.Num(8 + m.Type)).ToList();
 			return Reply.Ok(0, l.Count(m => m.Type == 1), l.Count(m => m.Type == 2), l.Count(m => m.Type == 3), l.Count,
 				l.SelectMany(m => new object[] { m.ID, (long)(m.Time - DateTime.Now).TotalSeconds, m.Type, Reply.U(m.Title), m.Text == "" ? 0 : 1, m.From, Reply.U(State.UserByID(m.From)?.Name) }));
@@ -43,8 +43,8 @@ namespace GameServer
 		// VER · LANG · DEV · UID · PWD · LC · to user id · text · KEY · TIME.
 		string M03A(Request q)
 		{
-			if (Sender(q, 4) is not User u)
-				return Reply.Status("P");
+			if (Owner(q, 4, 5, 6, out string refusal) is not User u)
+				return refusal;
 			if (State.UserByID(q.Num(7)) == null)
 				return Reply.Err(2);
 			SendMail(q.Num(7), 2, u, q.Text(8));

@@ -10,8 +10,7 @@ namespace GameServer
 	// Each part of the game adds its own lists and its own Seed… method (sample data) in its own file.
 	public partial class State
 	{
-		// Owner ids have 9 digits, as the client checks an owner id typed in (InputCodeF, type 1).
-		public long NextID = 100000001;
+		public long NextID = 100001;
 		public List<User> Users = new List<User>();
 		public List<Horse> Horses = new List<Horse>();
 

@@ -10,7 +10,7 @@ namespace Game.Tests
 		public static User Register(string name)
 		{
 			State s = Server.Current.State;
-			User u = new User { ID = s.NewID(), Name = name, PWD = "pw" + name, Credits = 100 };
+			User u = new User { ID = s.NewUserID(), Name = name, PWD = "pw" + name, LoginCode = "lc" + name, Credits = 100 };
 			s.Users.Add(u);
 			return u;
 		}
@@ -19,12 +19,13 @@ namespace Game.Tests
 		{
 			PubF.gUserID = u.ID;
 			PubF.gPWD = u.PWD;
+			PubF.gLoginCode = u.LoginCode;
 			PubF.gUserName = u.Name;
 			PubF.gCredits = u.Credits;
 			PubF.gCoin = u.Coin;
 			PubF.gAllowUserRecover = true;
 			NetProcessF.gServerIP = NetProcessF.gMSGIP = Server.Current.Address;
-			NetProcessF.gServerCurPort = NetProcessF.gGroupCurPort = NetProcessF.gOtherCurPort = NetProcessF.gMSGCurPort = Server.FirstPort;
+			NetProcessF.gServerCurPort = NetProcessF.gGroupCurPort = NetProcessF.gOtherCurPort = NetProcessF.gMSGCurPort = Server.Current.FirstPort;
 			// What the language choice and a login (U01) set up for the screens.
 			PubF.gLang = 2;
 			LangF.ChangeLang();
