@@ -23,10 +23,10 @@ namespace Game.Tests
 			NetProcessF.gConnectCheckKey = "KEY";
 			Receive("MSG03", "KEY", "" + S + "2" + S + "7" + S + PubF.gStrToUTF8("賽馬會") + S + "1" + S + "0" + S + "9" + S + "Lobby" + S + "0" + S + "3" + S);
 			Assert.Equal(3, ChatF.gRoomNo.length);
-			Assert.Equal(7d, ChatF.gRoomNo[1]);
+			Assert.Equal(7f, ChatF.gRoomNo[1]);
 			Assert.Equal("賽馬會", ChatF.gRoomDesc[1]);
 			Assert.Equal("Lobby", ChatF.gRoomDesc[2]);
-			Assert.Equal(3d, ChatF.gRoomGroupID[2]);
+			Assert.Equal(3f, ChatF.gRoomGroupID[2]);
 			Assert.False(NetProcessF.gConnectRetry);
 		}
 
