@@ -22,11 +22,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void GroupRequestAccept() { }
 	public static void GroupRequestDelete() { }
 	public static void GroupRequestList() { }
-	public static void HorseEat() { }
-	public static void HorseItem() { }
-	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
-	public static void RanchAddBornSpace() { }
 	public static void RecordAllRanking() { }
 	public static void RecordCurBet() { }
 	public static void RecordUserAccBet() { }
@@ -55,11 +51,8 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_GroupRequestAccept(string p0) { }
 	public static void Result_GroupRequestDelete(string p0) { }
 	public static void Result_GroupRequestList(string p0) { }
-	public static void Result_HorseEat(string p0) { }
-	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
-	public static void Result_RanchAddBornSpace(string p0) { }
 	public static void Result_RecordAllRanking(string p0) { }
 	public static void Result_RecordCurBet(string p0) { }
 	public static void Result_RecordGroupNoofG1(string p0) { }

@@ -98,7 +98,7 @@ namespace GameServer
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gRecoverHorseCoin)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= PubF.gRecoverHorseCoin;
+			u.Spend(State, PubF.gRecoverHorseCoin);
 			BreedF rule = new BreedF();
 			foreach (Horse x in used)
 			{
@@ -120,7 +120,7 @@ namespace GameServer
 				return Reply.Status("R2");
 			if (u.Coin < 100 - h.BornFlag)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= 100 - h.BornFlag;
+			u.Spend(State, 100 - h.BornFlag);
 			h.BornFlag = 100;
 			return Reply.Ok(u.Coin);
 		}

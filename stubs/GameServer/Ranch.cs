@@ -1,4 +1,4 @@
-// Stand-in of the game server: the ranch (C01 C02 lists, B03 B04 B09 B11 B12 B13 changes, H04 stable space).
+// Stand-in of the game server: the ranch (C01 C02 lists, B03 B04 B09 B11 B12 B13 B16 changes, H04 stable space).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -6,10 +6,10 @@ using System.Linq;
 namespace GameServer
 {
 	// HHCNo is a horse's pedigree number (its ID for a horse made by a request); FatherID/MotherID link the parents kept in
-	// Horses (ancestors that are no one's horse have Owner 0), Line is its bloodline in State.Lines.
+	// Horses (ancestors that are no one's horse have Owner 0), Line is its bloodline in State.Lines; OnBid 1 a horse at auction.
 	public partial class Horse
 	{
-		public int BornFlag, Recover, BreedPoint, INT, G1, G2, G3, CoinChampCount, TransferHorse, Status, Line;
+		public int Recover, BreedPoint, INT, G2, G3, CoinChampCount, TransferHorse, OnBid, Line;
 		public string SpecialList = "";
 		public long FatherID, MotherID;
 		public bool New;
@@ -70,7 +70,7 @@ namespace GameServer
 
 		// RANCHREC: the 19 fields a ranch row holds (C01, C02).
 		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.HHCNo, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
-			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.Status };
+			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.OnBid };
 
 		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint (200 characters a row).
 		// Reply: ranch horses · rows · next last number (0 = no more) · rows × RANCHREC.
@@ -129,7 +129,7 @@ namespace GameServer
 			Horse h = HorseOf(q, 8, u, Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
-			if (h.Status == 1)
+			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Retired;
 			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count);
@@ -149,7 +149,7 @@ namespace GameServer
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gCombineHorseCoin)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= PubF.gCombineHorseCoin;
+			u.Spend(State, PubF.gCombineHorseCoin);
 			foreach (Horse p in parts)
 			{
 				p.Place = Place.Retired;
@@ -173,9 +173,22 @@ namespace GameServer
 				return refusal;
 			if (u.Coin < PubF.gRanchAddSpaceCoin)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= PubF.gRanchAddSpaceCoin;
+			u.Spend(State, PubF.gRanchAddSpaceCoin);
 			u.MaxRanchHorse++;
 			return Reply.Ok(u.Coin, u.MaxRanchHorse);
+		}
+
+		// B16: RND VER LANG DEV UID PWD LC TRAN; one more place on the breeding farm for gRanchAddBornSpaceCoin coins.
+		string B16(Request q)
+		{
+			User u = Owner(q, 5, 6, 7, out string refusal);
+			if (u == null)
+				return refusal;
+			if (u.Coin < PubF.gRanchAddBornSpaceCoin)
+				return Reply.Err(1, u.Coin);
+			u.Spend(State, PubF.gRanchAddBornSpaceCoin);
+			u.MaxBornHorse++;
+			return Reply.Ok(u.Coin, u.MaxBornHorse);
 		}
 
 		// H04: more stable places; plan p costs gHorseAddSpace_Plan<p> and adds p places, up to 20.
@@ -191,7 +204,7 @@ namespace GameServer
 				return Reply.Err(2, u.MaxHorse, 0);
 			if (u.Coin < price)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= price;
+			u.Spend(State, price);
 			u.MaxHorse = Math.Min(StableSpaceCap, u.MaxHorse + plan);
 			return Reply.Ok(u.Coin, u.MaxHorse, 0);
 		}
@@ -249,7 +262,7 @@ namespace GameServer
 			Horse h = HorseOf(q, 8, u, Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
-			if (h.Status == 1)
+			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Breeding;
 			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, State.HorsesOf(u.ID, Place.Breeding).Count, BornRec(h).ToList());

@@ -51,6 +51,8 @@ namespace GameServer
 		public int[] Item = new int[5];
 		public long GroupID;
 		public int GroupPosition;
+		// The player's record as friend lists, groups and rankings show it: this season, all seasons, cups, titles.
+		public int CurPoint, CurG1, CurG2, CurG3, INT, G1, G2, G3, First, Second, Third, Fourth, Lost, CupINT, CupG1, CupG2, CupG3, NoofFullWin, NoofTopTrainer, NoofTopHorse;
 	}
 
 	// Where a horse is: in the stable (racing), on the ranch, at the stud (breeding), or a foal not yet named.
