@@ -281,7 +281,7 @@ namespace Game.Tests
 			Send(r, (Rect)PubF.ButEVT_GiftGet[row]);
 			Assert.Equal(TxtF.getMsg("DailyEvents_GiftGet"), MsgBoxF.gMessage);
 			Assert.Equal(2, PubF.gDailyEventsCount[7]);
-			Assert.Single(Server.Gifts.FindAll(g => g.Owner == u.ID && g.EvtNo == 7));
+			Assert.Single(Server.Gifts.FindAll(g => g.Owner == u.ID && g.EVT_No == 7));
 		}
 
 		[Fact]
