@@ -264,6 +264,23 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void FullFarmOffersAPlaceForTheStallion()
+		{
+			Player.Runner runner = Play.Start();
+			User u = SignIn(0);
+			Add(u, Place.Ranch, "Stud", born: 2);
+			u.MaxBornHorse = PubF.gMaxBornHorse = 0;
+			OpenRanch(runner);
+			Select(runner, 1);
+			Click(runner, Screen<RanchF>().ButHorseToRace);
+			Assert.Equal(TxtF.getMsg("Breed_FullAddSpace", "0"), MsgBoxF.gMessage);
+			Click(runner, MsgBoxF.ButCoin);
+			Assert.True(Play.Until(runner, () => PubF.gMaxBornHorse == 1));
+			Assert.Equal(1, u.MaxBornHorse);
+			Assert.Equal(100 - PubF.gRanchAddBornSpaceCoin, PubF.gCoin);
+		}
+
+		[Fact]
 		public void PedigreeShowsTheAncestors()
 		{
 			Player.Runner runner = Play.Start();
