@@ -1123,6 +1123,7 @@ public partial class MainScrF : MonoBehaviour
 					MsgBoxF.Start_MsgBox(TxtF.getMsg("NewUser_HorseItem1"), 1);
 				}
 				gMainScreen = 0;
+				AllRankingF.Prepare_AllRanking();
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
@@ -1138,6 +1139,7 @@ public partial class MainScrF : MonoBehaviour
 			if (!isPress && ControlF.isMouseUp(ButBetResultClose, lPressPos.x, lPressPos.y))
 			{
 				gMainScreen = 0;
+				AllRankingF.Prepare_AllRanking();
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}

@@ -3,6 +3,102 @@ using Boo.Lang.Runtime;
 
 public partial class NetProcessF : UnityEngine.MonoBehaviour
 {
+	public static void RecordUserNoofG1()
+	{
+		string lSendData;
+
+		lSendData = string.Empty;
+
+		lSendData = "D01" + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RecordF.gRecordUserNoofG1_Start) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+
+		lSendData = "D01" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect( gRecordIP, gRecordCurPort, lSendData, 30);
+	}
+
+	public static void Result_RecordUserNoofG1(string lData)
+	{
+		string lcMsg;
+		int lnI;
+		int lLast;
+
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lcMsg = PubF.gGDArr[0];
+
+		if (lcMsg == "E")
+		{
+		  return;
+		}
+
+		if (lcMsg != string.Empty)
+		{
+		  CheckStandardError(lcMsg, lData);
+		}
+		else
+		{
+		  UnityEngine.Debug.Log("Result_RecordUserNoofG1 ok");
+
+		  PubF.gArr = PubF.getData2(lData, PubF.gSep);
+
+		  // The start of the next page (0 when none is left), then 13 fields a row until the end,
+		  // as in the G1 table with INT before G1. Slot 0 stays reserved.
+		  lnI = 0;
+		  RecordF.gRecordUserNoofG1_Start = (int)PubF.ArrayNum(PubF.gArr, lnI++);
+		  while (lnI < PubF.gArr.length)
+		  {
+		    if (RecordF.gRecordUserNoofG1_UserID.length <= 0)
+		    {
+		      RecordF.PushRecordUserNoofG1();
+		    }
+		    RecordF.PushRecordUserNoofG1();
+		    lLast = RecordF.gRecordUserNoofG1_UserID.length - 1;
+		    RecordF.gRecordUserNoofG1_Count[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    // Kept as a whole number: the screen finds the player's own row with Equals.
+		    RecordF.gRecordUserNoofG1_UserID[lLast] = (long)PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_FBID[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, false);
+		    RecordF.gRecordUserNoofG1_UserName[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, true);
+		    RecordF.gRecordUserNoofG1_INT[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_G1[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_G2[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_G3[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_First[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_Second[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_Third[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_Fourth[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserNoofG1_Lost[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		  }
+		  RecordF.gRecordUserNoofG1_RefreshCount = RaceF.gRAICount;
+		}
+	}
+
+	public static void RecordUserG1Champ()
+	{
+		string lSendData;
+
+		lSendData = string.Empty;
+
+		// As D03: the user id marks the player's own row, the start asks for the next page.
+		lSendData = "D02" + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RecordF.gRecordUserG1Champ_Start) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+
+		lSendData = "D02" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect( gRecordIP, gRecordCurPort, lSendData, 30);
+	}
+
 	public static void Result_RecordUserG1Champ(string lData)
 	{
 		string lcMsg;
@@ -218,6 +314,170 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 		  }
 		  
 		  UnityEngine.Debug.Log("RecordF.gRecordUserG1ChampHistory_RefreshTime="+ RecordF.gRecordUserG1ChampHistory_RefreshTime);
+		}
+	}
+
+	public static void RecordUserG2Champ()
+	{
+		string lSendData;
+
+		lSendData = string.Empty;
+
+		lSendData = "D32" + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(RecordF.gRecordUserG2Champ_Start) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+
+		lSendData = "D32" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect( gRecordIP, gRecordCurPort, lSendData, 30);
+	}
+
+	public static void Result_RecordUserG2Champ(string lData)
+	{
+		string lcMsg;
+		int lnI;
+		int lLast;
+
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lcMsg = PubF.gGDArr[0];
+
+		if (lcMsg == "E")
+		{
+		  return;
+		}
+
+		if (lcMsg != string.Empty)
+		{
+		  CheckStandardError(lcMsg, lData);
+		}
+		else
+		{
+		  UnityEngine.Debug.Log("Result_RecordUserG2Champ ok");
+
+		  PubF.gArr = PubF.getData2(lData, PubF.gSep);
+
+		  // The G1 table's layout without G1: the start of the next page, then 11 fields a row
+		  // until the end.
+		  lnI = 0;
+		  RecordF.gRecordUserG2Champ_Start = (int)PubF.ArrayNum(PubF.gArr, lnI++);
+		  while (lnI < PubF.gArr.length)
+		  {
+		    if (RecordF.gRecordUserG2Champ_UserID.length <= 0)
+		    {
+		      RecordF.PushRecordUserG2Champ();
+		    }
+		    RecordF.PushRecordUserG2Champ();
+		    lLast = RecordF.gRecordUserG2Champ_UserID.length - 1;
+		    RecordF.gRecordUserG2Champ_Count[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_UserID[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_FBID[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, false);
+		    RecordF.gRecordUserG2Champ_UserName[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, true);
+		    RecordF.gRecordUserG2Champ_G2[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_G3[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_First[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_Second[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_Third[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_Fourth[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2Champ_Lost[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+
+		    // The player's own row, as in the G1 table.
+		    if (RuntimeServices.EqualityOperator(RecordF.gRecordUserG2Champ_Count[lLast], 0) &&
+		        RuntimeServices.EqualityOperator(RecordF.gRecordUserG2Champ_UserName[lLast], string.Empty))
+		    {
+		      RecordF.gRecordUserG2Champ_FBID[lLast] = FBF.gFBMeID;
+		      RecordF.gRecordUserG2Champ_UserName[lLast] = PubF.gUserName;
+		    }
+		    if (RuntimeServices.EqualityOperator(PubF.gUserID, RecordF.gRecordUserG2Champ_UserID[lLast]))
+		    {
+		      RecordF.gRecordUserG2Champ_Count[1] = RecordF.gRecordUserG2Champ_Count[lLast];
+		      RecordF.gRecordUserG2Champ_FBID[1] = RecordF.gRecordUserG2Champ_FBID[lLast];
+		    }
+		  }
+		  RecordF.gRecordUserG2Champ_RefreshRacNo = RaceF.gRAIRacNo;
+
+		  RecordF.Push_GiftList(13, RecordF.gRecordUserG2Champ_UserID.length-1);
+		}
+	}
+
+	public static void RecordUserG2ChampHistory()
+	{
+		string lSendData;
+
+		lSendData = string.Empty;
+
+		lSendData = "D32H" + PubF.gSep;
+		lSendData = lSendData + PubF.gVersion + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
+		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
+		lSendData = lSendData + gConnectTime + PubF.gSep;
+
+		lSendData = "D32H" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
+
+		NetF.NetConnect( gRecordIP, gRecordCurPort, lSendData, 30);
+	}
+
+	public static void Result_RecordUserG2ChampHistory(string lData)
+	{
+		string lcMsg;
+		int lnI;
+		int lLast;
+
+		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+		lData = PubF.gGDArr[1];
+		lcMsg = PubF.gGDArr[0];
+
+		if (lcMsg == "E")
+		{
+		  return;
+		}
+
+		if (lcMsg != string.Empty)
+		{
+		  CheckStandardError(lcMsg, lData);
+		}
+		else
+		{
+		  UnityEngine.Debug.Log("Result_RecordUserG2ChampHistory ok");
+
+		  PubF.gArr = PubF.getData2(lData, PubF.gSep);
+
+		  // The row count, then 11 fields a row.
+		  lnI = 0;
+		  int lnJ = (int)PubF.ArrayNum(PubF.gArr, lnI++);
+		  for (int lnK=1; lnK<=lnJ; lnK++)
+		  {
+		    if (RecordF.gRecordUserG2ChampHistory_UserID.length <= 0)
+		    {
+		      RecordF.PushRecordUserG2ChampHistory();
+		    }
+		    RecordF.PushRecordUserG2ChampHistory();
+		    lLast = RecordF.gRecordUserG2ChampHistory_UserID.length - 1;
+		    RecordF.gRecordUserG2ChampHistory_Count[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_UserID[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_FBID[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, false);
+		    RecordF.gRecordUserG2ChampHistory_UserName[lLast] = PubF.ArrayStr(PubF.gArr, lnI++, true);
+		    RecordF.gRecordUserG2ChampHistory_G2[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_G3[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_First[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_Second[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_Third[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_Fourth[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		    RecordF.gRecordUserG2ChampHistory_Lost[lLast] = PubF.ArrayNum(PubF.gArr, lnI++);
+		  }
+
+		  // Refreshed at the next 00:15, as the G1 history.
+		  RecordF.gRecordUserG2ChampHistory_RefreshTime = PubF.Left(PubF.DateToStr(System.DateTime.Now), 10) + " 00:15:00";
+		  if (RecordF.gRecordUserG2ChampHistory_RefreshTime.CompareTo(PubF.DateToStr(System.DateTime.Now)) < 0)
+		  {
+		    RecordF.gRecordUserG2ChampHistory_RefreshTime = PubF.Left(PubF.DateToStr(System.DateTime.Now.AddHours(24)), 10) + " 00:15:00";
+		  }
 		}
 	}
 	

@@ -518,4 +518,318 @@ public partial class NetProcessF : MonoBehaviour
         text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D19", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
         NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
     }
+
+    public static void Result_RecordGroupNoofG1(string lData)
+    {
+        string text = string.Empty;
+        int num = 0;
+        int last = 0;
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        lData = PubF.gGDArr[1];
+        text = PubF.gGDArr[0];
+        if (text == "E")
+        {
+            return;
+        }
+        if (text != string.Empty)
+        {
+            CheckStandardError(text, lData);
+            return;
+        }
+        Debug.Log("Result_RecordGroupNoofG1 ok");
+        PubF.gArr = PubF.getData2(lData, PubF.gSep);
+        // The start of the next page (0 when none is left), then 16 fields a row until the end:
+        // the group champion layout with the member count in place of the points.
+        num = 0;
+        RecordF.gRecordGroupNoofG1_Start = (int)PubF.ArrayNum(PubF.gArr, num++);
+        while (num < PubF.gArr.length)
+        {
+            if (RecordF.gRecordGroupNoofG1_UserID.length <= 0)
+            {
+                RecordF.PushRecordGroupNoofG1();
+            }
+            RecordF.PushRecordGroupNoofG1();
+            last = RecordF.gRecordGroupNoofG1_UserID.length - 1;
+            RecordF.gRecordGroupNoofG1_Count[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_GRPID[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_GRPName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            // Kept as a whole number: the screen finds the player's own row with Equals.
+            RecordF.gRecordGroupNoofG1_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordGroupNoofG1_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordGroupNoofG1_Member[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_INT[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_G1[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_G2[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_G3[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_First[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_Second[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_Third[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_Fourth[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_Lost[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordGroupNoofG1_RefreshCount = RaceF.gRAICount;
+    }
+
+    // The bet lists carry no id: VER, LANG, DEV as the other record lists.
+    static void RecordBetList(string lCode)
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition(lCode, PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(lCode, PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    // The next 00:15, when the daily bet lists are made again (as the history lists).
+    static string RecordRefreshTime()
+    {
+        string text = PubF.Left(PubF.DateToStr(DateTime.Now), 10) + " 00:15:00";
+        if (text.CompareTo(PubF.DateToStr(DateTime.Now)) < 0)
+        {
+            text = PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24.0)), 10) + " 00:15:00";
+        }
+        return text;
+    }
+
+    public static void RecordUserBet()
+    {
+        RecordBetList("D15");
+    }
+
+    public static void Result_RecordUserBet(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The row count, then 7 fields a row in the order of PushRecordUserBet.
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            if (RecordF.gRecordUserBet_UserID.length <= 0)
+            {
+                RecordF.PushRecordUserBet();
+            }
+            RecordF.PushRecordUserBet();
+            int last = RecordF.gRecordUserBet_UserID.length - 1;
+            RecordF.gRecordUserBet_DateTime[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordUserBet_BetCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBet_WinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBet_NetWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordUserBet_RefreshTime = RecordRefreshTime();
+        RecordF.Push_GiftList(7, RecordF.gRecordUserBet_UserID.length - 1);
+    }
+
+    public static void RecordUserBetHistory()
+    {
+        RecordBetList("D15H");
+    }
+
+    public static void Result_RecordUserBetHistory(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The same 7 fields a row as the current list.
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            if (RecordF.gRecordUserBetHistory_UserID.length <= 0)
+            {
+                RecordF.PushRecordUserBetHistory();
+            }
+            RecordF.PushRecordUserBetHistory();
+            int last = RecordF.gRecordUserBetHistory_UserID.length - 1;
+            RecordF.gRecordUserBetHistory_DateTime[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordUserBetHistory_BetCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBetHistory_WinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBetHistory_NetWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordUserBetHistory_RefreshTime = RecordRefreshTime();
+    }
+
+    public static void RecordUserAccBet()
+    {
+        RecordBetList("D16");
+    }
+
+    public static void Result_RecordUserAccBet(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The row count, then 6 fields a row in the order of PushRecordUserAccBet.
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            if (RecordF.gRecordUserAccBet_UserID.length <= 0)
+            {
+                RecordF.PushRecordUserAccBet();
+            }
+            RecordF.PushRecordUserAccBet();
+            int last = RecordF.gRecordUserAccBet_UserID.length - 1;
+            RecordF.gRecordUserAccBet_Count[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserAccBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordUserAccBet_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBet_NoofWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordUserAccBet_RefreshTime = RecordRefreshTime();
+        RecordF.Push_GiftList(8, RecordF.gRecordUserAccBet_UserID.length - 1);
+    }
+
+    public static void RecordUserAccBetHistory()
+    {
+        RecordBetList("D16H");
+    }
+
+    public static void Result_RecordUserAccBetHistory(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The row count, then 5 fields a row (the current list without its Count).
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            if (RecordF.gRecordUserAccBetHistory_UserID.length <= 0)
+            {
+                RecordF.PushRecordUserAccBetHistory();
+            }
+            RecordF.PushRecordUserAccBetHistory();
+            int last = RecordF.gRecordUserAccBetHistory_UserID.length - 1;
+            RecordF.gRecordUserAccBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordUserAccBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordUserAccBetHistory_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBetHistory_NoofWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordUserAccBetHistory_RefreshTime = RecordRefreshTime();
+    }
+
+    public static void RecordCurBet()
+    {
+        RecordBetList("D25");
+    }
+
+    public static void Result_RecordCurBet(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The row count, then 5 fields a row in the order of PushRecordCurBet.
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            if (RecordF.gRecordCurBet_UserID.length <= 0)
+            {
+                RecordF.PushRecordCurBet();
+            }
+            RecordF.PushRecordCurBet();
+            int last = RecordF.gRecordCurBet_UserID.length - 1;
+            RecordF.gRecordCurBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordCurBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
+            RecordF.gRecordCurBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordCurBet_Point[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordCurBet_Jackpot[last] = PubF.ArrayNum(PubF.gArr, num++);
+        }
+        RecordF.gRecordCurBet_RefreshRacNo = RaceF.gRAIRacNo;
+    }
+
+    public static void RecordAllRanking()
+    {
+        string text = string.Empty;
+        text = RuntimeServices.op_Addition("D50", PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        // The player's own place in each list, so the user id goes as in D03.
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D50", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+    }
+
+    public static void Result_RecordAllRanking(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The row count, then the event number (as in the race events) and the player's rank in it.
+        System.Array.Clear(AllRankingF.gAllRanking_Rank, 0, AllRankingF.gAllRanking_Rank.Length);
+        int num = 0;
+        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
+        for (int i = 1; i <= num2; i++)
+        {
+            int num3 = (int)PubF.ArrayNum(PubF.gArr, num++);
+            AllRankingF.gAllRanking_Rank[num3] = (int)PubF.ArrayNum(PubF.gArr, num++);
+        }
+        AllRankingF.Start_AllRanking();
+    }
 }

@@ -467,4 +467,77 @@ public partial class NetProcessF : MonoBehaviour
         // Sent to the race port with 30 passed as the final argument.
         NetF.NetConnect(gServerIP, gRaceCurPort, lData, 30);
     }
+
+    public static void RaceEvents()
+    {
+        string lData = string.Empty;
+        lData = "R06" + PubF.gSep;
+        lData = lData + PubF.gVersion + PubF.gSep;
+        lData = lData + PubF.CStr(PubF.gLang) + PubF.gSep;
+        lData = lData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
+        lData = lData + gConnectCheckKey + PubF.gSep;
+        lData = lData + gConnectTime + PubF.gSep;
+        lData = "R06" + PubF.gSep + PubF.EncodeStr(lData) + PubF.gInd;
+        NetF.NetConnect(gServerIP, gRaceCurPort, lData, 30);
+    }
+
+    public static void Result_RaceEvents(string lData)
+    {
+        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
+        if (PubF.gGDArr[0] == "E")
+        {
+            return;
+        }
+        if (PubF.gGDArr[0] != string.Empty)
+        {
+            CheckStandardError(PubF.gGDArr[0], PubF.gGDArr[1]);
+            return;
+        }
+        PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
+        // The event count, then each event in the order InitRaceEvents clears them: its number,
+        // start, end, double-prize and next start (seconds from now, -9999 for none), its type,
+        // six double-prize horses (grade, name, colour), the prize list and the last winner's
+        // user, horse and group names. An event that is not sent stays empty.
+        RecordF.InitRaceEvents();
+        int lFrom = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+        for (int i = 1; i <= lCount; i++)
+        {
+            int lEvent = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_StartDate[lEvent] = RaceEventDate(PubF.ArrayNum(PubF.gArr, lFrom++));
+            RecordF.gRaceEvents_EndDate[lEvent] = RaceEventDate(PubF.ArrayNum(PubF.gArr, lFrom++));
+            RecordF.gRaceEvents_X2Date[lEvent] = RaceEventDate(PubF.ArrayNum(PubF.gArr, lFrom++));
+            RecordF.gRaceEvents_NextStartDate[lEvent] = RaceEventDate(PubF.ArrayNum(PubF.gArr, lFrom++));
+            RecordF.gRaceEvents_Type[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade1[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name1[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR1[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade2[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name2[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR2[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade3[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name3[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR3[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade4[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name4[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR4[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade5[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name5[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR5[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Grade6[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_Name6[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HR6[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lFrom++);
+            RecordF.gRaceEvents_GiftList[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, false);
+            RecordF.gRaceEvents_USR_Name[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_HOR_Name[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+            RecordF.gRaceEvents_GRP_Name[lEvent] = PubF.ArrayStr(PubF.gArr, lFrom++, true);
+        }
+        RecordF.gRaceEvents_RefreshTime = RecordRefreshTime();
+    }
+
+    // A time sent as seconds from now (as the user events); -9999 is none.
+    static string RaceEventDate(float lSec)
+    {
+        return lSec == -9999 ? string.Empty : PubF.DateToStr(DateTime.Now.AddSeconds(lSec));
+    }
 }

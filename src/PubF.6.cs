@@ -610,9 +610,9 @@ public partial class PubF : MonoBehaviour
 		return (long)(Val(lArr[0]) * 6000 + Val(lArr[1]) * 100 + Math.Round(ValNum(lArr[2])));
 	}
 	
-	// Seconds as "h:mm:ss"; none left shows "0:00:00".
+	// Seconds, or the time left until a date (what RecordF.Draw_RecordEventPeriod passes), as "h:mm:ss"; none left shows "0:00:00".
 	public static string TimeStrFromSec(string lSec) {
-		long lNum = Val(lSec);
+		long lNum = inStr(lSec, "/") > 0 ? DateBetweenToSecond(DateTime.Now, StrToDate(lSec)) : Val(lSec);
 		if (lNum < 0) {
 			lNum = 0;
 		}

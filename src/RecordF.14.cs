@@ -269,9 +269,7 @@ public partial class RecordF : MonoBehaviour {
 	
 	public virtual void Load_RecordUserNoofTopTrainer () {
 		var vLoad = false;
-		// This refresh count is tested against the empty string rather than zero, so its
-		// first-time check differs from the other lists.
-		if (object.Equals(gRecordUserNoofTopTrainer_RefreshCount, string.Empty)) { //First Time
+		if (gRecordUserNoofTopTrainer_RefreshCount == 0) { //First Time
 			vLoad = true;
 		} else if (gRecordUserNoofTopTrainer_RefreshCount != RaceF.gRAICount  && RaceF.gRAIRacNo >= 3) {
 			vLoad = true;

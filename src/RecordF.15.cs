@@ -88,7 +88,7 @@ public partial class RecordF : MonoBehaviour {
 		if(lFirst == true && gRecordGroupG1Champ_Start > 1){
 			//wait only.
 		}
-		else if(lRefresh == true || gRecordGroupG1Champ_Start == 0){
+		else if(lRefresh == true || gRecordGroupG1Champ_Start != 0){
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType ="D12";
 		}

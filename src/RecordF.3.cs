@@ -270,11 +270,7 @@ public partial class RecordF : MonoBehaviour {
 
             lDrawPosY = lDrawPosY + 93;
         } else if (gRecordType == 2) {
-            // The bound test guards the HorseChamp_Desc lookup; a type outside 1..Length falls
-            // back to the plain title. The index equal to Length is still allowed through, so the
-            // array must hold at least Length+1 usable slots from index 1 only if that entry
-            // exists.
-            if (gRaceEvents_Type[4] >= 1 && gRaceEvents_Type[4] <= TxtF.HorseChamp_Desc.Length)
+            if (gRaceEvents_Type[4] >= 1 && gRaceEvents_Type[4] < TxtF.HorseChamp_Desc.Length)
                 Draw_Box(1, 1, lDrawPosY, 4, PubF.TexPT_Cup[4], TxtF.Record_Horse_Champ + "-" + TxtF.HorseChamp_Desc[gRaceEvents_Type[4]], gRaceEvents_HOR_Name[4] + " (" + gRaceEvents_USR_Name[4] + ")");
             else
                 Draw_Box(1, 1, lDrawPosY, 4, PubF.TexPT_Cup[4], TxtF.Record_Horse_Champ, gRaceEvents_HOR_Name[4] + " (" + gRaceEvents_USR_Name[4] + ")");

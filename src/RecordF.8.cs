@@ -79,6 +79,47 @@ public partial class RecordF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_HorseRaceSeries()
 	{
+		int row = 0;
+		if (gRecordRaceSeries_No >= 1 && gRecordRaceSeries_No < TxtF.Series_Group.Length)
+			PubF.DrawHeader(TxtF.Record_Horse_SeriesRecord + " - " + TxtF.Series_Group[gRecordRaceSeries_No], true, PubF.gDefaultColor, lCurPage, lMaxPage);
+		else
+			PubF.DrawHeader(TxtF.Record_Horse_SeriesRecord, true, PubF.gDefaultColor, lCurPage, lMaxPage);
+		// The series buttons, where Init_Button put ButSeriesNo.
+		for (row = 1; row < ButSeriesNo.Length; row++)
+		{
+			DrawF.DrawButtonDown(TexRC_timetable_serial[row], 367 + (row - 1) * 51, 44, lMDSeriesNo[row]);
+		}
+		PubF.ClearHeaderArr();
+		PubF.SetHeaderArr(PubF.TexPT_User_icon, 300);
+		PubF.SetHeaderArr("", 60);
+		PubF.SetHeaderArr(PubF.TexPT_Horse_icon, 300);
+		PubF.SetHeaderArr(TxtF.Record_FinishDate, 300);
+		PubF.Draw_New_Bar_Heading(1, 80, 130);
+		lRecordDetailScrollArea.height = gRecordRaceSeries_UserID.length * gColHeight;
+		for (row = 1; row < ButAddFriend.Length; row++)
+		{
+			ButAddFriend[row] = new Rect(0, 0, 0, 0);
+		}
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		lRecordDetailScrollPos = GUI.BeginScrollView(lRecordDetailScrollDispArea, lRecordDetailScrollPos, lRecordDetailScrollArea, false, false);
+		for (row = 1; row < gRecordRaceSeries_UserID.length; row++)
+		{
+			if (lRecordDetailScrollPos.y > row * gColHeight || lRecordDetailScrollPos.y + lRecordDetailScrollDispArea.height < (row - 1) * gColHeight)
+				continue;
+			PubF.SetDetailArr(0, (string)gRecordRaceSeries_UserName[row], 1, Color.white, 3);
+			PubF.SetDetailArr(1, FacebookF.getFacebookPic((string)gRecordRaceSeries_FBID[row]), 58, 58);
+			PubF.SetDetailArr(2, (string)gRecordRaceSeries_HorseName[row], 1, Color.white, 3);
+			PubF.SetDetailArr(3, PubF.Left((string)gRecordRaceSeries_DateTime[row], 16), 3, Color.white, 4);
+			PubF.Draw_New_Bar_Detail(1, row, RuntimeServices.EqualityOperator(gRecordRaceSeries_UserID[row], PubF.gUserID), 0, gColHeight * (row - 1));
+			// No rank column, so the add-friend button sits where the full-win list has it.
+			if (row <= 100 && !RuntimeServices.EqualityOperator(gRecordRaceSeries_UserID[row], PubF.gUserID))
+			{
+				DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 255, 16 + (row - 1) * gColHeight, lMDAddFriend[row], true);
+				ButAddFriend[row] = new Rect(PubF.ALeft(335), PubF.ATop(190 + gColHeight * (row - 1) - lRecordDetailScrollPos.y), PubF.AWidth(40), PubF.AHeight(gColHeight));
+			}
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1f, 1f, 1f));
 	}
 	/// <summary>
 	/// The header columns chosen per page must match the SetDetailArr columns filled for the same

@@ -27,7 +27,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void HorseInfo() { }
 	public static void HorseItem() { }
 	public static void HorseToBorn() { }
-	public static void RaceEvents() { }
 	public static void RanchAddBornSpace() { }
 	public static void RanchAddSpace() { }
 	public static void RanchBornRecover() { }
@@ -40,17 +39,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void RanchToBorn() { }
 	public static void RanchToRace() { }
 	public static void RanchTransfer() { }
-	public static void RecordAllRanking() { }
 	public static void RecordBuyHorse() { }
-	public static void RecordCurBet() { }
-	public static void RecordUserAccBet() { }
-	public static void RecordUserAccBetHistory() { }
-	public static void RecordUserBet() { }
-	public static void RecordUserBetHistory() { }
-	public static void RecordUserG1Champ() { }
-	public static void RecordUserG2Champ() { }
-	public static void RecordUserG2ChampHistory() { }
-	public static void RecordUserNoofG1() { }
 	public static void Result_BornHorseList(string p0) { }
 	public static void Result_BornHorseProcess(string p0) { }
 	public static void Result_GroupAddRequest(string p0) { }
@@ -74,7 +63,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_HorseEat(string p0) { }
 	public static void Result_HorseInfo(string p0) { }
 	public static void Result_HorseToBorn(string p0) { }
-	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
 	public static void Result_RanchAddBornSpace(string p0) { }
 	public static void Result_RanchAddSpace(string p0) { }
@@ -88,17 +76,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchToBorn(string p0) { }
 	public static void Result_RanchToRace(string p0) { }
 	public static void Result_RanchTransfer(string p0) { }
-	public static void Result_RecordAllRanking(string p0) { }
 	public static void Result_RecordBuyHorse(string p0) { }
-	public static void Result_RecordCurBet(string p0) { }
-	public static void Result_RecordGroupNoofG1(string p0) { }
-	public static void Result_RecordUserAccBet(string p0) { }
-	public static void Result_RecordUserAccBetHistory(string p0) { }
-	public static void Result_RecordUserBet(string p0) { }
-	public static void Result_RecordUserBetHistory(string p0) { }
-	public static void Result_RecordUserG2Champ(string p0) { }
-	public static void Result_RecordUserG2ChampHistory(string p0) { }
-	public static void Result_RecordUserNoofG1(string p0) { }
 	public static void Result_WorldRaceList(string p0) { }
 	public static void WorldRaceDetail() { }
 	public static void WorldRaceList() { }
