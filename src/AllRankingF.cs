@@ -78,6 +78,8 @@ public class AllRankingF : MonoBehaviour
             }
             if (NetProcessF.gNetProcessStart != flag && MsgBoxF.gShowMsgBox != flag)
             {
+                MouseMove();
+                MouseDown();
                 MouseUp();
             }
             if (gCloseAllRanking == flag)
@@ -107,6 +109,20 @@ public class AllRankingF : MonoBehaviour
             case 13: return TxtF.Record_User_G2Champ;
         }
         return string.Empty;
+    }
+
+    public static void MouseMove()
+    {
+        if (ControlF.gMouseMove)
+        {
+            lPressPos = ControlF.MouseMoveEvent();
+            ControlF.gMouseMove = false;
+        }
+    }
+
+    public static void MouseDown()
+    {
+        lPressPos = ControlF.MouseDownEvent();
     }
 
     public static void MouseUp()

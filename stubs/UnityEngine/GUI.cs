@@ -82,9 +82,11 @@ namespace UnityEngine
 		public static void BeginGroup(Rect position) => offsets.Push(Offset + new Vector2(position.x, position.y));
 		public static void EndGroup() { if (offsets.Count > 0) offsets.Pop(); }
 
-		/// <summary>The content is offset by position.xy minus scrollPosition; the scroll position comes back unchanged.</summary>
+		/// <summary>The content is offset by position.xy minus scrollPosition; the scroll position comes back kept within the content, as Unity keeps it.</summary>
 		public static Vector2 BeginScrollView(Rect position, Vector2 scrollPosition, Rect viewRect)
 		{
+			scrollPosition.x = System.Math.Clamp(scrollPosition.x, 0, System.Math.Max(0, viewRect.width - position.width));
+			scrollPosition.y = System.Math.Clamp(scrollPosition.y, 0, System.Math.Max(0, viewRect.height - position.height));
 			offsets.Push(Offset + new Vector2(position.x, position.y) - scrollPosition);
 			return scrollPosition;
 		}

@@ -1,0 +1,159 @@
+using System;
+using System.Text.RegularExpressions;
+using Player;
+using Xunit;
+
+namespace Game.Tests
+{
+	// The records scene and the all-ranking box, against the server stand-in's sample records.
+	public class RecordTests
+	{
+		// The records scene as a signed-in player opens it (the login reply's addresses, language, race table and id).
+		static Runner Records()
+		{
+			Runner runner = Play.Start();
+			SettingF.Reset_Variable();
+			// An earlier test's drag may still be gliding.
+			ControlF.gMouseMovePrev = ControlF.gMouseMovePrevTemp = 0;
+			GameServer.Server.Current.State.Users.Add(new GameServer.User { ID = 5, Name = "Me" });
+			NetProcessF.gServerIP = NetProcessF.gRecordIP = GameServer.Server.Current.Address;
+			NetProcessF.gRaceCurPort = NetProcessF.gRecordCurPort = GameServer.Server.Current.FirstPort;
+			PubF.gLang = 2;
+			LangF.ChangeLang();
+			TxtF.Init_Language();
+			RaceF.getRaceList();
+			PubF.gUserID = 5;
+			PubF.gUserName = "Me";
+			PubF.gAllowBet = true;
+			RecordF.gAutoLoad = false;
+			LoadingBoxF.GoScene("Record");
+			Assert.True(Play.Until(runner, () => RecordF.gRaceEvents_RefreshTime != ""));
+			runner.Frames(2);
+			return runner;
+		}
+
+		// A click that asks the server, and the frames until its answer is drawn.
+		static void Click(Runner runner, float x, float y)
+		{
+			runner.Click(x, y);
+			Assert.True(Play.Until(runner, () => !NetProcessF.gNetProcessStart));
+			runner.Frames(2);
+		}
+
+		// Row n (from 0) of a category's list of lists.
+		static void OpenList(Runner runner, int n) => Click(runner, 1000, 170 + 93 * n);
+
+		[Fact]
+		public void EachCategoryShowsItsServedLists()
+		{
+			Runner runner = Records();
+			Click(runner, 1190, 130);
+			Assert.True(Play.Drew(TxtF.Record_LastWinner + "Lily Chan"));
+			Assert.Contains(UnityEngine.Host.Drawn, d => Regex.IsMatch(d.Text ?? "", @"^\d+:\d\d:\d\d$"));
+			OpenList(runner, 1);
+			Assert.True(Play.Drew("Me") && Play.Drew("Marco Rossi"));
+			Click(runner, 1190, 230);
+			Assert.True(Play.Drew(TxtF.Record_User_G2ChampHistory) && Play.Drew("Yuki Sato"));
+			Click(runner, 1190, 30);
+			Click(runner, 1190, 30);
+			OpenList(runner, 4);
+			Assert.True(Play.Drew("Sofia Lind"));
+			Click(runner, 1190, 30);
+			Click(runner, 1190, 230);
+			OpenList(runner, 2);
+			Assert.True(Play.Drew("Silver Comet") && Play.Drew("Morning Dew"));
+			Click(runner, 1190, 30);
+			Click(runner, 1190, 330);
+			OpenList(runner, 3);
+			Assert.True(Play.Drew("Northern Lights"));
+			Click(runner, 1190, 30);
+			Click(runner, 1190, 430);
+			foreach (int n in new[] { 0, 1, 2 })
+			{
+				OpenList(runner, n);
+				Assert.True(Play.Drew("Kenji Mori"));
+				Click(runner, 1190, 30);
+			}
+			Assert.Empty(runner.Errors);
+		}
+
+		[Fact]
+		public void TopTrainerCountsLoadInTheFirstRacesOfABlock()
+		{
+			Runner runner = Records();
+			Click(runner, 1190, 130);
+			OpenList(runner, 3);
+			// The game's clock a minute into the next 4-hour block, before its first race.
+			DateTime now = DateTime.Now;
+			NetProcessF.gServerDiffSec = (long)(now.Date.AddHours(now.Hour / 4 * 4 + 4).AddMinutes(1) - now).TotalSeconds;
+			RaceF.gLastGetRaceNoDate = now.AddSeconds(-2);
+			runner.Frame();
+			Assert.Equal(1, RaceF.gRAIRacNo);
+			Click(runner, 1190, 330);
+			Assert.Equal("UserNoofTopTrainer", RecordF.gRecordSubType);
+			Assert.True(Play.Drew("Kenji Mori") && Play.Drew("Aisha Khan"));
+		}
+
+		[Fact]
+		public void RankingsAskedForAfterAResultOpenTheBoxAndClose()
+		{
+			Runner runner = Records();
+			AllRankingF.gReadyShowAllRanking = true;
+			AllRankingF.Prepare_AllRanking();
+			Assert.True(Play.Until(runner, () => AllRankingF.gShowAllRanking));
+			runner.Frames(2);
+			Assert.True(Play.Drew(TxtF.AllRanking_Title) && Play.Drew(TxtF.Record_User_G2Champ));
+			Assert.True(AllRankingF.gAllRanking_Rank[13] > 0);
+			Assert.Equal(0, AllRankingF.gAllRanking_Rank[6]);
+			Assert.False(AllRankingF.gReadyShowAllRanking);
+			runner.Click(970, 55);
+			runner.Frames(2);
+			Assert.False(AllRankingF.gShowAllRanking);
+		}
+
+		[Fact]
+		public void HorseChampionOfTheLastTypeShowsThePlainTitle()
+		{
+			Runner runner = Records();
+			GameServer.Server.Current.State.RaceEvents.Find(e => e.No == 4).Type = TxtF.HorseChamp_Desc.Length;
+			RecordF.gRaceEvents_RefreshTime = "";
+			LoadingBoxF.GoScene("Record");
+			Assert.True(Play.Until(runner, () => RecordF.gRaceEvents_RefreshTime != ""));
+			Click(runner, 1190, 230);
+			Assert.True(Play.Drew(TxtF.Record_Horse_Champ));
+			Assert.Empty(runner.Errors);
+		}
+
+		[Fact]
+		public void GroupListOpenedAgainKeepsItsRows()
+		{
+			Runner runner = Records();
+			Click(runner, 1190, 330);
+			OpenList(runner, 0);
+			Assert.Equal("GroupG1Champ", RecordF.gRecordSubType);
+			int rows = RecordF.gRecordGroupG1Champ_UserID.length;
+			Click(runner, 1190, 30);
+			OpenList(runner, 0);
+			Assert.Equal(5, rows);
+			Assert.Equal(rows, RecordF.gRecordGroupG1Champ_UserID.length);
+		}
+
+		[Fact]
+		public void LongListReadsOnFromTheReloadRow()
+		{
+			Runner runner = Records();
+			for (int i = 1; i <= 20; i++)
+				GameServer.Server.Current.State.Users.Add(new GameServer.User { ID = 1000 + i, Name = "Owner " + i });
+			Click(runner, 1190, 130);
+			OpenList(runner, 4);
+			Assert.Equal(21, RecordF.gRecordUserNoofG1_Start);
+			// Down to the end of the page, where the row to read on is drawn.
+			runner.Drag(600, 650, 600, 200);
+			runner.Drag(600, 650, 600, 200);
+			UnityEngine.DrawnItem reload = UnityEngine.Host.Drawn.Find(d => d.Text == TxtF.Record_PressReload);
+			Click(runner, reload.Rect.x + 100, reload.Rect.y + 20);
+			Assert.Equal(0, RecordF.gRecordUserNoofG1_Start);
+			Assert.Equal(30, RecordF.gRecordUserNoofG1_UserID.length);
+		}
+	}
+}
