@@ -536,7 +536,7 @@ public partial class NetProcessF : MonoBehaviour
     }
 
     // A time sent as seconds from now (as the user events); -9999 is none.
-    static string RaceEventDate(float lSec)
+    static string RaceEventDate(double lSec)
     {
         return lSec == -9999 ? string.Empty : PubF.DateToStr(DateTime.Now.AddSeconds(lSec));
     }
