@@ -8,26 +8,27 @@ namespace Game.Tests
 	// The records scene and the all-ranking box, against the server stand-in's sample records.
 	public class RecordTests
 	{
-		// The records scene as a signed-in player opens it (the login reply's addresses, language, race table and id).
+		static GameServer.State State => GameServer.Server.Current.State;
+
+		// The sample owner logs in again (its saved settings, a tap on the start screen) and opens the records from the stable's cup.
 		static Runner Records()
 		{
 			Runner runner = Play.Start();
 			SettingF.Reset_Variable();
 			// An earlier test's drag may still be gliding.
 			ControlF.gMouseMovePrev = ControlF.gMouseMovePrevTemp = 0;
-			GameServer.Server.Current.State.Users.Add(new GameServer.User { ID = 5, Name = "Me" });
-			NetProcessF.gServerIP = NetProcessF.gRecordIP = GameServer.Server.Current.Address;
-			NetProcessF.gRaceCurPort = NetProcessF.gRecordCurPort = GameServer.Server.Current.FirstPort;
 			PubF.gLang = 2;
-			LangF.ChangeLang();
-			TxtF.Init_Language();
-			RaceF.getRaceList();
-			PubF.gUserID = 5;
-			PubF.gUserName = "Me";
-			PubF.gAllowBet = true;
-			RecordF.gAutoLoad = false;
-			LoadingBoxF.GoScene("Record");
-			Assert.True(Play.Until(runner, () => RecordF.gRaceEvents_RefreshTime != ""));
+			PubF.gUserID = State.Users[0].ID;
+			PubF.gPWD = State.Users[0].PWD;
+			SaveDataF.SaveSetting();
+			SaveDataF.DataSave();
+			runner.Load("LoginScr");
+			runner.Frames(5);
+			runner.Click(580, 480);
+			Assert.True(Play.Until(runner, () => runner.Scene == "MainScr"));
+			Assert.True(Play.Until(runner, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
+			runner.Click(1190, 330);
+			Assert.True(Play.Until(runner, () => runner.Scene == "Record" && RecordF.gRaceEvents_RefreshTime != ""));
 			runner.Frames(2);
 			return runner;
 		}
@@ -51,7 +52,7 @@ namespace Game.Tests
 			Assert.True(Play.Drew(TxtF.Record_LastWinner + "Lily Chan"));
 			Assert.Contains(UnityEngine.Host.Drawn, d => Regex.IsMatch(d.Text ?? "", @"^\d+:\d\d:\d\d$"));
 			OpenList(runner, 1);
-			Assert.True(Play.Drew("Me") && Play.Drew("Marco Rossi"));
+			Assert.True(Play.Drew(State.Users[0].Name) && Play.Drew("Marco Rossi"));
 			Click(runner, 1190, 230);
 			Assert.True(Play.Drew(TxtF.Record_User_G2ChampHistory) && Play.Drew("Yuki Sato"));
 			Click(runner, 1190, 30);
@@ -115,7 +116,7 @@ namespace Game.Tests
 		public void HorseChampionOfTheLastTypeShowsThePlainTitle()
 		{
 			Runner runner = Records();
-			GameServer.Server.Current.State.RaceEvents.Find(e => e.No == 4).Type = TxtF.HorseChamp_Desc.Length;
+			State.RaceEvents.Find(e => e.No == 4).Type = TxtF.HorseChamp_Desc.Length;
 			RecordF.gRaceEvents_RefreshTime = "";
 			LoadingBoxF.GoScene("Record");
 			Assert.True(Play.Until(runner, () => RecordF.gRaceEvents_RefreshTime != ""));
@@ -143,7 +144,7 @@ namespace Game.Tests
 		{
 			Runner runner = Records();
 			for (int i = 1; i <= 20; i++)
-				GameServer.Server.Current.State.Users.Add(new GameServer.User { ID = 1000 + i, Name = "Owner " + i });
+				State.Users.Add(new GameServer.User { ID = 1000 + i, Name = "Owner " + i });
 			Click(runner, 1190, 130);
 			OpenList(runner, 4);
 			Assert.Equal(21, RecordF.gRecordUserNoofG1_Start);
@@ -153,7 +154,7 @@ namespace Game.Tests
 			UnityEngine.DrawnItem reload = UnityEngine.Host.Drawn.Find(d => d.Text == TxtF.Record_PressReload);
 			Click(runner, reload.Rect.x + 100, reload.Rect.y + 20);
 			Assert.Equal(0, RecordF.gRecordUserNoofG1_Start);
-			Assert.Equal(30, RecordF.gRecordUserNoofG1_UserID.length);
+			Assert.Equal(1 + State.Trainers.Count + State.Users.Count, RecordF.gRecordUserNoofG1_UserID.length);
 		}
 	}
 }
