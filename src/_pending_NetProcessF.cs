@@ -23,7 +23,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void GroupRequestAccept() { }
 	public static void GroupRequestDelete() { }
 	public static void GroupRequestList() { }
-	public static void RaceEvents() { }
 	public static void RanchAddSpace() { }
 	public static void RanchBornRecover() { }
 	public static void RanchBornRetire() { }
@@ -32,16 +31,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void RanchRetire() { }
 	public static void RanchToBorn() { }
 	public static void RanchTransfer() { }
-	public static void RecordAllRanking() { }
-	public static void RecordCurBet() { }
-	public static void RecordUserAccBet() { }
-	public static void RecordUserAccBetHistory() { }
-	public static void RecordUserBet() { }
-	public static void RecordUserBetHistory() { }
-	public static void RecordUserG1Champ() { }
-	public static void RecordUserG2Champ() { }
-	public static void RecordUserG2ChampHistory() { }
-	public static void RecordUserNoofG1() { }
 	public static void Result_BornHorseList(string p0) { }
 	public static void Result_BornHorseProcess(string p0) { }
 	public static void Result_GroupAddRequest(string p0) { }
@@ -62,7 +51,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_GroupRequestAccept(string p0) { }
 	public static void Result_GroupRequestDelete(string p0) { }
 	public static void Result_GroupRequestList(string p0) { }
-	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
 	public static void Result_RanchAddSpace(string p0) { }
 	public static void Result_RanchBornRecover(string p0) { }
@@ -72,16 +60,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchRetire(string p0) { }
 	public static void Result_RanchToBorn(string p0) { }
 	public static void Result_RanchTransfer(string p0) { }
-	public static void Result_RecordAllRanking(string p0) { }
-	public static void Result_RecordCurBet(string p0) { }
-	public static void Result_RecordGroupNoofG1(string p0) { }
-	public static void Result_RecordUserAccBet(string p0) { }
-	public static void Result_RecordUserAccBetHistory(string p0) { }
-	public static void Result_RecordUserBet(string p0) { }
-	public static void Result_RecordUserBetHistory(string p0) { }
-	public static void Result_RecordUserG2Champ(string p0) { }
-	public static void Result_RecordUserG2ChampHistory(string p0) { }
-	public static void Result_RecordUserNoofG1(string p0) { }
 	public static void Result_WorldRaceList(string p0) { }
 	public static void WorldRaceDetail() { }
 	public static void WorldRaceList() { }
