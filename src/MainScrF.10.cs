@@ -1132,6 +1132,7 @@ public partial class MainScrF : MonoBehaviour
 					MsgBoxF.Start_MsgBox(TxtF.getMsg("NewUser_HorseItem1"), 1);
 				}
 				gMainScreen = 0;
+				AllRankingF.Prepare_AllRanking();
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
@@ -1147,6 +1148,7 @@ public partial class MainScrF : MonoBehaviour
 			if (!isPress && ControlF.isMouseUp(ButBetResultClose, lPressPos.x, lPressPos.y))
 			{
 				gMainScreen = 0;
+				AllRankingF.Prepare_AllRanking();
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
