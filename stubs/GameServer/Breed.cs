@@ -68,7 +68,8 @@ namespace GameServer
 				p.BornFlag = 0;
 				p.Recover++;
 			}
-			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count(h => h.New), State.HorsesOf(u.ID, Place.Breeding).Count, Farm(u));
+			u.NewHorse++;
+			return Reply.Ok(u.NewHorse, State.HorsesOf(u.ID, Place.Breeding).Count, Farm(u));
 		}
 
 		// B14: retires a farm horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: farm horses · the farm list.

@@ -86,7 +86,7 @@ namespace GameServer
 			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(RanchRec).ToList());
 		}
 
-		// C02A: the horses new at the ranch (foals, transfers), which stop being new. Fields: 4 UID, 6 PWD.
+		// C02A: the horses new at the ranch (foals, transfers, event horses), which stop being new. Fields: 4 UID, 6 PWD.
 		// Reply: ranch horses · daily event 19 · rows · rows × RANCHREC.
 		string C02A(Request q)
 		{
@@ -95,6 +95,7 @@ namespace GameServer
 				return refusal;
 			List<Horse> fresh = State.HorsesOf(u.ID, Place.Ranch).FindAll(h => h.New);
 			fresh.ForEach(h => h.New = false);
+			u.NewHorse = 0;
 			return Reply.Ok(State.HorsesOf(u.ID, Place.Ranch).Count, u.Daily[19], fresh.Count, fresh.SelectMany(RanchRec).ToList());
 		}
 
@@ -117,6 +118,7 @@ namespace GameServer
 			h.Owner = to.ID;
 			h.TransferHorse = 1;
 			h.New = true;
+			to.NewHorse++;
 			return Reply.Ok(u.Credits, State.HorsesOf(u.ID, Place.Ranch).Count);
 		}
 
