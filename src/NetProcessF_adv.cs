@@ -297,9 +297,9 @@ public partial class NetProcessF : MonoBehaviour {
                     pDat++;
                     tRunningMethod = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
                     pDat++;
-                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
                     pDat++;
-                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
                     pDat++;
                     tBorn = (int)PubF.ArrayNum(PubF.gArr, pDat);
                     pDat++;
@@ -472,9 +472,9 @@ public partial class NetProcessF : MonoBehaviour {
                     pDat++;
                     tRunningMethod = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
                     pDat++;
-                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    tFather = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
                     pDat++;
-                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, false);
+                    tMother = (string)PubF.ArrayStr(PubF.gArr, pDat, true);
                     pDat++;
                     tBorn = (int)PubF.ArrayNum(PubF.gArr, pDat);
                     pDat++;
