@@ -2,6 +2,12 @@ using UnityEngine;
 
 public partial class NetProcessF : MonoBehaviour {
     /// <summary>
+    /// Asks for the members of both sides of the group's fight (the race count it runs in).
+    /// </summary>
+    public static void GroupChampFightDetail() {
+        GroupSend("N22", PubF.CStr(UserGroupF.gGroupInfo_ChampFight_Count) + PubF.gSep);
+    }
+    /// <summary>
     /// Parses the group championship fight detail reply. Field 0 of the split is the status and
     /// field 1 is the payload. Empty status means success, "E" is a reply-specific error, and any
     /// other status goes to the shared handler.
@@ -61,6 +67,8 @@ public partial class NetProcessF : MonoBehaviour {
             for (i = 1; i <= tMemberCount; i++) {
                 tGroupID = (long)PubF.ArrayNum(PubF.gArr, pDat);
                 pDat++;
+                // A member of neither side, or past a side's slots, is passed over whole.
+                int tNext = pDat + 13;
                 if (tGroupID == UserGroupF.gChampFightDetail_GRP_ID_1) {
                     // The index is incremented before it is used, so slot 0 of every side array is
                     // never filled and members start at 1. The Length check stops writes past the
@@ -125,6 +133,7 @@ public partial class NetProcessF : MonoBehaviour {
                         pDat++;
                     }
                 }
+                pDat = tNext;
             }
             // The refresh flag and race number are set only after all arrays are filled, so the UI
             // never redraws from a partly filled detail.

@@ -63,6 +63,19 @@ public class UserGroupF : MonoBehaviour
 	public Rect ButDeleteCupRecord;
 	public Rect ButTopCupClose;
 	public Rect[] ButChampSelectTime = new Rect[7];
+	public Rect ButChat;
+	public Rect ButChampIn;
+	public Rect ButChampFight;
+	public Rect ButChampInAdd;
+	public Rect ButChampFightAdd;
+	public Rect ButChampFightDetail;
+	public Rect ButChampClose;
+	public Rect ButChampFightCreditsCoin_Confirm;
+	public Rect ButChampFightSelectMember_Confirm;
+	/// <summary>
+	/// Start times of the six choices of the championship time (slot 0 unused).
+	/// </summary>
+	public string[] lChampSelectTimeStr = new string[7];
 
 	public bool lMDBack;
 	public bool lMDPage;
@@ -795,6 +808,13 @@ public class UserGroupF : MonoBehaviour
 		ButChatSend = new Rect(PubF.ALeft(758), PubF.ATop(93), PubF.AWidth(78), PubF.AHeight(53));
 		
 		ButTopCupClose= PubF.ARect(775, 18, 80, 80);
+
+		ButChampIn = PubF.ARect(PubF.gLButton4);
+		ButChampFight = PubF.ARect(PubF.gLButton5);
+		ButChat = PubF.ARect(PubF.gLButton7);
+		ButChampInAdd = PubF.ARect(PubF.gLButton3);
+		ButChampFightDetail = PubF.ARect(PubF.gLButton2);
+		ButChampFightAdd = PubF.ARect(PubF.gLButton3);
 	}
 
 
@@ -882,6 +902,8 @@ public class UserGroupF : MonoBehaviour
             if (gUserGroupScreen == 3)
                 Draw_MemberPaid();
 		}
+        else if (gUserGroupInfo == 4)
+            Draw_Message();
 	    else if (gUserGroupInfo == 5)
             Draw_TopCupBox();
         else if (gUserGroupInfo == 6)
@@ -1041,6 +1063,9 @@ public class UserGroupF : MonoBehaviour
 				if (gGroupInfo_InviteMember > 0)
 					PubF.DrawQty(gGroupInfo_InviteMember, (int)PubF.gLButton3.xMin, (int)PubF.gLButton3.yMin + 15, PubF.gDefaultColor, PubF.gTimeElapsed, false, false);
 			}
+			DrawF.DrawButtonDown(TexUG_btn_civil_war, (int)PubF.gLButton4.xMin, (int)PubF.gLButton4.yMin, lMDChampIn);
+			DrawF.DrawButtonDown(TexUG_btn_civil_war_opposition, (int)PubF.gLButton5.xMin, (int)PubF.gLButton5.yMin, lMDChampFight);
+			DrawF.DrawButtonDown(TexUG_btn_chat_room, (int)PubF.gLButton7.xMin, (int)PubF.gLButton7.yMin, lMDChat);
 		}
         else if (gUserGroupInfo == 2)
 		{
@@ -1810,30 +1835,238 @@ public class UserGroupF : MonoBehaviour
 		}
 	}
 	
+	/// <summary>
+	/// The group message board (page 4): the text to send, then the messages, newest first from
+	/// the ring's write position; each stored message is date, text, user ID and name.
+	/// </summary>
+	public virtual void Draw_Message()
+	{
+		int lNo = 0;
+		int lRow = 0;
+		gMessageSendStr = DrawF.InputText(gMessageSendStr, 30, 93, 720, 53, new Vector3(1f, 1f, 0), 100, Color.black, PubF.gDefaultColor, 3);
+		ButChatSend = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, 758, 93, lMDChatSend);
+
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		gMessageScrollPos = GUI.BeginScrollView(gMessageScrollDispArea, gMessageScrollPos, gMessageScrollArea);
+		for (lNo = 0; lNo < gMessage_Detail.Length - 1; lNo++)
+		{
+			string lDetail = gMessage_Detail[(gMessage_CurNo - 1 + lNo) % (gMessage_Detail.Length - 1) + 1];
+			if (String.IsNullOrEmpty(lDetail))
+				continue;
+			UnityScript.Lang.Array lData = PubF.getData2(lDetail, PubF.gSep);
+			DrawF.DrawTextScroll(PubF.ArrayStr(lData, 3, false) + "  " + PubF.ArrayStr(lData, 0, false), 10, lRow * 77, 790, 30, 0, 20, Color.blue);
+			DrawF.DrawTextScroll(PubF.ArrayStr(lData, 1, false), 10, lRow * 77 + 30, 790, 45, 0, 24, Color.black);
+			lRow++;
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
+		gMessageScrollArea.height = lRow * 77;
+	}
+
+	/// <summary>
+	/// The group's championship (page 6): its time, then each member's results; page 1 the points
+	/// and wins by grade, page 2 the places.
+	/// </summary>
 	public virtual void Draw_ChampInList()
 	{
+		int lNo = 0;
+		string lTitle = "";
+		if (gGroupInfo_ChampIn_Count != 0)
+			lTitle = PubF.Mid(PubF.DateToStr(gGroupInfo_ChampIn_StartTime), 1, 16);
+		PubF.DrawHeader(lTitle, true, PubF.gDefaultColor, lCurChampInPage, lMaxChampInPage);
+
+		PubF.ClearHeaderArr();
+		PubF.SetHeaderArr("", 80);
+		PubF.SetHeaderArr(PubF.TexPT_User_icon, 300);
+		PubF.SetHeaderArr("", 60);
+		if (lCurChampInPage == 1)
+		{
+			PubF.SetHeaderArr(TxtF.Group_CurPoint, 120);
+			PubF.SetHeaderArr(PubF.TexPT_icon_GIint, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_GI, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_GII, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_GIII, 120, 50, 34);
+		}
+		else
+		{
+			PubF.SetHeaderArr(PubF.TexPT_icon_First, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_Second, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_Third, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_Fourth, 120, 50, 34);
+			PubF.SetHeaderArr(PubF.TexPT_icon_Lost, 120, 50, 34);
+		}
+		PubF.Draw_New_Bar_Heading(3, 80, 130);
+
+		lUserGroupScrollArea.height = (gGroupChampIn_UserID.length - 1) * RecordF.gColHeight;
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		lUserGroupScrollPos = GUI.BeginScrollView(lUserGroupScrollDispArea, this.lUserGroupScrollPos, lUserGroupScrollArea);
+		for (lNo = 1; lNo < gGroupChampIn_UserID.length; lNo++)
+		{
+			PubF.SetDetailArr(0, PubF.CStr(lNo), 3);
+			PubF.SetDetailArr(1, (string)gGroupChampIn_UserName[lNo], 1, Color.white, 3);
+			PubF.SetDetailArr(2, FacebookF.getFacebookPic((string)gGroupChampIn_FBID[lNo]), 58, 58);
+			if (lCurChampInPage == 1)
+			{
+				PubF.SetDetailArr(3, PubF.CStr(gGroupChampIn_Point[lNo]), 3, Color.yellow, 4);
+				PubF.SetDetailArr(4, PubF.CStr(gGroupChampIn_INT[lNo]), 3);
+				PubF.SetDetailArr(5, PubF.CStr(gGroupChampIn_G1[lNo]), 3);
+				PubF.SetDetailArr(6, PubF.CStr(gGroupChampIn_G2[lNo]), 3);
+				PubF.SetDetailArr(7, PubF.CStr(gGroupChampIn_G3[lNo]), 3);
+			}
+			else
+			{
+				PubF.SetDetailArr(3, PubF.CStr(gGroupChampIn_First[lNo]), 3);
+				PubF.SetDetailArr(4, PubF.CStr(gGroupChampIn_Second[lNo]), 3);
+				PubF.SetDetailArr(5, PubF.CStr(gGroupChampIn_Third[lNo]), 3);
+				PubF.SetDetailArr(6, PubF.CStr(gGroupChampIn_Fourth[lNo]), 3);
+				PubF.SetDetailArr(7, PubF.CStr(gGroupChampIn_Lost[lNo]), 3);
+			}
+			PubF.Draw_New_Bar_Detail(3, lNo, (Convert.ToInt64(gGroupChampIn_UserID[lNo]) == PubF.gUserID), 0, RecordF.gColHeight * (lNo - 1));
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 	}
 	
 	public virtual void Draw_ChampSelectTime()
 	{
+		DrawF.Draw_Dark_BG();
+		Vector4 v4 = DrawF.Draw_NewBox(1, 340, 60, 600, 600, true, "");
+		ButChampClose = PubF.ARect((int)v4.z, (int)v4.w, 46, 46);
+		for (int lNo = 1; lNo < ButChampSelectTime.Length; lNo++)
+			Draw_ChampSelectTime_Detail(lNo);
 	}
+	/// <summary>
+	/// Choice lNo is the lNo-th 4-hour block after the current one, shown with its start time.
+	/// </summary>
 	public virtual void Draw_ChampSelectTime_Detail(int lNo)
 	{
+		ButChampSelectTime[lNo] = DrawF.DrawButtonDown(TexUG_btn_civil_war_timer, 380, 40 + lNo * 85, lMDChampSelectStart[lNo]);
+		DrawF.DrawText(lChampSelectTimeStr[lNo], 500, 50 + lNo * 85, 400, 46, new Vector3(1f, 1f, 0), Color.white, PubF.gDefaultColor, 3);
 	}
 
+	/// <summary>
+	/// The challenges of the groups (page 8): time, group, stake. A leader whose group has no
+	/// fight set takes up another group's challenge with the button of its row.
+	/// </summary>
 	public virtual void Draw_ChampFightList()
 	{
+		int lNo = 0;
+		string lTitle = "";
+		if (gGroupInfo_ChampFight_Count != 0)
+			lTitle = PubF.Mid(PubF.DateToStr(gGroupInfo_ChampFight_StartTime), 1, 16);
+		PubF.DrawHeader(lTitle, true, PubF.gDefaultColor, 0, 0);
+
+		PubF.ClearHeaderArr();
+		PubF.SetHeaderArr("", 80);
+		PubF.SetHeaderArr("", 250);
+		PubF.SetHeaderArr(PubF.TexPT_UserGroup_icon, 300);
+		PubF.SetHeaderArr(PubF.TexPT_Credits_icon, 150);
+		PubF.SetHeaderArr(PubF.TexPT_Coin_icon, 150);
+		PubF.SetHeaderArr("", 100);
+		PubF.Draw_New_Bar_Heading(3, 80, 130);
+
+		lUserGroupScrollArea.height = (gGroupChampFight_RaceCount.length - 1) * RecordF.gColHeight;
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		lUserGroupScrollPos = GUI.BeginScrollView(lUserGroupScrollDispArea, this.lUserGroupScrollPos, lUserGroupScrollArea);
+		for (lNo = 1; lNo < gGroupChampFight_RaceCount.length; lNo++)
+		{
+			ButGroupChampFight_Fight[lNo] = PubF.ARect(0, 0, 0, 0);
+			PubF.SetDetailArr(0, PubF.CStr(lNo), 3);
+			PubF.SetDetailArr(1, (string)gGroupChampFight_RaceCountStr[lNo], 3);
+			PubF.SetDetailArr(2, (string)gGroupChampFight_GRP_Name1[lNo], 1, Color.white, 3);
+			PubF.SetDetailArr(3, PubF.CStr(gGroupChampFight_Credits[lNo]), 3, Color.yellow, 4);
+			PubF.SetDetailArr(4, PubF.CStr(gGroupChampFight_Coin[lNo]), 3, Color.yellow, 4);
+			PubF.SetDetailArr(5, "");
+			PubF.Draw_New_Bar_Detail(3, lNo, (Convert.ToInt64(gGroupChampFight_GRP_ID1[lNo]) == PubF.gGRPID), 0, RecordF.gColHeight * (lNo - 1));
+			if (PubF.gGRPPosition == 9 && gGroupInfo_ChampFight_Count < RaceF.gRAICount && Convert.ToInt64(gGroupChampFight_GRP_ID1[lNo]) != PubF.gGRPID)
+			{
+				DrawF.DrawButtonDown(PubF.TexPT_btn_yes, 883, 4 + RecordF.gColHeight * (lNo - 1), (bool)gMDGroupChampFight_Fight[lNo], true);
+				ButGroupChampFight_Fight[lNo] = new Rect(PubF.ALeft(963), PubF.ATop(190 + RecordF.gColHeight * (lNo - 1) - lUserGroupScrollPos.y), PubF.AWidth(78), PubF.AHeight(53));
+			}
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 	}
 	
+	/// <summary>
+	/// The stake of a challenge: the group's credits and coin the winner takes.
+	/// </summary>
 	public virtual void Draw_ChampFightCreditCoin()
 	{
+		DrawF.Draw_Dark_BG();
+		Vector4 v4 = DrawF.Draw_NewBox(1, 340, 100, 600, 280, true, "");
+		ButChampClose = PubF.ARect((int)v4.z, (int)v4.w, 46, 46);
+
+		PubF.Draw_New_HeaderDetail(2, (int)(v4.x + 30), (int)(v4.y + 80), 200, 340, false);
+		DrawF.DrawText(TxtF.Group_Credits, (int)(v4.x + 30), (int)(v4.y + 80), 200, 46, new Vector3(1f, 1f, 0), Color.white, PubF.gDefaultColor, 4);
+		gInputChampFight_Credits = DrawF.InputText(gInputChampFight_Credits, (int)(v4.x + 240), (int)(v4.y + 80), 320, 46, new Vector3(1f, 1f, 0), 5, Color.black, PubF.gDefaultColor, 3);
+
+		PubF.Draw_New_HeaderDetail(2, (int)(v4.x + 30), (int)(v4.y + 140), 200, 340, false);
+		DrawF.DrawText(TxtF.Group_Coin, (int)(v4.x + 30), (int)(v4.y + 140), 200, 46, new Vector3(1f, 1f, 0), Color.white, PubF.gDefaultColor, 4);
+		gInputChampFight_Coin = DrawF.InputText(gInputChampFight_Coin, (int)(v4.x + 240), (int)(v4.y + 140), 320, 46, new Vector3(1f, 1f, 0), 4, Color.black, PubF.gDefaultColor, 3);
+
+		ButChampFightCreditsCoin_Confirm = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, (int)(v4.x + 490), (int)(v4.y + 210), lMDChampFightCreditsCoin_Confirm);
 	}
+	/// <summary>
+	/// The members who race for the group in a fight: a row toggles its member (highlighted when
+	/// chosen), the button confirms.
+	/// </summary>
 	public virtual void Draw_ChampFightSelectMember()
 	{
-    }
+		int lNo = 0;
+		int lMemberNo = 0;
+		int lTop = 0;
+		DrawF.Draw_Dark_BG();
+		Vector4 v4 = DrawF.Draw_NewBox(1, 60, 70, 1050, 620, true, TxtF.getMsg("Group_ChampFightRegister6Member"));
+		ButChampClose = PubF.ARect((int)v4.z, (int)v4.w, 46, 46);
+		ButChampFightSelectMember_Confirm = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, lMDChampFightSelectMember_Confirm);
+
+		lSelectMemberScrollArea.height = (gGroupMember_UserID.length - 1) * RecordF.gColHeight;
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
+		lSelectMemberScrollPos = GUI.BeginScrollView(lSelectMemberScrollDispArea, this.lSelectMemberScrollPos, lSelectMemberScrollArea);
+		for (lNo = 1; lNo < gGroupMember_UserID.length; lNo++)
+		{
+			lMemberNo = (int)gGroupMember_SortNo[lNo];
+			PubF.SetDetailArr(0, PubF.CStr(lNo), 3);
+			PubF.SetDetailArr(1, (string)gGroupMember_UserName[lMemberNo], 1, Color.white, 3);
+			PubF.SetDetailArr(2, FacebookF.getFacebookPic((string)gGroupMember_FBID[lMemberNo]), 58, 58);
+			lTop = PubF.Draw_New_Bar_Detail(3, lNo, (Convert.ToInt64(gGroupMember_UserID[lMemberNo]) == PubF.gUserID), 0, RecordF.gColHeight * (lNo - 1));
+			ButGroupMember_Select[lNo] = PubF.ARect(80, (int)(190 + RecordF.gColHeight * (lNo - 1) - lSelectMemberScrollPos.y), 1030, 60);
+			if ((bool)gGroupMember_Select[lMemberNo] == true)
+				DrawF.Draw_HighLight(0, RecordF.gColHeight * (lNo - 1), lTop, RecordF.gColHeight, true);
+		}
+		GUI.EndScrollView();
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
+	}
 	
+	/// <summary>
+	/// The group's fight (page 9): the stake, then each side's group and its members with their
+	/// points.
+	/// </summary>
 	public virtual void Draw_ChampFightDetail()
 	{
+		int lNo = 0;
+		PubF.DrawHeader(PubF.Mid(PubF.DateToStr(gGroupInfo_ChampFight_StartTime), 1, 16), false, PubF.gDefaultColor, 0, 0);
+		DrawF.DrawSimpleTexture(PubF.TexPT_Credits_icon, 100, 140);
+		PubF.DrawNumber(PubF.CStr(gChampFightDetail_Credits), 160, 140, 200, 46, 3, Color.white);
+		DrawF.DrawSimpleTexture(PubF.TexPT_Coin_icon, 400, 140);
+		PubF.DrawNumber(PubF.CStr(gChampFightDetail_Coin), 460, 140, 200, 46, 3, Color.white);
+
+		DrawF.DrawText(gChampFightDetail_GRP_Name_1, 100, 200, 450, 46, new Vector3(1f, 1f, 0), Color.white, PubF.gDefaultColor, 3);
+		DrawF.DrawText(gChampFightDetail_GRP_Name_2, 600, 200, 450, 46, new Vector3(1f, 1f, 0), Color.white, PubF.gDefaultColor, 3);
+		for (lNo = 1; lNo < gChampFightDetail_USR_ID_1.Length; lNo++)
+		{
+			if (gChampFightDetail_USR_ID_1[lNo] != 0)
+			{
+				DrawF.DrawText(gChampFightDetail_USR_Name_1[lNo], 100, 200 + lNo * 60, 330, 46, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 3);
+				PubF.DrawNumber(PubF.CStr(gChampFightDetail_Point_1[lNo]), 430, 200 + lNo * 60, 120, 46, 4, Color.yellow);
+			}
+			if (gChampFightDetail_USR_ID_2[lNo] != 0)
+			{
+				DrawF.DrawText(gChampFightDetail_USR_Name_2[lNo], 600, 200 + lNo * 60, 330, 46, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 3);
+				PubF.DrawNumber(PubF.CStr(gChampFightDetail_Point_2[lNo]), 930, 200 + lNo * 60, 120, 46, 4, Color.yellow);
+			}
+		}
 	}
 	
 	/// <summary>
@@ -1851,14 +2084,89 @@ public class UserGroupF : MonoBehaviour
 		
 		if (gGroupChampSelectTime > 0)
 		{
+			if (ControlF.isMouseUp(ButChampClose, lPressPos.x, lPressPos.y))
+			{
+				gGroupChampSelectTime = 0;
+				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
+				isPress = true;
+			}
+			for (lNo = 1; lNo < ButChampSelectTime.Length; lNo++)
+				if (isPress == false)
+					if (ControlF.isMouseUp(ButChampSelectTime[lNo], lPressPos.x, lPressPos.y))
+					{
+						// 1: the time of the group's championship; 2: of a challenge, whose stake
+						// comes next.
+						if (gGroupChampSelectTime == 1)
+						{
+							gGroupTempChampIn_Count = RaceF.gRAICount + lNo;
+							PrepareChampInAdd();
+						}
+						else
+						{
+							gGroupTempChampFight_Count = RaceF.gRAICount + lNo;
+							gGroupChampFightCreditsCoin = true;
+						}
+						gGroupChampSelectTime = 0;
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
 		}
 		else if (gGroupChampFightCreditsCoin == lSet)
 		{
+			if (ControlF.isMouseUp(ButChampClose, lPressPos.x, lPressPos.y))
+			{
+				gGroupChampFightCreditsCoin = false;
+				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
+				isPress = true;
+			}
+			if (isPress == false)
+				if (ControlF.isMouseUp(ButChampFightCreditsCoin_Confirm, lPressPos.x, lPressPos.y))
+				{
+					if (gInputChampFight_Credits == "" || gInputChampFight_Coin == "" || PubF.CheckMemberID(gInputChampFight_Credits) == false || PubF.CheckMemberID(gInputChampFight_Coin) == false)
+						MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_InputCreditsorCoin"), 1);
+					else
+					{
+						gGroupChampFightCreditsCoin = false;
+						PrepareChampSelectMember();
+					}
+					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					isPress = true;
+				}
 		}
 		else if (gGroupChampFightSelectMember == lSet)
 		{
-			// While member selection is open, only row toggles are handled; the page buttons
-			// underneath are deliberately unreachable.
+			if (ControlF.isMouseUp(ButChampClose, lPressPos.x, lPressPos.y))
+			{
+				gGroupChampFightSelectMember = false;
+				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
+				isPress = true;
+			}
+			// Confirming asks once more: to take up the chosen group's challenge, or to challenge
+			// with the stake set before.
+			if (isPress == false)
+				if (ControlF.isMouseUp(ButChampFightSelectMember_Confirm, lPressPos.x, lPressPos.y))
+				{
+					if (CheckSelectMember() == 0)
+						MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampFightSelectMember"), 1);
+					else
+					{
+						gGroupChampFightSelectMember = false;
+						if (gGroupChampFightAcceptMode == true)
+						{
+							lConfirmAcceptChampFight = true;
+							MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampFightAccept", lTempSelectGroupName), 2);
+						}
+						else
+						{
+							lConfirmRegisterChampFight = true;
+							MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampFightAdd", gInputChampFight_Credits, gInputChampFight_Coin), 2);
+						}
+					}
+					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					isPress = true;
+				}
+			// Otherwise only row toggles are handled; the page buttons underneath are deliberately
+			// unreachable.
 			if (isPress == false)
 			if (PubF.CheckInArea(lPressPos, lSelectMemberScrollDispArea) == lSet)
             {
@@ -2073,6 +2381,28 @@ public class UserGroupF : MonoBehaviour
 						
 						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 									isPress = true;
+					}
+				if (isPress == false)
+					if (ControlF.isMouseUp(ButChampIn, lPressPos.x, lPressPos.y))
+					{
+						PrepareChampInList();
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
+				if (isPress == false)
+					if (ControlF.isMouseUp(ButChampFight, lPressPos.x, lPressPos.y))
+					{
+						PrepareChampFightList();
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
+				if (isPress == false)
+					if (ControlF.isMouseUp(ButChat, lPressPos.x, lPressPos.y))
+					{
+						gUserGroupInfo = 4;
+						PrepareMessageGet();
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
 					}
 					
 		}//gUserGroupInfo == 1
@@ -2473,10 +2803,70 @@ public class UserGroupF : MonoBehaviour
 		}
 		else if (gUserGroupInfo == 6)
 		{
-			
+			if (isPress == false)
+				if (ControlF.isMouseUp(ButPage, lPressPos.x, lPressPos.y))
+				{
+					lCurChampInPage += 1;
+					if (lCurChampInPage > lMaxChampInPage)
+						lCurChampInPage = 1;
+					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					isPress = true;
+				}
+			// The leader withdraws a championship still to come, or chooses the time of a new one.
+			if (isPress == false)
+				if (PubF.gGRPPosition == 9 && gGroupInfo_ChampIn_Count != RaceF.gRAICount)
+					if (ControlF.isMouseUp(ButChampInAdd, lPressPos.x, lPressPos.y))
+					{
+						if (gGroupInfo_ChampIn_Count > RaceF.gRAICount)
+						{
+							lConfirmChampInDelete = true;
+							MsgBoxF.Start_MsgBox(TxtF.getMsg("Group_ChampInDelete"), 2);
+						}
+						else
+							PrepareChampSelectTime(1);
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
 		}
 		else if (gUserGroupInfo == 8)
 		{
+			if (isPress == false)
+				if (gGroupInfo_ChampFight_Count != 0)
+					if (ControlF.isMouseUp(ButChampFightDetail, lPressPos.x, lPressPos.y))
+					{
+						PrepareChampFightDetail();
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
+			// A leader whose group has no fight set challenges the other groups, or takes up the
+			// challenge of a row.
+			if (isPress == false)
+				if (gGroupInfo_ChampFight_Count < RaceF.gRAICount && PubF.gGRPPosition == 9)
+				{
+					if (ControlF.isMouseUp(ButChampFightAdd, lPressPos.x, lPressPos.y))
+					{
+						gGroupChampFightAcceptMode = false;
+						PrepareChampSelectTime(2);
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+						isPress = true;
+					}
+					if (isPress == false)
+						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+							for (lNo = 1; lNo < gGroupChampFight_RaceCount.length; lNo++)
+							{
+								if (ControlF.isMouseUp((Rect)ButGroupChampFight_Fight[lNo], lPressPos.x, lPressPos.y))
+								{
+									gGroupTempChampFight_GRP_ID = Convert.ToInt64(gGroupChampFight_GRP_ID1[lNo]);
+									gGroupTempChampFight_Count = Convert.ToInt64(gGroupChampFight_RaceCount[lNo]);
+									lTempSelectGroupName = (string)gGroupChampFight_GRP_Name1[lNo];
+									gGroupChampFightAcceptMode = true;
+									PrepareChampSelectMember();
+									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+									isPress = true;
+									break;
+								}
+							}
+				}
 		}
 		}
 		
@@ -3074,9 +3464,11 @@ public class UserGroupF : MonoBehaviour
         }
         else if (gGroupChampFightCreditsCoin == lSet)
         {
+            lMDChampFightCreditsCoin_Confirm = ControlF.isMouseDown(ButChampFightCreditsCoin_Confirm, lPressPos.x, lPressPos.y);
         }
         else if (gGroupChampFightSelectMember == lSet)
         {
+            lMDChampFightSelectMember_Confirm = ControlF.isMouseDown(ButChampFightSelectMember_Confirm, lPressPos.x, lPressPos.y);
         }
         else
         {
@@ -3113,6 +3505,9 @@ public class UserGroupF : MonoBehaviour
                  lMDTopGroup = ControlF.isMouseDown(ButTopGroup, lPressPos.x, lPressPos.y);
 				 lMDQuitMember = ControlF.isMouseDown(ButQuitMember, lPressPos.x, lPressPos.y);
                  lMDRequestList = ControlF.isMouseDown(ButRequestList, lPressPos.x, lPressPos.y);
+                 lMDChampIn = ControlF.isMouseDown(ButChampIn, lPressPos.x, lPressPos.y);
+                 lMDChampFight = ControlF.isMouseDown(ButChampFight, lPressPos.x, lPressPos.y);
+                 lMDChat = ControlF.isMouseDown(ButChat, lPressPos.x, lPressPos.y);
             }
             else if (gUserGroupInfo == 2)
             {
@@ -3190,9 +3585,16 @@ public class UserGroupF : MonoBehaviour
                     lMDTopCup = ControlF.isMouseDown(ButChatRefresh, lPressPos.x, lPressPos.y);
             }
             else if (gUserGroupInfo == 6)
-                return;
+            {
+                    lMDChampInPage = ControlF.isMouseDown(ButPage, lPressPos.x, lPressPos.y);
+                    lMDChampInAdd = ControlF.isMouseDown(ButChampInAdd, lPressPos.x, lPressPos.y);
+            }
             else if (gUserGroupInfo == 8)
             {
+                    lMDChampFightDetail = ControlF.isMouseDown(ButChampFightDetail, lPressPos.x, lPressPos.y);
+                    lMDChampFightAdd = ControlF.isMouseDown(ButChampFightAdd, lPressPos.x, lPressPos.y);
+                    for (lNo = 1; lNo < gGroupChampFight_RaceCount.length; lNo++)
+                        gMDGroupChampFight_Fight[lNo] = ControlF.isMouseDown((Rect)ButGroupChampFight_Fight[lNo], lPressPos.x, lPressPos.y);
             }
         }
 	}
@@ -3739,7 +4141,7 @@ public class UserGroupF : MonoBehaviour
 		bool lSet = true;
 
 		if (gGroupInfo_ChampFight_Count>=RaceF.gRAICount && gGroupChampFightDetail_Refresh_RacNo != RaceF.gRAIRacNo)
-			gGroupChampFightList_Refresh = false;
+			gGroupChampFightDetail_Refresh = false;
 		
 		if (gGroupChampFightDetail_Refresh == lSet)
         {
@@ -3752,6 +4154,29 @@ public class UserGroupF : MonoBehaviour
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N22";
         }
+	}
+	
+	/// <summary>
+	/// Opens the choice of the time: 1 for the group's championship, 2 for a challenge. The six
+	/// choices are the next 4-hour blocks.
+	/// </summary>
+	public virtual void PrepareChampSelectTime(int lType)
+	{
+		for (int lNo = 1; lNo < lChampSelectTimeStr.Length; lNo++)
+			lChampSelectTimeStr[lNo] = PubF.Mid(PubF.DateToStr(RaceF.getDateTimeFromRacCount(RaceF.gRAICount + lNo)), 1, 16);
+		gGroupChampSelectTime = lType;
+	}
+
+	/// <summary>
+	/// Opens the choice of the members who race in a fight, none chosen; the member list is read
+	/// first when it is not loaded.
+	/// </summary>
+	public static void PrepareChampSelectMember()
+	{
+		for (int lNo = 1; lNo < gGroupMember_Select.length; lNo++)
+			gGroupMember_Select[lNo] = false;
+		gGroupChampFightSelectMember = true;
+		PrepareMemberList();
 	}
 	
 	/// <summary>
