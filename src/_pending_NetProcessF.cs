@@ -6,7 +6,6 @@ public partial class NetProcessF : MonoBehaviour
 {
 	public static void BornHorseProcess() { }
 	public static void HorseEat() { }
-	public static void HorseInfo() { }
 	public static void HorseItem() { }
 	public static void HorseToBorn() { }
 	public static void RaceEvents() { }
@@ -15,15 +14,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void RanchBornRecover() { }
 	public static void RanchBornRetire() { }
 	public static void RanchBreedInfo() { }
-	public static void RanchBuyHorse() { }
 	public static void RanchCombine() { }
-	public static void RanchEventBuyHorse() { }
 	public static void RanchRetire() { }
 	public static void RanchToBorn() { }
-	public static void RanchToRace() { }
 	public static void RanchTransfer() { }
 	public static void RecordAllRanking() { }
-	public static void RecordBuyHorse() { }
 	public static void RecordCurBet() { }
 	public static void RecordUserAccBet() { }
 	public static void RecordUserAccBetHistory() { }
@@ -36,7 +31,6 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_BornHorseList(string p0) { }
 	public static void Result_BornHorseProcess(string p0) { }
 	public static void Result_HorseEat(string p0) { }
-	public static void Result_HorseInfo(string p0) { }
 	public static void Result_HorseToBorn(string p0) { }
 	public static void Result_RaceEvents(string p0) { }
 	public static void Result_RaceJockeyGuide(string p0) { }
@@ -45,15 +39,11 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_RanchBornRecover(string p0) { }
 	public static void Result_RanchBornRetire(string p0) { }
 	public static void Result_RanchBreedInfo(string p0) { }
-	public static void Result_RanchBuyHorse(string p0) { }
 	public static void Result_RanchCombine(string p0) { }
-	public static void Result_RanchEventBuyHorse(string p0) { }
 	public static void Result_RanchRetire(string p0) { }
 	public static void Result_RanchToBorn(string p0) { }
-	public static void Result_RanchToRace(string p0) { }
 	public static void Result_RanchTransfer(string p0) { }
 	public static void Result_RecordAllRanking(string p0) { }
-	public static void Result_RecordBuyHorse(string p0) { }
 	public static void Result_RecordCurBet(string p0) { }
 	public static void Result_RecordGroupNoofG1(string p0) { }
 	public static void Result_RecordUserAccBet(string p0) { }
