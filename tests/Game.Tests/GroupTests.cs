@@ -13,7 +13,7 @@ namespace Game.Tests
 
 		static User Register(string name)
 		{
-			User u = new User { ID = S.NewID(), Name = name, PWD = "pw" + name, Credits = 100 };
+			User u = new User { ID = S.NewUserID(), Name = name, PWD = "pw" + name, LoginCode = "lc" + name, Credits = 100 };
 			S.Users.Add(u);
 			return u;
 		}
@@ -38,9 +38,10 @@ namespace Game.Tests
 			RaceF.getRaceList();
 			PubF.gUserID = u.ID;
 			PubF.gPWD = u.PWD;
+			PubF.gLoginCode = u.LoginCode;
 			PubF.gUserName = u.Name;
 			NetProcessF.gServerIP = NetProcessF.gMSGIP = Server.Current.Address;
-			NetProcessF.gGroupCurPort = NetProcessF.gMSGCurPort = Server.FirstPort;
+			NetProcessF.gGroupCurPort = NetProcessF.gMSGCurPort = Server.Current.FirstPort;
 			UserGroupF.gGroupInfo_InviteMemberRefresh = UserGroupF.gGroupInfo_GroupMemberRefresh = false;
 			UserGroupF.gGroupChampIn_Refresh = UserGroupF.gGroupChampFightList_Refresh = UserGroupF.gGroupChampFightDetail_Refresh = false;
 			NetProcessF.gConnectType = "N01";
