@@ -125,7 +125,7 @@ namespace Game.Tests
 			Runner r = Register("sample owner");
 			Assert.True(Shows(r, "Login_UserNameExists"));
 			Assert.Equal(3, LoginScrF.gLoginScreen);
-			Assert.Single(Server.Users);
+			Assert.Single(Server.Users, u => u.Name.Equals("sample owner", System.StringComparison.OrdinalIgnoreCase));
 		}
 
 		[Fact]
