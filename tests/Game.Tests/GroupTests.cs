@@ -42,6 +42,9 @@ namespace Game.Tests
 			PubF.gUserName = u.Name;
 			NetProcessF.gServerIP = NetProcessF.gMSGIP = Server.Current.Address;
 			NetProcessF.gGroupCurPort = NetProcessF.gMSGCurPort = Server.Current.FirstPort;
+			// What earlier tests left: a group left (back to the last scene once its box closes), a scene load under way.
+			UserGroupF.gConfirmQuitGroupProcess = false;
+			LoadingBoxF.gCurLoadingScene = "";
 			UserGroupF.gGroupInfo_InviteMemberRefresh = UserGroupF.gGroupInfo_GroupMemberRefresh = false;
 			UserGroupF.gGroupChampIn_Refresh = UserGroupF.gGroupChampFightList_Refresh = UserGroupF.gGroupChampFightDetail_Refresh = false;
 			NetProcessF.gConnectType = "N01";
