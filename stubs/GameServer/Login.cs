@@ -54,7 +54,7 @@ namespace GameServer
 			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, State.Horses.Count(h => h.Owner == u.ID && h.Place == Place.Breeding), u.MaxBornHorse, 0 });
 			f.AddRange(new object[] { 0, u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2, 0, u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2 });
 			f.AddRange(new object[] { 0, u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2 });
-			f.AddRange(Zeros(12));                          // friends, races and places
+			f.AddRange(new object[] { 0, 0, 0, u.INT, u.G1, u.G2, u.G3, u.First, u.Second, u.Third, u.Fourth, u.Lost }); // friends, races and places
 			f.AddRange(new object[] { "", "", "", "", 0, 0 }); // special and full-win lists
 			f.AddRange(Zeros(7 + 12 + 2));                  // cups, top trainer/horse, top cups, results
 			f.AddRange(new object[] { u.GroupID, u.GroupPosition, u.Food1, u.Food15, u.Food16, u.Food17, u.Item[1], u.Item[2], u.Item[3], u.Item[4], u.JockeyCoupon });
