@@ -16,7 +16,7 @@ namespace GameServer
 				return refusal;
 			long count = q.Num(6);
 			int racNo = (int)q.Num(7);
-			long race = count * RaceF.gNoofRaceList + racNo, now = RaceNow();
+			long race = count * RaceF.gNoofRaceList + racNo, now = User.RaceSlot(DateTime.Now);
 			if (race > now)
 				return Reply.Err(1);
 			if (race < now || racNo < 1)

@@ -65,6 +65,7 @@ namespace GameServer
 		{
 			Horse h = lot.Copy();
 			h.ID = State.NewID();
+			h.HHCNo = (int)h.ID;
 			h.Owner = u.ID;
 			h.Place = Place.Ranch;
 			State.Horses.Add(h);

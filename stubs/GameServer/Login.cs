@@ -1,6 +1,7 @@
-// Stand-in of the game server: bootstrap (L01), register and log in (U01), recover (U02), password (U03), silks (U05), Facebook unlink (U15), events (U09).
+// Stand-in of the game server: bootstrap (L01), register and log in (U01), recover (U02), password (U03), silks (U05), Facebook unlink (U15).
 using System;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace GameServer
 {
@@ -39,29 +40,31 @@ namespace GameServer
 			}
 			u.Lang = lang;
 			u.LoginCode = Code(8);
-			return Reply.Ok(LoginFields(u));
+			return Reply.Ok(LoginFields(u, q.Num(6) == 0 ? 0 : u.DailyBonus(State, DateTime.Now)));
 		}
 
-		// The 164 fields of a login, in the order Result_UserLogin reads them.
-		List<object> LoginFields(User u)
+		// The 164 fields of a login, in the order Result_UserLogin reads them; bonus 1 shows the day's login bonus.
+		List<object> LoginFields(User u, int bonus)
 		{
 			int horses = State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Stable).Count;
 			int ranch = State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Ranch).Count;
 			List<object> f = new List<object> { horses + ranch == 0 ? "N" : "" };
 			f.AddRange(new object[] { FirstPort, FirstPort, Address, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, Address, FirstPort });
-			f.AddRange(new object[] { u.ID, u.PWD, u.LoginCode, Reply.U(u.Name), u.GirlNo, 0, 0, 0, 1, 0, PubF.DateToStr(DateTime.Now) });
-			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, 1, 0, ranch, u.MaxRanchHorse, 0, u.MaxBornHorse, 0 });
+			f.AddRange(new object[] { u.ID, u.PWD, u.LoginCode, Reply.U(u.Name), u.GirlNo, u.LoginGift, bonus, 0, 1, 0, PubF.DateToStr(DateTime.Now) });
+			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, State.Horses.Count(h => h.Owner == u.ID && h.Place == Place.Breeding), u.MaxBornHorse, 0 });
 			f.AddRange(new object[] { 0, u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2, 0, u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2 });
 			f.AddRange(new object[] { 0, u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2 });
-			f.AddRange(Zeros(12));                          // friends, races and places
+			f.AddRange(new object[] { 0, 0, u.NoofRace, u.INT, u.G1, u.G2, u.G3, u.First, u.Second, u.Third, u.Fourth, u.Lost }); // friends, races and places
 			f.AddRange(new object[] { "", "", "", "", 0, 0 }); // special and full-win lists
 			f.AddRange(Zeros(7 + 12 + 2));                  // cups, top trainer/horse, top cups, results
 			f.AddRange(new object[] { u.GroupID, u.GroupPosition, u.Food1, u.Food15, u.Food16, u.Food17, u.Item[1], u.Item[2], u.Item[3], u.Item[4], u.JockeyCoupon });
-			f.AddRange(Zeros(8));                           // news counters
+			f.AddRange(u.Notices());
 			f.AddRange(new object[] { "", 0, u.Region });
 			for (int i = 1; i <= 35; i++)
 				f.Add(u.Daily[i]);
-			f.AddRange(new object[] { 86400, 0, 0, "", "", "", "", "", "", "", "", 0, u.Password == "" ? 0 : 1, u.FBID });
+			f.AddRange(new object[] { 86400, 0, 0 });
+			f.AddRange(State.DailyGift.Skip(1));
+			f.AddRange(new object[] { "", 0, u.Password == "" ? 0 : 1, u.FBID });
 			return f;
 		}
 
@@ -143,9 +146,6 @@ namespace GameServer
 			u.FBID = "";
 			return Reply.Ok();
 		}
-
-		// VER LANG DEV: the race count of the news and the events (none running).
-		string U09A(Request q) => Reply.Ok(0, PubF.DateToStr(DateTime.Now.Date), 0);
 	}
 
 	public partial class State

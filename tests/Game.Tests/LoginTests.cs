@@ -38,7 +38,7 @@ namespace Game.Tests
 		}
 
 		// The sample owner returning: the saved settings, then a tap on the start screen.
-		static Runner LogIn(System.Action<User> before = null)
+		internal static Runner LogIn(System.Action<User> before = null)
 		{
 			Runner r = Play.Start();
 			User u = Sample;
@@ -51,7 +51,10 @@ namespace Game.Tests
 			r.Load("LoginScr");
 			r.Frames(5);
 			r.Click(580, 480);
-			Assert.True(Play.Until(r, () => r.Scene == "MainScr"));
+			Assert.True(Play.Until(r, () => r.Scene == "MainScr" && (DailyGiftF.gShowDailyGift || PubF.gEventRacCount != 0)));
+			// The day's login bonus shows first.
+			if (DailyGiftF.gShowDailyGift)
+				r.Click(DailyGiftF.ButDailyGiftBack.x + 23, DailyGiftF.ButDailyGiftBack.y + 23);
 			Assert.True(Play.Until(r, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
 			return r;
 		}
@@ -125,7 +128,7 @@ namespace Game.Tests
 			Runner r = Register("sample owner");
 			Assert.True(Shows(r, "Login_UserNameExists"));
 			Assert.Equal(3, LoginScrF.gLoginScreen);
-			Assert.Single(Server.Users);
+			Assert.Single(Server.Users, u => string.Equals(u.Name, "sample owner", System.StringComparison.OrdinalIgnoreCase));
 		}
 
 		[Fact]

@@ -17,7 +17,7 @@ namespace Game.Tests
 		{
 			Host.PrefsPath = Path.Combine(Path.GetTempPath(), "game-tests-" + Guid.NewGuid().ToString("N") + ".txt");
 			Host.ResetPrefs();
-			Environment.SetEnvironmentVariable("GAME_SERVER_DATA", Path.Combine(Path.GetTempPath(), "game-tests-server.json"));
+			Environment.SetEnvironmentVariable("GAME_SERVER_DATA", Path.Combine(Path.GetTempPath(), "game-tests-server-" + Environment.ProcessId + ".json"));
 			if (GameServer.Server.Current == null)
 				Environment.SetEnvironmentVariable("GAME_PORT", FreePort().ToString());
 			GameServer.Server.Start();

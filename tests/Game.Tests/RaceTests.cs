@@ -31,27 +31,12 @@ namespace Game.Tests
 		}
 
 		// The sample owner returning to the stable, after before has set up the server.
-		internal static Runner LogIn(Action<User> before = null)
-		{
-			Runner r = Play.Start();
-			before?.Invoke(Sample);
-			PubF.gLang = 2;
-			PubF.gUserID = Sample.ID;
-			PubF.gPWD = Sample.PWD;
-			SaveDataF.SaveSetting();
-			SaveDataF.DataSave();
-			r.Load("LoginScr");
-			r.Frames(5);
-			r.Click(580, 480);
-			Assert.True(Play.Until(r, () => r.Scene == "MainScr"));
-			Assert.True(Play.Until(r, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
-			return r;
-		}
+		internal static Runner LogIn(Action<User> before = null) => LoginTests.LogIn(before);
 
 		// The race back races before the one open now: block count and race number.
 		internal static (long, int) RaceBefore(int back)
 		{
-			long v = GameServer.Server.RaceNow() - back - 1;
+			long v = User.RaceSlot(DateTime.Now) - back - 1;
 			return (v / RaceF.gNoofRaceList, (int)(v % RaceF.gNoofRaceList) + 1);
 		}
 
@@ -155,7 +140,7 @@ namespace Game.Tests
 			long prize = x.Result == 1 ? RaceF.gRaceFirstCredits[1, racNo] : x.Result == 2 ? RaceF.gRaceSecondCredits[1, racNo] : x.Result == 3 ? RaceF.gRaceThirdCredits[1, racNo] : 0;
 			Assert.Equal(prize, MainScrF.gResult_WinCredits);
 			Assert.Equal(Sample.Credits, PubF.gCredits);
-			Assert.Equal((0, 1), (FirstLight.RegisterRaceNo, FirstLight.NoofRace));
+			Assert.Equal((0, 1), (FirstLight.RegisterRaceNo, FirstLight.Cups.Count));
 			Assert.Equal(0f, PubF.ObjVal(PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo]));
 			r.Frames(5);
 			Assert.True(Play.Drew(RaceF.gRaceDesc[1, racNo]));
@@ -184,7 +169,7 @@ namespace Game.Tests
 			int mine = Enumerable.Range(1, RunV.gNoofRacingHorse).Single(i => RaceF.gRAC_USR_ID[i] == Sample.ID);
 			Assert.Equal("First Light", RaceF.gRAC_HOR_Name[mine]);
 			Assert.Equal(RaceF.gRAC_Result[mine], MainScrF.gResult_RunNo);
-			Assert.Equal(1, FirstLight.NoofRace);
+			Assert.Single(FirstLight.Cups);
 			Assert.Equal(Sample.Credits, PubF.gCredits);
 			Assert.True(RaceF.CheckRacingStart());
 			r.Frames(5);
