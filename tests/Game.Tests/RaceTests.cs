@@ -169,7 +169,7 @@ namespace Game.Tests
 			int mine = Enumerable.Range(1, RunV.gNoofRacingHorse).Single(i => RaceF.gRAC_USR_ID[i] == Sample.ID);
 			Assert.Equal("First Light", RaceF.gRAC_HOR_Name[mine]);
 			Assert.Equal(RaceF.gRAC_Result[mine], MainScrF.gResult_RunNo);
-			Assert.Single(FirstLight.Cups);
+			Assert.Equal(1, FirstLight.First + FirstLight.Second + FirstLight.Third + FirstLight.Fourth + FirstLight.Lost);
 			Assert.Equal(Sample.Credits, PubF.gCredits);
 			Assert.True(RaceF.CheckRacingStart());
 			r.Frames(5);
