@@ -48,6 +48,14 @@ namespace Player
 			foreach (MonoBehaviour c in components.ToArray())
 				Call(c, "OnGUI");
 			Host.EndFrame();
+			// A plug-in's sign-in screen takes the player out of the app and back: the app is paused twice.
+			if (Prime31.FacebookAndroid.SignInOpened)
+			{
+				Prime31.FacebookAndroid.SignInOpened = false;
+				for (int i = 0; i < 2; i++)
+					foreach (MonoBehaviour c in components.ToArray())
+						Call(c, "OnApplicationPause");
+			}
 		}
 
 		public void Frames(int count)

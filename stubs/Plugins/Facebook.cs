@@ -6,9 +6,11 @@ namespace Prime31
 {
 	public class FacebookAndroid
 	{
+		// Set when a sign-in screen would open, so the host can leave the app and come back to it.
+		public static bool SignInOpened;
 		public static void init(bool printDebug) { }
-		public static void login() { }
-		public static void loginWithPublishPermissions(string[] permissions) { }
+		public static void login() { SignInOpened = true; }
+		public static void loginWithPublishPermissions(string[] permissions) { SignInOpened = true; }
 		public static void logout() { }
 		public static List<object> getSessionPermissions() { return new List<object>(); }
 	}
