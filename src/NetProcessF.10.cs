@@ -473,11 +473,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 		  }
 
 		  // Refreshed at the next 00:15, as the G1 history.
-		  RecordF.gRecordUserG2ChampHistory_RefreshTime = PubF.Left(PubF.DateToStr(System.DateTime.Now), 10) + " 00:15:00";
-		  if (RecordF.gRecordUserG2ChampHistory_RefreshTime.CompareTo(PubF.DateToStr(System.DateTime.Now)) < 0)
-		  {
-		    RecordF.gRecordUserG2ChampHistory_RefreshTime = PubF.Left(PubF.DateToStr(System.DateTime.Now.AddHours(24)), 10) + " 00:15:00";
-		  }
+		  RecordF.gRecordUserG2ChampHistory_RefreshTime = RecordRefreshTime();
 		}
 	}
 	
