@@ -859,7 +859,6 @@ public partial class NetProcessF : MonoBehaviour
     {
         string lReturn = string.Empty;
         int i = 0;
-        long lSec = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
         lReturn = PubF.gGDArr[0];
@@ -873,12 +872,10 @@ public partial class NetProcessF : MonoBehaviour
             return;
         }
         PubF.gArr = PubF.getData2(lData, PubF.gSep);
-        lSec = (long)PubF.ArrayNum(PubF.gArr, i);
+        BuyHorseF.gBuyHorse_StartDate = RaceEventDate(PubF.ArrayNum(PubF.gArr, i));
         i++;
-        BuyHorseF.gBuyHorse_StartDate = lSec == -9999L ? string.Empty : PubF.DateToStr(System.DateTime.Now.AddSeconds(lSec));
-        lSec = (long)PubF.ArrayNum(PubF.gArr, i);
+        BuyHorseF.gBuyHorse_EndDate = RaceEventDate(PubF.ArrayNum(PubF.gArr, i));
         i++;
-        BuyHorseF.gBuyHorse_EndDate = lSec == -9999L ? string.Empty : PubF.DateToStr(System.DateTime.Now.AddSeconds(lSec));
         BuyHorseF.gBuyHorseRecord_RefreshTime = PubF.DateToStr(System.DateTime.Now.AddSeconds(PubF.ArrayNum(PubF.gArr, i)));
         i++;
         BuyHorseF.gBuyHorse_TotalPoint = (long)PubF.ArrayNum(PubF.gArr, i);
