@@ -147,57 +147,23 @@ public partial class NetProcessF : MonoBehaviour {
     /// confirmation box shows.
     /// </summary>
     public static void RanchAddBornSpace() {
-        string lSendData = string.Empty;
-        lSendData = "B16" + PubF.gSep;
-        lSendData = lSendData + PubF.RndShortStrNo() + PubF.gSep;
-        lSendData = lSendData + PubF.gVersion + PubF.gSep;
-        lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-        lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-        lSendData = lSendData + PubF.CStr(PubF.gUserID) + PubF.gSep;
-        lSendData = lSendData + PubF.gPWD + PubF.gSep;
-        lSendData = lSendData + PubF.gLoginCode + PubF.gSep;
-        lSendData = lSendData + PubF.CStr(gTranNo) + PubF.gSep;
-        lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-        lSendData = lSendData + gConnectTime + PubF.gSep;
-        lSendData = "B16" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-        NetF.NetConnect(gServerIP, gRanchCurPort, lSendData, 30);
+        RanchSend("B16", string.Empty);
     }
     /// <summary>
     /// Success gives the coins left and the new size of the breeding farm; "E" 1 is a shortage of
     /// coins, with the coins held.
     /// </summary>
     public static void Result_RanchAddBornSpace(string lData) {
-        string tStatus = string.Empty;
-        int pDat = 0;
-        PubF.gGDArr = PubF.getData(lData, PubF.gSep);
-        lData = PubF.gGDArr[1];
-        tStatus = PubF.gGDArr[0];
+        string tStatus = RanchReply(lData, "B16");
         if (tStatus == "E") {
-            PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            if (PubF.ArrayNum(PubF.gArr, pDat) == 1) {
-                pDat++;
-                PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, pDat);
-                pDat++;
+            if (PubF.ArrayNum(PubF.gArr, 0) == 1) {
+                PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 1);
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
             }
-            return;
+        } else if (tStatus == "") {
+            PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, 0);
+            PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, 1);
         }
-        if (tStatus != "") {
-            if (tStatus == "C" && gTranRetry < 2) {
-                gTranRetry++;
-                gTranReset = false;
-                gConnectType = "B16";
-                gNetProcessStartAgain = true;
-            } else {
-                CheckStandardError(tStatus, lData);
-            }
-            return;
-        }
-        PubF.gArr = PubF.getData2(lData, PubF.gSep);
-        PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, pDat);
-        pDat++;
-        PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, pDat);
-        pDat++;
     }
     /// <summary>
     /// Requests one page of the ranch horse list. gRanchListLastNo is the paging cursor: 0 asks for
