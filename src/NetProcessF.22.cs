@@ -364,12 +364,8 @@ public partial class NetProcessF : MonoBehaviour {
 	/// </summary>
 	public static void Result_RanchBuyHorse(string lData)
 	{
-		string lReturn = string.Empty;
 		int i = 0;
-		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
-		lData = PubF.gGDArr[1];
-		lReturn = PubF.gGDArr[0];
-		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		string lReturn = RanchReply(lData, "B02");
 		if (lReturn == "E")
 		{
 			int lCode = (int)PubF.ArrayNum(PubF.gArr, i);
@@ -391,21 +387,7 @@ public partial class NetProcessF : MonoBehaviour {
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("BuyHorse_NoHorse"), 1);
 			}
 		}
-		else if (lReturn != string.Empty)
-		{
-			if (lReturn == "C" && gTranRetry < 2)
-			{
-				gTranRetry++;
-				gTranReset = false;
-				gConnectType = "B02";
-				gNetProcessStartAgain = true;
-			}
-			else
-			{
-				CheckStandardError(lReturn, lData);
-			}
-		}
-		else
+		else if (lReturn == string.Empty)
 		{
 			string lNames = string.Empty;
 			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, i);
@@ -461,12 +443,8 @@ public partial class NetProcessF : MonoBehaviour {
 	/// </summary>
 	public static void Result_RanchEventBuyHorse(string lData)
 	{
-		string lReturn = string.Empty;
 		int i = 0;
-		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
-		lData = PubF.gGDArr[1];
-		lReturn = PubF.gGDArr[0];
-		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		string lReturn = RanchReply(lData, "B01");
 		if (lReturn == "E")
 		{
 			int lCode = (int)PubF.ArrayNum(PubF.gArr, i);
@@ -482,21 +460,7 @@ public partial class NetProcessF : MonoBehaviour {
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("BuyHorse_GiftGot"), 1);
 			}
 		}
-		else if (lReturn != string.Empty)
-		{
-			if (lReturn == "C" && gTranRetry < 2)
-			{
-				gTranRetry++;
-				gTranReset = false;
-				gConnectType = "B01";
-				gNetProcessStartAgain = true;
-			}
-			else
-			{
-				CheckStandardError(lReturn, lData);
-			}
-		}
-		else
+		else if (lReturn == string.Empty)
 		{
 			BuyHorseF.gBuyHorseRecord_Gift_Get = (int)PubF.ArrayNum(PubF.gArr, i);
 			i++;
@@ -535,33 +499,15 @@ public partial class NetProcessF : MonoBehaviour {
 	/// </summary>
 	public static void Result_RanchToRace(string lData)
 	{
-		string lReturn = string.Empty;
 		int i = 0;
-		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
-		lData = PubF.gGDArr[1];
-		lReturn = PubF.gGDArr[0];
-		PubF.gArr = PubF.getData2(lData, PubF.gSep);
+		string lReturn = RanchReply(lData, "B08");
 		if (lReturn == "E")
 		{
 			i++;
 			PubF.gMaxHorse = (int)PubF.ArrayNum(PubF.gArr, i);
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_Full", PubF.CStr(PubF.gMaxHorse)), 1);
 		}
-		else if (lReturn != string.Empty)
-		{
-			if (lReturn == "C" && gTranRetry < 2)
-			{
-				gTranRetry++;
-				gTranReset = false;
-				gConnectType = "B08";
-				gNetProcessStartAgain = true;
-			}
-			else
-			{
-				CheckStandardError(lReturn, lData);
-			}
-		}
-		else
+		else if (lReturn == string.Empty)
 		{
 			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, i);
 			i++;
