@@ -485,7 +485,7 @@ public partial class NetProcessF : MonoBehaviour {
 		lSendData += PubF.gPWD + PubF.gSep;
 		lSendData += PubF.gLoginCode + PubF.gSep;
 		lSendData += PubF.CStr(gTranNo) + PubF.gSep;
-		lSendData += PubF.CStr(RanchF.gRanchID[PubF.ObjVal(RanchF.gRanchSortNo[RanchF.gRanchSelect])]) + PubF.gSep;
+		lSendData += SelectedRanchID();
 		lSendData += PubF.gStrToUTF8(RanchF.gInputHorseName) + PubF.gSep;
 		lSendData += gConnectCheckKey + PubF.gSep;
 		lSendData += gConnectTime + PubF.gSep;
