@@ -880,7 +880,7 @@ public partial class NetProcessF : MonoBehaviour
         i++;
         BuyHorseF.gBuyHorse_TotalPoint = (long)PubF.ArrayNum(PubF.gArr, i);
         i++;
-        BuyHorseF.gBuyHorse_TotalCoin = (long)PubF.ArrayNum(PubF.gArr, i);
+        // The reimbursed diamonds: SortBuyHorseRecord below works them out from the points and the tiers.
         i++;
         BuyHorseF.gBuyHorse_LastBuyDate = PubF.ArrayStr(PubF.gArr, i, false);
         i++;
