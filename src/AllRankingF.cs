@@ -8,9 +8,6 @@ public class AllRankingF : MonoBehaviour
     [NonSerialized]
     public static bool gShowAllRanking = false;
 
-    [NonSerialized]
-    public static bool gCloseAllRanking = false;
-
     /// <summary>
     /// Set when a race or bet result arrives (R04, E02); the rankings are asked for when that
     /// result is closed.
@@ -49,7 +46,6 @@ public class AllRankingF : MonoBehaviour
 
     public static void Start_AllRanking()
     {
-        gCloseAllRanking = false;
         gShowAllRanking = true;
     }
 
@@ -81,10 +77,6 @@ public class AllRankingF : MonoBehaviour
                 MouseMove();
                 MouseDown();
                 MouseUp();
-            }
-            if (gCloseAllRanking == flag)
-            {
-                gShowAllRanking = false;
             }
         }
     }
@@ -131,7 +123,7 @@ public class AllRankingF : MonoBehaviour
         isPress = false;
         if (!isPress && ControlF.isMouseUp(ButAllRankingClose, lPressPos.x, lPressPos.y))
         {
-            gCloseAllRanking = true;
+            gShowAllRanking = false;
             SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
             isPress = true;
         }
