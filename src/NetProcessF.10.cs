@@ -407,20 +407,7 @@ public partial class NetProcessF : UnityEngine.MonoBehaviour
 
 	public static void RecordUserG2ChampHistory()
 	{
-		string lSendData;
-
-		lSendData = string.Empty;
-
-		lSendData = "D32H" + PubF.gSep;
-		lSendData = lSendData + PubF.gVersion + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gLang) + PubF.gSep;
-		lSendData = lSendData + PubF.CStr(PubF.gDeviceType) + PubF.gSep;
-		lSendData = lSendData + gConnectCheckKey + PubF.gSep;
-		lSendData = lSendData + gConnectTime + PubF.gSep;
-
-		lSendData = "D32H" + PubF.gSep + PubF.EncodeStr(lSendData) + PubF.gInd;
-
-		NetF.NetConnect( gRecordIP, gRecordCurPort, lSendData, 30);
+		RecordList("D32H");
 	}
 
 	public static void Result_RecordUserG2ChampHistory(string lData)

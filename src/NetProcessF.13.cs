@@ -571,8 +571,8 @@ public partial class NetProcessF : MonoBehaviour
         RecordF.gRecordGroupNoofG1_RefreshCount = RaceF.gRAICount;
     }
 
-    // The bet lists carry no id: VER, LANG, DEV as the other record lists.
-    static void RecordBetList(string lCode)
+    // The record lists that carry no id (the bet lists, D32H): VER, LANG, DEV as the other record lists.
+    static void RecordList(string lCode)
     {
         string text = string.Empty;
         text = RuntimeServices.op_Addition(lCode, PubF.gSep);
@@ -598,7 +598,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserBet()
     {
-        RecordBetList("D15");
+        RecordList("D15");
     }
 
     public static void Result_RecordUserBet(string lData)
@@ -639,7 +639,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserBetHistory()
     {
-        RecordBetList("D15H");
+        RecordList("D15H");
     }
 
     public static void Result_RecordUserBetHistory(string lData)
@@ -679,7 +679,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserAccBet()
     {
-        RecordBetList("D16");
+        RecordList("D16");
     }
 
     public static void Result_RecordUserAccBet(string lData)
@@ -719,7 +719,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordUserAccBetHistory()
     {
-        RecordBetList("D16H");
+        RecordList("D16H");
     }
 
     public static void Result_RecordUserAccBetHistory(string lData)
@@ -757,7 +757,7 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordCurBet()
     {
-        RecordBetList("D25");
+        RecordList("D25");
     }
 
     public static void Result_RecordCurBet(string lData)
