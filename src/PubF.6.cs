@@ -494,18 +494,9 @@ public partial class PubF : MonoBehaviour
 		return (lNo >= 0 && lNo < lArr.length) ? ValNum(CStr(lArr[lNo])) : 0;
 	}
 	
-	public static double ArrayNum(string[] lArr, int lNo) {
-		return (lNo >= 0 && lNo < lArr.Length) ? ValNum(lArr[lNo]) : 0;
-	}
-	
 	// Field lNo as text; lUTF8 reads the hex text format (see gUTF8ToStr).
 	public static string ArrayStr(Array lArr, int lNo, bool lUTF8) {
 		string lStr = (lNo >= 0 && lNo < lArr.length) ? CStr(lArr[lNo]) : string.Empty;
-		return lUTF8 ? gUTF8ToStr(lStr) : lStr;
-	}
-	
-	public static string ArrayStr(string[] lArr, int lNo, bool lUTF8) {
-		string lStr = (lNo >= 0 && lNo < lArr.Length && lArr[lNo] != null) ? lArr[lNo] : string.Empty;
 		return lUTF8 ? gUTF8ToStr(lStr) : lStr;
 	}
 	
