@@ -305,12 +305,12 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 		gDetailTexWidthArr[lArrNo] = 0;
 		gDetailTexHeightArr[lArrNo] = 0;
 		}
-	/// <summary>
-	/// A width and height of 0 tell Draw_New_Bar_Detail to draw the texture at its own size.
-	/// </summary>
 	public static void SetDetailArr( int lArrNo, string lDesc, int lType = 0 ){
 		SetDetailArr(lArrNo, lDesc, lType, UnityEngine.Color.white, 4);
 	}
+	/// <summary>
+	/// A width and height of 0 tell Draw_New_Bar_Detail to draw the texture at its own size.
+	/// </summary>
 	public static void SetDetailArr( int lArrNo, UnityEngine.Texture lTex ){
 		gDetailDescArr[lArrNo] = string.Empty;
 		gDetailDescTypeArr[lArrNo] = 0;
