@@ -584,10 +584,7 @@ public partial class NetProcessF : MonoBehaviour {
     /// The data slot of the ranch horse with ID lID, 0 when it is not in the list.
     /// </summary>
     static int RanchSlot(object lID) {
-        for (int i = 1; i < RanchF.gRanchID.length; i++) {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RanchF.gRanchID[i], lID)) return i;
-        }
-        return 0;
+        return System.Math.Max(0, PubF.InArray(RanchF.gRanchID, lID));
     }
 
     static string SelectedRanchID() {
