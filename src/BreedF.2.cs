@@ -235,13 +235,10 @@ public partial class BreedF : MonoBehaviour {
 	/// 1) or the dam (gBornMode 2).
 	/// </summary>
 	public virtual void SelectBornFMID(int lRow) {
-		object lID = lSelectBorn_ID[System.Convert.ToInt32(lSelectBorn_SortNo[lRow])];
-		for (int i = 1; i < gBHO_ID.length; i++) {
-			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gBHO_ID[i], lID)) {
-				if (gBornMode == 1) gBorn_Father_ArrNo = i;
-				else gBorn_Mother_ArrNo = i;
-				break;
-			}
+		int lSlot = PubF.InArray(gBHO_ID, lSelectBorn_ID[System.Convert.ToInt32(lSelectBorn_SortNo[lRow])]);
+		if (lSlot > 0) {
+			if (gBornMode == 1) gBorn_Father_ArrNo = lSlot;
+			else gBorn_Mother_ArrNo = lSlot;
 		}
 	}
 }
