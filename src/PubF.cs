@@ -324,11 +324,6 @@ public partial class PubF : MonoBehaviour
 	public static long gGRPID;
 	[System.NonSerialized]
 	public static int gGRPPosition;
-	// Group positions (gGRPPosition, RaceF.gRAC_GRP_Position), as TxtF.Group_Grade names them: 9 the leader.
-	public class GRPPosition
-	{
-		public const int PRESIDENT = 9;
-	}
 	[System.NonSerialized]
 	public static long gGRPRecordRank;
 	/// <summary>

@@ -332,7 +332,7 @@ bool wRE = true;
 						PubF.SetDetailArr(6, RaceF.gRAC_GRP_Name[wHNo], 1, Color.yellow, 3);
 						else
 						PubF.SetDetailArr(6, RaceF.gRAC_GRP_Name[wHNo], 1, Color.white, 3);
-						if (RaceF.gRAC_GRP_Position[wHNo] == PubF.GRPPosition.PRESIDENT)
+						if (RaceF.gRAC_GRP_Position[wHNo] == PubF.gGRPPosition)
 						PubF.SetDetailArr(7, TxtF.Group_Grade[PubF.ObjVal(RaceF.gRAC_GRP_Position[wHNo])], 1, Color.yellow, 4);
 						else
 						PubF.SetDetailArr(7, TxtF.Group_Grade[PubF.ObjVal(RaceF.gRAC_GRP_Position[wHNo])], 1, Color.white, 4);
