@@ -44,7 +44,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse f = HorseOf(q, 8, u, Place.Breeding), m = HorseOf(q, 9, u, Place.Breeding);
+			Horse f = State.HorseOf(u, q.Num(8), Place.Breeding), m = State.HorseOf(u, q.Num(9), Place.Breeding);
 			if (f == null || m == null || f.Born != 2 || m.Born != 1)
 				return Reply.Status("R2");
 			int stable = State.HorsesOf(u.ID, Place.Stable).Count;
@@ -78,7 +78,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
 			if (h == null)
 				return Reply.Status("R2");
 			h.Place = Place.Retired;
@@ -93,8 +93,8 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
-			List<Horse> used = Enumerable.Range(10, (int)q.Num(9)).Select(i => HorseOf(q, i, u, Place.Breeding)).ToList();
+			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
+			List<Horse> used = Enumerable.Range(10, (int)q.Num(9)).Select(i => State.HorseOf(u, q.Num(i), Place.Breeding)).ToList();
 			if (h == null || h.Born == 0 || used.Count == 0 || used.Exists(x => x == null || x.Born != 0))
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gRecoverHorseCoin)
@@ -116,7 +116,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
 			if (h == null)
 				return Reply.Status("R2");
 			if (u.Coin < 100 - h.BornFlag)

@@ -29,8 +29,8 @@ namespace GameServer
 			List<Horse> sale = State.AuctionLots;
 			if (u.Coin < price)
 				return Reply.Err(1, u.Coin);
-			if (Ranch(u).Count + qty > u.MaxRanchHorse)
-				return Reply.Err(2, Ranch(u).Count, u.MaxRanchHorse);
+			if (State.HorsesOf(u.ID, Place.Ranch).Count + qty > u.MaxRanchHorse)
+				return Reply.Err(2, State.HorsesOf(u.ID, Place.Ranch).Count, u.MaxRanchHorse);
 			if (sale.Count == 0)
 				return Reply.Err(3);
 			u.Coin -= price;
@@ -41,7 +41,7 @@ namespace GameServer
 			List<object> f = new List<object>();
 			for (int i = 0; i < qty; i++)
 				f.AddRange(Won(u, sale[State.NextLot++ % sale.Count]).BuyRecord());
-			return Reply.Ok(u.Coin, Ranch(u).Count, u.Daily[23], u.AuctionPoint, qty, f);
+			return Reply.Ok(u.Coin, State.HorsesOf(u.ID, Place.Ranch).Count, u.Daily[23], u.AuctionPoint, qty, f);
 		}
 
 		// VER LANG DEV UID PWD LC TRAN: the event's gift horse for the owner whose points reached the top tier · gift taken · ranch horses · BUYHORSE.
@@ -57,7 +57,7 @@ namespace GameServer
 				return Reply.Err(1, u.AuctionPoint);
 			u.AuctionGift = 1;
 			Horse h = Won(u, e.Horse);
-			return Reply.Ok(u.AuctionGift, Ranch(u).Count, h.BuyRecord());
+			return Reply.Ok(u.AuctionGift, State.HorsesOf(u.ID, Place.Ranch).Count, h.BuyRecord());
 		}
 
 		// A new horse of the owner's ranch, made after a lot.
@@ -72,23 +72,21 @@ namespace GameServer
 			return h;
 		}
 
-		List<Horse> Ranch(User u) => State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Ranch);
-
 		// VER LANG DEV UID PWD LC TRAN RANCHID NAME: the named horse moves to the stable · gHorse · gRanchHorse · HORSEREC.
 		string B08(Request q)
 		{
 			User u = Owner(q, 4, 5, 6, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = State.Horses.Find(o => o.ID == q.Num(8) && o.Owner == u.ID && o.Place == Place.Ranch);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
-			int stable = State.Horses.FindAll(o => o.Owner == u.ID && o.Place == Place.Stable).Count;
+			int stable = State.HorsesOf(u.ID, Place.Stable).Count;
 			if (stable >= u.MaxHorse)
 				return Reply.Err(1, u.MaxHorse);
 			h.Name = q.Text(9).Trim();
 			h.Place = Place.Stable;
-			List<object> f = new List<object> { stable + 1, Ranch(u).Count };
+			List<object> f = new List<object> { stable + 1, State.HorsesOf(u.ID, Place.Ranch).Count };
 			f.AddRange(h.Record());
 			return Reply.Ok(f);
 		}

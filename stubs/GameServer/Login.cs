@@ -46,12 +46,12 @@ namespace GameServer
 		// The 164 fields of a login, in the order Result_UserLogin reads them; bonus 1 shows the day's login bonus.
 		List<object> LoginFields(User u, int bonus)
 		{
-			int horses = State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Stable).Count;
-			int ranch = State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Ranch).Count;
+			int horses = State.HorsesOf(u.ID, Place.Stable).Count;
+			int ranch = State.HorsesOf(u.ID, Place.Ranch).Count;
 			List<object> f = new List<object> { horses + ranch == 0 ? "N" : "" };
 			f.AddRange(new object[] { FirstPort, FirstPort, Address, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, FirstPort, Address, FirstPort });
 			f.AddRange(new object[] { u.ID, u.PWD, u.LoginCode, Reply.U(u.Name), u.GirlNo, u.LoginGift, bonus, 0, 1, 0, PubF.DateToStr(DateTime.Now) });
-			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, State.Horses.Count(h => h.Owner == u.ID && h.Place == Place.Breeding), u.MaxBornHorse, 0 });
+			f.AddRange(new object[] { u.Credits, u.Coin, u.SpecialPoint, u.ActionCount, u.ActionRacNo, u.MaxActionPoint, horses, u.MaxHorse, u.NoofWeek, 0, ranch, u.MaxRanchHorse, State.HorsesOf(u.ID, Place.Breeding).Count, u.MaxBornHorse, 0 });
 			f.AddRange(new object[] { 0, u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2, 0, u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2 });
 			f.AddRange(new object[] { 0, u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2 });
 			f.AddRange(new object[] { 0, 0, u.NoofRace, u.INT, u.G1, u.G2, u.G3, u.First, u.Second, u.Third, u.Fourth, u.Lost }); // friends, races and places

@@ -57,16 +57,11 @@ namespace GameServer
 			Horses.Add(h);
 			return h;
 		}
-
-		public List<Horse> HorsesOf(long owner, Place place) => Horses.FindAll(h => h.Owner == owner && h.Place == place);
 	}
 
 	public partial class Server
 	{
 		public const int StableSpaceCap = 20;
-
-		// A horse of user u at the given place, by its ID at field i.
-		Horse HorseOf(Request q, int i, User u, Place place) => State.Horses.Find(h => h.ID == q.Num(i) && h.Owner == u.ID && h.Place == place);
 
 		// RANCHREC: the 19 fields a ranch row holds (C01, C02).
 		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.HHCNo, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
@@ -106,7 +101,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
 			User to = State.UserByID(q.Num(9));
 			if (h == null)
 				return Reply.Status("R2");
@@ -128,7 +123,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
 			if (h.OnBid == 1)
@@ -145,8 +140,8 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse to = HorseOf(q, 8, u, Place.Ranch);
-			List<Horse> parts = Enumerable.Range(9, 5).Where(i => q.Num(i) != 0).Select(i => HorseOf(q, i, u, Place.Ranch)).ToList();
+			Horse to = State.HorseOf(u, q.Num(8), Place.Ranch);
+			List<Horse> parts = Enumerable.Range(9, 5).Where(i => q.Num(i) != 0).Select(i => State.HorseOf(u, q.Num(i), Place.Ranch)).ToList();
 			if (to == null || parts.Count == 0 || parts.Contains(null) || parts.Contains(to))
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gCombineHorseCoin)
@@ -243,7 +238,7 @@ namespace GameServer
 		// One ancestor and, up to the fourth generation, its parents; one known by name only has no line, ability or points.
 		void Ancestors(List<object> r, long id, string name, int generation)
 		{
-			Horse h = id == 0 ? null : State.Horses.Find(x => x.ID == id);
+			Horse h = id == 0 ? null : State.HorseByID(id);
 			r.AddRange(h == null ? new object[] { Reply.U(name), 0, "", 0 } : new object[] { Reply.U(h.Name), h.Line, Ability(h), h.BreedPoint });
 			if (generation < 4)
 			{
@@ -261,7 +256,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
 			if (h.OnBid == 1)
