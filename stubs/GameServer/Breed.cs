@@ -75,12 +75,9 @@ namespace GameServer
 		// B14: retires a farm horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: farm horses · the farm list.
 		string B14(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
+			Horse h = OwnHorse(q, 8, Place.Breeding, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			h.Place = Place.Retired;
 			return Reply.Ok(State.HorsesOf(u.ID, Place.Breeding).Count, Farm(u));
 		}
@@ -113,12 +110,9 @@ namespace GameServer
 		// Refusal: E 1 · coins. Reply: coins.
 		string U10(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
+			Horse h = OwnHorse(q, 8, Place.Breeding, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (u.Coin < 100 - h.BornFlag)
 				return Reply.Err(1, u.Coin);
 			u.Spend(State, 100 - h.BornFlag);

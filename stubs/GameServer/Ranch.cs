@@ -98,13 +98,10 @@ namespace GameServer
 		// Refusals: E 1 · credits (too few), E 2 (no such user).
 		string B03(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
-			User to = State.UserByID(q.Num(9));
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
+			User to = State.UserByID(q.Num(9));
 			if (u.Credits < PubF.gTransferHorseCredits)
 				return Reply.Err(1, u.Credits);
 			if (to == null || to == u)
@@ -120,12 +117,9 @@ namespace GameServer
 		// B04: retires a ranch horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses.
 		string B04(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Retired;
@@ -253,12 +247,9 @@ namespace GameServer
 		// B13: sends a ranch horse to the breeding farm. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses · farm horses · BORNREC.
 		string B13(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Breeding;
