@@ -21,18 +21,11 @@ namespace GameServer
 			return new List<object>(new object[] { farm.Count }.Concat(farm.SelectMany(BornRec)));
 		}
 
-		// C03: one page of the farm. Fields: 4 UID, 6 PWD, 8 last record number sent, 9 size hint (200 characters a row).
-		// Reply: farm horses · rows · next last number (0 = no more) · rows × BORNREC.
+		// C03: one page of the farm. Fields: 4 UID, 6 PWD, 8 last record number sent, 9 size hint. Rows: BORNREC.
 		string C03(Request q)
 		{
 			User u = Owner(q, 4, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			List<Horse> all = State.HorsesOf(u.ID, Place.Breeding);
-			int from = (int)q.Num(8), size = Math.Max(1, (int)q.Num(9) / 200);
-			List<Horse> page = all.Skip(from).Take(size).ToList();
-			int next = from + page.Count < all.Count ? from + page.Count : 0;
-			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(BornRec).ToList());
+			return u == null ? refusal : HorsePage(State.HorsesOf(u.ID, Place.Breeding), q.Num(8), q.Num(9), BornRec);
 		}
 
 		// C04: breeds a stallion and a mare of the farm at full readiness; the named foal waits at the ranch as a new

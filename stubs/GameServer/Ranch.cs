@@ -67,18 +67,19 @@ namespace GameServer
 		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.HHCNo, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
 			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.OnBid };
 
-		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint (200 characters a row).
-		// Reply: ranch horses · rows · next last number (0 = no more) · rows × RANCHREC.
+		// One page of a list of horses from the last record number sent (0 = first page), as many rows as the size hint holds
+		// (200 characters a row): horses · rows · next last number (0 = no more) · the rows.
+		static string HorsePage(List<Horse> all, long from, long hint, Func<Horse, IEnumerable<object>> row)
+		{
+			List<Horse> page = all.Skip((int)from).Take(Math.Max(1, (int)hint / 200)).ToList();
+			return Reply.Ok(all.Count, page.Count, from + page.Count < all.Count ? from + page.Count : 0, page.SelectMany(row).ToList());
+		}
+
+		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent, 10 size hint. Rows: RANCHREC.
 		string C01A(Request q)
 		{
 			User u = Owner(q, 4, 7, 8, out string refusal);
-			if (u == null)
-				return refusal;
-			List<Horse> all = State.HorsesOf(u.ID, Place.Ranch);
-			int from = (int)q.Num(9), size = Math.Max(1, (int)q.Num(10) / 200);
-			List<Horse> page = all.Skip(from).Take(size).ToList();
-			int next = from + page.Count < all.Count ? from + page.Count : 0;
-			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(RanchRec).ToList());
+			return u == null ? refusal : HorsePage(State.HorsesOf(u.ID, Place.Ranch), q.Num(9), q.Num(10), RanchRec);
 		}
 
 		// C02A: the horses new at the ranch (foals, transfers, event horses), which stop being new. Fields: 4 UID, 6 PWD.
