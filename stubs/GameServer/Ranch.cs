@@ -157,31 +157,23 @@ namespace GameServer
 			return Reply.Ok(u.Coin, State.HorsesOf(u.ID, Place.Ranch).Count, to.Grade, to.GradePer);
 		}
 
-		// B11: one more ranch place for gRanchAddSpaceCoin. Fields: 5 UID, 6 PWD. Refusal: E 1 · coins. Reply: coins · ranch places.
-		string B11(Request q)
+		// One more place bought for coins; more adds it and gives the places. Fields: 5 UID, 6 PWD. Refusal: E 1 · coins. Reply: coins · places.
+		string MorePlaces(Request q, int coin, Func<User, int> more)
 		{
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			if (u.Coin < PubF.gRanchAddSpaceCoin)
+			if (u.Coin < coin)
 				return Reply.Err(1, u.Coin);
-			u.Spend(State, PubF.gRanchAddSpaceCoin);
-			u.MaxRanchHorse++;
-			return Reply.Ok(u.Coin, u.MaxRanchHorse);
+			u.Spend(State, coin);
+			return Reply.Ok(u.Coin, more(u));
 		}
 
+		// B11: one more ranch place for gRanchAddSpaceCoin.
+		string B11(Request q) => MorePlaces(q, PubF.gRanchAddSpaceCoin, u => ++u.MaxRanchHorse);
+
 		// B16: RND VER LANG DEV UID PWD LC TRAN; one more place on the breeding farm for gRanchAddBornSpaceCoin coins.
-		string B16(Request q)
-		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			if (u.Coin < PubF.gRanchAddBornSpaceCoin)
-				return Reply.Err(1, u.Coin);
-			u.Spend(State, PubF.gRanchAddBornSpaceCoin);
-			u.MaxBornHorse++;
-			return Reply.Ok(u.Coin, u.MaxBornHorse);
-		}
+		string B16(Request q) => MorePlaces(q, PubF.gRanchAddBornSpaceCoin, u => ++u.MaxBornHorse);
 
 		// H04: more stable places; plan p costs gHorseAddSpace_Plan<p> and adds p places, up to 20.
 		// Fields: 6 UID, 7 PWD, 9 plan. Refusals: E 1 · coins, E 2 · places · expiry race (at the cap). Reply: coins · places · expiry race.
