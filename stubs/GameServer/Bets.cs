@@ -23,7 +23,7 @@ namespace GameServer
 				return Reply.Err(2);
 			Race r = RaceOf(count, racNo);
 			int n = r.Runners.Count, pairs = n * (n - 1) / 2;
-			Bet b = State.Bets.Find(o => o.User == u.ID && o.Count == count && o.RacNo == racNo) ?? new Bet { User = u.ID, Count = count, RacNo = racNo, Win = new int[n + 1], Place = new int[n + 1], Q = new int[pairs], PQ = new int[pairs] };
+			Bet b = BetOf(u, count, racNo) ?? new Bet { User = u.ID, Count = count, RacNo = racNo, Win = new int[n + 1], Place = new int[n + 1], Q = new int[pairs], PQ = new int[pairs] };
 			int[][] now2 = { Amounts(q[9], n, 1), Amounts(q[10], n, 1), Amounts(q[11], pairs, 0), Amounts(q[12], pairs, 0) };
 			int[][] held = { b.Win, b.Place, b.Q, b.PQ };
 			long cost = now2.Sum(a => a.Sum());
@@ -65,6 +65,9 @@ namespace GameServer
 			return s.ToString();
 		}
 
+		// The owner's bets on a race.
+		Bet BetOf(User u, long count, int racNo) => State.Bets.Find(o => o.User == u.ID && o.Count == count && o.RacNo == racNo);
+
 		// The slot of the pair of runners a < b.
 		static int Pair(int n, int a, int b)
 		{
@@ -81,7 +84,7 @@ namespace GameServer
 				return refusal;
 			long count = q.Num(9);
 			int racNo = (int)q.Num(10);
-			Bet b = State.Bets.Find(o => o.User == u.ID && o.Count == count && o.RacNo == racNo);
+			Bet b = BetOf(u, count, racNo);
 			if (b == null)
 				return Reply.Err(5);
 			if (RaceStart(count, racNo) > DateTime.Now)
