@@ -17,11 +17,9 @@ namespace GameServer
 		const int MaxFriend = 50;
 
 		// FRIEND: UserID · FBID · Name · silks · this season · all seasons · cups · titles.
-		static object[] FriendRec(User f) => new object[] { f.ID, f.FBID, Reply.U(f.Name),
-			f.BodyStyle, f.BodyColour0, f.BodyColour1, f.BodyColour2, f.SleeveStyle, f.SleeveColour0, f.SleeveColour1, f.SleeveColour2,
-			f.CapStyle, f.CapColour0, f.CapColour1, f.CapColour2, f.CurPoint, f.CurG1, f.CurG2, f.CurG3,
+		static IEnumerable<object> FriendRec(User f) => Flat(f.ID, f.FBID, Reply.U(f.Name), f.Silks(), f.CurPoint, f.CurG1, f.CurG2, f.CurG3,
 			f.INT, f.G1, f.G2, f.G3, f.First, f.Second, f.Third, f.Fourth, f.Lost, f.CupINT, f.CupG1, f.CupG2, f.CupG3,
-			f.NoofFullWin, f.NoofTopTrainer, f.NoofTopHorse };
+			f.NoofFullWin, f.NoofTopTrainer, f.NoofTopHorse);
 
 		// The daily event 11 counts the friends one has ("Have {0} friend(s)").
 		static void Counted(params User[] users)
