@@ -17,7 +17,7 @@ namespace GameServer
 		const int MaxFriend = 50;
 
 		// FRIEND: UserID · FBID · Name · silks · this season · all seasons · cups · titles.
-		static IEnumerable<object> FriendRec(User f) => Flat(f.ID, f.FBID, Reply.U(f.Name), f.Silks(), f.CurPoint, f.CurG1, f.CurG2, f.CurG3,
+		static IEnumerable<object> FriendRec(User f) => Reply.Flat(f.ID, f.FBID, Reply.U(f.Name), f.Silks(), f.CurPoint, f.CurG1, f.CurG2, f.CurG3,
 			f.INT, f.G1, f.G2, f.G3, f.First, f.Second, f.Third, f.Fourth, f.Lost, f.CupINT, f.CupG1, f.CupG2, f.CupG3,
 			f.NoofFullWin, f.NoofTopTrainer, f.NoofTopHorse);
 

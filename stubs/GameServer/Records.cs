@@ -131,18 +131,7 @@ namespace GameServer
 		public static List<Row> Ranked(IEnumerable<Row> rows, int key) => rows.OrderByDescending(r => r.S[key]).ThenByDescending(r => r.S[P]).ToList();
 
 		// A row's fields: a season's record (or part of it) and nested field lists are spread.
-		public static List<object> F(params object[] fields)
-		{
-			List<object> l = new List<object>();
-			foreach (object o in fields)
-				if (o is IEnumerable<long> n)
-					l.AddRange(n.Cast<object>());
-				else if (o is List<object> sub)
-					l.AddRange(sub);
-				else
-					l.Add(o);
-			return l;
-		}
+		public static List<object> F(params object[] fields) => Reply.Flat(fields).ToList();
 
 		public static List<object> Who(Trainer t) => F(t.ID, t.FBID, Reply.U(t.Name));
 

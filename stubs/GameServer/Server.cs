@@ -1,6 +1,8 @@
 // Stand-in of the game's server: listens on 127.0.0.1 ports 3000-3009, one request per connection, answered from State.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -113,24 +115,19 @@ namespace GameServer
 		public static string Status(string status, params object[] fields)
 		{
 			StringBuilder s = new StringBuilder(status).Append(PubF.gSep);
-			foreach (object o in fields)
-				s.Append(o is IEnumerable<object> list ? Join(list) : PubF.CStr(o) + PubF.gSep);
+			foreach (object o in Flat(fields))
+				s.Append(PubF.CStr(o)).Append(PubF.gSep);
 			return s.ToString();
 		}
+
+		// The fields with each list among them (but text) spread in its place.
+		public static IEnumerable<object> Flat(params object[] fields) => fields.SelectMany(o => o is IEnumerable list && o is not string ? list.Cast<object>() : new[] { o });
 
 		public static string Ok(params object[] fields) => Status("", fields);
 		public static string Err(int reason, params object[] fields) => Status("E", Prepend(reason, fields));
 
 		// Text that the client reads with ArrayStr(…, true).
 		public static string U(string text) => PubF.gStrToUTF8(text ?? "");
-
-		static string Join(IEnumerable<object> list)
-		{
-			StringBuilder s = new StringBuilder();
-			foreach (object o in list)
-				s.Append(PubF.CStr(o)).Append(PubF.gSep);
-			return s.ToString();
-		}
 
 		static object[] Prepend(object first, object[] rest)
 		{
