@@ -146,9 +146,7 @@ namespace GameServer
 				GiftList = "5~2~20~10~50~30",
 				Horse = Horse.Plain("Golden Gavel", "F", 5, 14, 1400, 2400, "2", "Gold Rush", "Auction Queen"),
 			};
-			User s = new User { ID = NewUserID(), Name = "Sample Owner", PWD = "SAMPLEPWD1", Password = "sample123", Lang = 2, GirlNo = 2, Region = 1, G1 = 3 };
-			s.Start(this);
-			Users.Add(s);
+			User s = NewOwner(new User { Name = "Sample Owner", PWD = "SAMPLEPWD1", Password = "sample123", Lang = 2, GirlNo = 2, Region = 1, G1 = 3 });
 			foreach (Horse h in new[] { Horse.Plain("First Light", "M", 4, 3, 1200, 2000, "2", "Star Dancer", "Dawn Light"), Horse.Plain("Night Runner", "F", 3, 6, 1400, 2400, "3", "Storm King", "Dark Sky") })
 			{
 				h.ID = NewID();

@@ -28,9 +28,7 @@ namespace GameServer
 					return Reply.Err(3);
 				if (State.Users.Count >= State.MaxLogin)
 					return Reply.Err(8, State.MaxLogin);
-				u = new User { ID = State.NewUserID(), Name = name, PWD = Code(10), GirlNo = (int)q.Num(9), Region = (int)q.Num(10) };
-				u.Start(State);
-				State.Users.Add(u);
+				u = State.NewOwner(new User { Name = name, PWD = Code(10), GirlNo = (int)q.Num(9), Region = (int)q.Num(10) });
 			}
 			else
 			{
@@ -157,6 +155,19 @@ namespace GameServer
 
 		// Owner IDs have the nine digits that account recovery asks for.
 		public long NewUserID() => NextUserID++;
+
+		// A new owner among the users, with an owner ID and the plain starting values.
+		public User NewOwner(User u)
+		{
+			u.ID = NewUserID();
+			(u.Credits, u.Coin, u.MaxActionPoint) = (StartCredits, StartCoin, StartActionPoint);
+			(u.MaxHorse, u.MaxRanchHorse, u.MaxBornHorse) = (StartMaxHorse, StartMaxRanchHorse, StartMaxBornHorse);
+			(u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2) = (1, 1, 20, 9);
+			(u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2) = (1, 20, 1, 9);
+			(u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2) = (1, 9, 20, 1);
+			Users.Add(u);
+			return u;
+		}
 	}
 
 	public partial class User
@@ -165,18 +176,5 @@ namespace GameServer
 		public int SpecialPoint;
 		public int[] Daily = new int[36];
 		public string FBID = "";
-
-		public void Start(State s)
-		{
-			Credits = s.StartCredits;
-			Coin = s.StartCoin;
-			MaxActionPoint = s.StartActionPoint;
-			MaxHorse = s.StartMaxHorse;
-			MaxRanchHorse = s.StartMaxRanchHorse;
-			MaxBornHorse = s.StartMaxBornHorse;
-			(CapStyle, CapColour0, CapColour1, CapColour2) = (1, 1, 20, 9);
-			(BodyStyle, BodyColour0, BodyColour1, BodyColour2) = (1, 20, 1, 9);
-			(SleeveStyle, SleeveColour0, SleeveColour1, SleeveColour2) = (1, 9, 20, 1);
-		}
 	}
 }

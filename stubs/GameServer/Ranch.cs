@@ -31,10 +31,8 @@ namespace GameServer
 		{
 			foreach (string name in new[] { "Northern Star", "Royal Wind", "Golden Hoof" })
 				Lines.Add(new Bloodline { ID = Lines.Count + 1, Root = Lines.Count + 1, Name = name });
-			User b = new User { ID = NewUserID(), Name = "Sample Breeder", PWD = "SAMPLEPWD2", Password = "breeder123", Lang = 2, GirlNo = 1, Region = 1 };
-			b.Start(this);
+			User b = NewOwner(new User { Name = "Sample Breeder", PWD = "SAMPLEPWD2", Password = "breeder123", Lang = 2, GirlNo = 1, Region = 1 });
 			b.Coin = 300;
-			Users.Add(b);
 			Horse old = Sample(0, Place.Retired, "Northern Star", "M", 0, 1, "Polar Light", "Snow Queen");
 			Horse sire = Sample(0, Place.Retired, "Star Dancer", "M", 0, 1, old.Name, "Dance Hall", old.ID);
 			Horse dam = Sample(0, Place.Retired, "Dawn Light", "F", 0, 2, "Royal Wind", "First Dawn");

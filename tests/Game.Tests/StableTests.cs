@@ -17,9 +17,7 @@ namespace Game.Tests
 		static Runner Stable(out User u, out Horse h, Action<User, Horse> before = null)
 		{
 			Runner r = Play.Start();
-			u = new User { ID = Server.NewUserID(), Name = "Tester", PWD = "pw", LastBonusDay = DateTime.Now.ToString("yyyy/MM/dd") };
-			u.Start(Server);
-			Server.Users.Add(u);
+			u = Server.NewOwner(new User { Name = "Tester", PWD = "pw", LastBonusDay = DateTime.Now.ToString("yyyy/MM/dd") });
 			foreach (string name in new[] { "Morning Star", "River Song" })
 			{
 				Horse x = Horse.Plain(name, "M", 3, 1, 1200, 2000, "1", "Star Dancer", "Dawn Light");
