@@ -46,16 +46,16 @@ namespace GameServer
 			if (f.BornFlag < 100 || m.BornFlag < 100)
 				return Reply.Err(2);
 			Func<Func<Horse, int>, int> avg = a => (a(f) + a(m)) / 2;
-			long id = State.NewID();
-			State.Horses.Add(new Horse
+			Horse foal = State.AddHorse(new Horse
 			{
-				ID = id, HHCNo = (int)id, Owner = u.ID, Place = Place.Ranch, New = true, Name = q.Text(10), Sex = State.NextID % 2 == 0 ? "M" : "F",
+				New = true, Name = q.Text(10),
 				Father = f.Name, Mother = m.Name, FatherID = f.ID, MotherID = m.ID, Line = f.Line, Grade = 1, RunningMethod = f.RunningMethod, HR = m.HR, Hair = f.Hair,
 				MinDistance = avg(h => h.MinDistance), MaxDistance = avg(h => h.MaxDistance), MaxSpeed = avg(h => h.MaxSpeed), MinSpeed = avg(h => h.MinSpeed),
 				SpeedPer = avg(h => h.SpeedPer), Power = avg(h => h.Power), Green = avg(h => h.Green), Dirt = avg(h => h.Dirt), Rain = avg(h => h.Rain),
 				Starting = avg(h => h.Starting), Control = avg(h => h.Control), TurnRound = avg(h => h.TurnRound), Heart = avg(h => h.Heart),
 				Clockwise = avg(h => h.Clockwise), CounterClock = avg(h => h.CounterClock), Oblique = avg(h => h.Oblique),
-			});
+			}, u.ID, Place.Ranch);
+			foal.Sex = State.NextID % 2 == 0 ? "M" : "F";
 			foreach (Horse p in new[] { f, m })
 			{
 				p.BornFlag = 0;

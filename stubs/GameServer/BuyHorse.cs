@@ -61,16 +61,7 @@ namespace GameServer
 		}
 
 		// A new horse of the owner's ranch, made after a lot.
-		Horse Won(User u, Horse lot)
-		{
-			Horse h = lot.Copy();
-			h.ID = State.NewID();
-			h.HHCNo = (int)h.ID;
-			h.Owner = u.ID;
-			h.Place = Place.Ranch;
-			State.Horses.Add(h);
-			return h;
-		}
+		Horse Won(User u, Horse lot) => State.AddHorse(lot.Copy(), u.ID, Place.Ranch);
 
 		// VER LANG DEV UID PWD LC TRAN RANCHID NAME: the named horse moves to the stable · gHorse · gRanchHorse · HORSEREC.
 		string B08(Request q)

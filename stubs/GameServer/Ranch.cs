@@ -48,11 +48,8 @@ namespace GameServer
 
 		Horse Sample(long owner, Place place, string name, string sex, int born, int line, string father, string mother, long fatherID = 0, long motherID = 0)
 		{
-			Horse h = Horse.Plain(name, sex, 3, 1 + (int)(NextID % 10), 1200, 2000, "2", father, mother);
-			h.ID = NewID();
-			h.HHCNo = (int)h.ID;
-			(h.Owner, h.Place, h.Born, h.Line, h.FatherID, h.MotherID, h.NoofMonth) = (owner, place, born, line, fatherID, motherID, 24);
-			Horses.Add(h);
+			Horse h = AddHorse(Horse.Plain(name, sex, 3, 1 + (int)(NextID % 10), 1200, 2000, "2", father, mother), owner, place);
+			(h.Born, h.Line, h.FatherID, h.MotherID, h.NoofMonth) = (born, line, fatherID, motherID, 24);
 			return h;
 		}
 	}
