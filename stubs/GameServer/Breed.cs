@@ -10,9 +10,8 @@ namespace GameServer
 	public partial class Server
 	{
 		// BORNREC: the 34 fields of a farm horse (NetProcessF.ChangeBornHorseInfo).
-		static IEnumerable<object> BornRec(Horse h) => new object[] { h.ID, Reply.U(h.Name), h.Age, h.Sex, h.BornFlag, h.MinDistance, h.MaxDistance, h.RunningMethod,
-			h.SpeedPer, h.Power, h.Green, h.Dirt, h.Rain, h.Starting, h.Control, h.TurnRound, h.Heart, h.Clockwise, h.CounterClock, h.Oblique, h.HR, h.Hair,
-			h.HHCNo, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover };
+		static IEnumerable<object> BornRec(Horse h) => Reply.Flat(h.ID, Reply.U(h.Name), h.Age, h.Sex, h.BornFlag, h.MinDistance, h.MaxDistance, h.RunningMethod,
+			h.Stats(), h.HR, h.Hair, h.HHCNo, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover);
 
 		// The whole farm list: count · count × BORNREC.
 		List<object> Farm(User u)
