@@ -17,8 +17,7 @@ namespace GameServer
 		public static Server Current { get; private set; }
 		public State State;
 		public string Address;
-		public int FirstPort, LastPort;
-		readonly List<TcpListener> listeners = new List<TcpListener>();
+		public int FirstPort;
 
 		// Starts the server once, on ports 3000-3009 or the one port GAME_PORT names; State comes from the data
 		// file (GAME_SERVER_DATA, default server-data.json).
@@ -27,14 +26,14 @@ namespace GameServer
 			if (Current != null)
 				return Current;
 			string one = Environment.GetEnvironmentVariable("GAME_PORT");
-			Server s = new Server { Address = address, State = State.Load(), FirstPort = 3000, LastPort = 3009 };
+			Server s = new Server { Address = address, State = State.Load(), FirstPort = 3000 };
+			int last = 3009;
 			if (!string.IsNullOrEmpty(one))
-				s.FirstPort = s.LastPort = int.Parse(one);
-			for (int port = s.FirstPort; port <= s.LastPort; port++)
+				s.FirstPort = last = int.Parse(one);
+			for (int port = s.FirstPort; port <= last; port++)
 			{
 				TcpListener l = new TcpListener(IPAddress.Parse(address), port);
 				l.Start();
-				s.listeners.Add(l);
 				new Thread(() => s.Accept(l)) { IsBackground = true }.Start();
 			}
 			return Current = s;
