@@ -15,11 +15,11 @@ namespace Game.Tests
 		}
 
 		// The breeding farm as the ranch's mating button opens it: the farm list loaded (C03), then scene Breed.
-		static void OpenBreed(Player.Runner runner)
+		static void OpenBreed(Player.Runner runner, User u)
 		{
-			OpenRanch(runner);
-			Click(runner, Screen<RanchF>().ButRanchHorseListClose);
-			Click(runner, PubF.gLButton3);
+			OpenRanch(runner, u);
+			Play.Click(runner, Play.Screen<RanchF>().ButRanchHorseListClose);
+			Play.Click(runner, PubF.gLButton3);
 			Assert.True(Play.Until(runner, () => runner.Scene == "Breed" && !LoadingBoxF.gShowLoadingBox));
 			runner.Frames(3);
 		}
@@ -27,10 +27,10 @@ namespace Game.Tests
 		// The farm's list with row i (display order) selected.
 		static void SelectInList(Player.Runner runner, int i)
 		{
-			Click(runner, PubF.gLButton2);
+			Play.Click(runner, PubF.gLButton2);
 			Assert.Equal(2, BreedF.gBreedScreen);
 			if (BreedF.gBHO_Select != i)
-				Click(runner, BreedF.ButBreedLine[i]);
+				Play.Click(runner, BreedF.ButBreedLine[i]);
 			Assert.Equal(i, BreedF.gBHO_Select);
 		}
 
@@ -40,38 +40,38 @@ namespace Game.Tests
 		public void FoalOfTheChosenSireAndDamShowsInTheRanch()
 		{
 			Player.Runner runner = Play.Start();
-			User u = SignIn(0);
+			User u = Rancher(0, stableHorses: 1);
 			Farm(u, "Sire", 2, 100, "M");
 			Farm(u, "Dam", 1, 100);
-			OpenBreed(runner);
+			OpenBreed(runner, u);
 			Assert.True(PubF.gBornHorseListConnected);
 			Assert.Equal(2, PubF.gBornHorse);
-			Click(runner, PubF.gLButton3);
+			Play.Click(runner, PubF.gLButton3);
 			Assert.Equal(1, BreedF.gBornMode);
-			Click(runner, Screen<BreedF>().ButSelectBorn[1]);
-			Click(runner, Screen<BreedF>().ButSelectBorn[1]);
+			Play.Click(runner, Play.Screen<BreedF>().ButSelectBorn[1]);
+			Play.Click(runner, Play.Screen<BreedF>().ButSelectBorn[1]);
 			Assert.Equal(2, BreedF.gBornMode);
-			Click(runner, Screen<BreedF>().ButSelectBorn[1]);
-			Click(runner, Screen<BreedF>().ButSelectBorn[1]);
+			Play.Click(runner, Play.Screen<BreedF>().ButSelectBorn[1]);
+			Play.Click(runner, Play.Screen<BreedF>().ButSelectBorn[1]);
 			Assert.True(Play.Until(runner, () => BreedInfoF.gShowBreedInfo));
 			runner.Frames(2);
 			Assert.True(Play.Drew("Sire"));
 			Assert.True(Play.Drew("Dam"));
-			Click(runner, BreedInfoF.ButBornProcess);
+			Play.Click(runner, BreedInfoF.ButBornProcess);
 			Assert.True(BreedInfoF.gBreedInfo_InputName);
 			runner.Frames(2);
 			runner.Type("Little Star");
-			Click(runner, BreedInfoF.ButBreedConfirmInputName);
+			Play.Click(runner, BreedInfoF.ButBreedConfirmInputName);
 			Assert.True(Play.Until(runner, () => !BreedInfoF.gShowBreedInfo));
 			Assert.Equal(1, PubF.gNewHorse);
 			Assert.All(BreedF.gBHO_BornFlag.Cast<object>().Skip(1), f => Assert.Equal(0, PubF.ObjVal(f)));
-			Click(runner, Screen<BreedF>().ButBack);
+			Play.Click(runner, Play.Screen<BreedF>().ButBack);
 			Assert.True(Play.Until(runner, () => runner.Scene == "Ranch" && !LoadingBoxF.gShowLoadingBox));
 			runner.Frames(3);
-			Click(runner, PubF.gLButton4);
+			Play.Click(runner, PubF.gLButton4);
 			Assert.True(Play.Until(runner, () => PubF.gNewHorse == 0));
 			Assert.Contains("Little Star", RanchF.gRanchName.Cast<object>());
-			Horse foal = Server.Current.State.Horses.Single(h => h.Name == "Little Star");
+			Horse foal = Play.State.Horses.Single(h => h.Name == "Little Star");
 			Assert.Equal("Sire", foal.Father);
 			Assert.Equal("Dam", foal.Mother);
 			Assert.Empty(runner.Errors);
@@ -81,10 +81,10 @@ namespace Game.Tests
 		public void BreedingNeedsAStallionAndAMare()
 		{
 			Player.Runner runner = Play.Start();
-			User u = SignIn(0);
+			User u = Rancher(0, stableHorses: 1);
 			Farm(u, "Dam", 1, 100);
-			OpenBreed(runner);
-			Click(runner, PubF.gLButton3);
+			OpenBreed(runner, u);
+			Play.Click(runner, PubF.gLButton3);
 			Assert.Equal(0, BreedF.gBornMode);
 			Assert.Equal(TxtF.getMsg("Breed_NoHorse"), MsgBoxF.gMessage);
 		}
@@ -93,36 +93,36 @@ namespace Game.Tests
 		public void RetiredHorseLeavesTheFarm()
 		{
 			Player.Runner runner = Play.Start();
-			User u = SignIn(0);
+			User u = Rancher(0, stableHorses: 1);
 			Farm(u, "Sire", 2, 100, "M");
 			Farm(u, "Dam", 1, 100);
-			OpenBreed(runner);
+			OpenBreed(runner, u);
 			SelectInList(runner, 2);
 			string name = Selected;
-			Click(runner, Screen<BreedF>().ButHorseToDelete);
+			Play.Click(runner, Play.Screen<BreedF>().ButHorseToDelete);
 			Yes(runner);
 			Assert.True(Play.Until(runner, () => PubF.gBornHorse == 1));
 			Assert.Equal(2, BreedF.gBHO_ID.length);
-			Assert.Equal(Place.Retired, Server.Current.State.Horses.Single(h => h.Name == name).Place);
+			Assert.Equal(Place.Retired, Play.State.Horses.Single(h => h.Name == name).Place);
 		}
 
 		[Fact]
 		public void ReadinessRecoveredWithARecoveryHorse()
 		{
 			Player.Runner runner = Play.Start();
-			User u = SignIn(0);
+			User u = Rancher(0, stableHorses: 1);
 			Farm(u, "Dam", 1, 40);
 			Farm(u, "Winner", 0, 0).G1 = 3;
-			OpenBreed(runner);
+			OpenBreed(runner, u);
 			SelectInList(runner, 1);
 			Assert.Equal("Dam", Selected);
-			Click(runner, Screen<BreedF>().ButHorseRecover);
+			Play.Click(runner, Play.Screen<BreedF>().ButHorseRecover);
 			Yes(runner);
 			runner.Frames(2);
 			Assert.True(BreedF.gRecoverMode);
-			Click(runner, Screen<BreedF>().ButRecover[1]);
-			Assert.Equal(70, Screen<BreedF>().lRecover_TempBornFlag);
-			Click(runner, Screen<BreedF>().ButRecoverYes);
+			Play.Click(runner, Play.Screen<BreedF>().ButRecover[1]);
+			Assert.Equal(70, Play.Screen<BreedF>().lRecover_TempBornFlag);
+			Play.Click(runner, Play.Screen<BreedF>().ButRecoverYes);
 			Assert.True(Play.Until(runner, () => !BreedF.gRecoverMode));
 			Assert.Equal(2, BreedF.gBHO_ID.length);
 			Assert.Equal(70, PubF.ObjVal(BreedF.gBHO_BornFlag[1]));
@@ -133,14 +133,14 @@ namespace Game.Tests
 		public void ReadinessBoughtWithCoins()
 		{
 			Player.Runner runner = Play.Start();
-			User u = SignIn(0);
+			User u = Rancher(0, stableHorses: 1);
 			Horse dam = Farm(u, "Dam", 1, 40);
-			OpenBreed(runner);
+			OpenBreed(runner, u);
 			SelectInList(runner, 1);
-			Click(runner, Screen<BreedF>().ButHorseRecover);
+			Play.Click(runner, Play.Screen<BreedF>().ButHorseRecover);
 			Yes(runner);
 			runner.Frames(2);
-			Click(runner, Screen<BreedF>().ButCoinToRecover);
+			Play.Click(runner, Play.Screen<BreedF>().ButCoinToRecover);
 			Yes(runner);
 			Assert.True(Play.Until(runner, () => !BreedF.gRecoverMode));
 			Assert.Equal(100, dam.BornFlag);

@@ -9,47 +9,40 @@ namespace Game.Tests
 	// The group screen (UserGroupF) as the news menu's group button opens it (N01), for players registered in the server's state.
 	public class GroupTests
 	{
-		static State S => Server.Current.State;
-
-		static User Register(string name)
-		{
-			User u = new User { ID = S.NewUserID(), Name = name, PWD = "pw" + name, LoginCode = "lc" + name, Credits = 100 };
-			S.Users.Add(u);
-			return u;
-		}
+		static State S => Play.State;
 
 		// A group of Amy's with Bob in it (and Credits of its own).
-		static Group AmyAndBob(out User amy, out User bob)
+		static Group AmyAndBob(out User amy, out User bob, long credits = 3000)
 		{
-			amy = Register("Amy");
-			bob = Register("Bob");
-			Group g = S.NewGroup("Amy Team", amy, 3000, 5);
+			amy = Play.Owner("Amy");
+			bob = Play.Owner("Bob");
+			Group g = S.NewGroup("Amy Team", amy, credits, 5);
 			S.AddMember(g, bob, 0);
 			return g;
 		}
 
-		// The player, logged in as U01 leaves him, opens the group screen from wherever he is.
+		// The player logs in and opens the group screen from the news menu (N01).
 		static void Open(Runner r, User u)
 		{
-			PubF.gLang = 2;
-			LangF.ChangeLang();
-			TxtF.Init_Language();
-			PubF.LoadPublicTexture();
-			RaceF.getRaceList();
-			PubF.gUserID = u.ID;
-			PubF.gPWD = u.PWD;
-			PubF.gLoginCode = u.LoginCode;
-			PubF.gUserName = u.Name;
-			NetProcessF.gServerIP = NetProcessF.gMSGIP = Server.Current.Address;
-			NetProcessF.gGroupCurPort = NetProcessF.gMSGCurPort = Server.Current.FirstPort;
-			// What earlier tests left: a group left (back to the last scene once its box closes), a scene load under way.
-			UserGroupF.gConfirmQuitGroupProcess = false;
-			LoadingBoxF.gCurLoadingScene = "";
-			UserGroupF.gGroupInfo_InviteMemberRefresh = UserGroupF.gGroupInfo_GroupMemberRefresh = false;
-			UserGroupF.gGroupChampIn_Refresh = UserGroupF.gGroupChampFightList_Refresh = UserGroupF.gGroupChampFightDetail_Refresh = false;
-			NetProcessF.gConnectType = "N01";
-			NetProcessF.gNetProcessStart = true;
-			Wait(r, () => r.Scene == "UserGroup" && !LoadingBoxF.gShowLoadingBox);
+			Play.LogIn(r, u);
+			Play.News(r, m => m.ButNews_Group, "UserGroup");
+		}
+
+		// The member list (N08).
+		static void Members(Runner r)
+		{
+			Tap(r, "UR_btn_detail");
+			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
+		}
+
+		// From the member list's page of credits and coin, the leader's gift to the member other than himself.
+		static void GiftTo(Runner r, string credits)
+		{
+			Members(r);
+			for (int i = 0; i < 4; i++)
+				Button(r, 2);
+			Tap(r, "UG_btn_gift");
+			r.Type(credits);
 		}
 
 		static void Wait(Runner r, System.Func<bool> done)
@@ -61,8 +54,7 @@ namespace Game.Tests
 		// Clicks the middle of the last drawn texture or label of that name (the one on top).
 		static void Tap(Runner r, string name, int back = 0)
 		{
-			Rect a = Host.Drawn.Where(d => d.Text == name).Reverse().ElementAt(back).Rect;
-			r.Click(a.x + a.width / 2, a.y + a.height / 2);
+			Play.Click(r, Host.Drawn.Where(d => d.Text == name).Reverse().ElementAt(back).Rect);
 		}
 
 		// The buttons down the right side of the screen (PubF.gLButton1-7).
@@ -74,11 +66,11 @@ namespace Game.Tests
 		public void PlayerCreatesAGroupAndLeadsIt()
 		{
 			Runner r = Play.Start();
-			User amy = Register("Amy");
+			User amy = Play.Owner("Amy");
+			amy.G1 = 3;
 			Open(r, amy);
 			Assert.Equal(0, UserGroupF.gUserGroupInfo);
 			Assert.True(Play.Drew("Golden Gallop"));
-			PubF.gUserG1 = 3;
 			Button(r, 3);
 			r.Type("Amy Team");
 			Tap(r, "PT_btn_yes");
@@ -93,8 +85,9 @@ namespace Game.Tests
 		public void NameOfAnotherGroupIsRefused()
 		{
 			Runner r = Play.Start();
-			Open(r, Register("Amy"));
-			PubF.gUserG1 = 3;
+			User amy = Play.Owner("Amy");
+			amy.G1 = 3;
+			Open(r, amy);
 			Button(r, 3);
 			r.Type("Golden Gallop");
 			Tap(r, "PT_btn_yes");
@@ -107,7 +100,7 @@ namespace Game.Tests
 		public void PlayerAsksToJoinAGroup()
 		{
 			Runner r = Play.Start();
-			User bob = Register("Bob");
+			User bob = Play.Owner("Bob");
 			Open(r, bob);
 			Tap(r, "PT_btn_yes", 1);
 			Wait(r, () => UserGroupF.gGroupList_ID.length == 2);
@@ -119,7 +112,7 @@ namespace Game.Tests
 		public void LeaderAcceptsARequest()
 		{
 			Runner r = Play.Start();
-			User amy = Register("Amy"), bob = Register("Bob");
+			User amy = Play.Owner("Amy"), bob = Play.Owner("Bob");
 			Group g = S.NewGroup("Amy Team", amy, 0, 0);
 			g.Requests.Add(bob.ID);
 			Open(r, amy);
@@ -136,7 +129,7 @@ namespace Game.Tests
 		public void LeaderRefusesARequest()
 		{
 			Runner r = Play.Start();
-			User amy = Register("Amy"), bob = Register("Bob");
+			User amy = Play.Owner("Amy"), bob = Play.Owner("Bob");
 			Group g = S.NewGroup("Amy Team", amy, 0, 0);
 			g.Requests.Add(bob.ID);
 			Open(r, amy);
@@ -156,8 +149,7 @@ namespace Game.Tests
 			Open(r, amy);
 			Tap(r, "UG_btn_edit");
 			r.Type("Meet at Sha Tin");
-			Rect send = MsgBoxF.ButSend;
-			r.Click(send.x + send.width / 2, send.y + send.height / 2);
+			Play.Click(r, MsgBoxF.ButSend);
 			Wait(r, () => UserGroupF.gGroupInfo_PrivateNotice == "Meet at Sha Tin");
 			Assert.Equal("Meet at Sha Tin", g.Notice);
 			Assert.True(Play.Drew("Meet at Sha Tin"));
@@ -169,8 +161,7 @@ namespace Game.Tests
 			Runner r = Play.Start();
 			AmyAndBob(out User amy, out _);
 			Open(r, amy);
-			Tap(r, "UR_btn_detail");
-			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
+			Members(r);
 			Assert.True(Play.Drew("Amy"));
 			Assert.True(Play.Drew("Bob"));
 			Assert.Empty(r.Errors);
@@ -182,8 +173,7 @@ namespace Game.Tests
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out User bob);
 			Open(r, amy);
-			Tap(r, "UR_btn_detail");
-			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
+			Members(r);
 			Tap(r, "PT_btn_no");
 			Yes(r);
 			Wait(r, () => UserGroupF.gGroupInfo_Member == 1);
@@ -224,15 +214,10 @@ namespace Game.Tests
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out User bob);
 			Open(r, amy);
-			Tap(r, "UR_btn_detail");
-			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
-			for (int i = 0; i < 4; i++)
-				Button(r, 2);
-			Tap(r, "UG_btn_gift");
-			r.Type("500");
+			GiftTo(r, "500");
 			Tap(r, "PT_btn_yes");
 			Wait(r, () => UserGroupF.gGroupInfo_Credits == 2500);
-			Assert.Equal(600, bob.Credits);
+			Assert.Equal(S.StartCredits + 500, bob.Credits);
 			Assert.Equal(500, g.Members.Single(m => m.UserID == bob.ID).CreditsOut);
 		}
 
@@ -240,16 +225,15 @@ namespace Game.Tests
 		public void GiftOverTheGroupsCreditsIsRefused()
 		{
 			Runner r = Play.Start();
-			AmyAndBob(out User amy, out User bob);
+			Group g = AmyAndBob(out User amy, out User bob, 9000);
 			Open(r, amy);
-			UserGroupF.gGroupInfo_Credits = 9000;
-			UserGroupF.gGroupLeaderPaidMember_UserID = bob.ID;
-			UserGroupF.gGroupLeaderPaidMember_Credits = "4000";
-			UserGroupF.gGroupLeaderPaidMember_Coin = "0";
-			UserGroupF.PrepareMemberPaid();
+			GiftTo(r, "4000");
+			// The group's credits went down on the server since the screen showed them.
+			g.Credits = 3000;
+			Tap(r, "PT_btn_yes");
 			Wait(r, () => MsgBoxF.gShowMsgBox);
 			Assert.Equal(TxtF.getMsg("Group_CreditsNotEnough", "3000"), MsgBoxF.gMessage);
-			Assert.Equal(100, bob.Credits);
+			Assert.Equal(S.StartCredits, bob.Credits);
 		}
 
 		[Fact]
@@ -258,8 +242,7 @@ namespace Game.Tests
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out User bob);
 			Open(r, amy);
-			Tap(r, "UR_btn_detail");
-			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
+			Members(r);
 			Tap(r, "Bob");
 			Button(r, 3);
 			Yes(r);
@@ -276,8 +259,7 @@ namespace Game.Tests
 			Group g = AmyAndBob(out User amy, out _);
 			g.Members.ForEach(m => m.Stats = new[] { 4, 5, 6, 7, 8, 9, 10, 11, 12, 13, 14, 15, 16, 17 });
 			Open(r, amy);
-			Tap(r, "UR_btn_detail");
-			Wait(r, () => UserGroupF.gUserGroupInfo == 3);
+			Members(r);
 			Button(r, 4);
 			Yes(r);
 			Wait(r, () => UserGroupF.gGroupInfo_GroupMemberRefresh);
@@ -305,8 +287,7 @@ namespace Game.Tests
 		{
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out _);
-			Open(r, amy);
-			g.ChampInCount = RaceF.gRAICount + 2;
+			g.ChampInCount = (User.RaceSlot(System.DateTime.Now) - 1) / RaceF.gNoofRaceList + 2;
 			Open(r, amy);
 			Button(r, 4);
 			Wait(r, () => UserGroupF.gUserGroupInfo == 6);

@@ -7,17 +7,7 @@ namespace Game.Tests
 	// Register, log in, recover and the owner's screen, clicked as a player does, against the server stand-in.
 	public class LoginTests
 	{
-		static State Server => GameServer.Server.Current.State;
-		static User Sample => Server.Users[0];
-
-		// Closes the message box once its text has run.
-		static void Box(Runner r)
-		{
-			r.Frames(40);
-			r.Click(1180, 675);
-		}
-
-		static bool Shows(Runner r, string key) => Play.Until(r, () => MsgBoxF.gShowMsgBox && MsgBoxF.gMessage == TxtF.getMsg(key));
+		static State Server => Play.State;
 
 		// From the start screen through language, region and hostess to a confirmed owner name; before runs just before the "yes".
 		static Runner Register(string name, System.Action before = null)
@@ -25,7 +15,7 @@ namespace Game.Tests
 			Runner r = Play.Start();
 			r.Click(580, 480);
 			r.Click(550, 280);
-			Box(r);
+			Play.Box(r);
 			r.Click(870, 520);
 			r.Click(960, 545);
 			r.Click(700, 180);
@@ -37,26 +27,32 @@ namespace Game.Tests
 			return r;
 		}
 
-		// The sample owner returning: the saved settings, then a tap on the start screen.
-		internal static Runner LogIn(System.Action<User> before = null)
+		// The owner's screen's password form: the current password, the new one twice.
+		static void ChangePassword(Runner r, string old, string password)
 		{
-			Runner r = Play.Start();
-			User u = Sample;
-			before?.Invoke(u);
-			PubF.gLang = 2;
-			PubF.gUserID = u.ID;
-			PubF.gPWD = u.PWD;
-			SaveDataF.SaveSetting();
-			SaveDataF.DataSave();
-			r.Load("LoginScr");
-			r.Frames(5);
-			r.Click(580, 480);
-			Assert.True(Play.Until(r, () => r.Scene == "MainScr" && (DailyGiftF.gShowDailyGift || PubF.gEventRacCount != 0)));
-			// The day's login bonus shows first.
-			if (DailyGiftF.gShowDailyGift)
-				r.Click(DailyGiftF.ButDailyGiftBack.x + 23, DailyGiftF.ButDailyGiftBack.y + 23);
-			Assert.True(Play.Until(r, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
-			return r;
+			r.Click(180, 250);
+			r.Click(700, 200);
+			r.Type(old);
+			r.Click(700, 260);
+			r.Type(password);
+			r.Click(700, 320);
+			r.Type(password);
+			r.Click(860, 400);
+		}
+
+		static bool Shows(Runner r, string key) => Play.Shows(r, TxtF.getMsg(key));
+
+		[Fact]
+		public void StartScreenGoesToLanguageChoiceWithoutASavedPlayer()
+		{
+			Runner runner = Play.Start();
+			Assert.True(Play.Drew("LC_start"));
+			Assert.True(Play.Drew("Ver 1.10"));
+			runner.Click(580, 480);
+			runner.Frames(5);
+			Assert.Equal(1, LoginScrF.gLoginScreen);
+			Assert.True(Play.Drew("English"));
+			Assert.Empty(runner.Errors);
 		}
 
 		[Fact]
@@ -64,17 +60,17 @@ namespace Game.Tests
 		{
 			Runner r = Register("Carol");
 			Assert.True(Play.Until(r, () => r.Scene == "UserInfo"));
-			Box(r);
+			Play.Box(r);
 			r.Click(920, 310);
 			r.Click(1050, 540);
 			Assert.True(Play.Until(r, () => r.Scene == "BuyHorse" && BuyHorseF.gBuyHorsePrice1 > 0));
-			Box(r);
+			Play.Box(r);
 			r.Click(390, 170);
 			Assert.True(Play.Until(r, () => r.Scene == "Ranch"));
 			string horse = BuyHorseF.gBuyHorseName[1];
-			Box(r);
+			Play.Box(r);
 			r.Click(1060, 145);
-			Box(r);
+			Play.Box(r);
 			r.Click(1060, 245);
 			r.Click(860, 260);
 			Assert.True(Play.Until(r, () => r.Scene == "MainScr"));
@@ -90,7 +86,9 @@ namespace Game.Tests
 		[Fact]
 		public void ReturningOwnerLogsInToTheStableWithItsHorsesAndMoney()
 		{
-			Runner r = LogIn(u => u.Coin = 77);
+			Runner r = Play.Start();
+			Play.Sample.Coin = 77;
+			Play.LogIn(r, Play.Sample);
 			Assert.Equal(0, PubF.gNewUser);
 			Assert.Equal(77, PubF.gCoin);
 			Assert.Equal(2, PubF.gHorse);
@@ -106,18 +104,18 @@ namespace Game.Tests
 			r.Click(1230, 48);
 			r.Click(550, 280);
 			r.Click(700, 200);
-			r.Type(PubF.CStr(Sample.ID));
+			r.Type(PubF.CStr(Play.Sample.ID));
 			r.Click(700, 260);
 			r.Type("wrongpass1");
 			r.Click(860, 340);
 			Assert.True(Shows(r, "User_PasswordNotMatch"));
-			Box(r);
+			Play.Box(r);
 			r.Click(700, 260);
 			r.Type("sample123");
 			r.Click(860, 340);
 			Assert.True(Play.Until(r, () => r.Scene == "MainScr"));
-			Assert.Equal(Sample.ID, PubF.gUserID);
-			Assert.Equal(Sample.PWD, PubF.gPWD);
+			Assert.Equal(Play.Sample.ID, PubF.gUserID);
+			Assert.Equal(Play.Sample.PWD, PubF.gPWD);
 			Assert.NotEqual("SAMPLEPWD1", PubF.gPWD);
 			Assert.Equal("First Light", PubF.gHORName[1]);
 		}
@@ -143,37 +141,22 @@ namespace Game.Tests
 		public void MaxLoginRefusalShowsTheNumberOfThisReply()
 		{
 			Runner r = Register("Erin", () => Server.MaxLogin = Server.Users.Count);
-			Assert.True(Play.Until(r, () => MsgBoxF.gShowMsgBox && MsgBoxF.gMessage == TxtF.getMsg("Login_MaxLogin", PubF.CStr(Server.MaxLogin))));
+			Assert.True(Play.Shows(r, TxtF.getMsg("Login_MaxLogin", PubF.CStr(Server.MaxLogin))));
 		}
 
 		[Fact]
 		public void OwnerChangesThePasswordOnlyWithTheCurrentOne()
 		{
-			Runner r = LogIn();
-			r.Click(1200, 540);
-			r.Click(345, 320);
-			Assert.True(Play.Until(r, () => r.Scene == "UserInfo"));
+			Runner r = Play.Start();
+			Play.LogIn(r, Play.Sample);
+			Play.News(r, m => m.ButNews_User, "UserInfo");
 			r.Frames(5);
-			r.Click(180, 250);
-			r.Click(700, 200);
-			r.Type("notmine12");
-			r.Click(700, 260);
-			r.Type("newpass123");
-			r.Click(700, 320);
-			r.Type("newpass123");
-			r.Click(860, 400);
+			ChangePassword(r, "notmine12", "newpass123");
 			Assert.True(Shows(r, "User_OldPasswordNotMatch"));
-			Box(r);
-			r.Click(180, 250);
-			r.Click(700, 200);
-			r.Type("sample123");
-			r.Click(700, 260);
-			r.Type("newpass123");
-			r.Click(700, 320);
-			r.Type("newpass123");
-			r.Click(860, 400);
+			Play.Box(r);
+			ChangePassword(r, "sample123", "newpass123");
 			Assert.True(Shows(r, "User_ChangePasswordSuccess"));
-			Assert.Equal("newpass123", Sample.Password);
+			Assert.Equal("newpass123", Play.Sample.Password);
 		}
 	}
 }

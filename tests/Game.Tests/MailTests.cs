@@ -19,20 +19,21 @@ namespace Game.Tests
 		[Fact]
 		public void MailFromAnOwnerIsReadAndAnswered()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
-			User bob = Owners.Register("Bob");
-			State s = Server.Current.State;
+			Player.Runner runner = Play.Start();
+			User anna = Play.Owner("Anna"), bob = Play.Owner("Bob");
+			State s = Play.State;
 			s.Mails.Add(new Mail { ID = s.NewID(), To = anna.ID, From = bob.ID, Type = 2, Title = "Race tomorrow?", Time = DateTime.Now });
-			Owners.Send(runner, "M01");
+			Play.LogIn(runner, anna);
+			Play.News(runner, m => m.ButNews_Mail, "Mail");
 			Assert.Equal(2, MailF.gMailScreen);
-			Owners.Click(runner, (Rect)MailF.ButMASDetail[Row(2)]);
+			Play.Click(runner, MailF.ButMASDetail[Row(2)]);
 			Assert.Equal(MsgBoxF.StrAddEnter("Race tomorrow?"), MsgBoxF.gMessage);
 			runner.Click(640, 360);
-			Owners.Click(runner, (Rect)MailF.ButMASMail[Row(2)]);
+			Play.Click(runner, MailF.ButMASMail[Row(2)]);
 			Assert.Equal("Bob", MsgBoxF.gInputBoxToUserName);
 			runner.Type("Yes, at noon");
-			Owners.Click(runner, MsgBoxF.ButSend);
-			Owners.Answered(runner);
+			Play.Click(runner, MsgBoxF.ButSend);
+			Play.Answered(runner);
 			Mail m = s.Mails.Find(x => x.To == bob.ID);
 			Assert.Equal(("Yes, at noon", anna.ID), (m.Title, m.From));
 			Assert.Empty(runner.Errors);
@@ -41,13 +42,15 @@ namespace Game.Tests
 		[Fact]
 		public void GameMailIsReadFromTheServerAndKeptOnThePhone()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
-			Owners.Send(runner, "M01");
+			Player.Runner runner = Play.Start();
+			User anna = Play.Owner("Anna");
+			Play.LogIn(runner, anna);
+			Play.News(runner, m => m.ButNews_Mail, "Mail");
 			Assert.Equal(1, MailF.gMailScreen);
 			int mail = (int)PubF.ObjVal(MailF.gMASSortNo[Row(1)]);
-			Owners.Click(runner, (Rect)MailF.ButMASDetail[Row(1)]);
-			Owners.Answered(runner);
-			string text = Server.Current.State.Mails[0].Text;
+			Play.Click(runner, MailF.ButMASDetail[Row(1)]);
+			Play.Answered(runner);
+			string text = Play.State.Mails[0].Text;
 			Assert.Equal(text, MsgBoxF.gMessage);
 
 			MailF.LoadMailFromPP();
@@ -58,10 +61,12 @@ namespace Game.Tests
 		[Fact]
 		public void DeletedMailIsGoneFromThePhone()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
-			Owners.Send(runner, "M01");
+			Player.Runner runner = Play.Start();
+			User anna = Play.Owner("Anna");
+			Play.LogIn(runner, anna);
+			Play.News(runner, m => m.ButNews_Mail, "Mail");
 			Assert.Equal(2, MailF.gMASID.length);
-			Owners.Click(runner, (Rect)MailF.ButMASDelete[Row(1)]);
+			Play.Click(runner, MailF.ButMASDelete[Row(1)]);
 			Assert.Equal(1, MailF.gMASID.length);
 			MailF.LoadMailFromPP();
 			Assert.Equal(1, MailF.gMASID.length);

@@ -8,38 +8,22 @@ namespace Game.Tests
 	// The records scene and the all-ranking box, against the server stand-in's sample records.
 	public class RecordTests
 	{
-		static GameServer.State State => GameServer.Server.Current.State;
+		static GameServer.State State => Play.State;
 
-		// The sample owner logs in again (its saved settings, a tap on the start screen) and opens the records from the stable's cup.
-		static Runner Records()
+		// The sample owner logs in and opens the records from the stable's cup.
+		static void Records(Runner runner)
 		{
-			Runner runner = Play.Start();
-			SettingF.Reset_Variable();
-			// An earlier test's drag may still be gliding.
-			ControlF.gMouseMovePrev = ControlF.gMouseMovePrevTemp = 0;
-			PubF.gLang = 2;
-			PubF.gUserID = State.Users[0].ID;
-			PubF.gPWD = State.Users[0].PWD;
-			State.Users[0].LastBonusDay = DateTime.Now.ToString("yyyy/MM/dd");
-			SaveDataF.SaveSetting();
-			SaveDataF.DataSave();
-			runner.Load("LoginScr");
-			runner.Frames(5);
-			runner.Click(580, 480);
-			Assert.True(Play.Until(runner, () => runner.Scene == "MainScr"));
-			Assert.True(Play.Until(runner, () => PubF.gEventRacCount != 0 && !PubF.gSystemProcessing));
+			Play.LogIn(runner, Play.Sample);
 			runner.Click(1190, 330);
 			Assert.True(Play.Until(runner, () => runner.Scene == "Record" && RecordF.gRaceEvents_RefreshTime != ""));
 			runner.Frames(2);
-			return runner;
 		}
 
 		// A click that asks the server, and the frames until its answer is drawn.
 		static void Click(Runner runner, float x, float y)
 		{
 			runner.Click(x, y);
-			Assert.True(Play.Until(runner, () => !NetProcessF.gNetProcessStart));
-			runner.Frames(2);
+			Play.Answered(runner);
 		}
 
 		// Row n (from 0) of a category's list of lists.
@@ -48,12 +32,13 @@ namespace Game.Tests
 		[Fact]
 		public void EachCategoryShowsItsServedLists()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
+			Records(runner);
 			Click(runner, 1190, 130);
 			Assert.True(Play.Drew(TxtF.Record_LastWinner + "Lily Chan"));
 			Assert.Contains(UnityEngine.Host.Drawn, d => Regex.IsMatch(d.Text ?? "", @"^\d+:\d\d:\d\d$"));
 			OpenList(runner, 1);
-			Assert.True(Play.Drew(State.Users[0].Name) && Play.Drew("Marco Rossi"));
+			Assert.True(Play.Drew(Play.Sample.Name) && Play.Drew("Marco Rossi"));
 			Click(runner, 1190, 230);
 			Assert.True(Play.Drew(TxtF.Record_User_G2ChampHistory) && Play.Drew("Yuki Sato"));
 			Click(runner, 1190, 30);
@@ -82,7 +67,8 @@ namespace Game.Tests
 		[Fact]
 		public void TopTrainerCountsLoadInTheFirstRacesOfABlock()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
+			Records(runner);
 			Click(runner, 1190, 130);
 			OpenList(runner, 3);
 			// The game's clock a minute into the next 4-hour block, before its first race.
@@ -99,7 +85,8 @@ namespace Game.Tests
 		[Fact]
 		public void RankingsAskedForAfterAResultOpenTheBoxAndClose()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
+			Records(runner);
 			AllRankingF.gReadyShowAllRanking = true;
 			AllRankingF.Prepare_AllRanking();
 			Assert.True(Play.Until(runner, () => AllRankingF.gShowAllRanking));
@@ -116,11 +103,9 @@ namespace Game.Tests
 		[Fact]
 		public void HorseChampionOfTheLastTypeShowsThePlainTitle()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
 			State.RaceEvents.Find(e => e.No == 4).Type = TxtF.HorseChamp_Desc.Length;
-			RecordF.gRaceEvents_RefreshTime = "";
-			LoadingBoxF.GoScene("Record");
-			Assert.True(Play.Until(runner, () => RecordF.gRaceEvents_RefreshTime != ""));
+			Records(runner);
 			Click(runner, 1190, 230);
 			Assert.True(Play.Drew(TxtF.Record_Horse_Champ));
 			Assert.Empty(runner.Errors);
@@ -129,7 +114,8 @@ namespace Game.Tests
 		[Fact]
 		public void GroupListOpenedAgainKeepsItsRows()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
+			Records(runner);
 			Click(runner, 1190, 330);
 			OpenList(runner, 0);
 			Assert.Equal("GroupG1Champ", RecordF.gRecordSubType);
@@ -143,9 +129,10 @@ namespace Game.Tests
 		[Fact]
 		public void LongListReadsOnFromTheReloadRow()
 		{
-			Runner runner = Records();
+			Runner runner = Play.Start();
 			for (int i = 1; i <= 20; i++)
-				State.Users.Add(new GameServer.User { ID = 1000 + i, Name = "Owner " + i });
+				Play.Owner("Owner " + i, 0);
+			Records(runner);
 			Click(runner, 1190, 130);
 			OpenList(runner, 4);
 			Assert.Equal(21, RecordF.gRecordUserNoofG1_Start);

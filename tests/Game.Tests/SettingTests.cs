@@ -7,19 +7,28 @@ namespace Game.Tests
 {
 	public class SettingTests
 	{
+		// An owner logged in, then the settings from the news menu.
+		static Player.Runner Settings()
+		{
+			Player.Runner runner = Play.Start();
+			Play.LogIn(runner, Play.Owner("Anna"));
+			Play.News(runner, m => m.ButNews_Setting, "Setting");
+			return runner;
+		}
+
 		// Where the last frame drew the named picture or text (the n-th time).
 		static Rect At(string text, int n = 0) => Host.Drawn.Where(d => d.Text == text).ElementAt(n).Rect;
 
 		[Fact]
 		public void MusicAndSoundOffAreKeptAfterARestart()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			Player.Runner runner = Settings();
 			SoundF.gBGMusic = SoundF.gSoundOpen = 1;
 			SaveDataF.SaveSetting();
-			Owners.Click(runner, At("ST_btn_off_on", 0));
-			Owners.Click(runner, At("ST_btn_off_on", 1));
+			Play.Click(runner, At("ST_btn_off_on", 0));
+			Play.Click(runner, At("ST_btn_off_on", 1));
 			Assert.Equal((0, 0), (SoundF.gBGMusic, SoundF.gSoundOpen));
-			Owners.Click(runner, PubF.gLButton1);
+			Play.Click(runner, PubF.gLButton1);
 
 			Host.ResetPrefs();
 			SoundF.gBGMusic = SoundF.gSoundOpen = 1;
@@ -31,13 +40,13 @@ namespace Game.Tests
 		[Fact]
 		public void NewGraphicsLevelIsKeptAndRestartsTheGame()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			Player.Runner runner = Settings();
 			int level = PubF.gDisplayLevel;
-			Owners.Click(runner, At("ST_btn_hd_sd"));
-			Owners.Click(runner, PubF.gLButton1);
+			Play.Click(runner, At("ST_btn_hd_sd"));
+			Play.Click(runner, PubF.gLButton1);
 			Assert.Equal(TxtF.getMsg("Setting_ChangeDisplayRestart"), MsgBoxF.gMessage);
 			runner.Click(640, 360);
-			Owners.Answered(runner);
+			Play.Answered(runner);
 			Assert.Equal("LoginScr", runner.Scene);
 			Assert.Equal(1 - level, PubF.ArrayNum(SaveDataF.CheckNewSave(), 2));
 		}
@@ -45,21 +54,20 @@ namespace Game.Tests
 		[Fact]
 		public void ServiceAgreementOpensItsPage()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
-			Owners.Click(runner, At(TxtF.Setting_ServiceAgree));
+			Player.Runner runner = Settings();
+			Play.Click(runner, At(TxtF.Setting_ServiceAgree));
 			Assert.Equal(LangF.gServerAgreementLink, Host.OpenedUrls.Last());
 		}
 
 		[Fact]
 		public void ResetAccountForgetsTheOwnerOnThisPhone()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
-			SaveDataF.SaveSetting();
-			Owners.Click(runner, At(TxtF.Setting_ResetAccount));
-			Owners.Click(runner, MsgBoxF.ButYes);
+			Player.Runner runner = Settings();
+			Play.Click(runner, At(TxtF.Setting_ResetAccount));
+			Play.Click(runner, MsgBoxF.ButYes);
 			Assert.Equal(TxtF.getMsg("Setting_ConfirmReset"), MsgBoxF.gMessage);
-			Owners.Click(runner, MsgBoxF.ButYes);
-			Owners.Answered(runner);
+			Play.Click(runner, MsgBoxF.ButYes);
+			Play.Answered(runner);
 			Assert.Equal("LoginScr", runner.Scene);
 			Assert.Equal(0, PubF.ArrayNum(SaveDataF.CheckNewSave(), 6));
 			Assert.Empty(runner.Errors);
@@ -68,9 +76,9 @@ namespace Game.Tests
 		[Fact]
 		public void ExitQuitsTheGame()
 		{
-			Player.Runner runner = Owners.Start("Setting", "Anna", out User anna);
+			Player.Runner runner = Settings();
 			Host.QuitRequested = false;
-			Owners.Click(runner, PubF.gLButton2);
+			Play.Click(runner, PubF.gLButton2);
 			Assert.True(Host.QuitRequested);
 			Host.QuitRequested = false;
 		}
