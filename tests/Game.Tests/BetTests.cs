@@ -14,6 +14,7 @@ namespace Game.Tests
 		// The sample owner logged in, then from the stable to the bet view of the card of the race now, scrolled up to runner 1.
 		static RaceCardF BetView(out Runner r)
 		{
+			Play.ClearOfRaceStart();
 			r = Play.Start();
 			Play.LogIn(r, Play.Sample);
 			RaceTests.OpenCard(r);

@@ -270,6 +270,7 @@ namespace Game.Tests
 		[Fact]
 		public void LeaderEntersTheGroupChampionship()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out _);
 			Open(r, amy);
@@ -303,6 +304,7 @@ namespace Game.Tests
 		[Fact]
 		public void LeaderChallengesTheOtherGroups()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Play.Start();
 			Group g = AmyAndBob(out User amy, out User bob);
 			Open(r, amy);

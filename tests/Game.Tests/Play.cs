@@ -162,5 +162,15 @@ namespace Game.Tests
 			r.Frames(40);
 			r.Click(1180, 675);
 		}
+
+		// Races follow the real clock: a test that reads the race open now or the action points (one comes back each race), or
+		// enters the first race open to entries (they close 30 seconds before the race before it starts), first waits out a
+		// race start that would fall within it, or that the game, which looks at the clock once a second, may not have seen yet.
+		public static void ClearOfRaceStart()
+		{
+			Func<double, long> slot = s => User.RaceSlot(DateTime.Now.AddSeconds(s));
+			while (slot(-3) != slot(10) || slot(27) != slot(43))
+				System.Threading.Thread.Sleep(500);
+		}
 	}
 }

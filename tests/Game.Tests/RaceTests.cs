@@ -45,6 +45,7 @@ namespace Game.Tests
 		// open to entries and the jockeys offered for it.
 		static Runner ToJockeys()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Play.Start();
 			(FirstLight.Point, FirstLight.MinDistance, FirstLight.MaxDistance) = (200, 1000, 2400);
 			Play.LogIn(r, Play.Sample);

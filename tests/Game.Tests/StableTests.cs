@@ -43,6 +43,7 @@ namespace Game.Tests
 		[Fact]
 		public void TrainingChangesTheHorseAndUsesAnActionPoint()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Stable(out User u, out Horse h);
 			Play.LogIn(r, u);
 			int ap = PubF.getCurActionPoint();
@@ -116,6 +117,7 @@ namespace Game.Tests
 		[Fact]
 		public void NextMonthAgesTheHorses()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Stable(out User u, out Horse h);
 			Play.LogIn(r, u);
 			int ap = PubF.getCurActionPoint();
@@ -130,6 +132,7 @@ namespace Game.Tests
 		[Fact]
 		public void TooFewActionPointsOpenTheRecoverBox()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Stable(out User u, out Horse h);
 			u.UseAP(User.RaceSlot(DateTime.Now), u.MaxActionPoint);
 			Play.LogIn(r, u);
@@ -141,6 +144,7 @@ namespace Game.Tests
 		[Fact]
 		public void CoinsRecoverActionPoints()
 		{
+			Play.ClearOfRaceStart();
 			Runner r = Stable(out User u, out Horse h);
 			u.UseAP(User.RaceSlot(DateTime.Now), u.MaxActionPoint);
 			Play.LogIn(r, u);
