@@ -46,8 +46,7 @@ namespace Game.Tests
 			Play.Click(runner, PubF.gLButton1);
 			Assert.Equal(TxtF.getMsg("Setting_ChangeDisplayRestart"), MsgBoxF.gMessage);
 			runner.Click(640, 360);
-			Play.Answered(runner);
-			Assert.Equal("LoginScr", runner.Scene);
+			Assert.True(Play.Until(runner, () => runner.Scene == "LoginScr"));
 			Assert.Equal(1 - level, PubF.ArrayNum(SaveDataF.CheckNewSave(), 2));
 		}
 
@@ -67,8 +66,7 @@ namespace Game.Tests
 			Play.Click(runner, MsgBoxF.ButYes);
 			Assert.Equal(TxtF.getMsg("Setting_ConfirmReset"), MsgBoxF.gMessage);
 			Play.Click(runner, MsgBoxF.ButYes);
-			Play.Answered(runner);
-			Assert.Equal("LoginScr", runner.Scene);
+			Assert.True(Play.Until(runner, () => runner.Scene == "LoginScr"));
 			Assert.Equal(0, PubF.ArrayNum(SaveDataF.CheckNewSave(), 6));
 			Assert.Empty(runner.Errors);
 		}
