@@ -47,17 +47,14 @@ namespace GameServer
 				return Reply.Err(1);
 			r.Lines.Add(new ChatLine { Time = DateTime.Now.ToString("yyyyMMddHHmmss"), UserID = q.Num(3), GroupID = State.UserByID(q.Num(3))?.GroupID ?? 0, Name = q.Text(4),
 				TopTrainer = (int)q.Num(5), TopHorse = (int)q.Num(6), G1 = (int)q.Num(7), Text = q.Text(8) });
-			return MSG05(q);
+			return Since(r, q[2]);
 		}
 
-		// RoomNo · last time seen · KEY · TIME → {Time · UserID · GroupID · Name · top trainer · top horse · G1 · Text} of each later line.
-		string MSG05(Request q)
-		{
-			ChatRoom r = State.ChatRooms.Find(x => x.No == q.Num(1));
-			if (r == null)
-				return Reply.Err(1);
-			return Reply.Ok(r.Lines.Where(l => string.CompareOrdinal(l.Time, q[2]) > 0)
-				.SelectMany(l => new object[] { l.Time, l.UserID, l.GroupID, Reply.U(l.Name), l.TopTrainer, l.TopHorse, l.G1, Reply.U(l.Text) }));
-		}
+		// RoomNo · last time seen · KEY · TIME → the lines since.
+		string MSG05(Request q) => State.ChatRooms.Find(x => x.No == q.Num(1)) is ChatRoom r ? Since(r, q[2]) : Reply.Err(1);
+
+		// {Time · UserID · GroupID · Name · top trainer · top horse · G1 · Text} of each line after the time.
+		static string Since(ChatRoom r, string time) => Reply.Ok(r.Lines.Where(l => string.CompareOrdinal(l.Time, time) > 0)
+			.SelectMany(l => new object[] { l.Time, l.UserID, l.GroupID, Reply.U(l.Name), l.TopTrainer, l.TopHorse, l.G1, Reply.U(l.Text) }));
 	}
 }
