@@ -10,9 +10,8 @@ namespace GameServer
 	public partial class Server
 	{
 		// BORNREC: the 34 fields of a farm horse (NetProcessF.ChangeBornHorseInfo).
-		static IEnumerable<object> BornRec(Horse h) => new object[] { h.ID, Reply.U(h.Name), h.Age, h.Sex, h.BornFlag, h.MinDistance, h.MaxDistance, h.RunningMethod,
-			h.SpeedPer, h.Power, h.Green, h.Dirt, h.Rain, h.Starting, h.Control, h.TurnRound, h.Heart, h.Clockwise, h.CounterClock, h.Oblique, h.HR, h.Hair,
-			h.HHCNo, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover };
+		static IEnumerable<object> BornRec(Horse h) => Reply.Flat(h.ID, Reply.U(h.Name), h.Age, h.Sex, h.BornFlag, h.MinDistance, h.MaxDistance, h.RunningMethod,
+			h.Stats(), h.HR, h.Hair, h.HHCNo, h.ID, h.Grade, h.GradePer, h.INT, h.G1, h.G2, h.G3, h.SpecialList, h.Born, h.BreedPoint, h.Recover);
 
 		// The whole farm list: count · count × BORNREC.
 		List<object> Farm(User u)
@@ -21,18 +20,11 @@ namespace GameServer
 			return new List<object>(new object[] { farm.Count }.Concat(farm.SelectMany(BornRec)));
 		}
 
-		// C03: one page of the farm. Fields: 4 UID, 6 PWD, 8 last record number sent, 9 size hint (200 characters a row).
-		// Reply: farm horses · rows · next last number (0 = no more) · rows × BORNREC.
+		// C03: one page of the farm. Fields: 4 UID, 6 PWD, 8 last record number sent, 9 size hint. Rows: BORNREC.
 		string C03(Request q)
 		{
 			User u = Owner(q, 4, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			List<Horse> all = State.HorsesOf(u.ID, Place.Breeding);
-			int from = (int)q.Num(8), size = Math.Max(1, (int)q.Num(9) / 200);
-			List<Horse> page = all.Skip(from).Take(size).ToList();
-			int next = from + page.Count < all.Count ? from + page.Count : 0;
-			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(BornRec).ToList());
+			return u == null ? refusal : HorsePage(State.HorsesOf(u.ID, Place.Breeding), q.Num(8), q.Num(9), BornRec);
 		}
 
 		// C04: breeds a stallion and a mare of the farm at full readiness; the named foal waits at the ranch as a new
@@ -44,7 +36,7 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse f = HorseOf(q, 8, u, Place.Breeding), m = HorseOf(q, 9, u, Place.Breeding);
+			Horse f = State.HorseOf(u, q.Num(8), Place.Breeding), m = State.HorseOf(u, q.Num(9), Place.Breeding);
 			if (f == null || m == null || f.Born != 2 || m.Born != 1)
 				return Reply.Status("R2");
 			int stable = State.HorsesOf(u.ID, Place.Stable).Count;
@@ -53,16 +45,16 @@ namespace GameServer
 			if (f.BornFlag < 100 || m.BornFlag < 100)
 				return Reply.Err(2);
 			Func<Func<Horse, int>, int> avg = a => (a(f) + a(m)) / 2;
-			long id = State.NewID();
-			State.Horses.Add(new Horse
+			Horse foal = State.AddHorse(new Horse
 			{
-				ID = id, HHCNo = (int)id, Owner = u.ID, Place = Place.Ranch, New = true, Name = q.Text(10), Sex = State.NextID % 2 == 0 ? "M" : "F",
+				New = true, Name = q.Text(10),
 				Father = f.Name, Mother = m.Name, FatherID = f.ID, MotherID = m.ID, Line = f.Line, Grade = 1, RunningMethod = f.RunningMethod, HR = m.HR, Hair = f.Hair,
 				MinDistance = avg(h => h.MinDistance), MaxDistance = avg(h => h.MaxDistance), MaxSpeed = avg(h => h.MaxSpeed), MinSpeed = avg(h => h.MinSpeed),
 				SpeedPer = avg(h => h.SpeedPer), Power = avg(h => h.Power), Green = avg(h => h.Green), Dirt = avg(h => h.Dirt), Rain = avg(h => h.Rain),
 				Starting = avg(h => h.Starting), Control = avg(h => h.Control), TurnRound = avg(h => h.TurnRound), Heart = avg(h => h.Heart),
 				Clockwise = avg(h => h.Clockwise), CounterClock = avg(h => h.CounterClock), Oblique = avg(h => h.Oblique),
-			});
+			}, u.ID, Place.Ranch);
+			foal.Sex = State.NextID % 2 == 0 ? "M" : "F";
 			foreach (Horse p in new[] { f, m })
 			{
 				p.BornFlag = 0;
@@ -75,12 +67,9 @@ namespace GameServer
 		// B14: retires a farm horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: farm horses · the farm list.
 		string B14(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
+			Horse h = OwnHorse(q, 8, Place.Breeding, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			h.Place = Place.Retired;
 			return Reply.Ok(State.HorsesOf(u.ID, Place.Breeding).Count, Farm(u));
 		}
@@ -93,8 +82,8 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
-			List<Horse> used = Enumerable.Range(10, (int)q.Num(9)).Select(i => HorseOf(q, i, u, Place.Breeding)).ToList();
+			Horse h = State.HorseOf(u, q.Num(8), Place.Breeding);
+			List<Horse> used = Enumerable.Range(10, (int)q.Num(9)).Select(i => State.HorseOf(u, q.Num(i), Place.Breeding)).ToList();
 			if (h == null || h.Born == 0 || used.Count == 0 || used.Exists(x => x == null || x.Born != 0))
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gRecoverHorseCoin)
@@ -113,12 +102,9 @@ namespace GameServer
 		// Refusal: E 1 · coins. Reply: coins.
 		string U10(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Breeding);
+			Horse h = OwnHorse(q, 8, Place.Breeding, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (u.Coin < 100 - h.BornFlag)
 				return Reply.Err(1, u.Coin);
 			u.Spend(State, 100 - h.BornFlag);

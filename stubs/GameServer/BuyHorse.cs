@@ -29,8 +29,8 @@ namespace GameServer
 			List<Horse> sale = State.AuctionLots;
 			if (u.Coin < price)
 				return Reply.Err(1, u.Coin);
-			if (Ranch(u).Count + qty > u.MaxRanchHorse)
-				return Reply.Err(2, Ranch(u).Count, u.MaxRanchHorse);
+			if (State.HorsesOf(u.ID, Place.Ranch).Count + qty > u.MaxRanchHorse)
+				return Reply.Err(2, State.HorsesOf(u.ID, Place.Ranch).Count, u.MaxRanchHorse);
 			if (sale.Count == 0)
 				return Reply.Err(3);
 			u.Coin -= price;
@@ -41,7 +41,7 @@ namespace GameServer
 			List<object> f = new List<object>();
 			for (int i = 0; i < qty; i++)
 				f.AddRange(Won(u, sale[State.NextLot++ % sale.Count]).BuyRecord());
-			return Reply.Ok(u.Coin, Ranch(u).Count, u.Daily[23], u.AuctionPoint, qty, f);
+			return Reply.Ok(u.Coin, State.HorsesOf(u.ID, Place.Ranch).Count, u.Daily[23], u.AuctionPoint, qty, f);
 		}
 
 		// VER LANG DEV UID PWD LC TRAN: the event's gift horse for the owner whose points reached the top tier · gift taken · ranch horses · BUYHORSE.
@@ -57,22 +57,11 @@ namespace GameServer
 				return Reply.Err(1, u.AuctionPoint);
 			u.AuctionGift = 1;
 			Horse h = Won(u, e.Horse);
-			return Reply.Ok(u.AuctionGift, Ranch(u).Count, h.BuyRecord());
+			return Reply.Ok(u.AuctionGift, State.HorsesOf(u.ID, Place.Ranch).Count, h.BuyRecord());
 		}
 
 		// A new horse of the owner's ranch, made after a lot.
-		Horse Won(User u, Horse lot)
-		{
-			Horse h = lot.Copy();
-			h.ID = State.NewID();
-			h.HHCNo = (int)h.ID;
-			h.Owner = u.ID;
-			h.Place = Place.Ranch;
-			State.Horses.Add(h);
-			return h;
-		}
-
-		List<Horse> Ranch(User u) => State.Horses.FindAll(h => h.Owner == u.ID && h.Place == Place.Ranch);
+		Horse Won(User u, Horse lot) => State.AddHorse(lot.Copy(), u.ID, Place.Ranch);
 
 		// VER LANG DEV UID PWD LC TRAN RANCHID NAME: the named horse moves to the stable · gHorse · gRanchHorse · HORSEREC.
 		string B08(Request q)
@@ -80,15 +69,15 @@ namespace GameServer
 			User u = Owner(q, 4, 5, 6, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse h = State.Horses.Find(o => o.ID == q.Num(8) && o.Owner == u.ID && o.Place == Place.Ranch);
+			Horse h = State.HorseOf(u, q.Num(8), Place.Ranch);
 			if (h == null)
 				return Reply.Status("R2");
-			int stable = State.Horses.FindAll(o => o.Owner == u.ID && o.Place == Place.Stable).Count;
+			int stable = State.HorsesOf(u.ID, Place.Stable).Count;
 			if (stable >= u.MaxHorse)
 				return Reply.Err(1, u.MaxHorse);
 			h.Name = q.Text(9).Trim();
 			h.Place = Place.Stable;
-			List<object> f = new List<object> { stable + 1, Ranch(u).Count };
+			List<object> f = new List<object> { stable + 1, State.HorsesOf(u.ID, Place.Ranch).Count };
 			f.AddRange(h.Record());
 			return Reply.Ok(f);
 		}
@@ -148,9 +137,7 @@ namespace GameServer
 				GiftList = "5~2~20~10~50~30",
 				Horse = Horse.Plain("Golden Gavel", "F", 5, 14, 1400, 2400, "2", "Gold Rush", "Auction Queen"),
 			};
-			User s = new User { ID = NewUserID(), Name = "Sample Owner", PWD = "SAMPLEPWD1", Password = "sample123", Lang = 2, GirlNo = 2, Region = 1, G1 = 3 };
-			s.Start(this);
-			Users.Add(s);
+			User s = NewOwner(new User { Name = "Sample Owner", PWD = "SAMPLEPWD1", Password = "sample123", Lang = 2, GirlNo = 2, Region = 1, G1 = 3 });
 			foreach (Horse h in new[] { Horse.Plain("First Light", "M", 4, 3, 1200, 2000, "2", "Star Dancer", "Dawn Light"), Horse.Plain("Night Runner", "F", 3, 6, 1400, 2400, "3", "Storm King", "Dark Sky") })
 			{
 				h.ID = NewID();

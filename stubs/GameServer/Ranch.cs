@@ -31,10 +31,8 @@ namespace GameServer
 		{
 			foreach (string name in new[] { "Northern Star", "Royal Wind", "Golden Hoof" })
 				Lines.Add(new Bloodline { ID = Lines.Count + 1, Root = Lines.Count + 1, Name = name });
-			User b = new User { ID = NewUserID(), Name = "Sample Breeder", PWD = "SAMPLEPWD2", Password = "breeder123", Lang = 2, GirlNo = 1, Region = 1 };
-			b.Start(this);
+			User b = NewOwner(new User { Name = "Sample Breeder", PWD = "SAMPLEPWD2", Password = "breeder123", Lang = 2, GirlNo = 1, Region = 1 });
 			b.Coin = 300;
-			Users.Add(b);
 			Horse old = Sample(0, Place.Retired, "Northern Star", "M", 0, 1, "Polar Light", "Snow Queen");
 			Horse sire = Sample(0, Place.Retired, "Star Dancer", "M", 0, 1, old.Name, "Dance Hall", old.ID);
 			Horse dam = Sample(0, Place.Retired, "Dawn Light", "F", 0, 2, "Royal Wind", "First Dawn");
@@ -50,40 +48,33 @@ namespace GameServer
 
 		Horse Sample(long owner, Place place, string name, string sex, int born, int line, string father, string mother, long fatherID = 0, long motherID = 0)
 		{
-			Horse h = Horse.Plain(name, sex, 3, 1 + (int)(NextID % 10), 1200, 2000, "2", father, mother);
-			h.ID = NewID();
-			h.HHCNo = (int)h.ID;
-			(h.Owner, h.Place, h.Born, h.Line, h.FatherID, h.MotherID, h.NoofMonth) = (owner, place, born, line, fatherID, motherID, 24);
-			Horses.Add(h);
+			Horse h = AddHorse(Horse.Plain(name, sex, 3, 1 + (int)(NextID % 10), 1200, 2000, "2", father, mother), owner, place);
+			(h.Born, h.Line, h.FatherID, h.MotherID, h.NoofMonth) = (born, line, fatherID, motherID, 24);
 			return h;
 		}
-
-		public List<Horse> HorsesOf(long owner, Place place) => Horses.FindAll(h => h.Owner == owner && h.Place == place);
 	}
 
 	public partial class Server
 	{
 		public const int StableSpaceCap = 20;
 
-		// A horse of user u at the given place, by its ID at field i.
-		Horse HorseOf(Request q, int i, User u, Place place) => State.Horses.Find(h => h.ID == q.Num(i) && h.Owner == u.ID && h.Place == place);
-
 		// RANCHREC: the 19 fields a ranch row holds (C01, C02).
 		static IEnumerable<object> RanchRec(Horse h) => new object[] { h.ID, h.HHCNo, Reply.U(h.Name), h.Grade, h.GradePer, h.Sex, h.MinDistance, h.MaxDistance,
 			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.OnBid };
 
-		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent (0 = first page), 10 size hint (200 characters a row).
-		// Reply: ranch horses · rows · next last number (0 = no more) · rows × RANCHREC.
+		// One page of a list of horses from the last record number sent (0 = first page), as many rows as the size hint holds
+		// (200 characters a row): horses · rows · next last number (0 = no more) · the rows.
+		static string HorsePage(List<Horse> all, long from, long hint, Func<Horse, IEnumerable<object>> row)
+		{
+			List<Horse> page = all.Skip((int)from).Take(Math.Max(1, (int)hint / 200)).ToList();
+			return Reply.Ok(all.Count, page.Count, from + page.Count < all.Count ? from + page.Count : 0, page.SelectMany(row).ToList());
+		}
+
+		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent, 10 size hint. Rows: RANCHREC.
 		string C01A(Request q)
 		{
 			User u = Owner(q, 4, 7, 8, out string refusal);
-			if (u == null)
-				return refusal;
-			List<Horse> all = State.HorsesOf(u.ID, Place.Ranch);
-			int from = (int)q.Num(9), size = Math.Max(1, (int)q.Num(10) / 200);
-			List<Horse> page = all.Skip(from).Take(size).ToList();
-			int next = from + page.Count < all.Count ? from + page.Count : 0;
-			return Reply.Ok(all.Count, page.Count, next, page.SelectMany(RanchRec).ToList());
+			return u == null ? refusal : HorsePage(State.HorsesOf(u.ID, Place.Ranch), q.Num(9), q.Num(10), RanchRec);
 		}
 
 		// C02A: the horses new at the ranch (foals, transfers, event horses), which stop being new. Fields: 4 UID, 6 PWD.
@@ -103,13 +94,10 @@ namespace GameServer
 		// Refusals: E 1 · credits (too few), E 2 (no such user).
 		string B03(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
-			User to = State.UserByID(q.Num(9));
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
+			User to = State.UserByID(q.Num(9));
 			if (u.Credits < PubF.gTransferHorseCredits)
 				return Reply.Err(1, u.Credits);
 			if (to == null || to == u)
@@ -125,12 +113,9 @@ namespace GameServer
 		// B04: retires a ranch horse. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses.
 		string B04(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Retired;
@@ -145,8 +130,8 @@ namespace GameServer
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			Horse to = HorseOf(q, 8, u, Place.Ranch);
-			List<Horse> parts = Enumerable.Range(9, 5).Where(i => q.Num(i) != 0).Select(i => HorseOf(q, i, u, Place.Ranch)).ToList();
+			Horse to = State.HorseOf(u, q.Num(8), Place.Ranch);
+			List<Horse> parts = Enumerable.Range(9, 5).Where(i => q.Num(i) != 0).Select(i => State.HorseOf(u, q.Num(i), Place.Ranch)).ToList();
 			if (to == null || parts.Count == 0 || parts.Contains(null) || parts.Contains(to))
 				return Reply.Status("R2");
 			if (u.Coin < PubF.gCombineHorseCoin)
@@ -167,31 +152,23 @@ namespace GameServer
 			return Reply.Ok(u.Coin, State.HorsesOf(u.ID, Place.Ranch).Count, to.Grade, to.GradePer);
 		}
 
-		// B11: one more ranch place for gRanchAddSpaceCoin. Fields: 5 UID, 6 PWD. Refusal: E 1 · coins. Reply: coins · ranch places.
-		string B11(Request q)
+		// One more place bought for coins; more adds it and gives the places. Fields: 5 UID, 6 PWD. Refusal: E 1 · coins. Reply: coins · places.
+		string MorePlaces(Request q, int coin, Func<User, int> more)
 		{
 			User u = Owner(q, 5, 6, 7, out string refusal);
 			if (u == null)
 				return refusal;
-			if (u.Coin < PubF.gRanchAddSpaceCoin)
+			if (u.Coin < coin)
 				return Reply.Err(1, u.Coin);
-			u.Spend(State, PubF.gRanchAddSpaceCoin);
-			u.MaxRanchHorse++;
-			return Reply.Ok(u.Coin, u.MaxRanchHorse);
+			u.Spend(State, coin);
+			return Reply.Ok(u.Coin, more(u));
 		}
 
+		// B11: one more ranch place for gRanchAddSpaceCoin.
+		string B11(Request q) => MorePlaces(q, PubF.gRanchAddSpaceCoin, u => ++u.MaxRanchHorse);
+
 		// B16: RND VER LANG DEV UID PWD LC TRAN; one more place on the breeding farm for gRanchAddBornSpaceCoin coins.
-		string B16(Request q)
-		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			if (u.Coin < PubF.gRanchAddBornSpaceCoin)
-				return Reply.Err(1, u.Coin);
-			u.Spend(State, PubF.gRanchAddBornSpaceCoin);
-			u.MaxBornHorse++;
-			return Reply.Ok(u.Coin, u.MaxBornHorse);
-		}
+		string B16(Request q) => MorePlaces(q, PubF.gRanchAddBornSpaceCoin, u => ++u.MaxBornHorse);
 
 		// H04: more stable places; plan p costs gHorseAddSpace_Plan<p> and adds p places, up to 20.
 		// Fields: 6 UID, 7 PWD, 9 plan. Refusals: E 1 · coins, E 2 · places · expiry race (at the cap). Reply: coins · places · expiry race.
@@ -243,7 +220,7 @@ namespace GameServer
 		// One ancestor and, up to the fourth generation, its parents; one known by name only has no line, ability or points.
 		void Ancestors(List<object> r, long id, string name, int generation)
 		{
-			Horse h = id == 0 ? null : State.Horses.Find(x => x.ID == id);
+			Horse h = id == 0 ? null : State.HorseByID(id);
 			r.AddRange(h == null ? new object[] { Reply.U(name), 0, "", 0 } : new object[] { Reply.U(h.Name), h.Line, Ability(h), h.BreedPoint });
 			if (generation < 4)
 			{
@@ -258,12 +235,9 @@ namespace GameServer
 		// B13: sends a ranch horse to the breeding farm. Fields: 5 UID, 6 PWD, 8 horse. Reply: ranch horses · farm horses · BORNREC.
 		string B13(Request q)
 		{
-			User u = Owner(q, 5, 6, 7, out string refusal);
-			if (u == null)
-				return refusal;
-			Horse h = HorseOf(q, 8, u, Place.Ranch);
+			Horse h = OwnHorse(q, 8, Place.Ranch, out User u, out string refusal);
 			if (h == null)
-				return Reply.Status("R2");
+				return refusal;
 			if (h.OnBid == 1)
 				return Reply.Status("R4");
 			h.Place = Place.Breeding;

@@ -1,6 +1,8 @@
 // Stand-in of the game's server: listens on 127.0.0.1 ports 3000-3009, one request per connection, answered from State.
 using System;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
@@ -15,8 +17,7 @@ namespace GameServer
 		public static Server Current { get; private set; }
 		public State State;
 		public string Address;
-		public int FirstPort, LastPort;
-		readonly List<TcpListener> listeners = new List<TcpListener>();
+		public int FirstPort;
 
 		// Starts the server once, on ports 3000-3009 or the one port GAME_PORT names; State comes from the data
 		// file (GAME_SERVER_DATA, default server-data.json).
@@ -25,14 +26,14 @@ namespace GameServer
 			if (Current != null)
 				return Current;
 			string one = Environment.GetEnvironmentVariable("GAME_PORT");
-			Server s = new Server { Address = address, State = State.Load(), FirstPort = 3000, LastPort = 3009 };
+			Server s = new Server { Address = address, State = State.Load(), FirstPort = 3000 };
+			int last = 3009;
 			if (!string.IsNullOrEmpty(one))
-				s.FirstPort = s.LastPort = int.Parse(one);
-			for (int port = s.FirstPort; port <= s.LastPort; port++)
+				s.FirstPort = last = int.Parse(one);
+			for (int port = s.FirstPort; port <= last; port++)
 			{
 				TcpListener l = new TcpListener(IPAddress.Parse(address), port);
 				l.Start();
-				s.listeners.Add(l);
 				new Thread(() => s.Accept(l)) { IsBackground = true }.Start();
 			}
 			return Current = s;
@@ -113,24 +114,19 @@ namespace GameServer
 		public static string Status(string status, params object[] fields)
 		{
 			StringBuilder s = new StringBuilder(status).Append(PubF.gSep);
-			foreach (object o in fields)
-				s.Append(o is IEnumerable<object> list ? Join(list) : PubF.CStr(o) + PubF.gSep);
+			foreach (object o in Flat(fields))
+				s.Append(PubF.CStr(o)).Append(PubF.gSep);
 			return s.ToString();
 		}
+
+		// The fields with each list among them (but text) spread in its place.
+		public static IEnumerable<object> Flat(params object[] fields) => fields.SelectMany(o => o is IEnumerable list && o is not string ? list.Cast<object>() : new[] { o });
 
 		public static string Ok(params object[] fields) => Status("", fields);
 		public static string Err(int reason, params object[] fields) => Status("E", Prepend(reason, fields));
 
 		// Text that the client reads with ArrayStr(…, true).
 		public static string U(string text) => PubF.gStrToUTF8(text ?? "");
-
-		static string Join(IEnumerable<object> list)
-		{
-			StringBuilder s = new StringBuilder();
-			foreach (object o in list)
-				s.Append(PubF.CStr(o)).Append(PubF.gSep);
-			return s.ToString();
-		}
 
 		static object[] Prepend(object first, object[] rest)
 		{
