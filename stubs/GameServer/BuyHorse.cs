@@ -33,7 +33,7 @@ namespace GameServer
 				return Reply.Err(2, State.HorsesOf(u.ID, Place.Ranch).Count, u.MaxRanchHorse);
 			if (sale.Count == 0)
 				return Reply.Err(3);
-			u.Coin -= price;
+			u.Spend(State, price);
 			u.Daily[23] += qty;
 			u.LastBidDate = PubF.DateToStr(DateTime.Now);
 			if (State.Auction.Running())
@@ -139,12 +139,7 @@ namespace GameServer
 			};
 			User s = NewOwner(new User { Name = "Sample Owner", PWD = "SAMPLEPWD1", Password = "sample123", Lang = 2, GirlNo = 2, Region = 1, G1 = 3 });
 			foreach (Horse h in new[] { Horse.Plain("First Light", "M", 4, 3, 1200, 2000, "2", "Star Dancer", "Dawn Light"), Horse.Plain("Night Runner", "F", 3, 6, 1400, 2400, "3", "Storm King", "Dark Sky") })
-			{
-				h.ID = NewID();
-				h.Owner = s.ID;
-				h.Place = Place.Stable;
-				Horses.Add(h);
-			}
+				AddHorse(h, s.ID, Place.Stable);
 		}
 	}
 

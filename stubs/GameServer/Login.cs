@@ -127,7 +127,7 @@ namespace GameServer
 			int cost = q.Num(24) == 101 ? 0 : State.ShirtCoin;
 			if (u.Coin < cost)
 				return Reply.Err(1, u.Coin);
-			u.Coin -= cost;
+			u.Spend(State, cost);
 			(u.CapStyle, u.CapColour0, u.CapColour1, u.CapColour2) = ((int)q.Num(10), (int)q.Num(11), (int)q.Num(12), (int)q.Num(13));
 			(u.BodyStyle, u.BodyColour0, u.BodyColour1, u.BodyColour2) = ((int)q.Num(15), (int)q.Num(16), (int)q.Num(17), (int)q.Num(18));
 			(u.SleeveStyle, u.SleeveColour0, u.SleeveColour1, u.SleeveColour2) = ((int)q.Num(20), (int)q.Num(21), (int)q.Num(22), (int)q.Num(23));

@@ -2,6 +2,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Text.Json;
 
@@ -22,7 +23,8 @@ namespace GameServer
 		public static State New()
 		{
 			State s = new State();
-			foreach (MethodInfo m in typeof(State).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
+			// In name order, so the sample owners' IDs are the same at every start.
+			foreach (MethodInfo m in typeof(State).GetMethods(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic).OrderBy(m => m.Name, StringComparer.Ordinal))
 				if (m.Name.StartsWith("Seed", StringComparison.Ordinal) && m.GetParameters().Length == 0)
 					m.Invoke(s, null);
 			return s;
