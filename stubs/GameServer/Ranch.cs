@@ -63,18 +63,22 @@ namespace GameServer
 			h.RunningMethod, Reply.U(h.Father), Reply.U(h.Mother), h.Born, h.NoofMonth, h.CoinChampCount, h.HR, h.Hair, h.NotTransfer, h.TransferHorse, h.OnBid };
 
 		// One page of a list of horses from the last record number sent (0 = first page), as many rows as the size hint holds
-		// (200 characters a row): horses · rows · next last number (0 = no more) · the rows.
-		static string HorsePage(List<Horse> all, long from, long hint, Func<Horse, IEnumerable<object>> row)
+		// (200 characters a row): horses (those of the list unless given) · rows · next last number (0 = no more) · the rows.
+		static string HorsePage(List<Horse> all, long from, long hint, Func<Horse, IEnumerable<object>> row, int? horses = null)
 		{
 			List<Horse> page = all.Skip((int)from).Take(Math.Max(1, (int)hint / 200)).ToList();
-			return Reply.Ok(all.Count, page.Count, from + page.Count < all.Count ? from + page.Count : 0, page.SelectMany(row).ToList());
+			return Reply.Ok(horses ?? all.Count, page.Count, from + page.Count < all.Count ? from + page.Count : 0, page.SelectMany(row).ToList());
 		}
 
-		// C01A: one page of the ranch. Fields: 4 UID, 7 PWD, 9 last record number sent, 10 size hint. Rows: RANCHREC.
+		// C01A: one page of the ranch, but for the horses still new (C02A lists those, the client adds them to this list).
+		// Fields: 4 UID, 7 PWD, 9 last record number sent, 10 size hint. Rows: RANCHREC.
 		string C01A(Request q)
 		{
 			User u = Owner(q, 4, 7, 8, out string refusal);
-			return u == null ? refusal : HorsePage(State.HorsesOf(u.ID, Place.Ranch), q.Num(9), q.Num(10), RanchRec);
+			if (u == null)
+				return refusal;
+			List<Horse> ranch = State.HorsesOf(u.ID, Place.Ranch);
+			return HorsePage(ranch.FindAll(h => !h.New), q.Num(9), q.Num(10), RanchRec, ranch.Count);
 		}
 
 		// C02A: the horses new at the ranch (foals, transfers, event horses), which stop being new. Fields: 4 UID, 6 PWD.

@@ -78,6 +78,7 @@ namespace Game.Tests
 			Assert.Equal(9, PubF.gGRPPosition);
 			Assert.True(Play.Drew("Amy Team"));
 			Assert.Equal(amy.ID, S.GroupByID(PubF.gGRPID).Leader);
+			Assert.Equal(S.GroupStartCredits, UserGroupF.gGroupInfo_Credits);
 			Assert.Empty(r.Errors);
 		}
 

@@ -159,6 +159,12 @@ namespace Game.Tests
 			Horse h = Play.State.Horses.Single(x => x.Name == name);
 			Assert.Equal(friend.ID, h.Owner);
 			Assert.True(h.New);
+			// On the friend's ranch (his own game: no list left open) it comes in the new horses' list, once.
+			RanchF.gRanchScreen = 0;
+			OpenRanch(runner, friend);
+			Assert.True(Play.Until(runner, () => PubF.gNewHorse == 0));
+			Assert.Single(RanchF.gRanchName.Cast<object>(), n => (string)n == name);
+			Assert.Equal(1, PubF.gRanchHorse);
 		}
 
 		[Fact]
