@@ -148,10 +148,10 @@ public partial class RecordF : MonoBehaviour {
         // The look-up button is drawn only on page 1 in the first row. It scrolls away with that
         // row, and it is culled when row 1 is out of view.
         if(lCurPage==1 && i==1){ 
-          DrawF.DrawButtonDown((Texture)TexRD_btn_img_magnifier,880,5+(i-1)*gColHeight, lMDHorseTopHorsePrev, true);        
+          DrawF.DrawButtonDown((Texture)TexRD_btn_img_magnifier,880,5+(i-1)*gColHeight, lMDGroupTopGroupPrev, true);        
           // Like the add-friend rects, this one is in screen space and subtracts the scroll offset
           // itself.
-          ButHorseTopHorsePrev=PubF.ARect(960,(int)(190+gColHeight*(i-1)-lRecordDetailScrollPos.y),78,gColHeight);        
+          ButGroupTopGroupPrev=PubF.ARect(960,(int)(190+gColHeight*(i-1)-lRecordDetailScrollPos.y),78,gColHeight);        
         }
       }
     }    

@@ -126,6 +126,20 @@ namespace Game.Tests
 			Assert.Equal(rows, RecordF.gRecordGroupG1Champ_UserID.length);
 		}
 
+		// The past top syndicates' look-up button (D18P).
+		[Fact]
+		public void PastTopGroupsLookUpOpensLastSeason()
+		{
+			Runner runner = Play.Start();
+			Records(runner);
+			Click(runner, 1190, 330);
+			OpenList(runner, 2);
+			Click(runner, 1190, 230);
+			Click(runner, 1000, 220);
+			Assert.Equal("GroupTopGroupPrev", RecordF.gRecordSubType);
+			Assert.True(Play.Drew(TxtF.Record_Group_TopofGroupPrev) && Play.Drew("Golden Stirrups"));
+		}
+
 		[Fact]
 		public void LongListReadsOnFromTheReloadRow()
 		{
