@@ -146,7 +146,7 @@ public class BuyHorseF : MonoBehaviour
 
 	public virtual void Draw_Main()
 	{
-		Vector4 v4 = DrawF.Draw_NewBox(21, 30, 80, 520, 260, false, TxtF.BuyHorse_EventHeader, false);
+		Vector4 v4 = DrawF.Draw_NewBox(1, 30, 80, 520, 260, false, TxtF.BuyHorse_EventHeader, false);
 		int x = (int)(v4.x + 20);
 		int y = (int)(v4.y + 60);
 		DrawF.DrawText(TxtF.BuyHorse_BuyHorse, x, y, 220, 53, new Vector3(1f, 1f, 0f), Color.white, PubF.gDefaultColor, 3);
@@ -161,7 +161,7 @@ public class BuyHorseF : MonoBehaviour
 	// The event: its dates, the owner's points and reimbursement, and the event's horse.
 	public virtual void Draw_Event()
 	{
-		Vector4 v4 = DrawF.Draw_NewBox(21, 30, 360, 520, 320, false, TxtF.BuyHorse_BuyHorseRecordTitle, false);
+		Vector4 v4 = DrawF.Draw_NewBox(1, 30, 360, 520, 320, false, TxtF.BuyHorse_BuyHorseRecordTitle, false);
 		int x = (int)(v4.x + 20);
 		int y = (int)(v4.y + 60);
 		ButEventHorse = new Rect(0, 0, 0, 0);
@@ -191,7 +191,7 @@ public class BuyHorseF : MonoBehaviour
 	// The horses won by the last bid.
 	public virtual void Draw_BuyHorseList()
 	{
-		Vector4 v4 = DrawF.Draw_NewBox(21, 580, 80, 560, 600, false, TxtF.getMsg("BuyHorse_Won"), false);
+		Vector4 v4 = DrawF.Draw_NewBox(1, 580, 80, 560, 600, false, TxtF.getMsg("BuyHorse_Won"), false);
 		int x = (int)(v4.x + 20);
 		int y = (int)(v4.y + 60);
 		for (int i = 1; i <= gBuyHorseCount; i++)

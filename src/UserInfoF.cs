@@ -163,7 +163,7 @@ public class UserInfoF : MonoBehaviour
 	// The silks: a preview and, for cap, body and sleeves, the style (arrows) and three colours (a tap takes the next colour).
 	public virtual void Draw_Shirt()
 	{
-		Vector4 v4 = DrawF.Draw_NewBox(21, 580, 80, 560, 600, false, TxtF.User_ChangeShirtTitle, false);
+		Vector4 v4 = DrawF.Draw_NewBox(1, 580, 80, 560, 600, false, TxtF.User_ChangeShirtTitle, false);
 		int x = (int)(v4.x + 20);
 		int y = (int)(v4.y + 60);
 		if (lShirtChange)

@@ -61,10 +61,12 @@ namespace Game.Tests
 			Runner r = Register("Carol");
 			Assert.True(Play.Until(r, () => r.Scene == "UserInfo"));
 			Play.Box(r);
+			Assert.True(Play.Drew(TxtF.User_ChangeShirtTitle));
 			r.Click(920, 310);
 			r.Click(1050, 540);
 			Assert.True(Play.Until(r, () => r.Scene == "BuyHorse" && BuyHorseF.gBuyHorsePrice1 > 0));
 			Play.Box(r);
+			Assert.True(Play.Drew(TxtF.BuyHorse_EventHeader) && Play.Drew(TxtF.BuyHorse_BuyHorseRecordTitle) && Play.Drew(TxtF.getMsg("BuyHorse_Won")));
 			r.Click(390, 170);
 			Assert.True(Play.Until(r, () => r.Scene == "Ranch"));
 			string horse = BuyHorseF.gBuyHorseName[1];
