@@ -2020,6 +2020,10 @@ public class UserGroupF : MonoBehaviour
 		Vector4 v4 = DrawF.Draw_NewBox(1, 60, 70, 1050, 620, true, TxtF.getMsg("Group_ChampFightRegister6Member"));
 		ButChampClose = PubF.ARect((int)v4.z, (int)v4.w, 46, 46);
 		ButChampFightSelectMember_Confirm = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, lMDChampFightSelectMember_Confirm);
+		PubF.ClearHeaderArr();
+		PubF.SetHeaderArr("", 80);
+		PubF.SetHeaderArr(PubF.TexPT_User_icon, 300);
+		PubF.SetHeaderArr("", 60);
 
 		lSelectMemberScrollArea.height = (gGroupMember_UserID.length - 1) * RecordF.gColHeight;
 		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));

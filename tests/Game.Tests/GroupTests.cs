@@ -336,6 +336,9 @@ namespace Game.Tests
 			Wait(r, () => UserGroupF.gUserGroupInfo == 8);
 			Tap(r, "PT_btn_yes");
 			Wait(r, () => UserGroupF.gGroupChampFightSelectMember && UserGroupF.gGroupMember_UserID.length == 3);
+			// The picker's rows show the members alone, none of the fight list's stake (1000) beside them.
+			int picker = Host.Drawn.FindLastIndex(d => d.Text == TxtF.getMsg("Group_ChampFightRegister6Member"));
+			Assert.DoesNotContain(Host.Drawn.Skip(picker), d => d.Text == "PT_top_bar_no_0");
 			Tap(r, "Amy");
 			Button(r, 2);
 			Yes(r);
