@@ -76,7 +76,8 @@ namespace GameServer
 			return (a - 1) * n - a * (a - 1) / 2 + (b - a - 1);
 		}
 
-		// RND VER LANG DEV UID PWD LC TRAN COUNT RACNO SERVERNO: once the race is over, its first three and the odds pay the owner's winning bets.
+		// RND VER LANG DEV UID PWD LC TRAN COUNT RACNO SERVERNO: once the race is over, its first three and the odds pay the owner's winning bets,
+		// and each credit staked on a winning ticket earns a point.
 		string E02A(Request q)
 		{
 			User u = Owner(q, 5, 6, 7, out string refusal);
@@ -90,7 +91,7 @@ namespace GameServer
 			if (RaceStart(count, racNo) > DateTime.Now)
 				return Reply.Err(1);
 			if (b.Paid)
-				return Reply.Err(3, u.Credits, 0);
+				return Reply.Err(3, u.Credits, u.SpecialPoint);
 			Race r = RaceOf(count, racNo);
 			Run(r);
 			int n = r.Runners.Count;
@@ -108,7 +109,9 @@ namespace GameServer
 			if (total == 0)
 				return Reply.Err(5);
 			u.Credits += total;
-			List<object> f = new List<object> { u.Credits, 0, 0, at[1], at[2], at[3] };
+			int points = bet.Sum();
+			u.SpecialPoint += points;
+			List<object> f = new List<object> { u.Credits, u.SpecialPoint, points, at[1], at[2], at[3] };
 			f.AddRange(pay.Cast<object>());
 			f.AddRange(new object[] { 0, 0 });
 			f.AddRange(bet.Cast<object>());

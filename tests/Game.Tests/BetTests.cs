@@ -88,6 +88,9 @@ namespace Game.Tests
 			Assert.Equal((q, 1), (MainScrF.gBetQPay, MainScrF.gBetQBet));
 			Assert.Equal(credits + (long)PubF.Int(win * 2) + (long)PubF.Int(q), PubF.gCredits);
 			Assert.Equal(Play.Sample.Credits, PubF.gCredits);
+			// A point for each credit on a winning ticket, shown under the payout and added to the owner's.
+			Assert.True(Play.Until(r, () => Play.Drew(TxtF.User_SpecialPoint + " +3")));
+			Assert.Equal((3, 3), (MainScrF.gBetSpecialPoint, PubF.gSpecialPoint));
 			Assert.True(b.Paid);
 			Assert.Empty(r.Errors);
 		}

@@ -127,6 +127,7 @@ namespace Game.Tests
 			(long count, int racNo) = RaceBefore(2);
 			Runner r = Play.Start();
 			(FirstLight.RegisterRaceCount, FirstLight.RegisterRaceNo, FirstLight.RegisterJOC_ID) = (count, racNo, 3);
+			Play.Sample.SpecialPoint = 40;
 			Play.LogIn(r, Play.Sample);
 			Assert.True(Play.Shows(r, TxtF.getMsg("RacingResult_ReturnHorse", "First Light")));
 			Play.Box(r);
@@ -135,7 +136,7 @@ namespace Game.Tests
 			Assert.Equal(x.Result, MainScrF.gResult_RunNo);
 			long prize = x.Result == 1 ? RaceF.gRaceFirstCredits[1, racNo] : x.Result == 2 ? RaceF.gRaceSecondCredits[1, racNo] : x.Result == 3 ? RaceF.gRaceThirdCredits[1, racNo] : 0;
 			Assert.Equal(prize, MainScrF.gResult_WinCredits);
-			Assert.Equal(Play.Sample.Credits, PubF.gCredits);
+			Assert.Equal((Play.Sample.Credits, 40), (PubF.gCredits, PubF.gSpecialPoint));
 			Assert.Equal((0, 1), (FirstLight.RegisterRaceNo, FirstLight.Cups.Count));
 			Assert.Equal(0f, PubF.ObjVal(PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo]));
 			r.Frames(5);
