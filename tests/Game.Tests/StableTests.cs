@@ -185,11 +185,17 @@ namespace Game.Tests
 		}
 
 		[Fact]
-		public void ReadyHorseGoesToBreeding()
+		public void HorseReadiedByTheTeaserGoesToBreeding()
 		{
 			Runner r = Stable(out User u, out Horse h);
-			h.BornFlag = 100;
+			(u.Item[4], h.Age) = (1, 130);
 			Play.LogIn(r, u);
+			Play.Click(r, Screen.ButHorseEat);
+			Play.Click(r, Screen.ButNews_Hospital);
+			Play.Click(r, Screen.ButNewHospital[4]);
+			Play.Send(r, Screen.ButNewHospital_Confirm);
+			Assert.Equal(100, (int)PubF.gHORBornFlag[1]);
+			r.Click(1060, 75);
 			Detail(r);
 			Play.Click(r, Screen.ButHorseBorn);
 			Play.Send(r, MsgBoxF.ButYes);
