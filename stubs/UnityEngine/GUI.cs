@@ -124,13 +124,13 @@ namespace UnityEngine
 
 	public static class Input
 	{
-		internal static bool held, up, dragging;
+		internal static bool held, up;
 		internal static Touch touch;
 		public static bool multiTouchEnabled { get; set; } = true;
 		public static bool GetMouseButton(int button) => button == 0 && held;
 		public static bool GetMouseButtonUp(int button) => button == 0 && up;
-		/// <summary>One touch while a drag is in progress (Unity's screen coordinates, y up), else none.</summary>
-		public static Touch[] touches => held && dragging ? new[] { touch } : Array.Empty<Touch>();
-		public static void ResetInputAxes() { held = false; up = false; dragging = false; }
+		/// <summary>The press is one touch, as on a phone (Began, Moved or Stationary while held, Ended on the release frame; Unity's screen coordinates, y up), else none.</summary>
+		public static Touch[] touches => held || up ? new[] { touch } : Array.Empty<Touch>();
+		public static void ResetInputAxes() { held = false; up = false; }
 	}
 }

@@ -57,7 +57,8 @@ namespace UnityEngine
 		{
 			Event.current.mousePosition = downPos = guiPos;
 			Input.held = true;
-			Input.up = Input.dragging = false;
+			Input.up = false;
+			Input.touch = new Touch { phase = TouchPhase.Began };
 			GUI.fieldHit = Drawn.Exists(d => d.Kind == "field" && d.Rect.Contains(guiPos));
 		}
 
@@ -66,16 +67,15 @@ namespace UnityEngine
 			Vector2 from = Event.current.mousePosition;
 			Event.current.mousePosition = guiPos;
 			if (!Input.held) return;
-			Input.dragging = true;
 			Input.touch = new Touch { phase = TouchPhase.Moved, deltaPosition = Input.touch.deltaPosition + new Vector2(guiPos.x - from.x, from.y - guiPos.y) };
 		}
 
 		public static void MouseUp(Vector2 guiPos)
 		{
 			Event.current.mousePosition = guiPos;
-			Input.held = Input.dragging = false;
+			Input.held = false;
 			Input.up = true;
-			Input.touch = default;
+			Input.touch = new Touch { phase = TouchPhase.Ended };
 		}
 
 		public static void TypeText(string text) => typed = text;

@@ -65,6 +65,18 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void TapAfterADragOpensTheRowTapped()
+		{
+			Runner runner = Play.Start();
+			Records(runner);
+			runner.Drag(1000, 600, 1000, 570);
+			// Near the row's lower edge: a glide left over from the drag would move the row from under the tap.
+			UnityEngine.Rect b = Play.Screen<RecordF>().ButUserG2Champ;
+			Click(runner, b.x + b.width / 2, b.yMax - 4);
+			Assert.Equal("UserG2Champ", RecordF.gRecordSubType);
+		}
+
+		[Fact]
 		public void TopTrainerCountsLoadInTheFirstRacesOfABlock()
 		{
 			Runner runner = Play.Start();
