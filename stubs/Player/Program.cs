@@ -32,8 +32,12 @@ namespace Player
 			runner.Load("LoginScr");
 			Stopwatch clock = Stopwatch.StartNew();
 			long frame = 0;
+			int opened = 0;
 			while (!UnityEngine.Host.QuitRequested)
 			{
+				// The host opens the page that the game asks for: its address is printed.
+				for (; opened < UnityEngine.Host.OpenedUrls.Count; opened++)
+					Console.WriteLine("open page: " + UnityEngine.Host.OpenedUrls[opened]);
 				if (lines.TryDequeue(out string line))
 				{
 					if (!Command(runner, line.Trim()))
