@@ -170,20 +170,64 @@ namespace GameServer
 
 	public partial class Server
 	{
-		// The sample trainers, then every registered user (no record yet).
-		IEnumerable<Trainer> RecordTrainers() => State.Trainers.Concat(State.Users.Select(u => new Trainer { ID = u.ID, Name = u.Name }));
+		// The sample trainers, then every registered user.
+		IEnumerable<Trainer> RecordTrainers() => State.Trainers.Concat(State.Users.Select(UserTrainer));
 
-		Trainer RecordTrainer(long id) => RecordTrainers().FirstOrDefault(t => t.ID == id) ?? new Trainer { ID = id };
+		Trainer RecordTrainer(long id) => State.Trainers.Find(t => t.ID == id) ?? (State.UserByID(id) is User u ? UserTrainer(u) : new Trainer { ID = id });
+
+		// A registered user in race group 1: this season his season's points, then the wins and places of all his races (none
+		// last season); his paid bets of today and yesterday.
+		Trainer UserTrainer(User u)
+		{
+			Trainer t = new Trainer { ID = u.ID, Name = u.Name, FBID = u.FBID, NoofTop = u.NoofTopTrainer,
+				Cur = new long[] { u.CurPoint, u.CurPoint, u.INT, u.G1, u.G2, u.G3, u.First, u.Second, u.Third, u.Fourth, u.Lost } };
+			(t.Bet, t.BetTime) = BetRecord(u, DateTime.Today);
+			(t.PrevBet, t.PrevBetTime) = BetRecord(u, DateTime.Today.AddDays(-1));
+			return t;
+		}
+
+		// The paid bets on the races of a day (each race's bets one bet): the best one's stake and win (by net win) and its race's
+		// start, the wins added up, the winning bets; then the credits won this 4-hour season as points, and no jackpot.
+		(long[], string) BetRecord(User u, DateTime day)
+		{
+			var bets = State.Bets.Where(b => b.User == u.ID && b.Paid && RaceStart(b.Count, b.RacNo).Date == day)
+				.Select(b => (b, Stake: (long)(b.Win.Sum() + b.Place.Sum() + b.Q.Sum() + b.PQ.Sum()), Won: Won(b))).OrderByDescending(x => x.Won - x.Stake).ToList();
+			if (bets.Count == 0)
+				return (new long[6], "");
+			long season = bets.Where(x => x.b.Count == User.Block(DateTime.Now)).Sum(x => x.Won);
+			return (new[] { bets[0].Stake, bets[0].Won, bets.Sum(x => x.Won), bets.Count(x => x.Won > 0), season, 0 }, PubF.DateToStr(RaceStart(bets[0].b.Count, bets[0].b.RacNo)));
+		}
+
+		// What a bet won, as E02A pays it: the odds of the first three times the credits on them.
+		long Won(Bet b)
+		{
+			Race r = RaceOf(b.Count, b.RacNo);
+			Run(r);
+			int n = r.Runners.Count;
+			int[] at = new int[4];
+			foreach (Starter x in r.Runners.Where(x => x.Result <= 3))
+				at[x.Result] = x.No;
+			Odds(r, out float[] win, out float[] place, out float[] qo, out float[] pqo);
+			int p12 = Pair(n, at[1], at[2]), p13 = Pair(n, at[1], at[3]), p23 = Pair(n, at[2], at[3]);
+			float[] pay = { win[at[1]], place[at[1]], place[at[2]], place[at[3]], qo[p12], pqo[p12], pqo[p13], pqo[p23] };
+			int[] bet = { b.Win[at[1]], b.Place[at[1]], b.Place[at[2]], b.Place[at[3]], b.Q[p12], b.PQ[p12], b.PQ[p13], b.PQ[p23] };
+			return Enumerable.Range(0, pay.Length).Sum(i => (long)PubF.Int(pay[i] * bet[i]));
+		}
 
 		IEnumerable<Row> UserRows(bool prev) => RecordTrainers().Select(t => new Row { T = t, S = prev ? t.Prev : t.Cur });
 
-		// The sample horses, then the registered users' named horses.
+		// The sample horses, then the registered users' named horses with the wins and places of all their races.
 		IEnumerable<Row> HorseRows(bool prev) => State.RecordHorses
 			.Concat(State.Horses.Where(h => h.Name != "" && h.Place != Place.Born && h.Place != Place.Retired && State.UserByID(h.Owner) != null)
-				.Select(h => new RecordHorse { ID = h.ID, Owner = h.Owner, Name = h.Name }))
+				.Select(h => new RecordHorse { ID = h.ID, Owner = h.Owner, Name = h.Name, Cur = new long[] { 0, 0, h.INT, h.G1, h.G2, h.G3, h.First, h.Second, h.Third, h.Fourth, h.Lost } }))
 			.Select(h => new Row { T = RecordTrainer(h.Owner), H = h, S = prev ? h.Prev : h.Cur });
 
-		IEnumerable<Row> GroupRows(bool prev) => State.RecordGroups.Select(g => new Row { T = RecordTrainer(g.Leader), G = g, S = prev ? g.Prev : g.Cur });
+		// The sample groups, then the server's groups: members, top-group count, this season's points and the wins and places of
+		// all their races (GROUPINFO's record; none last season).
+		IEnumerable<Row> GroupRows(bool prev) => State.RecordGroups
+			.Concat(State.Groups.Select(g => new RecordGroup { ID = g.ID, Leader = g.Leader, Name = g.Name, Member = g.Members.Count, NoofTop = g.Record[20],
+				Cur = new long[] { g.Record[10], g.Record[10] }.Concat(g.Record.Skip(1).Take(9).Select(v => (long)v)).ToArray() }))
+			.Select(g => new Row { T = RecordTrainer(g.Leader), G = g, S = prev ? g.Prev : g.Cur });
 
 		// Those who bet, ranked by the best single bet's net win (event 7) or by the wins added up (event 8), put before the bet record.
 		IEnumerable<Row> BetRows(bool prev, bool acc) => RecordTrainers().Select(t => (t, b: prev ? t.PrevBet : t.Bet)).Where(x => x.b[0] > 0)
@@ -194,7 +238,7 @@ namespace GameServer
 		{
 			1 => Ranked(UserRows(prev), P),
 			2 => Ranked(UserRows(prev), G1),
-			13 => Ranked(UserRows(prev), G2),
+			13 => Ranked(UserRows(prev).Where(r => r.S[G1] < 3), G2),
 			10 => Ranked(UserRows(prev), First),
 			4 => Ranked(HorseRows(prev), P),
 			11 => Ranked(HorseRows(prev), First),
@@ -208,7 +252,7 @@ namespace GameServer
 
 		// Users: GI counts (D01), G1 (D02, D02H), G2 (D32, D32H), the season of a race group (D03, D03H), top trainers (D05, D06,
 		// D06P, D20), full wins (D07). D02, D32 and D03 carry the player's id and start with their own row.
-		string D01(Request q) => Page(Ranks(Ranked(UserRows(false), INT), (n, r) => F(n, Who(r.T), r.S.Skip(INT))), q.Num(4));
+		string D01(Request q) => Page(Ranks(Ranked(UserRows(false), G1).OrderByDescending(r => r.S[INT]).ToList(), (n, r) => F(n, Who(r.T), r.S.Skip(INT))), q.Num(4));
 		string D02(Request q) => OwnPage(EventRows(2, false), G1, q.Num(4), q.Num(5));
 		string D02H(Request q) => Count(Ranks(EventRows(2, true), (n, r) => F(n, Who(r.T), r.S.Skip(G1))));
 		string D32(Request q) => OwnPage(EventRows(13, false), G2, q.Num(4), q.Num(5));
@@ -234,7 +278,8 @@ namespace GameServer
 		string D10(Request q) => Count(Ranked(HorseRows(true).Where(r => r.H.NoofTop > 0), First).OrderByDescending(r => r.H.NoofTop).Select(r => F(Who(r.T), Reply.U(r.H.Name), r.S.Skip(INT), r.T.RacGroup)));
 		string D11(Request q) => Count(EventRows(11, false).Select(r => F(Who(r.T), Reply.U(r.H.Name), r.S.Skip(INT))));
 		string D11P(Request q) => Count(EventRows(11, true).Select(r => F(Who(r.T), Reply.U(r.H.Name), r.S.Skip(INT))));
-		string D21(Request q) => Count(HorseRows(true).Where(r => r.H.NoofTop > 0).OrderByDescending(r => r.H.NoofTop).Select(r => F(Who(r.T), r.H.NoofTop)));
+		string D21(Request q) => Count(HorseRows(true).Where(r => r.H.NoofTop > 0).GroupBy(r => r.T.ID).Select(o => (o.First().T, Top: o.Sum(r => r.H.NoofTop)))
+			.OrderByDescending(o => o.Top).Select(o => F(Who(o.T), o.Top)));
 		string D08(Request q) => Count(HorseRows(false).Where(r => r.H.Series == q.Num(3)).OrderByDescending(r => r.H.SeriesTime, StringComparer.Ordinal)
 			.Select(r => F(Reply.U(r.H.SeriesTime), Who(r.T), Reply.U(r.H.Name))));
 
@@ -255,12 +300,15 @@ namespace GameServer
 		string D16H(Request q) => Count(EventRows(8, true).Select(r => F(Who(r.T), r.S[3], r.S[4])));
 		string D25(Request q) => Count(RecordTrainers().Where(t => t.Bet[4] > 0 || t.Bet[5] > 0).OrderByDescending(t => t.Bet[4]).Select(t => F(Who(t), t.Bet[4], t.Bet[5])));
 
-		// The player's place in each race event's list this season: their own row, best horse, or their group.
+		// The player's place in each race event's list this season: their own row, best horse, or their group; the 4-hour season
+		// (event 1) within their race group, as D03B lists it.
 		string D50(Request q)
 		{
 			long userID = q.Num(4);
 			long groupID = State.UserByID(userID)?.GroupID ?? 0;
-			return Count(State.RaceEvents.Select(e => (e.No, EventRows(e.No, false).FindIndex(r => r.G != null ? r.G.ID == groupID : r.T.ID == userID)))
+			int racGroup = RecordTrainer(userID).RacGroup;
+			return Count(State.RaceEvents.Select(e => (e.No, EventRows(e.No, false).Where(r => e.No != 1 || r.T.RacGroup == racGroup).ToList()
+				.FindIndex(r => r.G != null ? r.G.ID == groupID : r.T.ID == userID)))
 				.Where(e => e.Item2 >= 0).Select(e => F(e.No, e.Item2 + 1)));
 		}
 

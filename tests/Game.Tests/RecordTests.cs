@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Text.RegularExpressions;
 using Player;
 using Xunit;
@@ -91,13 +92,49 @@ namespace Game.Tests
 			AllRankingF.Prepare_AllRanking();
 			Assert.True(Play.Until(runner, () => AllRankingF.gShowAllRanking));
 			runner.Frames(2);
-			Assert.True(Play.Drew(TxtF.AllRanking_Title) && Play.Drew(TxtF.Record_User_G2Champ));
-			Assert.True(AllRankingF.gAllRanking_Rank[13] > 0);
+			Assert.True(Play.Drew(TxtF.AllRanking_Title) && Play.Drew(TxtF.Record_User_G1Champ));
+			Assert.True(AllRankingF.gAllRanking_Rank[2] > 0);
 			Assert.Equal(0, AllRankingF.gAllRanking_Rank[6]);
 			Assert.False(AllRankingF.gReadyShowAllRanking);
 			runner.Click(970, 55);
 			runner.Frames(2);
 			Assert.False(AllRankingF.gShowAllRanking);
+		}
+
+		// The sample owner's GI wins rank him among the sample trainers; a paid winning bet of his and the group he founds are
+		// listed, and the box ranks him in them and in the 4-hour season as its list does.
+		[Fact]
+		public void OwnersWinsBetAndGroupAreRankedBesideTheSamples()
+		{
+			Runner runner = Play.Start();
+			State.NewGroup("Lucky Seven", Play.Sample, 0, 0);
+			Records(runner);
+			(long count, int racNo) = RaceTests.RaceBefore(1);
+			int n = RaceF.gRaceNoofRacingHorse[1, racNo];
+			// A credit on each runner to win.
+			State.Bets.Add(new GameServer.Bet { User = Play.Sample.ID, Count = count, RacNo = racNo, Win = Enumerable.Range(0, n + 1).Select(i => i > 0 ? 1 : 0).ToArray(),
+				Place = new int[n + 1], Q = new int[n * (n - 1) / 2], PQ = new int[n * (n - 1) / 2], Paid = true });
+			int Row(UnityScript.Lang.Array names, string name) => Enumerable.Range(0, names.length).First(i => (string)names[i] == name);
+			Click(runner, 1190, 130);
+			OpenList(runner, 4);
+			int me = Row(RecordF.gRecordUserNoofG1_UserName, Play.Sample.Name);
+			Assert.Equal(3, PubF.ObjVal(RecordF.gRecordUserNoofG1_G1[me]));
+			Assert.True(me < Row(RecordF.gRecordUserNoofG1_UserName, "Tom Baker"));
+			Click(runner, 1190, 30);
+			OpenList(runner, 2);
+			float season = PubF.ObjVal(RecordF.gRecordUserChamp_Count[1]);
+			Click(runner, 1190, 30);
+			Click(runner, 1190, 430);
+			OpenList(runner, 0);
+			me = Row(RecordF.gRecordUserBet_UserName, Play.Sample.Name);
+			Assert.Equal(n, PubF.ObjVal(RecordF.gRecordUserBet_BetCredits[me]));
+			Assert.True(PubF.ObjVal(RecordF.gRecordUserBet_WinCredits[me]) > 0);
+			AllRankingF.gReadyShowAllRanking = true;
+			AllRankingF.Prepare_AllRanking();
+			Assert.True(Play.Until(runner, () => AllRankingF.gShowAllRanking));
+			Assert.Equal(season, AllRankingF.gAllRanking_Rank[1]);
+			Assert.True(AllRankingF.gAllRanking_Rank[6] > 0 && AllRankingF.gAllRanking_Rank[7] > 0 && AllRankingF.gAllRanking_Rank[8] > 0);
+			Assert.Empty(runner.Errors);
 		}
 
 		[Fact]
@@ -122,7 +159,7 @@ namespace Game.Tests
 			int rows = RecordF.gRecordGroupG1Champ_UserID.length;
 			Click(runner, 1190, 30);
 			OpenList(runner, 0);
-			Assert.Equal(5, rows);
+			Assert.Equal(1 + State.RecordGroups.Count + State.Groups.Count, rows);
 			Assert.Equal(rows, RecordF.gRecordGroupG1Champ_UserID.length);
 		}
 
