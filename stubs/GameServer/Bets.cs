@@ -105,7 +105,7 @@ namespace GameServer
 			long total = 0;
 			for (int i = 0; i < pay.Length; i++)
 				total += (long)PubF.Int(pay[i] * bet[i]);
-			b.Paid = true;
+			(b.Paid, b.Won) = (true, total);
 			if (total == 0)
 				return Reply.Err(5);
 			u.Credits += total;
@@ -178,5 +178,6 @@ namespace GameServer
 		public int RacNo;
 		public int[] Win, Place, Q, PQ;
 		public bool Paid;
+		public long Won;
 	}
 }

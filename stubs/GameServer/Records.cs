@@ -191,27 +191,11 @@ namespace GameServer
 		(long[], string) BetRecord(User u, DateTime day)
 		{
 			var bets = State.Bets.Where(b => b.User == u.ID && b.Paid && RaceStart(b.Count, b.RacNo).Date == day)
-				.Select(b => (b, Stake: (long)(b.Win.Sum() + b.Place.Sum() + b.Q.Sum() + b.PQ.Sum()), Won: Won(b))).OrderByDescending(x => x.Won - x.Stake).ToList();
+				.Select(b => (b, Stake: (long)(b.Win.Sum() + b.Place.Sum() + b.Q.Sum() + b.PQ.Sum()), Won: b.Won)).OrderByDescending(x => x.Won - x.Stake).ToList();
 			if (bets.Count == 0)
 				return (new long[6], "");
 			long season = bets.Where(x => x.b.Count == User.Block(DateTime.Now)).Sum(x => x.Won);
 			return (new[] { bets[0].Stake, bets[0].Won, bets.Sum(x => x.Won), bets.Count(x => x.Won > 0), season, 0 }, PubF.DateToStr(RaceStart(bets[0].b.Count, bets[0].b.RacNo)));
-		}
-
-		// What a bet won, as E02A pays it: the odds of the first three times the credits on them.
-		long Won(Bet b)
-		{
-			Race r = RaceOf(b.Count, b.RacNo);
-			Run(r);
-			int n = r.Runners.Count;
-			int[] at = new int[4];
-			foreach (Starter x in r.Runners.Where(x => x.Result <= 3))
-				at[x.Result] = x.No;
-			Odds(r, out float[] win, out float[] place, out float[] qo, out float[] pqo);
-			int p12 = Pair(n, at[1], at[2]), p13 = Pair(n, at[1], at[3]), p23 = Pair(n, at[2], at[3]);
-			float[] pay = { win[at[1]], place[at[1]], place[at[2]], place[at[3]], qo[p12], pqo[p12], pqo[p13], pqo[p23] };
-			int[] bet = { b.Win[at[1]], b.Place[at[1]], b.Place[at[2]], b.Place[at[3]], b.Q[p12], b.PQ[p12], b.PQ[p13], b.PQ[p23] };
-			return Enumerable.Range(0, pay.Length).Sum(i => (long)PubF.Int(pay[i] * bet[i]));
 		}
 
 		IEnumerable<Row> UserRows(bool prev) => RecordTrainers().Select(t => new Row { T = t, S = prev ? t.Prev : t.Cur });

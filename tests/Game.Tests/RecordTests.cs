@@ -123,9 +123,9 @@ namespace Game.Tests
 			Records(runner);
 			(long count, int racNo) = RaceTests.RaceBefore(1);
 			int n = RaceF.gRaceNoofRacingHorse[1, racNo];
-			// A credit on each runner to win.
+			// A credit on each runner to win, paid 5.
 			State.Bets.Add(new GameServer.Bet { User = Play.Sample.ID, Count = count, RacNo = racNo, Win = Enumerable.Range(0, n + 1).Select(i => i > 0 ? 1 : 0).ToArray(),
-				Place = new int[n + 1], Q = new int[n * (n - 1) / 2], PQ = new int[n * (n - 1) / 2], Paid = true });
+				Place = new int[n + 1], Q = new int[n * (n - 1) / 2], PQ = new int[n * (n - 1) / 2], Paid = true, Won = 5 });
 			int Row(UnityScript.Lang.Array names, string name) => Enumerable.Range(0, names.length).First(i => (string)names[i] == name);
 			Click(runner, 1190, 130);
 			OpenList(runner, 4);
@@ -140,7 +140,7 @@ namespace Game.Tests
 			OpenList(runner, 0);
 			me = Row(RecordF.gRecordUserBet_UserName, Play.Sample.Name);
 			Assert.Equal(n, PubF.ObjVal(RecordF.gRecordUserBet_BetCredits[me]));
-			Assert.True(PubF.ObjVal(RecordF.gRecordUserBet_WinCredits[me]) > 0);
+			Assert.Equal(5, PubF.ObjVal(RecordF.gRecordUserBet_WinCredits[me]));
 			AllRankingF.gReadyShowAllRanking = true;
 			AllRankingF.Prepare_AllRanking();
 			Assert.True(Play.Until(runner, () => AllRankingF.gShowAllRanking));
