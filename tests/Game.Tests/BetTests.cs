@@ -91,7 +91,8 @@ namespace Game.Tests
 			// A point for each credit on a winning ticket, shown under the payout and added to the owner's.
 			Assert.True(Play.Until(r, () => Play.Drew(TxtF.User_SpecialPoint + " +3")));
 			Assert.Equal((3, 3), (MainScrF.gBetSpecialPoint, PubF.gSpecialPoint));
-			Assert.True(b.Paid);
+			// The bet keeps what it paid, for the bet records.
+			Assert.Equal((true, PubF.gCredits - credits), (b.Paid, b.Won));
 			Assert.Empty(r.Errors);
 		}
 	}
