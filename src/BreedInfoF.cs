@@ -1185,7 +1185,7 @@ public class BreedInfoF : MonoBehaviour
 				// Before name entry opens, both parents' born flags must equal 100 and the stable
 				// must have a free place (gHorse < gMaxHorse). Otherwise a message explains why.
 				// The click sound plays either way.
-				if ((BreedInfoF.isPress == false) && (ControlF.isMouseUp(BreedInfoF.ButBornProcess, BreedInfoF.lPressPos.x, BreedInfoF.lPressPos.y) == true))
+				if ((BreedInfoF.gBreedInfo_Scene == 4) && (BreedInfoF.isPress == false) && (ControlF.isMouseUp(BreedInfoF.ButBornProcess, BreedInfoF.lPressPos.x, BreedInfoF.lPressPos.y) == true))
 				{
 					if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[(int) BreedF.gBorn_Father_ArrNo], 100))
 					{
