@@ -153,8 +153,11 @@ public class ControlF : MonoBehaviour
 				tTouch = Input.touches[0];
 				tTouchM = true;
 				// A new touch resets any inertia that is still left over.
-				gMouseMovePrevTemp = 0;
-				gMouseMovePrev = 0;
+				if (tTouch.phase != TouchPhase.Ended && tTouch.phase != TouchPhase.Canceled)
+				{
+					gMouseMovePrevTemp = 0;
+					gMouseMovePrev = 0;
+				}
 			}
 			if (tTouch.phase == TouchPhase.Moved)
 			{
