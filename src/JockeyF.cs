@@ -510,20 +510,26 @@ public class JockeyF : UnityEngine.MonoBehaviour
 					jockeyIds[(System.Int32) (6)] = (System.Int32) (0);
 				}
 			}
-			// With a one-in-two chance, slot 3 takes slot 4's ID. Then slot 4 takes slot 5's or
-			// slot 6's ID, one-in-two each. This runs after the distinctness loops, so the final
-			// six can repeat an ID.
+			// With a one-in-two chance, slot 3 swaps IDs with slot 4. Then slot 4 swaps with slot
+			// 5 or slot 6, one-in-two each. This runs after the distinctness loops, and swapping
+			// keeps the six IDs distinct.
 			if (PubF.Int(PubF.Rnd() * (2)) == 1)
 			{
+				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (3)]);
 				jockeyIds[(System.Int32) (3)] = ((System.Int32) (jockeyIds[(System.Int32) (4)]));
+				jockeyIds[(System.Int32) (4)] = swapId;
 			}
 			if (PubF.Int(PubF.Rnd() * (2)) == 1)
 			{
+				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (4)]);
 				jockeyIds[(System.Int32) (4)] = ((System.Int32) (jockeyIds[(System.Int32) (5)]));
+				jockeyIds[(System.Int32) (5)] = swapId;
 			}
 			else
 			{
+				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (4)]);
 				jockeyIds[(System.Int32) (4)] = ((System.Int32) (jockeyIds[(System.Int32) (6)]));
+				jockeyIds[(System.Int32) (6)] = swapId;
 			}
 			// Stores the new line-up in the first slot whose race is no later than the current
 			// one: same count with race number up to RaceF.gRAIRacNo, or an earlier count. If no
