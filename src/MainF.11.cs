@@ -268,9 +268,13 @@ public partial class MainF : MonoBehaviour
 				num2 = lStart.transform.eulerAngles.y - lEnd.transform.eulerAngles.y;
 			}
 		}
-		else
+		else if (gTrack_LeftRight == 1 || lStart.transform.eulerAngles.y == lEnd.transform.eulerAngles.y)
 		{
 			num2 = lEnd.transform.eulerAngles.y - lStart.transform.eulerAngles.y;
+		}
+		else
+		{
+			num2 = 360f - lEnd.transform.eulerAngles.y + lStart.transform.eulerAngles.y;
 		}
 		if (!(num2 <= 0f))
 		{
