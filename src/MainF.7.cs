@@ -128,7 +128,7 @@ public partial class MainF : MonoBehaviour
 		// prepare jockey model
 		for(i = 1; i <= RunV.gNoofRacingHorse; i++) { 
 			gRunJockeyRenderer[i] = GameObject.Find ("Ridder_Model" + i);
-			if (i!=1) gRunJockeyRenderer[i].GetComponent<Renderer>().sharedMaterial = gRunHorseRenderer[1].GetComponent<Renderer>().material;
+			if (i!=1) gRunJockeyRenderer[i].GetComponent<Renderer>().sharedMaterial = gRunJockeyRenderer[1].GetComponent<Renderer>().material;
 			gRunJockeyRenderer[i].GetComponent<Renderer>().material.mainTexture = RaceCardF.TexJockey [i];
 		}
 	}
