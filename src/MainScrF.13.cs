@@ -205,7 +205,7 @@ public partial class MainScrF : MonoBehaviour
 			{
 				gSelectHorseNo = lHorseNo;
 				gTempMaskColorNo1 = RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]);
-				gTempMaskColorNo2 = RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]);
+				gTempMaskColorNo2 = RuntimeServices.UnboxInt32(PubF.gHORMarkColor2[gSelectHorseNo]);
 				gTempLineColorNo = RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]);
 				gSelectOldHorseNo = gSelectHorseNo;
 				gSelectOldHorseID = RuntimeServices.UnboxInt64(PubF.gHORID[gSelectHorseNo]);
