@@ -20,6 +20,8 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 			gSelectLineColour = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]);
 			// The rope texture is rebuilt only when the line colour itself changes.
 			PrepareRopeTex(gSelectLineColour);
+			PrepareHeadTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), gSelectLineColour);
+			PrepareFaceTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), gSelectLineColour);
 			IsChage = true;
 		}
 		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectFaceColour1, PubF.gHORMarkColor1[gSelectHorseNo])))))
