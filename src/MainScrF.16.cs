@@ -369,9 +369,9 @@ public partial class MainScrF : MonoBehaviour
                     if (raceCount < (RaceF.gRAICount - 3L))
                     {
                         Debug.Log("DeleteY=" + betKey + "/" + raceCount + " - " + key);
-                        // Like the other pruners, this removes the first index entry on the
-                        // assumption that it is the one being deleted.
-                        key = PubF.Right(key, PubF.Len(key) - PubF.inStr(key, PubF.gSep) - (PubF.Len(PubF.gSep) - 1));
+                        // Unlike the other pruners, this removes the index entry of the bet being
+                        // deleted, wherever it sits.
+                        key = RemoveIndexEntry(key, betKey);
                         SaveDataF.SaveKey("BET", key);
                         SaveDataF.DeleteKey(betKey);
                         SaveDataF.DataSave();
@@ -379,9 +379,8 @@ public partial class MainScrF : MonoBehaviour
                 }
                 else
                 {
-                    // A record with an unknown status is dropped from the front of the index and
-                    // deleted.
-                    key = PubF.Right(key, PubF.Len(key) - PubF.inStr(key, PubF.gSep) - (PubF.Len(PubF.gSep) - 1));
+                    // A record with an unknown status is dropped from the index and deleted.
+                    key = RemoveIndexEntry(key, betKey);
                     SaveDataF.SaveKey("BET", key);
                     SaveDataF.DeleteKey(betKey);
                     SaveDataF.DataSave();
@@ -389,6 +388,25 @@ public partial class MainScrF : MonoBehaviour
                 }
             }
         }
+    }
+
+    /// <summary>
+    /// Returns the index string with the given entry and its following separator removed.
+    /// </summary>
+    private static String RemoveIndexEntry(String index, String entry)
+    {
+        String sep = PubF.gSep;
+        String wrapped = sep + index;
+        int pos = wrapped.IndexOf(sep + entry + sep, StringComparison.Ordinal);
+        if (pos >= 0)
+        {
+            return wrapped.Remove(pos + sep.Length, entry.Length + sep.Length).Substring(sep.Length);
+        }
+        if (wrapped.EndsWith(sep + entry, StringComparison.Ordinal))
+        {
+            return index.Substring(0, index.Length - entry.Length);
+        }
+        return index;
     }
 
     /// <summary>
