@@ -1019,6 +1019,7 @@ public partial class MainScrF : MonoBehaviour
 			ButBreed = new Rect(0f, 0f, 0f, 0f);
 			ButHorseCup = new Rect(0f, 0f, 0f, 0f);
 			ButHorseRetire = new Rect(0f, 0f, 0f, 0f);
+			ButHorseBorn = new Rect(0f, 0f, 0f, 0f);
 			posY += 50;
 			GUI.EndScrollView();
 			GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
