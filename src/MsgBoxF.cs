@@ -485,6 +485,7 @@ public class MsgBoxF : MonoBehaviour
 								EtceteraAndroid.showWebView (MsgBoxF.gMessageLink);
 								SoundF.SoundPlay ((int)0, SoundF.AudSelect, (float)SoundF.gSoundVolume, false);
 							} else {
+								LoadingBoxF.BackScene ((int)0);
 								MsgBoxF.gMessageMode = 0;
 								SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
 							}
