@@ -115,11 +115,17 @@ public class NetF : MonoBehaviour
         	Debug.Log("NetConnect 4="+ gNetIP + "/"+PubF.CStr(gNetPort));
         	
             lThreadNo = gThreadNo;
-            gNetSocket = new TcpClient(gNetIP,gNetPort);
+            TcpClient lSocket = new TcpClient(gNetIP,gNetPort);
 
-            // If another NetConnect has since changed gThreadNo, this connection is treated as
-            // failed.
-            if(gNetSocket.Connected && gThreadNo == lThreadNo)
+            // If another NetConnect has since changed gThreadNo, this connection is closed and
+            // the newer session is left untouched.
+            if(gThreadNo != lThreadNo)
+            {
+                lSocket.Close();
+                return;
+            }
+            gNetSocket = lSocket;
+            if(gNetSocket.Connected)
                 gNetStatus = 2; //次へ
             else
             {
@@ -130,6 +136,8 @@ public class NetF : MonoBehaviour
         catch (System.Exception) 
         {
             Debug.Log("Connection Error="+lThreadNo.ToString());
+            if(gThreadNo != lThreadNo)
+                return;
 
             gNetError = 1; //接続失敗
             NetClose();
