@@ -191,8 +191,8 @@ public partial class NetProcessF : MonoBehaviour
 		int i = default(int);
 		lCount = ((int)(PubF.ArrayNum(PubF.gArr, lNo)));
 		lNo += 1;
-		// When the count is zero or less, the arrays are not reallocated and keep their earlier
-		// contents, and the loop below does not run.
+		// When the count is zero or less, the arrays are reallocated with only the unused index 0,
+		// and the loop below does not run.
 		if (lCount > 0)
 		{
 			PubF.gUSIID = new long[lCount + 1];
@@ -200,6 +200,14 @@ public partial class NetProcessF : MonoBehaviour
 			PubF.gUSIColor = new Color[lCount + 1];
 			PubF.gUSIEyeNo = new int[lCount + 1];
 			PubF.gUSIPatternNo = new int[lCount + 1];
+		}
+		else
+		{
+			PubF.gUSIID = new long[1];
+			PubF.gUSIType = new int[1];
+			PubF.gUSIColor = new Color[1];
+			PubF.gUSIEyeNo = new int[1];
+			PubF.gUSIPatternNo = new int[1];
 		}
 		for (i = 1; i <= lCount; i++)
 		{
