@@ -1010,7 +1010,7 @@ public partial class PubF : MonoBehaviour
 		int lCur = 0;
 		int lLimit = 0;
 		i = 1;
-		for (i = 1; i <= lSortArr.length; i++) {
+		for (i = 1; i <= lSortArr.length - 1; i++) {
 			lReturnArr[i] = 0;
 		}
 		// lDESC is always true, so this branch runs when lSortString is true and compares the
@@ -1100,7 +1100,7 @@ public partial class PubF : MonoBehaviour
 	public static bool CheckInArea(Vector2 lPressPos, Rect lArea) {
 		bool result;
 		result = false;
-		if (lPressPos.y >= ATop(lArea.y) && lPressPos.y <= ATop(lArea.y + lArea.height)) {
+		if (lPressPos.x >= ALeft(lArea.x) && lPressPos.x <= ALeft(lArea.x + lArea.width) && lPressPos.y >= ATop(lArea.y) && lPressPos.y <= ATop(lArea.y + lArea.height)) {
 			result = true;
 		}
 		return result;
