@@ -207,7 +207,6 @@ public partial class RecordF : MonoBehaviour {
 				PubF.SetDetailArr(5, PubF.Mid((string)gRecordUserBetHistory_DateTime[i], 6, 11), 3, Color.white, 4);
 			}
 			PubF.Draw_New_Bar_Detail(1, i, Equals(gRecordUserBetHistory_UserID[i], PubF.gUserID), 0, gColHeight*(i-1));
-			Draw_Detail_Gift(i, 440, (i-1)*gColHeight);
 
 			if(i <= 100 && !Equals(gRecordUserBetHistory_UserID[i], PubF.gUserID)) {
 				DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 335, 16+(i-1)*gColHeight, lMDAddFriend[i], true);
