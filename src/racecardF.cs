@@ -2235,12 +2235,12 @@ public class RaceCardF : MonoBehaviour {
 			string lTStr1;
 			string lTStr2;
 			string lTStr3;
-			// Reads the trio selections as three 12-character blocks starting at characters 1, 13
-			// and 25, one digit per horse.
+			// Reads the trio selections as three consecutive blocks of one character per runner,
+			// one digit per horse.
 			if (lTempStr != string.Empty) {	//讀取已下緒的數值, 1是已下注, 0是沒有
-				lTStr1 = PubF.Mid(lTempStr, 1, 12);
-				lTStr2 = PubF.Mid(lTempStr, 13, 12);
-				lTStr3 = PubF.Mid(lTempStr, 25, 12);
+				lTStr1 = PubF.Mid(lTempStr, 1, lNoofRacingHorse);
+				lTStr2 = PubF.Mid(lTempStr, 1 + lNoofRacingHorse, lNoofRacingHorse);
+				lTStr3 = PubF.Mid(lTempStr, 1 + 2 * lNoofRacingHorse, lNoofRacingHorse);
 				for (lR = 1; lR <= lNoofRacingHorse; lR++) {
 					gBetConfirmT1[lR] = (int) PubF.Val(PubF.Mid(lTStr1, lR, 1));
 					gBetConfirmT2[lR] = (int) PubF.Val(PubF.Mid(lTStr2, lR, 1));
