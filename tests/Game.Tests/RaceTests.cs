@@ -65,6 +65,8 @@ namespace Game.Tests
 		public void HorseIsEnteredFromTheTimetableWithAJockey()
 		{
 			Runner r = ToJockeys();
+			// The race's six jockeys, drawn for its card, are six different jockeys.
+			Assert.Equal(6, Enumerable.Range(1, 6).Select(i => (int)SelectJockeyF.gJockeyList[i]).Distinct().Count());
 			long credits = PubF.gCredits;
 			int card = Card();
 			int jockey = (int)SelectJockeyF.gJockeyList[card];
