@@ -147,6 +147,19 @@ namespace Game.Tests
 		}
 
 		[Fact]
+		public void OwnerLoggedInOnAnotherDeviceIsSentBackToTheStartByTheBoxsExit()
+		{
+			Runner r = Play.Start();
+			Play.LogIn(r, Play.Sample);
+			Play.Sample.LoginCode = "elsewhere";
+			Play.Click(r, Play.Screen<MainScrF>().ButNews);
+			Play.Click(r, Play.Screen<MainScrF>().ButNews_Friend);
+			Assert.True(Shows(r, "User_AccountLoginOtherDevice"));
+			Play.Box(r);
+			Assert.True(Play.Until(r, () => r.Scene == "LoginScr"));
+		}
+
+		[Fact]
 		public void OwnerChangesThePasswordOnlyWithTheCurrentOne()
 		{
 			Runner r = Play.Start();
