@@ -307,7 +307,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool onGUI = true;
 		// Frame time in milliseconds. Example: 0.016 s becomes 16.
 		PubF.gTimeElapsed = Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
@@ -343,7 +342,7 @@ public class RanchF : MonoBehaviour
 			MouseMove();
 			// During the tutorial, MouseDown and MouseUp run only when the press is on the one
 			// button the current step allows.
-			if (CheckNewUserButton() == onGUI)
+			if (CheckNewUserButton())
 			{
 				MouseDown();
 				MouseUp();
@@ -379,12 +378,11 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		bool read = true;
-		if (NetProcessF.gConnectRetry == read)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
-		if (lConfirmRetire == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmRetire && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -393,7 +391,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmRetire = false;
 		}
-		if (lConfirmHorseToRace == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmHorseToRace && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -409,7 +407,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmHorseToRace = false;
 		}
-		if (lConfirmHorseToBorn == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmHorseToBorn && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -418,7 +416,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmHorseToBorn = false;
 		}
-		if (lComfirmAddSpace == read && MsgBoxF.gMessageMode == 0)
+		if (lComfirmAddSpace && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -426,7 +424,7 @@ public class RanchF : MonoBehaviour
 			}
 			lComfirmAddSpace = false;
 		}
-		if (lConfirmMixHorse == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmMixHorse && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -434,7 +432,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmMixHorse = false;
 		}
-		if (lConfirmAddBornSpace == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmAddBornSpace && MsgBoxF.gMessageMode == 0)
 		{
 			// The add-born-space box uses result code 9 for accept, not 1.
 			if (MsgBoxF.gMessageResult == 9)
@@ -479,12 +477,11 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_RanchList()
 	{
-		bool isVisible = true;
 		int i = 0;
 		float Transferable = 0;
 		int w = 0;
 		DrawF.Draw_Dark_BG();
-		Vector4 lDispBox = DrawF.Draw_NewBox(1, 10, 60, 1010, 650, isVisible, TxtF.User_HorseReady, false);
+		Vector4 lDispBox = DrawF.Draw_NewBox(1, 10, 60, 1010, 650, true, TxtF.User_HorseReady, false);
 		ButRanchHorseListClose = PubF.ARect((int) lDispBox.z, (int) lDispBox.w, 46, 46);
 		// The scroll view is placed 110 px below the top of the box, which leaves room for the
 		// title and the column header bar.
@@ -719,7 +716,7 @@ public class RanchF : MonoBehaviour
 		Vector4 lToolVec = DrawF.Draw_NewBox(2, 1025, 100, 132, 450, false, string.Empty, false);
 		ButPage = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int) (lToolVec.x + 10), (int) (lToolVec.y + 20), lMDPage, PubF.gNewUser == 4, PubF.gTimeElapsed);
 		PubF.DrawNumber(PubF.CStr(lRanchPage) + "/2", (int) (lToolVec.x + 10), (int) (lToolVec.y + 35), PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white);
-		if (lRace == isVisible && !gRanchCombineMode)
+		if (lRace && !gRanchCombineMode)
 		{
 			// For a horse with gRanchBorn 2, the same button slot shows a different texture, and
 			// MouseUp sends it to HorseToBornProcess.
@@ -732,11 +729,11 @@ public class RanchF : MonoBehaviour
 				ButHorseToRace = DrawF.DrawButtonDown(TexRH_btn_to_horse_room, (int) (lToolVec.x + 10), (int) (lToolVec.y + 120), lMDHorseToRace, PubF.gNewUser == 5, PubF.gTimeElapsed);
 			}
 		}
-		if (lBorn == isVisible && !gRanchCombineMode)
+		if (lBorn && !gRanchCombineMode)
 		{
 			ButHorseToFriend = DrawF.DrawButtonDown(TexRH_btn_to_friend, (int) (lToolVec.x + 10), (int) (lToolVec.y + 220), lMDHorseToFriend);
 		}
-		if (lDelete == isVisible && !gRanchCombineMode)
+		if (lDelete && !gRanchCombineMode)
 		{
 			ButHorseToDelete = DrawF.DrawButtonDown(TexMA_memu_table_btn_2, (int) (lToolVec.x + 10), (int) (lToolVec.y + 320), lMDHorseToDelete);
 		}
@@ -822,7 +819,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		bool lTransferable = true;
 		int num = 0;
 		lPressPos = ControlF.MouseUpEvent();
 		isPress = false;
@@ -900,7 +896,7 @@ public class RanchF : MonoBehaviour
 			}
 			// Exchange and help work only when gAllowUserRecover is true. Exchange asks to combine
 			// other horses into the selected one (lConfirmMixHorse); help only plays a sound.
-			if (!isPress && PubF.gAllowUserRecover == lTransferable && ControlF.isMouseUp(ButHorseExchange, lPressPos.x, lPressPos.y))
+			if (!isPress && PubF.gAllowUserRecover && ControlF.isMouseUp(ButHorseExchange, lPressPos.x, lPressPos.y))
 			{
 				if (gRanchSelect > 0 && gRanchSelect < gRanchID.length)
 				{
@@ -910,7 +906,7 @@ public class RanchF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			if (!isPress && PubF.gAllowUserRecover == lTransferable && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
+			if (!isPress && PubF.gAllowUserRecover && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
 			{
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
@@ -1001,7 +997,7 @@ public class RanchF : MonoBehaviour
 					gRanchSortBy = 2;
 				}
 				// The sort code is shared, so a toggle here applies to whichever list is active.
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1025,7 +1021,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 4;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1046,7 +1042,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 6;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1067,7 +1063,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 8;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1088,7 +1084,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 24;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1109,7 +1105,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 12;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1130,7 +1126,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 20;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1151,7 +1147,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 22;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1201,7 +1197,7 @@ public class RanchF : MonoBehaviour
 			}
 			// Bloodline buttons are tested before whole rows, because each bloodline button sits
 			// inside its row's rect.
-			if (!isPress && PubF.CheckInArea(lPressPos, gRanchScrollDispArea) == lTransferable)
+			if (!isPress && PubF.CheckInArea(lPressPos, gRanchScrollDispArea))
 			{
 				if (!isPress)
 				{
@@ -1262,7 +1258,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseDown()
 	{
-		bool num = true;
 		int i = 0;
 		lPressPos = ControlF.MouseDownEvent();
 		if (gRanchScreen == 0)
@@ -1305,7 +1300,7 @@ public class RanchF : MonoBehaviour
 				}
 				i++;
 			}
-			if (PubF.CheckInArea(lPressPos, gRanchScrollDispArea) == num)
+			if (PubF.CheckInArea(lPressPos, gRanchScrollDispArea))
 			{
 				i = 1;
 				while (i < gMDBreed.length)
@@ -1329,13 +1324,12 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseMove()
 	{
-		bool transferable = true;
-		if (ControlF.gMouseMove == transferable)
+		if (ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			if (gRanchScreen == 0)
 			{
-				if (gRanchCombineMode == transferable)
+				if (gRanchCombineMode)
 				{
 					lCombineScrollPos.y = lCombineScrollPos.y + ControlF.isMouseMove(PubF.ARect((int) lCombineScrollDispArea.x, (int) lCombineScrollDispArea.y, (int) lCombineScrollDispArea.width, (int) lCombineScrollDispArea.height), lPressPos.x, lPressPos.y);
 				}
@@ -1388,7 +1382,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public static void DeleteRanchList(int lArrNo, bool lSort)
 	{
-		bool transferable = true;
 		gRanchID.RemoveAt(lArrNo);
 		gRanchHHCNo.RemoveAt(lArrNo);
 		gRanchSortNo.RemoveAt(lArrNo);
@@ -1415,7 +1408,7 @@ public class RanchF : MonoBehaviour
 		ButRanch.RemoveAt(lArrNo);
 		ButBreed.RemoveAt(lArrNo);
 		gMDBreed.RemoveAt(lArrNo);
-		if (lSort == transferable)
+		if (lSort)
 		{
 			SortRanchList(gRanchSortBy);
 			if (gRanchID.length <= 0)
@@ -1951,7 +1944,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void PrepareHorseToRace()
 	{
-		bool found = true;
 		bool hlPass = true;
 		if (!PubF.CheckInvalidChar(gInputHorseName))
 		{
@@ -1962,7 +1954,7 @@ public class RanchF : MonoBehaviour
 		{
 			hlPass = LangF.CheckHorseNameValid(gInputHorseName);
 		}
-		if (hlPass == found)
+		if (hlPass)
 		{
 			gRanchScreen = 5;
 			NetProcessF.gNetProcessStart = true;
