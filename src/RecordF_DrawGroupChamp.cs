@@ -24,7 +24,7 @@ public partial class RecordF : MonoBehaviour
 		}
 		// All drawing inside the scroll view uses this scale. It is reset to identity after
 		// EndScrollView so later GUI calls are not scaled twice.
-		GUI.matrix = Matrix4x4.Scale(new Vector3((float)PubF.ALeft(1), (float)PubF.ATop(1), 1f));
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1f));
 		lRecordDetailScrollPos = GUI.BeginScrollView(lRecordDetailScrollDispArea, lRecordDetailScrollPos, lRecordDetailScrollArea, false, false);
 		row = 1;
 		while (row < RecordF.gRecordHorseNoofTopHorse_UserID.length)
@@ -49,7 +49,7 @@ public partial class RecordF : MonoBehaviour
 					// The hit rect is built in screen units through ALeft/ATop/AWidth/AHeight, not
 					// the scaled scroll space. The scroll offset is taken away here because the
 					// rect is checked outside the scroll view.
-					ButAddFriend[row] = new Rect((float)PubF.ALeft(415), (float)PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), (float)PubF.AWidth(40), (float)PubF.AHeight(RecordF.gColHeight));
+					ButAddFriend[row] = new Rect(PubF.ALeft(415), PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), PubF.AWidth(40), PubF.AHeight(RecordF.gColHeight));
 				}
 				// Counts of 0 or above 9 show one crown with an "xN" label. Counts from 1 to 9
 				// draw one crown per unit instead, 52 px apart, so 9 crowns run from x 447 to 863.
@@ -199,7 +199,7 @@ public partial class RecordF : MonoBehaviour
 				if (row <= 100 && !RuntimeServices.EqualityOperator(RecordF.gRecordGroupG1Champ_UserID[row], PubF.gUserID))
 				{
 					DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 335, 16 + (row - 1) * RecordF.gColHeight, lMDAddFriend[row], true);
-					ButAddFriend[row] = new Rect((float)PubF.ALeft(415), (float)PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), (float)PubF.AWidth(40), (float)PubF.AHeight(RecordF.gColHeight));
+					ButAddFriend[row] = new Rect(PubF.ALeft(415), PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), PubF.AWidth(40), PubF.AHeight(RecordF.gColHeight));
 				}
 			}
 			row++;
@@ -293,7 +293,7 @@ public partial class RecordF : MonoBehaviour
 				if (row <= 100 && !RuntimeServices.EqualityOperator(RecordF.gRecordGroupG1ChampHistory_UserID[row], PubF.gUserID))
 				{
 					DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 335, 16 + (row - 1) * RecordF.gColHeight, lMDAddFriend[row], true);
-					ButAddFriend[row] = new Rect((float)PubF.ALeft(415), (float)PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), (float)PubF.AWidth(40), (float)PubF.AHeight(RecordF.gColHeight));
+					ButAddFriend[row] = new Rect(PubF.ALeft(415), PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), PubF.AWidth(40), PubF.AHeight(RecordF.gColHeight));
 				}
 			}
 			row++;
@@ -387,7 +387,7 @@ public partial class RecordF : MonoBehaviour
 				if (row <= 100 && !RuntimeServices.EqualityOperator(RecordF.gRecordGroupChamp_UserID[row], PubF.gUserID))
 				{
 					DrawF.DrawButtonDown(PubF.TexPT_icon_friend, 335, 16 + (row - 1) * RecordF.gColHeight, lMDAddFriend[row], true);
-					ButAddFriend[row] = new Rect((float)PubF.ALeft(415), (float)PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), (float)PubF.AWidth(40), (float)PubF.AHeight(RecordF.gColHeight));
+					ButAddFriend[row] = new Rect(PubF.ALeft(415), PubF.ATop(190 + RecordF.gColHeight * (row - 1) - lRecordDetailScrollPos.y), PubF.AWidth(40), PubF.AHeight(RecordF.gColHeight));
 				}
 			}
 			row++;

@@ -58,11 +58,10 @@ public partial class RecordF : MonoBehaviour {
 	/// RefreshRacNo of 0 forces the first load.
 	/// </summary>
 	public virtual void Load_RecordGroupG1Champ(bool lFirst){
-		bool lAlterG1 = true;
 		bool lRefresh = false;
 		if(gRecordGroupG1Champ_RefreshRacNo == 0){ lRefresh = true;}
 		else if(gRecordGroupG1Champ_RefreshRacNo != RaceF.gRAIRacNo){
-			if(getRecordAlterG1() == lAlterG1){lRefresh = true;}
+			if(getRecordAlterG1()){lRefresh = true;}
 		}
 		if(lRefresh == true){
 			gRecordGroupG1Champ_Count.Clear();
@@ -340,11 +339,10 @@ public partial class RecordF : MonoBehaviour {
 	/// Reloads on any new race number when getRecordAlterG1() is true, with no race 3 limit.
 	/// </summary>
 	public virtual void Load_RecordGroupTopGroupCur(){
-		bool lAlterG1 = true;
 		bool lRefresh = false;
 		if(gRecordGroupTopGroupCur_RefreshRacNo == 0){ lRefresh = true;}
 		else if(gRecordGroupTopGroupCur_RefreshRacNo != RaceF.gRAIRacNo){
-			if(getRecordAlterG1() == lAlterG1){lRefresh = true;}
+			if(getRecordAlterG1()){lRefresh = true;}
 		}
 		if(lRefresh == true){
 			gRecordGroupTopGroupCur_GRPID.Clear();

@@ -175,12 +175,11 @@ public partial class RecordF : MonoBehaviour {
 	}
 	
 	public virtual void Load_RecordUserTopTrainerCur () {
-		var vAlterG1 = true;
 		var vLoad = false;
 
 		if (gRecordUserTopTrainerCur_RefreshRacNo == 0) { //First Time
 			vLoad = true;
-		} else if(gRecordUserTopTrainerCur_RefreshRacNo != RaceF.gRAIRacNo && getRecordAlterG1() ==vAlterG1) {
+		} else if(gRecordUserTopTrainerCur_RefreshRacNo != RaceF.gRAIRacNo && getRecordAlterG1()) {
 			vLoad = true;
 		}
 		
@@ -360,7 +359,6 @@ public partial class RecordF : MonoBehaviour {
 	}
 	
 	public virtual void Load_RecordHorseChamp (bool lFirst) {
-		var vAlterG1 = true;
 		var vLoad = false;
 		if (gRecordHorseChamp_RefreshRacNo == 0) { //First Time
 			vLoad = true;
@@ -390,7 +388,7 @@ public partial class RecordF : MonoBehaviour {
 		}
 		// With lFirst true and Start above 1, no request is made and the existing pages are kept;
 		// otherwise a request is made whenever a reload is due or Start is nonzero.
-		if(lFirst == vAlterG1 && gRecordHorseChamp_Start >1) { //lFirst = true ==> Not Refresh
+		if(lFirst && gRecordHorseChamp_Start >1) { //lFirst = true ==> Not Refresh
 		} else if(vLoad == true || gRecordHorseChamp_Start != 0) {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType ="D09";
@@ -519,12 +517,11 @@ public partial class RecordF : MonoBehaviour {
 	}
 	
 	public virtual void Load_RecordHorseTopHorseCur () {
-		var vAlterG1 = true;
 		var vLoad = false;
 		// A stored race number of zero means never loaded, so it is always fetched.
 		if(gRecordHorseTopHorseCur_RefreshRacNo == 0) { //First Time
 			vLoad = true;
-		} else if(gRecordHorseTopHorseCur_RefreshRacNo != RaceF.gRAIRacNo && getRecordAlterG1() ==vAlterG1) {
+		} else if(gRecordHorseTopHorseCur_RefreshRacNo != RaceF.gRAIRacNo && getRecordAlterG1()) {
 			vLoad = true;
 		}
 		

@@ -12,7 +12,6 @@ public partial class RecordF : MonoBehaviour
     /// </summary>
     public virtual void MouseDown()
     {
-        bool bTmp = true;
         int i = 0;
         lPressPos = ControlF.MouseDownEvent();
         if (lRecordScreen == 0)
@@ -51,7 +50,7 @@ public partial class RecordF : MonoBehaviour
                 // Category buttons count only inside the scroll view, so a press on a button
                 // scrolled out of view is ignored. Only the buttons for the current gRecordType
                 // are tested.
-                if (((PubF.CheckInArea(lPressPos, this.lRecordScrollDispArea)) == (bTmp)))
+                if ((PubF.CheckInArea(lPressPos, this.lRecordScrollDispArea)))
                     if (gRecordType == 1)//用户
                     {
                         this.lMDCoinChamp = ControlF.isMouseDown(this.ButCoinChamp, lPressPos.x, lPressPos.y);
@@ -87,7 +86,7 @@ public partial class RecordF : MonoBehaviour
             else
             {
                 //*** 加为好友 ***
-                if ((lAddFriendFunc == bTmp))
+                if (lAddFriendFunc)
                 {
                     i = 1;
                     // Only rows overlapping the visible band are reset and tested. With gColHeight
@@ -98,7 +97,7 @@ public partial class RecordF : MonoBehaviour
                         {
                             lMDAddFriend[i] = false;
                         }
-                    if (((PubF.CheckInArea(lPressPos, this.lRecordDetailScrollDispArea)) == (bTmp)))
+                    if ((PubF.CheckInArea(lPressPos, this.lRecordDetailScrollDispArea)))
                     {
                         i = 1;
                         for (; i < lMDAddFriend.Length; i++)
@@ -109,7 +108,7 @@ public partial class RecordF : MonoBehaviour
                     }
                 }
                 //*** 奖品 ***
-                if ((lAddGiftFunc == bTmp) && (lCurPage == lMaxPage))
+                if (lAddGiftFunc && (lCurPage == lMaxPage))
                 {
                     i = 1;
                     for (; i < lMDRecordGift_Horse.Count; i++)
@@ -118,7 +117,7 @@ public partial class RecordF : MonoBehaviour
                             lMDRecordGift_Horse[i] = false;
                             lMDRecordGift_Item[i] = false;
                         }
-                    if (((PubF.CheckInArea(lPressPos, this.lRecordDetailScrollDispArea)) == (bTmp)))
+                    if ((PubF.CheckInArea(lPressPos, this.lRecordDetailScrollDispArea)))
                     {
                         i = 1;
                         for (; i < lMDRecordGift_Horse.Count; i++)
@@ -178,8 +177,7 @@ public partial class RecordF : MonoBehaviour
     /// </summary>
     public virtual void MouseMove()
     {
-        bool bTmp = true;
-        if ((ControlF.gMouseMove == bTmp))// *** MouseMove ***
+        if (ControlF.gMouseMove)// *** MouseMove ***
         {
             lPressPos = ControlF.MouseMoveEvent();
             if (gRecordSubType== "FullWin")
@@ -207,7 +205,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserNoofG1(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         // A refresh count of 0 means nothing has been loaded yet. Otherwise the data is refetched
         // only when the race count has changed and the race number has reached 3.
@@ -238,11 +235,11 @@ public partial class RecordF : MonoBehaviour
         }
         // When lFirst is true and a later page has already been fetched (Start > 1), the existing
         // data is kept and no request is sent.
-        if ((lFirst == bTmp) && (gRecordUserNoofG1_Start > 1))
+        if (lFirst && (gRecordUserNoofG1_Start > 1))
             return;
         // A request is sent when the data is stale, or when Start is nonzero, which includes the
         // Start = 1 set just above.
-        if ((bString == bTmp) || (gRecordUserNoofG1_Start != 0))
+        if (bString || (gRecordUserNoofG1_Start != 0))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D01";
@@ -271,7 +268,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserG1Champ(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         // A RacNo of 0 means nothing is cached. Otherwise the data is refreshed only when the race
         // number has changed and getRecordAlterG1 is true.
@@ -279,7 +275,7 @@ public partial class RecordF : MonoBehaviour
             bString = true;
         else
         if ((((gRecordUserG1Champ_RefreshRacNo != RaceF.gRAIRacNo)) &&
-        (((this.getRecordAlterG1()) == (bTmp))))==true)
+        ((this.getRecordAlterG1())))==true)
             bString = true;
         if ((bString == true))
         {
@@ -297,18 +293,18 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG1Champ_Lost.Clear();
             gRecordUserG1Champ_Start = 1;
         }
-        if ((lFirst == bTmp) && (gRecordUserG1Champ_Start > 1))
+        if (lFirst && (gRecordUserG1Champ_Start > 1))
         {
             return;
         }
-        if ((bString == bTmp) || (gRecordUserG1Champ_Start != 0))
+        if (bString || (gRecordUserG1Champ_Start != 0))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D02";
         }
         // When the cache is still current, the gift list is filled for the existing rows. With n
         // rows, the last index passed is n - 1.
-        if ((((bString)) != (bTmp)))
+        if (!bString)
         {
             Push_GiftList(2, ((gRecordUserG1Champ_UserID.Count) - (1)));
         }
@@ -335,7 +331,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserG2Champ(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         if ((gRecordUserG2Champ_RefreshRacNo == 0))
             bString = true;
@@ -359,13 +354,13 @@ public partial class RecordF : MonoBehaviour
         }
         // This is the same rule as the G1 loader: skip when lFirst is true and a later page is
         // loaded, otherwise request when the data is stale or Start is nonzero.
-        if (((lFirst != bTmp) || (gRecordUserG2Champ_Start <= 1)) &&
-        ((bString == bTmp) || (gRecordUserG2Champ_Start != 0)))
+        if ((!lFirst || (gRecordUserG2Champ_Start <= 1)) &&
+        (bString || (gRecordUserG2Champ_Start != 0)))
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D32";
         }
-        if ((((bString)) != (bTmp)))
+        if (!bString)
         {
             Push_GiftList(13, ((gRecordUserG2Champ_UserID.Count) - (1)));
         }
@@ -391,7 +386,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserG1ChampHistory(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         // An empty refresh time means nothing has been loaded. Otherwise the times are compared as
         // strings, so the PubF.DateToStr format must sort in the same order as time does.
@@ -420,7 +414,7 @@ public partial class RecordF : MonoBehaviour
         }
         // History is fetched only when stale. lFirst and the Start value do not affect the
         // request.
-        if ((bString == bTmp))
+        if (bString)
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D02H";
@@ -448,7 +442,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserG2ChampHistory(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         if ((gRecordUserG2ChampHistory_RefreshTime != string.Empty))
         {
@@ -473,7 +466,7 @@ public partial class RecordF : MonoBehaviour
             gRecordUserG2ChampHistory_Lost.Clear();
             gRecordUserG2ChampHistory_Start = 1;
         }
-        if ((bString == bTmp))
+        if (bString)
         {
             NetProcessF.gNetProcessStart = true;
             NetProcessF.gConnectType = "D32H";
@@ -500,7 +493,6 @@ public partial class RecordF : MonoBehaviour
     public virtual void Load_RecordUserChamp(bool lFirst)
     {
         //***** String *****
-        bool bTmp = true;
         bool bString = false;
         // Refresh state is kept per race group, so switching gRecordUserChamp_RacGroup may fetch
         // again even if another group is current.
@@ -532,9 +524,9 @@ public partial class RecordF : MonoBehaviour
         // and lFirst has no effect here. PushStrToRecordUserChamp then sets it from the first
         // element of the text.
         gRecordUserChamp_Start[gRecordUserChamp_RacGroup] = 0;
-        if ((lFirst != bTmp) || (gRecordUserChamp_Start[gRecordUserChamp_RacGroup] <= 1))
+        if (!lFirst || (gRecordUserChamp_Start[gRecordUserChamp_RacGroup] <= 1))
         {
-            if (bString == bTmp)
+            if (bString)
             {
                 NetProcessF.gNetProcessStart = true;
                 NetProcessF.gConnectType = "D03";
@@ -544,7 +536,7 @@ public partial class RecordF : MonoBehaviour
         }
         // The gift list is built only from cached data. After a fetch, the lists are still empty
         // at this point.
-        if ((((bString)) != (bTmp)))
+        if (!bString)
         {
             Push_GiftList(1, ((gRecordUserChamp_UserID.Count) - (1)));
         }

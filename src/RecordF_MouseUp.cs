@@ -5,7 +5,6 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
     /// most one action, and earlier checks take priority over later ones.
     /// </summary>
     public virtual void MouseUp() {
-        bool isTrue = true;
         int index;
         index = default(int);
         // Reads the release position once. Every hit test below uses this same point, so all
@@ -41,7 +40,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
             }
             // Help only plays the select sound and consumes the press. It works only on the
             // category menu (empty subtype) and only when gAllowUserRecover is set.
-            if (!isPress && PubF.gAllowUserRecover == isTrue && gRecordSubType == string.Empty && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y)) {
+            if (!isPress && PubF.gAllowUserRecover && gRecordSubType == string.Empty && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y)) {
                 SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                 isPress = true;
             }
@@ -66,7 +65,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                     isPress = true;
                 }
                 // The bet category can only be chosen while PubF.gAllowBet is set.
-                if (!isPress && PubF.gAllowBet == isTrue && ControlF.isMouseUp(ButBet, lPressPos.x, lPressPos.y)) {
+                if (!isPress && PubF.gAllowBet && ControlF.isMouseUp(ButBet, lPressPos.x, lPressPos.y)) {
                     gRecordType = 4;
                     SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                     isPress = true;
@@ -76,7 +75,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                 // lRecordScrollDispArea, and a press outside that area does nothing here. A
                 // category chosen just above on this same release also reaches this chain, but
                 // isPress is already true, so no subtype fires on that release.
-                if (PubF.CheckInArea(lPressPos, lRecordScrollDispArea) == isTrue) if (gRecordType == 1) {
+                if (PubF.CheckInArea(lPressPos, lRecordScrollDispArea)) if (gRecordType == 1) {
                     if (!isPress && ControlF.isMouseUp(ButUserG1Champ, lPressPos.x, lPressPos.y)) {
                         // The subtype string has to be set before Load_Record runs, because
                         // Load_Record is called without arguments and the same string later
@@ -185,7 +184,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                 // inside the detail scroll area. Rows hidden by scrolling can still have
                 // rectangles under the pointer, so the visibility test in the loop filters them
                 // out.
-                if (!isPress && lAddFriendFunc == isTrue && PubF.CheckInArea(lPressPos, lRecordDetailScrollDispArea) == isTrue) {
+                if (!isPress && lAddFriendFunc && PubF.CheckInArea(lPressPos, lRecordDetailScrollDispArea)) {
                     index = 1;
                     // Rows are 1-based, and slot 0 of ButAddFriend is never tested. Row i spans
                     // (i-1)*gColHeight to i*gColHeight in scroll space. A row is skipped when the
@@ -399,7 +398,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                 }
                 // Gift rows are tested only on the last page (lCurPage == lMaxPage) and inside the
                 // detail scroll area. They use the same row visibility test as the friend rows.
-                if (!isPress && lAddGiftFunc == isTrue && lCurPage == lMaxPage && PubF.CheckInArea(lPressPos, lRecordDetailScrollDispArea) == isTrue) {
+                if (!isPress && lAddGiftFunc && lCurPage == lMaxPage && PubF.CheckInArea(lPressPos, lRecordDetailScrollDispArea)) {
                     index = 1;
                     // Entries in ButRecordGift_Horse are untyped and are cast to Rect. A non-Rect
                     // entry throws here. The rows start at 1, like the friend rows.
@@ -437,7 +436,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                 // History switches a current subtype to its history or all-time counterpart and
                 // reloads it. A subtype without a mapping still plays the sound and consumes the
                 // press, but nothing is reloaded.
-                if (!isPress && lHistory == isTrue && ControlF.isMouseUp(ButHistory, lPressPos.x, lPressPos.y)) {
+                if (!isPress && lHistory && ControlF.isMouseUp(ButHistory, lPressPos.x, lPressPos.y)) {
                     if (gRecordSubType == "CoinChamp") {
                         gRecordSubType = "CoinChampHistory";
                         Load_Record();
@@ -480,7 +479,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour {
                 }
                 // NoofTop only maps the two current top lists. Any other subtype just plays the
                 // sound and consumes the press.
-                if (!isPress && lNoofTop == isTrue && ControlF.isMouseUp(ButNoofTop, lPressPos.x, lPressPos.y)) {
+                if (!isPress && lNoofTop && ControlF.isMouseUp(ButNoofTop, lPressPos.x, lPressPos.y)) {
                     if (gRecordSubType == "UserTopTrainerCur") {
                         gRecordSubType = "UserNoofTopTrainer";
                         Load_Record();

@@ -6,7 +6,6 @@ public partial class RecordF : MonoBehaviour {
         Init();
     }
     public virtual void Init() {
-        bool lConnected = true;
         SoundF.Prepare_AudioChannel(1);
         Init_Button();
         LoadPrivateTexture();
@@ -14,7 +13,7 @@ public partial class RecordF : MonoBehaviour {
         ChangeFullWinRacGroup();
         // With auto load on, the records list is fetched straight away; otherwise the sub type is
         // cleared so OnGUI draws the top record list, and race events are loaded first.
-        if (gAutoLoad == lConnected) {
+        if (gAutoLoad) {
             Load_Record();
         } else {
             gRecordSubType = "";
@@ -154,11 +153,10 @@ public partial class RecordF : MonoBehaviour {
         }
     }
     public virtual void CheckMsgBoxResult() {
-        bool lConnected = true;
-        if (NetProcessF.gConnectRetry == lConnected) NetProcessF.ConnectionRetry();
+        if (NetProcessF.gConnectRetry) NetProcessF.ConnectionRetry();
         // The friend request result is read only after the message box has closed (mode 0), and
         // the flag is cleared either way so the answer is acted on once.
-        if (lConfirmAddFriend == lConnected && MsgBoxF.gMessageMode == 0) {
+        if (lConfirmAddFriend && MsgBoxF.gMessageMode == 0) {
             if (MsgBoxF.gMessageResult == 1) FriendF.Prepare_FriendRequest();
             lConfirmAddFriend = false;
         }
@@ -168,7 +166,6 @@ public partial class RecordF : MonoBehaviour {
         PubF.Draw_TopBar(3, true, 1, RaceF.gRAIGroup, RaceF.gRAIRacNo);
     }
     public virtual void Draw_Main() {
-        bool lConnected = true;
         if (PubF.gNewUser == 43) DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int)PubF.gLButton1.xMin, (int)PubF.gLButton1.yMin, lMDBack, false, PubF.gTimeElapsed, 1, 7);
         else DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int)PubF.gLButton1.xMin, (int)PubF.gLButton1.yMin, lMDBack);
         if (gRecordSubType == "") {
@@ -177,7 +174,7 @@ public partial class RecordF : MonoBehaviour {
             DrawF.DrawButtonDown(TexPT_btn_organization, (int)PubF.gLButton4.xMin, (int)PubF.gLButton4.yMin, lMDUserGroupRecord);
             // The bet button is drawn at the x of button 4 but the y of button 5, while its
             // highlight below uses button 5 for both.
-            if (PubF.gAllowBet == lConnected) DrawF.DrawButtonDown(TexRA_btn_bet, (int)PubF.gLButton4.xMin, (int)PubF.gLButton5.yMin, lMDBet);
+            if (PubF.gAllowBet) DrawF.DrawButtonDown(TexRA_btn_bet, (int)PubF.gLButton4.xMin, (int)PubF.gLButton5.yMin, lMDBet);
             if (gRecordType == 1) DrawF.DrawSimpleTexture(PubF.TexPT_btn_light_selecting, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin);
             else if (gRecordType == 2) DrawF.DrawSimpleTexture(PubF.TexPT_btn_light_selecting, (int)PubF.gLButton3.xMin, (int)PubF.gLButton3.yMin);
             else if (gRecordType == 3) DrawF.DrawSimpleTexture(PubF.TexPT_btn_light_selecting, (int)PubF.gLButton4.xMin, (int)PubF.gLButton4.yMin);
@@ -189,8 +186,8 @@ public partial class RecordF : MonoBehaviour {
                 DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, lMDPage);
                 PubF.DrawNumber(PubF.CStr(lCurPage) + "/" + PubF.CStr(lMaxPage), (int)PubF.gLButton2.xMin, (int)(PubF.gLButton2.yMin + 15), PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white);
             }
-            if (lHistory == lConnected) DrawF.DrawButtonDown(TexRD_btn_history, (int)PubF.gLButton3.xMin, (int)PubF.gLButton3.yMin, lMDHistory);
-            if (lNoofTop == lConnected) DrawF.DrawButtonDown(TexRD_btn_history_cup, (int)PubF.gLButton4.xMin, (int)PubF.gLButton4.yMin, lMDNoofTop);
+            if (lHistory) DrawF.DrawButtonDown(TexRD_btn_history, (int)PubF.gLButton3.xMin, (int)PubF.gLButton3.yMin, lMDHistory);
+            if (lNoofTop) DrawF.DrawButtonDown(TexRD_btn_history_cup, (int)PubF.gLButton4.xMin, (int)PubF.gLButton4.yMin, lMDNoofTop);
         }
     }
     /// <summary>
