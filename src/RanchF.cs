@@ -510,19 +510,19 @@ public class RanchF : MonoBehaviour
 		PubF.Draw_New_Bar_Heading(3, (int) (lDispBox.x + 10), (int) (lDispBox.y + 50));
 		// Both sort arrows take a flag: the first is lit when the ascending-code is active, the
 		// second when the descending-code is active.
-		ButSortName = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[1])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[1]), 60, gRanchSortBy == 2, gRanchSortBy == 3);
+		ButSortName = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[1])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[1]), 60, gRanchSortBy == 2, gRanchSortBy == 3);
 		if (lRanchPage == 1)
 		{
-			ButSortGrade = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 4, gRanchSortBy == 5);
-			ButSortDistance = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 6, gRanchSortBy == 7);
-			ButSortSex = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 8, gRanchSortBy == 9);
+			ButSortGrade = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 4, gRanchSortBy == 5);
+			ButSortDistance = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 6, gRanchSortBy == 7);
+			ButSortSex = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 8, gRanchSortBy == 9);
 		}
 		else if (lRanchPage == 2)
 		{
-			ButSortBorn = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 24, gRanchSortBy == 25);
-			ButSortRunningMethod = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 12, gRanchSortBy == 13);
-			ButSortFather = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 20, gRanchSortBy == 21);
-			ButSortMother = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[5])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[5]), 60, gRanchSortBy == 22, gRanchSortBy == 23);
+			ButSortBorn = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 24, gRanchSortBy == 25);
+			ButSortRunningMethod = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 12, gRanchSortBy == 13);
+			ButSortFather = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 20, gRanchSortBy == 21);
+			ButSortMother = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[5])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[5]), 60, gRanchSortBy == 22, gRanchSortBy == 23);
 		}
 		// The scroll view is drawn in a scaled GUI matrix. Row coordinates inside it are therefore
 		// in design units. The hit rects below are built with ARect for screen space instead.
@@ -616,11 +616,11 @@ public class RanchF : MonoBehaviour
 				{
 					if (RuntimeServices.EqualityOperator(gRanchBorn[(int) Transferable], 1))
 					{
-						DrawF.DrawButtonDown(TexBN_btn_blood_relationship, (int) (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42), 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
+						DrawF.DrawButtonDown(TexBN_btn_blood_relationship, PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42, 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
 					}
 					else if (RuntimeServices.EqualityOperator(gRanchBorn[(int) Transferable], 2))
 					{
-						DrawF.DrawButtonDown(TexBN_btn_blood_relationship_2, (int) (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42), 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
+						DrawF.DrawButtonDown(TexBN_btn_blood_relationship_2, PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42, 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
 					}
 					// Screen-space hit rect. It equals the display box offset plus 120, plus the
 					// row offset, minus the scroll. It must stay in step with the drawn position
@@ -629,13 +629,13 @@ public class RanchF : MonoBehaviour
 				}
 				if (lRanchPage == 1)
 				{
-					PubF.DrawHorseStar(RuntimeServices.UnboxInt32(gRanchBorn[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGrade[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGradePer[(int) Transferable]), (int) (PubF.ObjVal(PubF.gHeaderLeft[2]) + 20), 60 * (i - 1), true);
-					PubF.DrawNumber(PubF.CStr(gRanchMinDistance[(int) Transferable]) + "-" + PubF.CStr(gRanchMaxDistance[(int) Transferable]) + "  ", (int) PubF.ObjVal(PubF.gHeaderLeft[3]), RecordF.gColHeight * (i - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, 4, Color.white, true);
-					DrawF.DrawTextScroll(TxtF.Horse_Meter, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 133), 60 * (i - 1) - 1, 101, 60, 0, 22, Color.white, PubF.gDefaultColor, 3, false);
+					PubF.DrawHorseStar(RuntimeServices.UnboxInt32(gRanchBorn[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGrade[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGradePer[(int) Transferable]), PubF.ObjVal(PubF.gHeaderLeft[2]) + 20, 60 * (i - 1), true);
+					PubF.DrawNumber(PubF.CStr(gRanchMinDistance[(int) Transferable]) + "-" + PubF.CStr(gRanchMaxDistance[(int) Transferable]) + "  ", PubF.ObjVal(PubF.gHeaderLeft[3]), RecordF.gColHeight * (i - 1), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, 4, Color.white, true);
+					DrawF.DrawTextScroll(TxtF.Horse_Meter, PubF.ObjVal(PubF.gHeaderLeft[3]) + 133, 60 * (i - 1) - 1, 101, 60, 0, 22, Color.white, PubF.gDefaultColor, 3, false);
 				}
 				else if (lRanchPage == 2)
 				{
-					DrawF.DrawSimpleTexture(TexMA_style_sign_bg, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 5), 60 * (i - 1), true);
+					DrawF.DrawSimpleTexture(TexMA_style_sign_bg, PubF.ObjVal(PubF.gHeaderLeft[3]) + 5, 60 * (i - 1), true);
 					object read4 = gRanchRunningMethod[(int) Transferable];
 					if (!(read4 is string))
 					{
@@ -645,7 +645,7 @@ public class RanchF : MonoBehaviour
 					// digit found lights one arrow, 26 px apart.
 					if (PubF.inStr((string) read4, "1") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 5), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 5, 17 + 60 * (i - 1), true);
 					}
 					object read5 = gRanchRunningMethod[(int) Transferable];
 					if (!(read5 is string))
@@ -654,7 +654,7 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read5, "2") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 31), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 31, 17 + 60 * (i - 1), true);
 					}
 					object read6 = gRanchRunningMethod[(int) Transferable];
 					if (!(read6 is string))
@@ -663,7 +663,7 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read6, "3") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 57), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 57, 17 + 60 * (i - 1), true);
 					}
 					object read7 = gRanchRunningMethod[(int) Transferable];
 					if (!(read7 is string))
@@ -672,21 +672,21 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read7, "4") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 82), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 82, 17 + 60 * (i - 1), true);
 					}
 					object read8 = gRanchFather[(int) Transferable];
 					if (!(read8 is string))
 					{
 						read8 = RuntimeServices.Coerce(read8, typeof(string));
 					}
-					DrawF.DrawTextScroll((string) read8, (int) (PubF.ObjVal(PubF.gHeaderLeft[4]) + 5), 60 * (i - 1) - 1, (int) (PubF.ObjVal(PubF.gHeaderWidth[4]) - 10), 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
+					DrawF.DrawTextScroll((string) read8, PubF.ObjVal(PubF.gHeaderLeft[4]) + 5, 60 * (i - 1) - 1, PubF.ObjVal(PubF.gHeaderWidth[4]) - 10, 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
 					object read9 = gRanchMother[(int) Transferable];
 					if (!(read9 is string))
 					{
 						read9 = RuntimeServices.Coerce(read9, typeof(string));
 					}
 					// The mother column uses the father column's width (gHeaderWidth[4]).
-					DrawF.DrawTextScroll((string) read9, (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 5), 60 * (i - 1) - 1, (int) (PubF.ObjVal(PubF.gHeaderWidth[4]) - 10), 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
+					DrawF.DrawTextScroll((string) read9, PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 60 * (i - 1) - 1, PubF.ObjVal(PubF.gHeaderWidth[4]) - 10, 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
 				}
 				// The row hit rect uses RecordF.gColHeight for the row step, while drawing uses
 				// 60. The two must agree for clicks to land on the drawn row.
@@ -775,7 +775,7 @@ public class RanchF : MonoBehaviour
 			PubF.SetDetailArr(3, PubF.getSpecialHorseTex((string) RuntimeServices.Coerce(lCombineSex[k], typeof(string)), RuntimeServices.UnboxInt32(lCombineHR[k])));
 			PubF.SetDetailArr(4, PubF.getHorseAge(RuntimeServices.UnboxInt32(lCombineNoofMonth[k])), 3, Color.yellow, 4);
 			w = PubF.Draw_New_Bar_Detail(3, i, false, 0, 60 * (i - 1));
-			PubF.DrawHorseStar(RuntimeServices.UnboxInt32(lCombineBorn[k]), RuntimeServices.UnboxInt32(lCombineGrade[k]), RuntimeServices.UnboxInt32(lCombineGradePer[k]), (int) (PubF.ObjVal(PubF.gHeaderLeft[2]) + 20), 60 * (i - 1), true);
+			PubF.DrawHorseStar(RuntimeServices.UnboxInt32(lCombineBorn[k]), RuntimeServices.UnboxInt32(lCombineGrade[k]), RuntimeServices.UnboxInt32(lCombineGradePer[k]), PubF.ObjVal(PubF.gHeaderLeft[2]) + 20, 60 * (i - 1), true);
 			ButCombine[i] = PubF.ARect((int) lCombineScrollDispArea.x, (int) (lCombineScrollDispArea.y + 60 * (i - 1) - lCombineScrollPos.y), w, 60);
 			if (RuntimeServices.EqualityOperator(lCombineSelect[k], true))
 			{
