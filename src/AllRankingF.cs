@@ -51,8 +51,7 @@ public class AllRankingF : MonoBehaviour
 
     public static void Draw_AllRanking(float lTimeElapsed)
     {
-        bool flag = true;
-        if (gShowAllRanking == flag)
+        if (gShowAllRanking)
         {
             DrawF.Draw_Dark_BG();
             Vector4 lRect = DrawF.Draw_NewBox(1, 700, 640, true, TxtF.AllRanking_Title);
@@ -72,7 +71,7 @@ public class AllRankingF : MonoBehaviour
                     PubF.DrawNumber(PubF.CStr(gAllRanking_Rank[i]), lLeft + 460, lTop, 160, 44, 4, Color.yellow);
                 }
             }
-            if (NetProcessF.gNetProcessStart != flag && MsgBoxF.gShowMsgBox != flag)
+            if (!NetProcessF.gNetProcessStart && !MsgBoxF.gShowMsgBox)
             {
                 MouseMove();
                 MouseDown();

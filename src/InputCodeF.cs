@@ -104,9 +104,8 @@ public class InputCodeF : MonoBehaviour {
 	}
 	
 	public static bool MouseMove () {
-		bool lReturn = false;
 		
-		return lReturn;
+		return false;
 	}
 
 	public static void CheckCodeValid()

@@ -50,8 +50,7 @@ public class RecoverAPF : MonoBehaviour
 
     public static void Draw_RecoverAP(float lTimeElapsed)
     {
-        bool flag = true;
-        if (gShowRecoverAP == flag)
+        if (gShowRecoverAP)
         {
             int lLeft = 0;
             int lTop = 0;
@@ -76,7 +75,7 @@ public class RecoverAPF : MonoBehaviour
             DrawF.DrawText(PubF.CStr(PubF.gUserFood17), lLeft + 15, lTop + 188, 170, 50, new Vector3(0.9f, 0.9f, 1f), Color.black, PubF.gDefaultColor, 4);
             // Input is ignored while a network request or message box is active, so a second
             // request cannot start over a running one.
-            if (NetProcessF.gNetProcessStart != flag && MsgBoxF.gShowMsgBox != flag)
+            if (!NetProcessF.gNetProcessStart && !MsgBoxF.gShowMsgBox)
             {
                 MouseMove();
                 // MouseDown runs before MouseUp so the pressed look follows the latest press
@@ -86,7 +85,7 @@ public class RecoverAPF : MonoBehaviour
             }
             // Closing is deferred to the next draw after the close button is released, and the
             // popup texture is unloaded then.
-            if (gCloseRecoverAP == flag)
+            if (gCloseRecoverAP)
             {
                 gShowRecoverAP = false;
                 ClearPublicTexture();
@@ -100,8 +99,7 @@ public class RecoverAPF : MonoBehaviour
     /// </summary>
     public static void MouseUp()
     {
-        bool flag = true;
-        if (gShowRecoverAP == flag)
+        if (gShowRecoverAP)
         {
             lPressPos = ControlF.MouseUpEvent();
             isPress = false;
@@ -172,8 +170,7 @@ public class RecoverAPF : MonoBehaviour
 
     public static void MouseDown()
     {
-        bool flag = true;
-        if (gShowRecoverAP == flag)
+        if (gShowRecoverAP)
         {
             lPressPos = ControlF.MouseDownEvent();
             gMDRecoverCoin = ControlF.isMouseDown(ButRecoverCoin, lPressPos.x, lPressPos.y);

@@ -326,14 +326,13 @@ public class SelectJockeyF : UnityEngine.MonoBehaviour
     }
     public static bool MouseMove()
     {
-        bool retval = false;
         if (gShowSelectJockey == true && ControlF.gMouseMove == true)
         {
             UnityEngine.Event e = UnityEngine.Event.current;
             lPressPos = ControlF.MouseMoveEvent();
             ControlF.gMouseMove = false;
         }
-        return retval;
+        return false;
     }
     /// <summary>
     /// This re-arms the mouse-move flag once per Update, so MouseMove handles at most one move

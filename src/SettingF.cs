@@ -79,7 +79,6 @@ public class SettingF : MonoBehaviour
 
 	public virtual void OnGUI()
 	{
-		bool flag1 = true;
 		// Frame time in milliseconds, e.g. 0.016 s becomes 16, used by the quit countdown and
 		// shared timers.
 		PubF.gTimeElapsed = Time.deltaTime * 1000f;
@@ -90,7 +89,7 @@ public class SettingF : MonoBehaviour
 		CheckMsgBoxResult();
 		// The quit countdown runs only while no system process is active, counting down
 		// lQuitGameSec (1000 ms from the constructor) by the frame time in ms.
-		if(!PubF.gSystemProcessing && lQuitGame == flag1)
+		if(!PubF.gSystemProcessing && lQuitGame)
 		{
 			lQuitGameSec = (int)(lQuitGameSec - PubF.gTimeElapsed);
 			if(lQuitGameSec <= 0)
@@ -109,14 +108,13 @@ public class SettingF : MonoBehaviour
 
 	public virtual void CheckMsgBoxResult()
 	{
-		bool flag1 = true;
-		if(NetProcessF.gConnectRetry == flag1)
+		if(NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
 		// Reset is a two-step confirm: the first message box must close (mode 0) with result 1
 		// before the second confirmation opens; any other result drops the request.
-		if(lResetAccount == flag1 && MsgBoxF.gMessageMode == 0)
+		if(lResetAccount && MsgBoxF.gMessageMode == 0)
 		{
 			if(MsgBoxF.gMessageResult == 1)
 			{
@@ -127,7 +125,7 @@ public class SettingF : MonoBehaviour
 		}
 		// Only after the second confirmation's "yes" are in-memory state and saved data wiped and
 		// the scene index 0 loaded; answering no just clears the flag.
-		if(lResetConfirm == flag1 && MsgBoxF.gMessageMode == 0)
+		if(lResetConfirm && MsgBoxF.gMessageMode == 0)
 		{
 			if(MsgBoxF.gMessageResult == 1)
 			{
@@ -140,7 +138,7 @@ public class SettingF : MonoBehaviour
 			lResetConfirm = false;
 		}
 		// Any closing of the restart notice loads scene 0; its result is not read.
-		if(lConfirmRestart == flag1 && MsgBoxF.gMessageMode == 0)
+		if(lConfirmRestart && MsgBoxF.gMessageMode == 0)
 		{
 			LoadingBoxF.BackScene(0);
 			lConfirmRestart = false;
@@ -160,8 +158,8 @@ public class SettingF : MonoBehaviour
 		// The positions below are offsets from the box corner returned here, starting 20 px in,
 		// with rows 55 px apart and 70 px before the buttons.
 		Vector4 v4 = DrawF.Draw_NewBox(21, 594, 330, false, string.Empty, false);
-		int x = (int)(v4.x + (float)20);
-		int y = (int)(v4.y + (float)20);
+		int x = (int)(v4.x + 20);
+		int y = (int)(v4.y + 20);
 		PubF.Draw_New_HeaderDetail(2, x, y, 200, 350, false);
 		DrawF.DrawText(TxtF.Setting_SysTime, x, y, 200, 46, new Vector3(1f, 1f, 0f), Color.white, PubF.gDefaultColor, 4);
 		// Server time is local time shifted by gServerDiffSec; the rightmost 14 characters of the
@@ -219,7 +217,6 @@ public class SettingF : MonoBehaviour
 
 	public virtual void MouseUp()
 	{
-		bool flag1 = true;
 		lPressPos = ControlF.MouseUpEvent();
 		// isPress lets at most one button act per release; each branch checks it and sets it.
 		isPress = false;
@@ -259,7 +256,7 @@ public class SettingF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			if(isPress == false && PubF.gAllowUserRecover == flag1 && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
+			if(isPress == false && PubF.gAllowUserRecover && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
 			{
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
@@ -356,8 +353,7 @@ public class SettingF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseMove()
 	{
-		bool flag1 = true;
-		if(ControlF.gMouseMove == flag1)
+		if(ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			ControlF.gMouseMove = false;
@@ -459,8 +455,7 @@ public class SettingF : MonoBehaviour
 	/// </summary>
 	public virtual void Back_Process()
 	{
-		bool flag1 = true;
-		if(lSettingChange == flag1)
+		if(lSettingChange)
 		{
 			SaveDataF.SaveSetting();
 			SaveDataF.DataSave();
