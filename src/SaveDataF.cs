@@ -58,7 +58,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  SaveSetting ()
     {
-        bool lNewSave = true;
         string lStr = string.Empty;
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( PubF.gLang)), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.RndShortStrNo()), PubF.gSep);
@@ -76,7 +75,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( EtceteraF.gSchID[4])), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( EtceteraF.gSchID[5])), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.gMsgUpdateTime), PubF.gSep);
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             PreviewLabs.NewPlayerPrefs.SetString("iHR2Data", PubF.EncodeStr(lStr));
         }
@@ -93,7 +92,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  getMailSystemList ()
     {
-        bool lNewSave = true;
         string lStr = string.Empty;
         int lNum = 0;
         int i = 0;
@@ -101,7 +99,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
         // The push before the loop fills slot 0, so the N loaded IDs land in slots 1..N. This
         // matches SaveMailSystemList, which writes from index 1.
         MailF.PushMailSystem();
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             lStr = PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString("MList", string.Empty));
         }
@@ -136,7 +134,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  SaveMailSystemList ()
     {
-        bool lNewSave = true;
         string lStr = string.Empty;
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, "M"), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( (MailF.gMASID.length - 1))), PubF.gSep);
@@ -148,7 +145,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( PubF.gLastMailUserNo)), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( PubF.gLastMailGroupNo)), PubF.gSep);
         UnityEngine.Debug.Log( Boo.Lang.Runtime.RuntimeServices.op_Addition("lMailList=", lStr));
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             PreviewLabs.NewPlayerPrefs.SetString("MList", PubF.EncodeStr(lStr));
         }
@@ -165,10 +162,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  getMailSystemDetail (int x)
     {
-        bool lNewSave = true;
         string lStr = string.Empty;
         int i = 0;
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             lStr = NewSave_ChangeStr2(PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition("MD", PubF.CStr( MailF.gMASID[x])), string.Empty)));
         }
@@ -209,7 +205,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  SaveMailSystemDetail (int x)
     {
-        bool lNewSave = true;
         string lStr = string.Empty;
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( MailF.gMASSortNo[x])), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, MailF.gMASDateTime[x]), PubF.gSep);
@@ -222,7 +217,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, "0"), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, string.Empty), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( MailF.gMASStatus[x])), PubF.gSep);
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             // Carriage returns are replaced before encoding only for the newer store. The comment
             // above NewSave_ChangeStr1 records that the newer store errored on them.
@@ -239,8 +234,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     /// </summary>
     public static void  DeleteMailSystemDetail (int x)
     {
-        bool lNewSave = true;
-        if (PubF.gNewSave == lNewSave)
+        if (PubF.gNewSave)
         {
             PreviewLabs.NewPlayerPrefs.DeleteKey(Boo.Lang.Runtime.RuntimeServices.op_Addition("MD", PubF.CStr( MailF.gMASID[x])));
         }
@@ -255,10 +249,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存　レースカードジョッキー]
     public static void  getRaceCardJockey () 
 	{
-	    bool lNewSave = true;
 	    string lStr = string.Empty;
 	    int i = 0;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lStr = PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString("CRDData", string.Empty));
 	    }else{
 	        lStr = PubF.DecodeStr(UnityEngine.PlayerPrefs.GetString("CRDData", string.Empty));
@@ -291,7 +284,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  SaveRaceCardJockey () 
 	{
-	    bool lNewSave = true;
 	    string lStr = string.Empty;
 		for(int x=1;x< UnityScript.Lang.Extensions.get_length((System.Array) JockeyF.gSelectRacCount) ;++x)
 		{
@@ -304,7 +296,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	        lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gSelectJOCID5[x])), PubF.gSep);
 	        lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gSelectJOCID6[x])), PubF.gSep);
 		}
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString("CRDData", PubF.EncodeStr(lStr));
 	    }else{
 	        UnityEngine.PlayerPrefs.SetString("CRDData", PubF.EncodeStr(lStr));
@@ -314,10 +306,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存　ワールドジョッキー]
 	public static void  getRaceWorldJockey () 
 	{
-	    bool lNewSave = true;
 	    string lStr = string.Empty;
 	    int i = 0;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lStr = PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString("CRWData", string.Empty));
 	    }else{
 	        lStr = PubF.DecodeStr(UnityEngine.PlayerPrefs.GetString("CRWData", string.Empty));
@@ -342,7 +333,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     
 	public static void  SaveRaceWorldJockey () 
 	{
-	    bool lNewSave = true;
 	    string lStr = string.Empty;
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gRaceWorld_RacNo)), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gRaceWorld_JOCID1)), PubF.gSep);
@@ -351,7 +341,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gRaceWorld_JOCID4)), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gRaceWorld_JOCID5)), PubF.gSep);
         lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, PubF.CStr( JockeyF.gRaceWorld_JOCID6)), PubF.gSep);
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString("CRWData", PubF.EncodeStr(lStr));
 	    }else{
 	        UnityEngine.PlayerPrefs.SetString("CRWData", PubF.EncodeStr(lStr));
@@ -361,9 +351,8 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存　オッズ参照先サーバーキー]
 	public static int  getRaceServerNo (long lRacCount, int lRacNo) 
 	{   
-	    bool lNewSave = true;
 	    int lResult = 0;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lResult = (int) PubF.Val(PreviewLabs.NewPlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "U"), PubF.CStr( lRacNo)), string.Empty));
 	    }else{
 	        lResult = (int) PubF.Val(UnityEngine.PlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "U"), PubF.CStr( lRacNo)), string.Empty));
@@ -377,10 +366,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  SaveRaceServerNo (long lRacCount, int lRacNo, int lServerNo) 
 	{
-	    bool lNewSave = true;
 	    string lKey2 = string.Empty;
 	    string lKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "U"), PubF.CStr( lRacNo));
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString(lKey, PubF.CStr( lServerNo));
 	        lKey2 = PreviewLabs.NewPlayerPrefs.GetString("URI", string.Empty);
 	        lKey2 = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lKey2, lKey), PubF.gSep);
@@ -401,9 +389,8 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存　レース結果]
 	public static string  getRaceResult (long lRacCount, int lRacNo) 
 	{
-	    bool lNewSave = true;
 	    string lResult = string.Empty;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lResult = PreviewLabs.NewPlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "R"), PubF.CStr( lRacNo)), string.Empty);
 	    }else{
 	        lResult = UnityEngine.PlayerPrefs.GetString(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "R"), PubF.CStr( lRacNo)), string.Empty);
@@ -417,10 +404,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  SaveRaceResult (long lRacCount, int lRacNo, string lResult) 
 	{
-	    bool lNewSave = true;
 	    string lKey2 = string.Empty;
 	    string lKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "R"), PubF.CStr( lRacNo));
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString(lKey, lResult);
 	    }else{
 	        UnityEngine.PlayerPrefs.SetString(lKey, lResult);
@@ -434,10 +420,9 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存　レース馬投票]
 	public static string  getBetting (long lRacCount, int lRacNo, int lServerNo, int lUserID) 
 	{
-	    bool lNewSave = true;
 	    string lResult = string.Empty;
 	    string lKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "B"), PubF.CStr( lRacNo));
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lResult = PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString(lKey, string.Empty));
 	    }else{
 	        lResult = PubF.DecodeStr(UnityEngine.PlayerPrefs.GetString(lKey, string.Empty));
@@ -484,7 +469,6 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  SaveBetting (long lRacCount, int lRacNo, int lServerNo, long lUserID, string lWinStr, string lPlaceStr, string lQStr, string lPQStr, string lTStr) 
 	{
-	    bool lNewSave = true;
 	    string lKey2 = string.Empty;
 	    string lStr = string.Empty;
 	    string lKey = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr( lRacCount), "B"), PubF.CStr( lRacNo));
@@ -498,7 +482,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	    lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, lQStr), PubF.gSep);
 	    lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, lPQStr), PubF.gSep);
 	    lStr = Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(lStr, lTStr), PubF.gSep);    
-	    if (PubF.gNewSave == lNewSave){
+	    if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString(lKey, PubF.EncodeStr(lStr));
 	    }else{
 	        UnityEngine.PlayerPrefs.SetString(lKey, PubF.EncodeStr(lStr));
@@ -587,9 +571,8 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     //[DL 取得・保存]
 	public static string  getKey (string lKey) 
 	{
-	    bool lNewSave = true;
 	    string lResult = string.Empty;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        lResult = PubF.DecodeStr(PreviewLabs.NewPlayerPrefs.GetString(lKey, string.Empty));
 	    }else{
 	        lResult = PubF.DecodeStr(UnityEngine.PlayerPrefs.GetString(lKey, string.Empty));
@@ -602,8 +585,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  SaveKey (string lKey, string lStr) 
 	{
-	    bool lNewSave = true;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.SetString(lKey, PubF.EncodeStr(lStr));
 	    }else{
 	        UnityEngine.PlayerPrefs.SetString(lKey, PubF.EncodeStr(lStr));
@@ -612,8 +594,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
     
 	public static void  DeleteKey (string lKey) 
     {
-	    bool lNewSave = true;
-		if (PubF.gNewSave == lNewSave){
+		if (PubF.gNewSave){
 	        PreviewLabs.NewPlayerPrefs.DeleteKey(lKey);
 	    }else{
 	        UnityEngine.PlayerPrefs.DeleteKey(lKey);
@@ -626,8 +607,7 @@ public class SaveDataF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static void  DataSave () 
 	{
-	    bool lNewSave = true;
-	    if (PubF.gNewSave == lNewSave){
+	    if (PubF.gNewSave){
 	    	PreviewLabs.NewPlayerPrefs.Flush();
 	    }else{
 	    	UnityEngine.PlayerPrefs.Save();
