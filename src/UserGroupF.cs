@@ -872,7 +872,6 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool lSet = true;
 
 		PubF.gTimeElapsed =  Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
@@ -921,11 +920,11 @@ public class UserGroupF : MonoBehaviour
         {
             Draw_ChampSelectTime();
         }
-        else if (gGroupChampFightCreditsCoin == lSet)
+        else if (gGroupChampFightCreditsCoin)
         {
             Draw_ChampFightCreditCoin();
         }
-        else if (gGroupChampFightSelectMember == lSet)
+        else if (gGroupChampFightSelectMember)
         {
             Draw_ChampFightSelectMember();
         }
@@ -950,13 +949,12 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		bool lSet = true;
-		if (NetProcessF.gConnectRetry == lSet)
+		if (NetProcessF.gConnectRetry)
 			NetProcessF.ConnectionRetry();
 			
 		// Set by QuitGroupProcess after leaving the group. Once the notice box is dismissed, the
 		// screen goes back to the previous scene.
-		if (gConfirmQuitGroupProcess == lSet)
+		if (gConfirmQuitGroupProcess)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -964,7 +962,7 @@ public class UserGroupF : MonoBehaviour
 				gConfirmQuitGroupProcess = false;
 			}
 		}
-		else if (lConfirmLeaderDeleteMember == lSet)
+		else if (lConfirmLeaderDeleteMember)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -974,7 +972,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmLeaderDeleteMember = false;
 			}
 		}
-		else if (lConfirmQuitGroup == lSet)
+		else if (lConfirmQuitGroup)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -984,7 +982,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmQuitGroup = false;
 			}
 		}
-		else if (lConfirmChangeLeader == lSet)
+		else if (lConfirmChangeLeader)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -994,7 +992,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmChangeLeader = false;
 			}
 		}
-		else if (lConfirmDeleteRecord == lSet)
+		else if (lConfirmDeleteRecord)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -1004,7 +1002,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmDeleteRecord = false;
 			}
 		}
-		else if (lConfirmChampInDelete == lSet)
+		else if (lConfirmChampInDelete)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -1014,7 +1012,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmChampInDelete = false;
 			}
 		}
-		else if (lConfirmRegisterChampFight == lSet)
+		else if (lConfirmRegisterChampFight)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -1024,7 +1022,7 @@ public class UserGroupF : MonoBehaviour
 				lConfirmRegisterChampFight = false;
 			}
 		}
-		else if (lConfirmAcceptChampFight == lSet)
+		else if (lConfirmAcceptChampFight)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -1284,11 +1282,10 @@ public class UserGroupF : MonoBehaviour
 	
 	public virtual void Draw_GroupMemberList()
 	{
-		bool lSet = true;
 		int lNo = 0;
 		int lMemberNo = 0;
 		int lTop = 0;
-		if (gGroupMember_ReloadTex == lSet)
+		if (gGroupMember_ReloadTex)
 		{
 			PrepareShirtTexture();
 			gGroupMember_ReloadTex = false;
@@ -1424,7 +1421,7 @@ public class UserGroupF : MonoBehaviour
 				if (lCurPage == 1)
 				{
 					PubF.SetDetailArr(3, TexMemberShirt[lMemberNo], 85, 70);
-					PubF.SetDetailArr(4, TxtF.Group_Grade[(int)PubF.ObjVal(gGroupMember_Position[lMemberNo])], 1, Color.white, 4);
+					PubF.SetDetailArr(4, TxtF.Group_Grade[PubF.ObjVal(gGroupMember_Position[lMemberNo])], 1, Color.white, 4);
 					
 					PubF.SetDetailArr(5, PubF.CStr(gGroupMember_G1_G1[lMemberNo]), 3);
 					PubF.SetDetailArr(6, PubF.CStr(gGroupMember_G2_G1[lMemberNo]), 3);
@@ -1761,7 +1758,6 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_TopCup(int lLeft, int lTop, bool lShort)
 	{
-		bool lSet = true;
 		String lTopCUP = ""; 
 		int lNo = 0;
 		int lCount =0;
@@ -1793,7 +1789,7 @@ public class UserGroupF : MonoBehaviour
 
 			// Short mode shows only the first 4 cups. When there are 4 or fewer, the full layout
 			// below draws them anyway on a single row.
-			if (lShort == lSet && lCount > 4)
+			if (lShort && lCount > 4)
             {
                 for (lNo = 1; lNo <= 4; lNo++)
                 {
@@ -2080,7 +2076,6 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		bool lSet = true ;
 		int lNo = 0;
 
 		lPressPos= ControlF.MouseUpEvent();
@@ -2115,7 +2110,7 @@ public class UserGroupF : MonoBehaviour
 						isPress = true;
 					}
 		}
-		else if (gGroupChampFightCreditsCoin == lSet)
+		else if (gGroupChampFightCreditsCoin)
 		{
 			if (ControlF.isMouseUp(ButChampClose, lPressPos.x, lPressPos.y))
 			{
@@ -2137,7 +2132,7 @@ public class UserGroupF : MonoBehaviour
 					isPress = true;
 				}
 		}
-		else if (gGroupChampFightSelectMember == lSet)
+		else if (gGroupChampFightSelectMember)
 		{
 			if (ControlF.isMouseUp(ButChampClose, lPressPos.x, lPressPos.y))
 			{
@@ -2172,7 +2167,7 @@ public class UserGroupF : MonoBehaviour
 			// Otherwise only row toggles are handled; the page buttons underneath are deliberately
 			// unreachable.
 			if (isPress == false)
-			if (PubF.CheckInArea(lPressPos, lSelectMemberScrollDispArea) == lSet)
+			if (PubF.CheckInArea(lPressPos, lSelectMemberScrollDispArea))
             {
 
                 for (lNo = 1; lNo < gGroupMember_UserID.length; lNo++)
@@ -2263,7 +2258,7 @@ public class UserGroupF : MonoBehaviour
                     }
                 if (isPress == false)
 					if (lCurInvitePage == 1)
-						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
 						{
                 			for (lNo = 1; lNo < gGroupList_ID.length; lNo++)
                     		{
@@ -2368,7 +2363,7 @@ public class UserGroupF : MonoBehaviour
 				if (isPress == false)
 					if (ControlF.isMouseUp(ButWorldRank, lPressPos.x, lPressPos.y))
 					{
-						RecordF.gAutoLoad=lSet;
+						RecordF.gAutoLoad=true;
 						RecordF.gRecordType=3;
 						RecordF.gRecordSubType="GroupNoofG1";
 						LoadingBoxF.GoScene("Record");
@@ -2378,7 +2373,7 @@ public class UserGroupF : MonoBehaviour
 				if (isPress == false)
 					if (ControlF.isMouseUp(ButTopGroup, lPressPos.x, lPressPos.y))
 					{
-						RecordF.gAutoLoad=lSet;
+						RecordF.gAutoLoad=true;
 						RecordF.gRecordType=3;
 						RecordF.gRecordSubType="GroupTopGroupCur";
 						LoadingBoxF.GoScene("Record");
@@ -2432,7 +2427,7 @@ public class UserGroupF : MonoBehaviour
 			else
 			{
 				if (isPress == false)
-					if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+					if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                 	for (lNo = 1; lNo < gGroupRequest_UserID.length; lNo++)
                     {
 						if (ControlF.isMouseUp((Rect)ButGroupRequest_Accept[lNo], lPressPos.x, lPressPos.y))
@@ -2447,7 +2442,7 @@ public class UserGroupF : MonoBehaviour
 					}
 
 				if (isPress == false)
-					if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+					if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
 					for (lNo = 1; lNo < gGroupRequest_UserID.length; lNo++)
                     {
 						if (ControlF.isMouseUp((Rect)ButGroupRequest_Delete[lNo], lPressPos.x, lPressPos.y))
@@ -2707,7 +2702,7 @@ public class UserGroupF : MonoBehaviour
 									isPress = true;
 						}
 						if (isPress == false)
-                        if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+                        if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                         {
             			for (lNo = 1; lNo < gGroupMember_UserID.length; lNo++)
                     	{
@@ -2733,7 +2728,7 @@ public class UserGroupF : MonoBehaviour
 				}
 				
 				if (isPress == false)
-                if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+                if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                 {
             		for (lNo = 1; lNo < gGroupMember_UserID.length; lNo++)
                     {
@@ -2855,7 +2850,7 @@ public class UserGroupF : MonoBehaviour
 						isPress = true;
 					}
 					if (isPress == false)
-						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
 							for (lNo = 1; lNo < gGroupChampFight_RaceCount.length; lNo++)
 							{
 								if (ControlF.isMouseUp((Rect)ButGroupChampFight_Fight[lNo], lPressPos.x, lPressPos.y))
@@ -3456,7 +3451,6 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseDown()
 	{
-		bool lSet = true;
 		int lNo = 0;
 
         lPressPos = ControlF.MouseDownEvent();
@@ -3466,11 +3460,11 @@ public class UserGroupF : MonoBehaviour
             for (lNo = 1; lNo < lMDChampSelectStart.Length; lNo++)
                 lMDChampSelectStart[lNo] = ControlF.isMouseDown(ButChampSelectTime[lNo], lPressPos.x, lPressPos.y);
         }
-        else if (gGroupChampFightCreditsCoin == lSet)
+        else if (gGroupChampFightCreditsCoin)
         {
             lMDChampFightCreditsCoin_Confirm = ControlF.isMouseDown(ButChampFightCreditsCoin_Confirm, lPressPos.x, lPressPos.y);
         }
-        else if (gGroupChampFightSelectMember == lSet)
+        else if (gGroupChampFightSelectMember)
         {
             lMDChampFightSelectMember_Confirm = ControlF.isMouseDown(ButChampFightSelectMember_Confirm, lPressPos.x, lPressPos.y);
         }
@@ -3491,7 +3485,7 @@ public class UserGroupF : MonoBehaviour
                     		gMDGroupList_Invite[lNo] = false;
 
 						
-						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+						if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                    		for (lNo = 1; lNo < gGroupList_ID.length; lNo++)
                     		gMDGroupList_Invite[lNo] = ControlF.isMouseDown((Rect)ButGroupList_Invite[lNo], lPressPos.x, lPressPos.y);
 					}
@@ -3529,7 +3523,7 @@ public class UserGroupF : MonoBehaviour
                     	gMDGroupRequest_Delete[lNo] = false;
                 	}
 
-                	if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+                	if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                		 for (lNo = 1; lNo < gGroupRequest_UserID.length; lNo++)
                     {
                     	gMDGroupRequest_Accept[lNo] = ControlF.isMouseDown((Rect)ButGroupRequest_Accept[lNo], lPressPos.x, lPressPos.y);
@@ -3566,7 +3560,7 @@ public class UserGroupF : MonoBehaviour
 						gMDGroupMember_Paid[lNo] = false;
 						gMDGroupMember_Select[lNo] = false;
                     }
-                    if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea) == lSet)
+                    if (PubF.CheckInArea(lPressPos, lUserGroupScrollDispArea))
                     for (lNo = 1; lNo < gGroupMember_UserID.length; lNo++)
                     {
                         gMDGroupMember_Mail[lNo] = ControlF.isMouseDown((Rect)ButGroupMember_Mail[lNo], lPressPos.x, lPressPos.y);
@@ -3610,12 +3604,11 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseMove()
 	{
-		bool lSet = true;
 
-        if (ControlF.gMouseMove == lSet)
+        if (ControlF.gMouseMove)
         {
             lPressPos = ControlF.MouseMoveEvent();
-			if (gGroupChampFightSelectMember == lSet)
+			if (gGroupChampFightSelectMember)
 	            lSelectMemberScrollPos.y = lSelectMemberScrollPos.y + ControlF.isMouseMove(PubF.ARect((int)lSelectMemberScrollDispArea.x, (int)lSelectMemberScrollDispArea.y, (int)lSelectMemberScrollDispArea.width, (int)lSelectMemberScrollDispArea.height), lPressPos.x, lPressPos.y);
 			else if (gUserGroupInfo == 0 && gUserGroupScreen == 0)
             	lUserGroupScrollPos.y = lUserGroupScrollPos.y + ControlF.isMouseMove(PubF.ARect((int)lUserGroupScrollDispArea.x, (int)lUserGroupScrollDispArea.y, (int)lUserGroupScrollDispArea.width, (int)lUserGroupScrollDispArea.height), lPressPos.x, lPressPos.y);
@@ -3795,8 +3788,7 @@ public class UserGroupF : MonoBehaviour
 	
 	public virtual void PrepareAddRequest()
 	{
-		bool lSet = true;
-        if (lSet == true)
+        if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N03";
@@ -3806,8 +3798,7 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareChangeInfo(string lMessage)
 	{
-		bool lSet = true;
-        if (lSet == true)
+        if (true)
         {
 			gGroupChangeInfo_PrivateNotice=lMessage;
             NetProcessF.gNetProcessStart = true;
@@ -3821,10 +3812,8 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public static void PrepareGroupRequestList()
 	{
-		bool lSet = true;
-		bool lTemp = true;
 		
-		if (lTemp == lSet)
+		if (true)
         if (gGroupInfo_InviteMemberRefresh == true)
             gUserGroupInfo = 2;
         else
@@ -3855,8 +3844,7 @@ public class UserGroupF : MonoBehaviour
 
 	public static void PrepareRequestDelete()
 	{
-		bool lSet = true;
-        if (lSet == true)
+        if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N07";
@@ -3896,10 +3884,8 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public static void PrepareMemberList()
 	{
-		bool lSet = true;
-		bool lTemp = true;		
 		
-		if (lTemp == lSet)
+		if (true)
         if (gGroupInfo_GroupMemberRefresh == true)
         {
             if (gGroupChampFightSelectMember==false)
@@ -3915,8 +3901,7 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareLeaderDeleteMember()
 	{
-		bool lSet = true;
-        if (lSet == true)
+        if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N10";
@@ -3925,8 +3910,7 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareQuitGroup()
 	{
-		bool lSet = true;
-        if (lSet == true)
+        if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N11";
@@ -4019,8 +4003,7 @@ public class UserGroupF : MonoBehaviour
 
 	public static void PrepareChangeLeader()
 	{
-		bool lSet = true;
-		if (lSet == true)
+		if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N13";
@@ -4060,8 +4043,7 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareChampInDelete()
 	{
-		bool lSet = true;
-		if (lSet == true)
+		if (true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N17";
