@@ -41,7 +41,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
         lRecordDetailScrollArea.height = (float)(gRecordUserChamp_UserID.length * gColHeight);
         // Every hit rect is zeroed each frame before drawing. Rows that are culled or scrolled
         // away then leave no stale clickable area behind.
-        for (i = 1; i < (int)ButAddFriend.Length; i++)
+        for (i = 1; i < ButAddFriend.Length; i++)
             ButAddFriend[i] = new UnityEngine.Rect(0, 0, 0, 0);
         // This loop is bounded by the horse array's length but also writes the item array.
         // ButRecordGift_Item must therefore be at least as long as ButRecordGift_Horse.
@@ -146,7 +146,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
         // reset.
         PubF.Draw_New_Bar_Heading(1, 80, 130);
         lRecordDetailScrollArea.height = (float)(gRecordUserChampHistory_UserID.length * gColHeight);
-        for (i = 1; i < (int)ButAddFriend.Length; i++)
+        for (i = 1; i < ButAddFriend.Length; i++)
             ButAddFriend[i] = new UnityEngine.Rect(0, 0, 0, 0);
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
         lRecordDetailScrollPos = UnityEngine.GUI.BeginScrollView(lRecordDetailScrollDispArea, lRecordDetailScrollPos, lRecordDetailScrollArea, false, false);
@@ -222,7 +222,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
             SetHeaderGift();
         PubF.Draw_New_Bar_Heading(1, 80, 130);
         lRecordDetailScrollArea.height = (float)(gRecordUserTopTrainer_UserID.length * gColHeight);
-        for (i = 1; i < (int)ButAddFriend.Length; i++)
+        for (i = 1; i < ButAddFriend.Length; i++)
             ButAddFriend[i] = new UnityEngine.Rect(0, 0, 0, 0);
         // This rect is set again below only when row 1 on page 1 is visible. Otherwise it stays
         // empty, so no stale click lands on it.
@@ -311,7 +311,7 @@ public partial class RecordF : UnityEngine.MonoBehaviour
             SetHeaderGift();
         PubF.Draw_New_Bar_Heading(1, 80, 130);
         lRecordDetailScrollArea.height = (float)(gRecordUserTopTrainerCur_UserID.length * gColHeight);
-        for (i = 1; i < (int)ButAddFriend.Length; i++)
+        for (i = 1; i < ButAddFriend.Length; i++)
             ButAddFriend[i] = new UnityEngine.Rect(0, 0, 0, 0);
         UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
         lRecordDetailScrollPos = UnityEngine.GUI.BeginScrollView(lRecordDetailScrollDispArea, lRecordDetailScrollPos, lRecordDetailScrollArea, false, false);
