@@ -3788,7 +3788,8 @@ public class UserGroupF : MonoBehaviour
 	
 	public virtual void PrepareAddRequest()
 	{
-        if (true)
+		bool lSet = true;
+        if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N03";
@@ -3798,7 +3799,8 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareChangeInfo(string lMessage)
 	{
-        if (true)
+		bool lSet = true;
+        if (lSet == true)
         {
 			gGroupChangeInfo_PrivateNotice=lMessage;
             NetProcessF.gNetProcessStart = true;
@@ -3812,8 +3814,10 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public static void PrepareGroupRequestList()
 	{
+		bool lSet = true;
+		bool lTemp = true;
 		
-		if (true)
+		if (lTemp == lSet)
         if (gGroupInfo_InviteMemberRefresh == true)
             gUserGroupInfo = 2;
         else
@@ -3844,7 +3848,8 @@ public class UserGroupF : MonoBehaviour
 
 	public static void PrepareRequestDelete()
 	{
-        if (true)
+		bool lSet = true;
+        if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N07";
@@ -3884,8 +3889,10 @@ public class UserGroupF : MonoBehaviour
 	/// </summary>
 	public static void PrepareMemberList()
 	{
+		bool lSet = true;
+		bool lTemp = true;		
 		
-		if (true)
+		if (lTemp == lSet)
         if (gGroupInfo_GroupMemberRefresh == true)
         {
             if (gGroupChampFightSelectMember==false)
@@ -3901,7 +3908,8 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareLeaderDeleteMember()
 	{
-        if (true)
+		bool lSet = true;
+        if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N10";
@@ -3910,7 +3918,8 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareQuitGroup()
 	{
-        if (true)
+		bool lSet = true;
+        if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N11";
@@ -4003,7 +4012,8 @@ public class UserGroupF : MonoBehaviour
 
 	public static void PrepareChangeLeader()
 	{
-		if (true)
+		bool lSet = true;
+		if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N13";
@@ -4043,7 +4053,8 @@ public class UserGroupF : MonoBehaviour
 	
 	public static void PrepareChampInDelete()
 	{
-		if (true)
+		bool lSet = true;
+		if (lSet == true)
         {
 			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "N17";
