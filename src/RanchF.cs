@@ -307,7 +307,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void OnGUI()
 	{
-		bool onGUI = true;
 		// Frame time in milliseconds. Example: 0.016 s becomes 16.
 		PubF.gTimeElapsed = Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
@@ -343,7 +342,7 @@ public class RanchF : MonoBehaviour
 			MouseMove();
 			// During the tutorial, MouseDown and MouseUp run only when the press is on the one
 			// button the current step allows.
-			if (CheckNewUserButton() == onGUI)
+			if (CheckNewUserButton())
 			{
 				MouseDown();
 				MouseUp();
@@ -379,12 +378,11 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		bool read = true;
-		if (NetProcessF.gConnectRetry == read)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
-		if (lConfirmRetire == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmRetire && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -393,7 +391,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmRetire = false;
 		}
-		if (lConfirmHorseToRace == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmHorseToRace && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -409,7 +407,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmHorseToRace = false;
 		}
-		if (lConfirmHorseToBorn == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmHorseToBorn && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -418,7 +416,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmHorseToBorn = false;
 		}
-		if (lComfirmAddSpace == read && MsgBoxF.gMessageMode == 0)
+		if (lComfirmAddSpace && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -426,7 +424,7 @@ public class RanchF : MonoBehaviour
 			}
 			lComfirmAddSpace = false;
 		}
-		if (lConfirmMixHorse == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmMixHorse && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -434,7 +432,7 @@ public class RanchF : MonoBehaviour
 			}
 			lConfirmMixHorse = false;
 		}
-		if (lConfirmAddBornSpace == read && MsgBoxF.gMessageMode == 0)
+		if (lConfirmAddBornSpace && MsgBoxF.gMessageMode == 0)
 		{
 			// The add-born-space box uses result code 9 for accept, not 1.
 			if (MsgBoxF.gMessageResult == 9)
@@ -479,12 +477,11 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_RanchList()
 	{
-		bool isVisible = true;
 		int i = 0;
 		float Transferable = 0;
 		int w = 0;
 		DrawF.Draw_Dark_BG();
-		Vector4 lDispBox = DrawF.Draw_NewBox(1, 10, 60, 1010, 650, isVisible, TxtF.User_HorseReady, false);
+		Vector4 lDispBox = DrawF.Draw_NewBox(1, 10, 60, 1010, 650, true, TxtF.User_HorseReady, false);
 		ButRanchHorseListClose = PubF.ARect((int) lDispBox.z, (int) lDispBox.w, 46, 46);
 		// The scroll view is placed 110 px below the top of the box, which leaves room for the
 		// title and the column header bar.
@@ -513,19 +510,19 @@ public class RanchF : MonoBehaviour
 		PubF.Draw_New_Bar_Heading(3, (int) (lDispBox.x + 10), (int) (lDispBox.y + 50));
 		// Both sort arrows take a flag: the first is lit when the ascending-code is active, the
 		// second when the descending-code is active.
-		ButSortName = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[1])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[1]), 60, gRanchSortBy == 2, gRanchSortBy == 3);
+		ButSortName = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[1])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[1]), 60, gRanchSortBy == 2, gRanchSortBy == 3);
 		if (lRanchPage == 1)
 		{
-			ButSortGrade = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 4, gRanchSortBy == 5);
-			ButSortDistance = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 6, gRanchSortBy == 7);
-			ButSortSex = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 8, gRanchSortBy == 9);
+			ButSortGrade = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 4, gRanchSortBy == 5);
+			ButSortDistance = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 6, gRanchSortBy == 7);
+			ButSortSex = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 8, gRanchSortBy == 9);
 		}
 		else if (lRanchPage == 2)
 		{
-			ButSortBorn = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 24, gRanchSortBy == 25);
-			ButSortRunningMethod = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 12, gRanchSortBy == 13);
-			ButSortFather = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 20, gRanchSortBy == 21);
-			ButSortMother = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[5])), (int) (lDispBox.y + 50), (int) PubF.ObjVal(PubF.gHeaderWidth[5]), 60, gRanchSortBy == 22, gRanchSortBy == 23);
+			ButSortBorn = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[2])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[2]), 60, gRanchSortBy == 24, gRanchSortBy == 25);
+			ButSortRunningMethod = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[3])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, gRanchSortBy == 12, gRanchSortBy == 13);
+			ButSortFather = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[4])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[4]), 60, gRanchSortBy == 20, gRanchSortBy == 21);
+			ButSortMother = PubF.DrawNewSimpleSortArrow((int) (lDispBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[5])), (int) (lDispBox.y + 50), PubF.ObjVal(PubF.gHeaderWidth[5]), 60, gRanchSortBy == 22, gRanchSortBy == 23);
 		}
 		// The scroll view is drawn in a scaled GUI matrix. Row coordinates inside it are therefore
 		// in design units. The hit rects below are built with ARect for screen space instead.
@@ -619,11 +616,11 @@ public class RanchF : MonoBehaviour
 				{
 					if (RuntimeServices.EqualityOperator(gRanchBorn[(int) Transferable], 1))
 					{
-						DrawF.DrawButtonDown(TexBN_btn_blood_relationship, (int) (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42), 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
+						DrawF.DrawButtonDown(TexBN_btn_blood_relationship, PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42, 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
 					}
 					else if (RuntimeServices.EqualityOperator(gRanchBorn[(int) Transferable], 2))
 					{
-						DrawF.DrawButtonDown(TexBN_btn_blood_relationship_2, (int) (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42), 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
+						DrawF.DrawButtonDown(TexBN_btn_blood_relationship_2, PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 42, 10 + 60 * (i - 1), RuntimeServices.UnboxBoolean(gMDBreed[i]), true);
 					}
 					// Screen-space hit rect. It equals the display box offset plus 120, plus the
 					// row offset, minus the scroll. It must stay in step with the drawn position
@@ -632,13 +629,13 @@ public class RanchF : MonoBehaviour
 				}
 				if (lRanchPage == 1)
 				{
-					PubF.DrawHorseStar(RuntimeServices.UnboxInt32(gRanchBorn[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGrade[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGradePer[(int) Transferable]), (int) (PubF.ObjVal(PubF.gHeaderLeft[2]) + 20), 60 * (i - 1), true);
-					PubF.DrawNumber(PubF.CStr(gRanchMinDistance[(int) Transferable]) + "-" + PubF.CStr(gRanchMaxDistance[(int) Transferable]) + "  ", (int) PubF.ObjVal(PubF.gHeaderLeft[3]), RecordF.gColHeight * (i - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[3]), 60, 4, Color.white, true);
-					DrawF.DrawTextScroll(TxtF.Horse_Meter, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 133), 60 * (i - 1) - 1, 101, 60, 0, 22, Color.white, PubF.gDefaultColor, 3, false);
+					PubF.DrawHorseStar(RuntimeServices.UnboxInt32(gRanchBorn[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGrade[(int) Transferable]), RuntimeServices.UnboxInt32(gRanchGradePer[(int) Transferable]), PubF.ObjVal(PubF.gHeaderLeft[2]) + 20, 60 * (i - 1), true);
+					PubF.DrawNumber(PubF.CStr(gRanchMinDistance[(int) Transferable]) + "-" + PubF.CStr(gRanchMaxDistance[(int) Transferable]) + "  ", PubF.ObjVal(PubF.gHeaderLeft[3]), RecordF.gColHeight * (i - 1), PubF.ObjVal(PubF.gHeaderWidth[3]), 60, 4, Color.white, true);
+					DrawF.DrawTextScroll(TxtF.Horse_Meter, PubF.ObjVal(PubF.gHeaderLeft[3]) + 133, 60 * (i - 1) - 1, 101, 60, 0, 22, Color.white, PubF.gDefaultColor, 3, false);
 				}
 				else if (lRanchPage == 2)
 				{
-					DrawF.DrawSimpleTexture(TexMA_style_sign_bg, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 5), 60 * (i - 1), true);
+					DrawF.DrawSimpleTexture(TexMA_style_sign_bg, PubF.ObjVal(PubF.gHeaderLeft[3]) + 5, 60 * (i - 1), true);
 					object read4 = gRanchRunningMethod[(int) Transferable];
 					if (!(read4 is string))
 					{
@@ -648,7 +645,7 @@ public class RanchF : MonoBehaviour
 					// digit found lights one arrow, 26 px apart.
 					if (PubF.inStr((string) read4, "1") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 5), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 5, 17 + 60 * (i - 1), true);
 					}
 					object read5 = gRanchRunningMethod[(int) Transferable];
 					if (!(read5 is string))
@@ -657,7 +654,7 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read5, "2") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 31), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 31, 17 + 60 * (i - 1), true);
 					}
 					object read6 = gRanchRunningMethod[(int) Transferable];
 					if (!(read6 is string))
@@ -666,7 +663,7 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read6, "3") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 57), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 57, 17 + 60 * (i - 1), true);
 					}
 					object read7 = gRanchRunningMethod[(int) Transferable];
 					if (!(read7 is string))
@@ -675,21 +672,21 @@ public class RanchF : MonoBehaviour
 					}
 					if (PubF.inStr((string) read7, "4") > 0)
 					{
-						DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) (PubF.ObjVal(PubF.gHeaderLeft[3]) + 82), 17 + 60 * (i - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[3]) + 82, 17 + 60 * (i - 1), true);
 					}
 					object read8 = gRanchFather[(int) Transferable];
 					if (!(read8 is string))
 					{
 						read8 = RuntimeServices.Coerce(read8, typeof(string));
 					}
-					DrawF.DrawTextScroll((string) read8, (int) (PubF.ObjVal(PubF.gHeaderLeft[4]) + 5), 60 * (i - 1) - 1, (int) (PubF.ObjVal(PubF.gHeaderWidth[4]) - 10), 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
+					DrawF.DrawTextScroll((string) read8, PubF.ObjVal(PubF.gHeaderLeft[4]) + 5, 60 * (i - 1) - 1, PubF.ObjVal(PubF.gHeaderWidth[4]) - 10, 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
 					object read9 = gRanchMother[(int) Transferable];
 					if (!(read9 is string))
 					{
 						read9 = RuntimeServices.Coerce(read9, typeof(string));
 					}
 					// The mother column uses the father column's width (gHeaderWidth[4]).
-					DrawF.DrawTextScroll((string) read9, (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 5), 60 * (i - 1) - 1, (int) (PubF.ObjVal(PubF.gHeaderWidth[4]) - 10), 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
+					DrawF.DrawTextScroll((string) read9, PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 60 * (i - 1) - 1, PubF.ObjVal(PubF.gHeaderWidth[4]) - 10, 60, 1, 20, Color.white, PubF.gDefaultColor, 3, false);
 				}
 				// The row hit rect uses RecordF.gColHeight for the row step, while drawing uses
 				// 60. The two must agree for clicks to land on the drawn row.
@@ -719,7 +716,7 @@ public class RanchF : MonoBehaviour
 		Vector4 lToolVec = DrawF.Draw_NewBox(2, 1025, 100, 132, 450, false, string.Empty, false);
 		ButPage = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int) (lToolVec.x + 10), (int) (lToolVec.y + 20), lMDPage, PubF.gNewUser == 4, PubF.gTimeElapsed);
 		PubF.DrawNumber(PubF.CStr(lRanchPage) + "/2", (int) (lToolVec.x + 10), (int) (lToolVec.y + 35), PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white);
-		if (lRace == isVisible && !gRanchCombineMode)
+		if (lRace && !gRanchCombineMode)
 		{
 			// For a horse with gRanchBorn 2, the same button slot shows a different texture, and
 			// MouseUp sends it to HorseToBornProcess.
@@ -732,11 +729,11 @@ public class RanchF : MonoBehaviour
 				ButHorseToRace = DrawF.DrawButtonDown(TexRH_btn_to_horse_room, (int) (lToolVec.x + 10), (int) (lToolVec.y + 120), lMDHorseToRace, PubF.gNewUser == 5, PubF.gTimeElapsed);
 			}
 		}
-		if (lBorn == isVisible && !gRanchCombineMode)
+		if (lBorn && !gRanchCombineMode)
 		{
 			ButHorseToFriend = DrawF.DrawButtonDown(TexRH_btn_to_friend, (int) (lToolVec.x + 10), (int) (lToolVec.y + 220), lMDHorseToFriend);
 		}
-		if (lDelete == isVisible && !gRanchCombineMode)
+		if (lDelete && !gRanchCombineMode)
 		{
 			ButHorseToDelete = DrawF.DrawButtonDown(TexMA_memu_table_btn_2, (int) (lToolVec.x + 10), (int) (lToolVec.y + 320), lMDHorseToDelete);
 		}
@@ -778,7 +775,7 @@ public class RanchF : MonoBehaviour
 			PubF.SetDetailArr(3, PubF.getSpecialHorseTex((string) RuntimeServices.Coerce(lCombineSex[k], typeof(string)), RuntimeServices.UnboxInt32(lCombineHR[k])));
 			PubF.SetDetailArr(4, PubF.getHorseAge(RuntimeServices.UnboxInt32(lCombineNoofMonth[k])), 3, Color.yellow, 4);
 			w = PubF.Draw_New_Bar_Detail(3, i, false, 0, 60 * (i - 1));
-			PubF.DrawHorseStar(RuntimeServices.UnboxInt32(lCombineBorn[k]), RuntimeServices.UnboxInt32(lCombineGrade[k]), RuntimeServices.UnboxInt32(lCombineGradePer[k]), (int) (PubF.ObjVal(PubF.gHeaderLeft[2]) + 20), 60 * (i - 1), true);
+			PubF.DrawHorseStar(RuntimeServices.UnboxInt32(lCombineBorn[k]), RuntimeServices.UnboxInt32(lCombineGrade[k]), RuntimeServices.UnboxInt32(lCombineGradePer[k]), PubF.ObjVal(PubF.gHeaderLeft[2]) + 20, 60 * (i - 1), true);
 			ButCombine[i] = PubF.ARect((int) lCombineScrollDispArea.x, (int) (lCombineScrollDispArea.y + 60 * (i - 1) - lCombineScrollPos.y), w, 60);
 			if (RuntimeServices.EqualityOperator(lCombineSelect[k], true))
 			{
@@ -822,7 +819,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		bool lTransferable = true;
 		int num = 0;
 		lPressPos = ControlF.MouseUpEvent();
 		isPress = false;
@@ -900,7 +896,7 @@ public class RanchF : MonoBehaviour
 			}
 			// Exchange and help work only when gAllowUserRecover is true. Exchange asks to combine
 			// other horses into the selected one (lConfirmMixHorse); help only plays a sound.
-			if (!isPress && PubF.gAllowUserRecover == lTransferable && ControlF.isMouseUp(ButHorseExchange, lPressPos.x, lPressPos.y))
+			if (!isPress && PubF.gAllowUserRecover && ControlF.isMouseUp(ButHorseExchange, lPressPos.x, lPressPos.y))
 			{
 				if (gRanchSelect > 0 && gRanchSelect < gRanchID.length)
 				{
@@ -910,7 +906,7 @@ public class RanchF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			if (!isPress && PubF.gAllowUserRecover == lTransferable && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
+			if (!isPress && PubF.gAllowUserRecover && ControlF.isMouseUp(ButHelp, lPressPos.x, lPressPos.y))
 			{
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
@@ -1001,7 +997,7 @@ public class RanchF : MonoBehaviour
 					gRanchSortBy = 2;
 				}
 				// The sort code is shared, so a toggle here applies to whichever list is active.
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1025,7 +1021,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 4;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1046,7 +1042,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 6;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1067,7 +1063,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 8;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1088,7 +1084,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 24;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1109,7 +1105,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 12;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1130,7 +1126,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 20;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1151,7 +1147,7 @@ public class RanchF : MonoBehaviour
 				{
 					gRanchSortBy = 22;
 				}
-				if (gRanchCombineMode == lTransferable)
+				if (gRanchCombineMode)
 				{
 					SortCombineList(gRanchSortBy);
 				}
@@ -1201,7 +1197,7 @@ public class RanchF : MonoBehaviour
 			}
 			// Bloodline buttons are tested before whole rows, because each bloodline button sits
 			// inside its row's rect.
-			if (!isPress && PubF.CheckInArea(lPressPos, gRanchScrollDispArea) == lTransferable)
+			if (!isPress && PubF.CheckInArea(lPressPos, gRanchScrollDispArea))
 			{
 				if (!isPress)
 				{
@@ -1262,7 +1258,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseDown()
 	{
-		bool num = true;
 		int i = 0;
 		lPressPos = ControlF.MouseDownEvent();
 		if (gRanchScreen == 0)
@@ -1305,7 +1300,7 @@ public class RanchF : MonoBehaviour
 				}
 				i++;
 			}
-			if (PubF.CheckInArea(lPressPos, gRanchScrollDispArea) == num)
+			if (PubF.CheckInArea(lPressPos, gRanchScrollDispArea))
 			{
 				i = 1;
 				while (i < gMDBreed.length)
@@ -1329,13 +1324,12 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseMove()
 	{
-		bool transferable = true;
-		if (ControlF.gMouseMove == transferable)
+		if (ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			if (gRanchScreen == 0)
 			{
-				if (gRanchCombineMode == transferable)
+				if (gRanchCombineMode)
 				{
 					lCombineScrollPos.y = lCombineScrollPos.y + ControlF.isMouseMove(PubF.ARect((int) lCombineScrollDispArea.x, (int) lCombineScrollDispArea.y, (int) lCombineScrollDispArea.width, (int) lCombineScrollDispArea.height), lPressPos.x, lPressPos.y);
 				}
@@ -1388,7 +1382,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public static void DeleteRanchList(int lArrNo, bool lSort)
 	{
-		bool transferable = true;
 		gRanchID.RemoveAt(lArrNo);
 		gRanchHHCNo.RemoveAt(lArrNo);
 		gRanchSortNo.RemoveAt(lArrNo);
@@ -1415,7 +1408,7 @@ public class RanchF : MonoBehaviour
 		ButRanch.RemoveAt(lArrNo);
 		ButBreed.RemoveAt(lArrNo);
 		gMDBreed.RemoveAt(lArrNo);
-		if (lSort == transferable)
+		if (lSort)
 		{
 			SortRanchList(gRanchSortBy);
 			if (gRanchID.length <= 0)
@@ -1951,7 +1944,6 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void PrepareHorseToRace()
 	{
-		bool found = true;
 		bool hlPass = true;
 		if (!PubF.CheckInvalidChar(gInputHorseName))
 		{
@@ -1962,7 +1954,7 @@ public class RanchF : MonoBehaviour
 		{
 			hlPass = LangF.CheckHorseNameValid(gInputHorseName);
 		}
-		if (hlPass == found)
+		if (hlPass)
 		{
 			gRanchScreen = 5;
 			NetProcessF.gNetProcessStart = true;
