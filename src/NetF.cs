@@ -150,8 +150,6 @@ public class NetF : MonoBehaviour
     /// </summary>
     public static void  NetClose() 
     {
-    	bool lCloseFlag = true;
-    	
         if(gNetSocket != null)
             gNetSocket.Close();  
 
@@ -159,13 +157,13 @@ public class NetF : MonoBehaviour
         
         // The receive thread is cleared before the connect thread so both slots end up null and
         // the slot becomes free again.
-        if(gThreadRecDataStart == lCloseFlag)
+        if(gThreadRecDataStart)
         {
             gThreadRecData[gThreadNo].Interrupt();
             gThreadRecData[gThreadNo] = null;
             gThreadRecDataStart = false;
         }
-        if(gThreadStart == lCloseFlag)
+        if(gThreadStart)
         {
             gThread[gThreadNo].Interrupt();
             gThread[gThreadNo] = null;
@@ -279,7 +277,7 @@ public class NetF : MonoBehaviour
 		        		// blocking while the reply is incomplete.
 		        		if(lStream.DataAvailable)                        
 	                    {
-	                    	lReadLen = (int)(lStream.Read(lBufOrg,0,lBufOrg.Length));
+	                    	lReadLen = lStream.Read(lBufOrg,0,lBufOrg.Length);
 	                        lTempStr = String.Empty;
 	                      // Decodes one byte at a time as ASCII; bytes above 127 do not keep their
 	                      // value.

@@ -12,10 +12,9 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static int ChangeHorseInfo(int lNo, bool lAdd, int lArrayID)
 	{
-		bool flag = true;
 		// When adding, the incoming lArrayID is ignored and replaced by the index of a newly
 		// pushed slot.
-		if (lAdd == flag)
+		if (lAdd)
 		{
 			// With an empty list, PushHorseInfo runs twice, so the first add leaves two slots and
 			// the new record lands at index 1, not 0.
@@ -328,7 +327,7 @@ public partial class NetProcessF : MonoBehaviour
 		PubF.CalDisplayRatio(lArrayID);
 		// Only a new entry gets its sort and display index set to its own slot and becomes the
 		// selected horse; an overwrite keeps the existing order and selection.
-		if (lAdd == flag)
+		if (lAdd)
 		{
 			PubF.gHORSortID[lArrayID] = lArrayID;
 			PubF.gHORNo[lArrayID] = lArrayID;
@@ -345,8 +344,7 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static int ChangeBornHorseInfo(int lNo, bool lAdd, int lArrayID)
 	{
-		bool flag = true;
-		if (lAdd == flag)
+		if (lAdd)
 		{
 			// An empty list gets two pushes, so the first added foal is stored at index 1.
 			if (BreedF.gBHO_ID.length <= 0)
@@ -433,7 +431,7 @@ public partial class NetProcessF : MonoBehaviour
 		lNo++;
 		BreedF.gBHO_Recover[lArrayID] = PubF.ArrayNum(PubF.gArr, lNo);
 		lNo++;
-		if (lAdd == flag)
+		if (lAdd)
 		{
 			// For a new foal only, its sort index is its own slot and it becomes the selection.
 			BreedF.gBHO_SortNo[lArrayID] = lArrayID;

@@ -469,8 +469,6 @@ public partial class NetProcessF : MonoBehaviour
 		//	if pRes <> "E" then
 		//		pRet = pText	
 		
-		bool	lFullPopUp = true ;
-		
 		string	lRes = string.Empty ;
 		int 	lPos = 0 ;
 		
@@ -497,7 +495,7 @@ public partial class NetProcessF : MonoBehaviour
 			// A type-1 mail opens message box style 16 only when gAllowUserRecover equals true.
 			// Every other case uses style 1.
 			if ( Convert.ToInt32( MailF.gMASType[ MailF.gMailSystemArrNo ] ) == 1 ) {
-				if ( PubF.gAllowUserRecover == lFullPopUp ) MsgBoxF.Start_MsgBox( (string)MailF.gMASText[ MailF.gMailSystemArrNo ] , 16 ) ;
+				if ( PubF.gAllowUserRecover ) MsgBoxF.Start_MsgBox( (string)MailF.gMASText[ MailF.gMailSystemArrNo ] , 16 ) ;
 				else MsgBoxF.Start_MsgBox( (string)MailF.gMASText[ MailF.gMailSystemArrNo ] , 1 ) ;
 			} else {
 				MsgBoxF.Start_MsgBox( (string)MailF.gMASText[ MailF.gMailSystemArrNo ] , 1 ) ;
