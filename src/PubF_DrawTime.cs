@@ -7,7 +7,6 @@ public partial class PubF : MonoBehaviour
 {
 	public static void Draw_TopBar(int lDisplayType, bool lDisplayCurRace, int lRaceCardType, int lGroup, int lRacNo, bool lAddButton = true)
 	{
-		bool flag = true;
 		int weather = 0;
 		// Weather and race details come from the scheduled tables for card type 1 and from the
 		// gRAW_ arrays for card type 2. Any other type keeps weather 0 and draws no weather icon.
@@ -22,19 +21,19 @@ public partial class PubF : MonoBehaviour
 		DrawF.DrawSimpleTexture(TexPT_bar_top, 0, 0);
 		DrawF.DrawSimpleTexture(TexPT_bar_top_energy, 743, 0);
 		DrawNumber(RuntimeServices.op_Addition(RuntimeServices.op_Addition(CStr(getCurActionPoint()), "/"), CStr(gMaxActionPoint)), 775, 6, 90, 30, 4, Color.yellow);
-		if (lAddButton == flag)
+		if (lAddButton)
 		{
 			DrawF.DrawSimpleTexture(TexPT_bar_top_add_btn, 868, 10, 30, 30);
 		}
 		DrawF.DrawSimpleTexture(TexPT_bar_top_diamond, 895, 0);
 		DrawNumber(CStr(gCoin), 945, 6, 55, 30, 4, Color.yellow);
-		if (lAddButton == flag)
+		if (lAddButton)
 		{
 			DrawF.DrawSimpleTexture(TexPT_bar_top_add_btn, 1002, 10, 30, 30);
 		}
 		DrawF.DrawSimpleTexture(TexPT_bar_top_coin, 1030, 0);
 		DrawNumber(CStr(gCredits), 1072, 6, 81, 30, 4, Color.yellow);
-		if (lAddButton == flag)
+		if (lAddButton)
 		{
 			DrawF.DrawSimpleTexture(TexPT_bar_top_add_btn, 1152, 10, 30, 30);
 		}
@@ -60,7 +59,7 @@ public partial class PubF : MonoBehaviour
 		}
 		RaceF.getCurRaceInfo();
 		DateTime curTime;
-		if (lRaceCardType == 1 && lDisplayCurRace == flag)
+		if (lRaceCardType == 1 && lDisplayCurRace)
 		{
 			curTime = getCurDateTime(DateTime.Now);
 			// The seconds left are stored in gRaceRemindSec. While they are between 29 and 31,
@@ -413,7 +412,6 @@ public partial class PubF : MonoBehaviour
 
 	public static void DrawTime(DateTime lTime, int lLeft, int lTop, bool lScroll)
 	{
-		bool flag = true;
 		int[] array = new int[5];
 		string text = null;
 		// This relies on the last 8 characters of DateToStr being in a form with the hour at
@@ -424,7 +422,7 @@ public partial class PubF : MonoBehaviour
 		array[2] = (int)Val(Mid(text, 2, 1));
 		array[3] = (int)Val(Mid(text, 4, 1));
 		array[4] = (int)Val(Mid(text, 5, 1));
-		if (lScroll == flag)
+		if (lScroll)
 		{
 			DrawF.DrawSimpleTexture(TexDigit(array[1]), lLeft, lTop, true);
 			DrawF.DrawSimpleTexture(TexDigit(array[2]), lLeft + 12, lTop, true);
@@ -563,7 +561,6 @@ public partial class PubF : MonoBehaviour
 
 	public static void DrawQty(int lQty, int lLeft, int lTop, Color lDefaultColor, float lTimeElapsed, bool lShrink, bool lScroll)
 	{
-		bool flag = true;
 		if (lQty > 0)
 		{
 			// Badges are capped at 999, and nothing is drawn for zero or below. The badge texture
@@ -577,7 +574,7 @@ public partial class PubF : MonoBehaviour
 			lTop -= 5;
 			if (lQty < 10)
 			{
-				if (lShrink == flag)
+				if (lShrink)
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty1, lLeft, lTop, lScroll, lTimeElapsed, 1);
 				}
@@ -585,7 +582,7 @@ public partial class PubF : MonoBehaviour
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty1, lLeft, lTop, lScroll);
 				}
-				if (lScroll == flag)
+				if (lScroll)
 				{
 					DrawF.DrawTextScroll(CStr(lQty), lLeft - 1, lTop - 1, 25, 27, 1, 21, Color.white, lDefaultColor, 4, false);
 				}
@@ -596,7 +593,7 @@ public partial class PubF : MonoBehaviour
 			}
 			else if (lQty >= 10 && lQty <= 99)
 			{
-				if (lShrink == flag)
+				if (lShrink)
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty2, lLeft, lTop, lScroll, lTimeElapsed, 1);
 				}
@@ -604,7 +601,7 @@ public partial class PubF : MonoBehaviour
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty2, lLeft, lTop, lScroll);
 				}
-				if (lScroll == flag)
+				if (lScroll)
 				{
 					DrawF.DrawTextScroll(CStr(lQty), lLeft - 1, lTop - 1, 38, 27, 1, 21, Color.white, lDefaultColor, 4, false);
 				}
@@ -615,7 +612,7 @@ public partial class PubF : MonoBehaviour
 			}
 			else
 			{
-				if (lShrink == flag)
+				if (lShrink)
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty3, lLeft, lTop, lScroll, lTimeElapsed, 1);
 				}
@@ -623,7 +620,7 @@ public partial class PubF : MonoBehaviour
 				{
 					DrawF.DrawSimpleTexture(TexPT_qty3, lLeft, lTop, lScroll);
 				}
-				if (lScroll == flag)
+				if (lScroll)
 				{
 					DrawF.DrawTextScroll(CStr(lQty), lLeft - 1, lTop - 1, 51, 27, 1, 21, Color.white, lDefaultColor, 4, false);
 				}
@@ -637,9 +634,8 @@ public partial class PubF : MonoBehaviour
 
 	public static void Draw_RaceName(int lGroup, int lRacNo, int lLeft, int lTop, bool lScroll)
 	{
-		bool flag = true;
 		Color color = GUI.color;
-		if (lScroll == flag)
+		if (lScroll)
 		{
 			DrawF.DrawTextScroll(RaceF.gRaceDesc[lGroup, lRacNo], lLeft, lTop - 10, 250, 44, 0, LangF.gRaceNameSize, Color.white, color, 3, false, true);
 		}

@@ -1004,7 +1004,6 @@ public partial class PubF : MonoBehaviour
 	/// value ranks descending.
 	/// </summary>
 	public static Array SortArray(Array lSortArr, Array lReturnArr, bool lSortString, int lSortType) {
-		bool lDESC = true;
 		int i = 0;
 		int j = 0;
 		int lCur = 0;
@@ -1013,9 +1012,9 @@ public partial class PubF : MonoBehaviour
 		for (i = 1; i <= lSortArr.length - 1; i++) {
 			lReturnArr[i] = 0;
 		}
-		// lDESC is always true, so this branch runs when lSortString is true and compares the
-		// entries as strings. Otherwise entries are unboxed as floats.
-		if (lSortString == lDESC) {
+		// This branch runs when lSortString is true and compares the entries as strings.
+		// Otherwise entries are unboxed as floats.
+		if (lSortString) {
 			string lSortStr = string.Empty;
 			string lTmp = string.Empty;
 			for (i = 1; i <= lSortArr.length - 1; i++) {
@@ -1110,10 +1109,9 @@ public partial class PubF : MonoBehaviour
 	/// Checks layer 0 only.
 	/// </summary>
 	public static bool CheckAnimationisPlay(Animator lAnimator, string lCurAnimationStr) {
-		bool lisPlay = true;
 		bool result;
 		result = false;
-		if (lAnimator.GetCurrentAnimatorStateInfo(0).IsName(lCurAnimationStr) == lisPlay) {
+		if (lAnimator.GetCurrentAnimatorStateInfo(0).IsName(lCurAnimationStr)) {
 			result = true;
 		}
 		return result;

@@ -163,27 +163,25 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 	/// must be added to this list, or it will not count as blocking.
 	/// </summary>
 	public static void CheckSystemProcess(){
-		bool lUsePopUp = true;
-		
 		if(
-			(( NetProcessF.gNetProcessStart == lUsePopUp )) || 
-			(( LoadingBoxF.gShowLoadingBox == lUsePopUp )) || 
-			(( MsgBoxF.gShowMsgBox == lUsePopUp )) || 
-			(( MsgBoxF.gShowInputBox == lUsePopUp )) || 
-			(( RaceSeriesF.gShowSeries == lUsePopUp )) || 
-			(( SelectJockeyF.gShowSelectJockey == lUsePopUp )) || 
-			(( BuyItemF.gShowBuyItem == lUsePopUp )) || 
-			(( ItemListF.gShowItemList == lUsePopUp )) || 
-			(( DailyGiftF.gShowDailyGift == lUsePopUp )) || 
-			(( InputCodeF.gShowInputCode == lUsePopUp )) || 
-			(( AddSpaceF.gShowAddSpace == lUsePopUp )) || 
-			(( InAppF.gShowInApp == lUsePopUp )) || 
-			(( ChatF.gShowChat == lUsePopUp )) || 
-			(( FacebookF.gShowFacebook == lUsePopUp )) || 
-			(( HorseListF.gShowHorseList == lUsePopUp )) || 
-			(( BreedInfoF.gShowBreedInfo == lUsePopUp )) || 
-			(( AllRankingF.gShowAllRanking == lUsePopUp )) || 
-			(( RecoverAPF.gShowRecoverAP == lUsePopUp ))
+			(( NetProcessF.gNetProcessStart )) || 
+			(( LoadingBoxF.gShowLoadingBox )) || 
+			(( MsgBoxF.gShowMsgBox )) || 
+			(( MsgBoxF.gShowInputBox )) || 
+			(( RaceSeriesF.gShowSeries )) || 
+			(( SelectJockeyF.gShowSelectJockey )) || 
+			(( BuyItemF.gShowBuyItem )) || 
+			(( ItemListF.gShowItemList )) || 
+			(( DailyGiftF.gShowDailyGift )) || 
+			(( InputCodeF.gShowInputCode )) || 
+			(( AddSpaceF.gShowAddSpace )) || 
+			(( InAppF.gShowInApp )) || 
+			(( ChatF.gShowChat )) || 
+			(( FacebookF.gShowFacebook )) || 
+			(( HorseListF.gShowHorseList )) || 
+			(( BreedInfoF.gShowBreedInfo )) || 
+			(( AllRankingF.gShowAllRanking )) || 
+			(( RecoverAPF.gShowRecoverAP ))
 		){
 			gSystemProcessing = true;
 		}else{
@@ -390,14 +388,13 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 	/// striping. Returns the x just past the last column, so the caller can place what follows.
 	/// </summary>
 	public static int Draw_New_Bar_Detail( int lType, int lLineNo, bool lHighLight, int lLeft, int lTop, int lColorField, bool lScroll ){
-		bool lIsTrue = true;
 		UnityEngine.Texture2D lTexture = null;
 		
 		for( int i = 0; i < gDetailDescArr.length; i++ ){
 			object lCastedTexture2D_ = gDetailTexArr[i];
 			if(!(lCastedTexture2D_ is UnityEngine.Texture2D)) lCastedTexture2D_ = Boo.Lang.Runtime.RuntimeServices.Coerce(lCastedTexture2D_, typeof(UnityEngine.Texture2D));
 			lTexture = ((UnityEngine.Texture2D) lCastedTexture2D_);
-			if( lHighLight == lIsTrue ){
+			if( lHighLight ){
 				DrawF.DrawSimpleTexture( Texbox_detail_5, lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_5.height, lScroll );
 			}else if( lColorField == 1 ){
 				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[1].height, lScroll );
@@ -428,7 +425,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 				if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescTypeArr[i], 1 ) ){
 					// Alignments 0, 3 and 6 are shifted 8 pixels right and narrowed by 10.
 					if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescAlignmentArr[i], 0 ) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescAlignmentArr[i], 3 ) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescAlignmentArr[i], 6 ) ){
-						if( lScroll == lIsTrue ){
+						if( lScroll ){
 							object lCastedString = gDetailDescArr[i];
 							if(!(lCastedString is string)) lCastedString = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
 							DrawF.DrawTextScroll( ((string) lCastedString), lLeft + 8, lTop, ((int) (ObjVal( gHeaderWidth[i] ) - 10)), Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
@@ -440,7 +437,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 					}else{
 						// lScroll selects the scrolling text call. The scroll flag is also passed
 						// to every texture drawn in this row.
-						if( lScroll == lIsTrue ){
+						if( lScroll ){
 							object lCastedString_ = gDetailDescArr[i];
 							if(!(lCastedString_ is string)) lCastedString_ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
 							DrawF.DrawTextScroll( ((string) lCastedString_), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
@@ -487,8 +484,6 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 	/// anything; the two differ only in the left-hand header piece.
 	/// </summary>
 	public static void Draw_New_HeaderDetail( int lType, int lLeft, int lTop, int lHeaderWidth, int lDetailWidth, int lHeight, bool lHalfDetail, bool lScroll ){
-		bool lIsTrue = true;
-		
 		if( lHeight == 0 ){
 			lHeight = Texbox_title_bar_a[1].height;
 		}
@@ -501,7 +496,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 			DrawF.DrawSimpleTexture( Texbox_title_bar_c[2], (lLeft + lHeaderWidth) + ((lDetailWidth - Texbox_title_bar_c[2].width)), lTop, Texbox_title_bar_c[2].width, lHeight, lScroll );
 			// The half option repaints the right half of the detail area with another fill and
 			// cap. For lDetailWidth 200, it starts 100 in and its fill is 100 minus the cap width.
-			if( lHalfDetail == lIsTrue ){
+			if( lHalfDetail ){
 				DrawF.DrawSimpleTexture( Texbox_title_bar_b[6], (lLeft + lHeaderWidth) + lDetailWidth / 2, lTop, lDetailWidth / 2 - Texbox_title_bar_c[6].width, lHeight, lScroll );
 				DrawF.DrawSimpleTexture( Texbox_title_bar_c[6], (lLeft + lHeaderWidth) + ((lDetailWidth - Texbox_title_bar_c[6].width)), lTop, Texbox_title_bar_c[6].width, lHeight, lScroll );
 			}
@@ -510,7 +505,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 			DrawF.DrawSimpleTexture( Texbox_title_bar_b[3], (lLeft + Texbox_title_bar_a[3].width), lTop, (lHeaderWidth - Texbox_title_bar_a[3].width), lHeight, lScroll );
 			DrawF.DrawSimpleTexture( Texbox_title_bar_b[2], (lLeft + lHeaderWidth), lTop, (lDetailWidth - Texbox_title_bar_c[2].width), lHeight, lScroll );
 			DrawF.DrawSimpleTexture( Texbox_title_bar_c[2], (lLeft + lHeaderWidth) + ((lDetailWidth - Texbox_title_bar_c[2].width)), lTop, Texbox_title_bar_c[2].width, lHeight, lScroll );
-			if( lHalfDetail == lIsTrue ){
+			if( lHalfDetail ){
 				DrawF.DrawSimpleTexture( Texbox_title_bar_b[6], (lLeft + lHeaderWidth) + lDetailWidth / 2, lTop, lDetailWidth / 2 - Texbox_title_bar_c[6].width, lHeight, lScroll );
 				DrawF.DrawSimpleTexture( Texbox_title_bar_c[6], (lLeft + lHeaderWidth) + ((lDetailWidth - Texbox_title_bar_c[6].width)), lTop, Texbox_title_bar_c[6].width, lHeight, lScroll );
 			}
