@@ -229,8 +229,6 @@ public class RaceCardF : MonoBehaviour {
 	}
 	
 	public virtual void Init () {
-		bool lSinglePlayRace_Init = true;
-		
 		int lR = 0;
 		int lC = 0;
 		bool lPrepareShirtTexture = false;
@@ -284,8 +282,8 @@ public class RaceCardF : MonoBehaviour {
 				gTexHorseNo = MainScrF.gSelectHorseNo;
 			}
 		}
-		// lSinglePlayRace_Init is always true, so this runs only when a rebuild was flagged.
-		if (lPrepareShirtTexture == lSinglePlayRace_Init) {
+		// This runs only when a rebuild was flagged.
+		if (lPrepareShirtTexture) {
 			UnityEngine.Debug.Log("PrepareShirtTexture");
 			PrepareShirtTexture();
 			for (lR = 1; lR <= MainF.TexHorse.Length - 1; lR++) {
@@ -395,7 +393,7 @@ public class RaceCardF : MonoBehaviour {
 		ChangeDispHorse();
 		
 		// A card opened from the bet shortcut starts on the bet info view.
-		if (gRaceCardDefaultBet == lSinglePlayRace_Init) lRaceCardInfo = 2;
+		if (gRaceCardDefaultBet) lRaceCardInfo = 2;
 		
 		//New user
 		if (PubF.gNewUser == 27) MsgBoxF.Start_MsgBox(TxtF.getMsg("NewUser_RaceCardInfo"), 1);
@@ -459,7 +457,6 @@ public class RaceCardF : MonoBehaviour {
 	}
 	
 	public virtual void OnGUI () {
-		bool lTrue = true;
 		PubF.gTimeElapsed = Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
 		Draw_BG();
@@ -474,7 +471,7 @@ public class RaceCardF : MonoBehaviour {
 		if (gRaceCardRaceType == 1) {
 			// Betting is watched only while the card is open for the live race. Once the live race
 			// moves on, any unconfirmed bets are refunded and betting is closed.
-			if ((gRaceCardScreen <= 1) && (MsgBoxF.gMessageMode == 0) && !PubF.gSystemProcessing && lBetOpen == lTrue) {
+			if ((gRaceCardScreen <= 1) && (MsgBoxF.gMessageMode == 0) && !PubF.gSystemProcessing && lBetOpen) {
 				if (gRaceCardCount != RaceF.gRAICount || gRaceCardRacNo != RaceF.gRAIRacNo) {
 					if (gBetHistory.length > 0) {
 						BetConfirmProcess(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 3);
@@ -492,7 +489,7 @@ public class RaceCardF : MonoBehaviour {
 				}
 			}
 		} else if (gRaceCardRaceType == 2) {
-			if (lDisplayWorldTimeup == lTrue) {
+			if (lDisplayWorldTimeup) {
 				if (string.Compare(PubF.gUserWorldFinishTime, PubF.DateToStr(DateTime.Now)) <= 0) {
 					MsgBoxF.Start_MsgBox(TxtF.getMsg("WorldRace_WorldFinishTimeup"), 1);
 					lDisplayWorldTimeup = false;
@@ -503,7 +500,7 @@ public class RaceCardF : MonoBehaviour {
 		CheckMsgBoxResult();
 		if (!PubF.gSystemProcessing) {
 			MouseMove();
-			if (CheckNewUserButton() == lTrue) {
+			if (CheckNewUserButton()) {
 				MouseDown();
 				MouseUp();
 			}
@@ -527,9 +524,8 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void CheckMsgBoxResult () {
-		bool lTrue = true;
-		if (NetProcessF.gConnectRetry == lTrue) NetProcessF.ConnectionRetry();
-		if (lConfirmCancelBet == lTrue) {
+		if (NetProcessF.gConnectRetry) NetProcessF.ConnectionRetry();
+		if (lConfirmCancelBet) {
 			if (MsgBoxF.gMessageMode == 0) {
 				if (MsgBoxF.gMessageResult == 1) {
 					BetConfirmProcess(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, 3);
@@ -537,7 +533,7 @@ public class RaceCardF : MonoBehaviour {
 				}
 				lConfirmCancelBet = false;
 			}
-		} else if (MainScrF.gConfirmNewUser == lTrue) {
+		} else if (MainScrF.gConfirmNewUser) {
 			if (MsgBoxF.gMessageMode == 0) {
 				if (PubF.gNewUser == 39) {
 					PubF.gNewUser = 40;
@@ -560,20 +556,18 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void Draw_Main () {
-		bool lTrue = true;
 		ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int) PubF.gLButton1.xMin, (int) PubF.gLButton1.yMin, lMDBack, PubF.gNewUser == 40, PubF.gTimeElapsed);
-		if (RaceButtonOn() == lTrue && !lBetOpen && PubF.gNewUser == 0) ButRaceRun = DrawF.DrawButtonDown(TexRA_btn_race_start, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDRaceRun, false, PubF.gTimeElapsed, 1, 1); else ButRaceRun = DrawF.DrawButtonDown(TexRA_btn_race_start_off, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDRaceRun, (PubF.gNewUser == 27), PubF.gTimeElapsed);
+		if (RaceButtonOn() && !lBetOpen && PubF.gNewUser == 0) ButRaceRun = DrawF.DrawButtonDown(TexRA_btn_race_start, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDRaceRun, false, PubF.gTimeElapsed, 1, 1); else ButRaceRun = DrawF.DrawButtonDown(TexRA_btn_race_start_off, (int) PubF.gLButton2.xMin, (int) PubF.gLButton2.yMin, lMDRaceRun, (PubF.gNewUser == 27), PubF.gTimeElapsed);
 		if (lRaceCardInfo == 0) ButScreen = DrawF.DrawButtonDown(TexRA_btn_tv, (int) PubF.gLButton3.xMin, (int) PubF.gLButton3.yMin, lMDScreen);
 		else ButScreen = DrawF.DrawButtonDown(TexRA_btn_tv_race_card, (int) PubF.gLButton3.xMin, (int) PubF.gLButton3.yMin, lMDScreen);
 		ButRaceCard = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int) PubF.gLButton4.xMin, (int) PubF.gLButton4.yMin, lMDRaceCard);
 		if (gRaceCardRaceType == 1) PubF.DrawNumber(PubF.CStr(lRaceCardPage) + "/6", (int) PubF.gLButton4.xMin, (int) (PubF.gLButton4.yMin + 15), PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white); else PubF.DrawNumber(PubF.CStr(lRaceCardPage) + "/3", (int) PubF.gLButton4.xMin, (int) (PubF.gLButton4.yMin + 15), PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white);
-		if (gJockeyGuideOpen == lTrue) ButJockeyGuide = DrawF.DrawButtonDown(TexRA_btn_riding_guide, (int) PubF.gLButton6.xMin, (int) PubF.gLButton6.yMin, lMDJockeyGuide);
+		if (gJockeyGuideOpen) ButJockeyGuide = DrawF.DrawButtonDown(TexRA_btn_riding_guide, (int) PubF.gLButton6.xMin, (int) PubF.gLButton6.yMin, lMDJockeyGuide);
 		else ButJockeyGuide = new Rect(0, 0, 0, 0);
 		if (gRaceCardRaceType == 1) ButBet = DrawF.DrawButtonDown(TexRA_btn_bet, (int) PubF.gLButton5.xMin, (int) PubF.gLButton5.yMin, lMDBet, (PubF.gNewUser == 38), PubF.gTimeElapsed);
 	}
 
 	public virtual void Draw_RaceCard () {
-		bool lTrue = true;
 		int lBack;
 		int lLeft;
 		int lR;
@@ -692,7 +686,7 @@ public class RaceCardF : MonoBehaviour {
 		
 		if (lRaceCardInfo == 2) {
 			if (lRaceCardBetPage == 1) {
-				if (lBetOpen == lTrue) {
+				if (lBetOpen) {
 					ButWinFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_1_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54), (int) (lBox.y + 15), lMDWinFull);
 					ButPlaceFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_2_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54), (int) (lBox.y + 15), lMDPlaceFull);
 				} else {
@@ -700,10 +694,10 @@ public class RaceCardF : MonoBehaviour {
 					DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54), (int) (lBox.y + 15));
 				}
 			} else if (lRaceCardBetPage == 2) {
-				if (lBetOpen == lTrue) ButQFull = DrawF.DrawButtonDown(TexBE_bet_2a_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDQFull);
+				if (lBetOpen) ButQFull = DrawF.DrawButtonDown(TexBE_bet_2a_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDQFull);
 				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15));
 			} else if (lRaceCardBetPage == 3) {
-				if (lBetOpen == lTrue) ButPQFull = DrawF.DrawButtonDown(TexBE_bet_2b_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDPQFull);
+				if (lBetOpen) ButPQFull = DrawF.DrawButtonDown(TexBE_bet_2b_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDPQFull);
 				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15));
 			}
 			// Hit rectangles are cleared every frame, so buttons that were not drawn this frame
@@ -726,7 +720,7 @@ public class RaceCardF : MonoBehaviour {
 				ButBetPage[3] = DrawF.Draw_NewButtonDown(5, (int) (lBoxS.x + 10), (int) (lBoxS.y + 140), 200, lMDBetPage[3], false, (lRaceCardBetPage == 3));
 				DrawF.DrawText(TxtF.Bet_PQ, (int) (lBoxS.x + 10), (int) (lBoxS.y + 140), 200, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
 				
-				if (lBetOpen == lTrue && RaceF.gRaceTierceOpen == 1) {
+				if (lBetOpen && RaceF.gRaceTierceOpen == 1) {
 					ButBetPage[4] = DrawF.Draw_NewButtonDown(9, (int) (lBoxS.x + 10), (int) (lBoxS.y + 200), 200, lMDBetPage[4], false, (lRaceCardBetPage == 4));
 				} else {
 					ButBetPage[4] = DrawF.Draw_NewButtonDown(4, (int) (lBoxS.x + 10), (int) (lBoxS.y + 200), 200, lMDBetPage[4], false, (lRaceCardBetPage == 4));
@@ -741,7 +735,7 @@ public class RaceCardF : MonoBehaviour {
 					ButCancelBet = DrawF.Draw_NewButtonDown(4, (int) (l2ndBox.x + 10), (int) (l2ndBox.y + 80), 200, lMDCancelBet);
 					DrawF.DrawText(TxtF.Bet_CancelBet1, (int) (l2ndBox.x + 10), (int) (l2ndBox.y + 80), 200, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
 				}
-				if (lBetOpen == lTrue) {
+				if (lBetOpen) {
 					if (lRaceCardBetPage == 2) {
 						ButBetMix = DrawF.Draw_NewButtonDown(1, (int) (l2ndBox.x + 10), (int) (l2ndBox.y + 180), 200, lMDBetMix);
 						DrawF.DrawText(TxtF.Bet_QMix, (int) (l2ndBox.x + 10), (int) (l2ndBox.y + 180), 200, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
@@ -847,7 +841,7 @@ public class RaceCardF : MonoBehaviour {
 					if (lRaceCardPage == 1) {
 						if (RaceF.gRAC_JOC_ID[lR] >= 1 && RaceF.gRAC_JOC_ID[lR] < UnityScript.Lang.Extensions.get_length(JockeyF.gJOCName)) {
 							lS = JockeyF.gJOCName[RaceF.gRAC_JOC_ID[lR]];
-							DrawF.DrawTextScroll(lS, (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 10), 60 * (lR - 1), (int) (PubF.ObjVal(PubF.gHeaderWidth[5]) - 10), 60, 0, 23, Color.white, PubF.gDefaultColor, 3, false, lTrue);
+							DrawF.DrawTextScroll(lS, (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 10), 60 * (lR - 1), (int) (PubF.ObjVal(PubF.gHeaderWidth[5]) - 10), 60, 0, 23, Color.white, PubF.gDefaultColor, 3, false, true);
 							if (JockeyF.gJOCGrade[RaceF.gRAC_JOC_ID[lR]] == 6) DrawF.DrawSimpleTexture(PubF.TexPT_rider_ticket, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 45, (gHeight - 32) / 2 + gHeight * (lR - 1), true);
 						}
 						if (RaceF.gRAC_USR_NoofTopTrainer[lR] != 0) DrawF.DrawSimpleTexture(PubF.TexPT_friend_bar_icon_trainer, (int) PubF.ObjVal(PubF.gHeaderLeft[7]) + (int) PubF.ObjVal(PubF.gHeaderWidth[7]) - 56, (gHeight - 40) / 2 + gHeight * (lR - 1), true);
@@ -874,7 +868,7 @@ public class RaceCardF : MonoBehaviour {
 					}
 				} else if (lRaceCardInfo == 2) { //*** Bet info ***
 					if (lRaceCardBetPage == 1) {
-						if (lBetOpen == lTrue) {
+						if (lBetOpen) {
 							DrawF.DrawButtonDown(TexBE_bet_1_btn_1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height, lMDBetWin[lR], true);
 							// The rectangle is converted to screen space using the box offset
 							// minus the scroll position, because mouse hit-tests use unscrolled
@@ -886,7 +880,7 @@ public class RaceCardF : MonoBehaviour {
 						if (lR == RaceF.gHotWinHorseNo) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, Color.black, true);
 						if (gBetWinCredits[lR] + gBetConfirmWinCredits[lR] > 0) PubF.DrawNumber(PubF.CStr((gBetWinCredits[lR] + gBetConfirmWinCredits[lR])), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 104), RecordF.gColHeight * (lR - 1), 68, TexBE_bet_1_btn_1_dark.height, 4, Color.yellow, true);
 						
-						if (lBetOpen == lTrue) {
+						if (lBetOpen) {
 							DrawF.DrawButtonDown(TexBE_bet_1_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_2.width, TexBE_bet_1_btn_2.height, lMDBetPlace[lR], true);
 							ButBetPlace[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_2.width, TexBE_bet_1_btn_2.height);
 						} else {
@@ -900,7 +894,7 @@ public class RaceCardF : MonoBehaviour {
 						ButBetQ1[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height);
 						Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 17), 13 + RecordF.gColHeight * (lR - 1), lR, false);
 						if (lR != lRaceCardBetQ1) {
-							if (lBetOpen == lTrue) {
+							if (lBetOpen) {
 								DrawF.DrawButtonDown(TexBE_bet_2a_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2a_btn_2.width, TexBE_bet_2a_btn_2.height, lMDBetQ2[lR], true);
 								ButBetQ2[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[7])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_2a_btn_2.width, TexBE_bet_2a_btn_2.height);
 							} else {
@@ -925,7 +919,7 @@ public class RaceCardF : MonoBehaviour {
 						ButBetPQ1[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height);
 						Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 17), 13 + RecordF.gColHeight * (lR - 1), lR, false);
 						if (lR != lRaceCardBetQ1) {
-							if (lBetOpen == lTrue) {
+							if (lBetOpen) {
 								DrawF.DrawButtonDown(TexBE_bet_2b_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2b_btn_2.width, TexBE_bet_2b_btn_2.height, lMDBetPQ2[lR], true);
 								ButBetPQ2[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[7])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_2b_btn_2.width, TexBE_bet_2b_btn_2.height);
 							} else {
@@ -990,13 +984,12 @@ public class RaceCardF : MonoBehaviour {
 	/// Slots numbered above the runner count get an empty rectangle, so they cannot be clicked.
 	/// </summary>
 	public virtual void Draw_MultiBetButton (int x, int lLeft, int lTop) {
-		bool lTrue = true;
 		if (x <= RunV.gNoofRacingHorse) {
 			if (lRaceCardBetPage == 2) {
-				ButMultiBetNo[x] = DrawF.Draw_NewButtonDown(6, lLeft, lTop, 60, lMDMultiBetNo[x], false, (lSelectMultiBet[x] == lTrue));
+				ButMultiBetNo[x] = DrawF.Draw_NewButtonDown(6, lLeft, lTop, 60, lMDMultiBetNo[x], false, lSelectMultiBet[x]);
 				Draw_HorseNo(lLeft + 12, lTop + 12, x, true, false);
 			} else {
-				ButMultiBetNo[x] = DrawF.Draw_NewButtonDown(7, lLeft, lTop, 60, lMDMultiBetNo[x], false, (lSelectMultiBet[x] == lTrue));
+				ButMultiBetNo[x] = DrawF.Draw_NewButtonDown(7, lLeft, lTop, 60, lMDMultiBetNo[x], false, lSelectMultiBet[x]);
 				Draw_HorseNo(lLeft + 12, lTop + 12, x, true, false);
 			}
 		} else {
@@ -1020,7 +1013,6 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void MouseUp () {
-		bool lTrue = true;
 		int lR;
 		int lWinQ;
 		int lPlaceQ;
@@ -1061,7 +1053,7 @@ public class RaceCardF : MonoBehaviour {
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				clickedOnGUI = true;
 			}
-			if (!clickedOnGUI && gJockeyGuideOpen == lTrue && ControlF.isMouseUp(ButJockeyGuide, mouseUpPos.x, mouseUpPos.y)) {
+			if (!clickedOnGUI && gJockeyGuideOpen && ControlF.isMouseUp(ButJockeyGuide, mouseUpPos.x, mouseUpPos.y)) {
 				gRaceCardScreen = 2;
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				clickedOnGUI = true;
@@ -1082,7 +1074,7 @@ public class RaceCardF : MonoBehaviour {
 				for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButSelectHorse) - 1; lR++) {
 					// Clicks must land inside the scroll view, because row rectangles can extend
 					// past it while scrolled.
-					if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) == lTrue && ControlF.isMouseUp(ButSelectHorse[lR], mouseUpPos.x, mouseUpPos.y) && lSelectDispHorseNo != lR) {
+					if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) && ControlF.isMouseUp(ButSelectHorse[lR], mouseUpPos.x, mouseUpPos.y) && lSelectDispHorseNo != lR) {
 						lSelectDispHorseNo = lR;
 						ChangeDispHorse();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
@@ -1112,7 +1104,7 @@ public class RaceCardF : MonoBehaviour {
 					SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 					clickedOnGUI = true;
 				}
-				if (!clickedOnGUI && lBetOpen == lTrue) {
+				if (!clickedOnGUI && lBetOpen) {
 					if (lRaceCardBetPage == 2 || lRaceCardBetPage == 3) {
 						if (ControlF.isMouseUp(ButBetMix, mouseUpPos.x, mouseUpPos.y)) {
 							lSelectMultiCredits = 0;
@@ -1124,7 +1116,7 @@ public class RaceCardF : MonoBehaviour {
 				}
 				// The bet unit cycles 1 → 3 → 9 → 10 → 20 … and then caps at gMaxBet before going
 				// back to 1. With 99 the sequence is 10, 20, …, 90, then 99, then 1.
-				if (!clickedOnGUI && lBetOpen == lTrue && lRaceCardBetPage < 4 && ControlF.isMouseUp(ButBetUnit, mouseUpPos.x, mouseUpPos.y)) {
+				if (!clickedOnGUI && lBetOpen && lRaceCardBetPage < 4 && ControlF.isMouseUp(ButBetUnit, mouseUpPos.x, mouseUpPos.y)) {
 					if (gBetCreditUnit == 1) gBetCreditUnit = 3;
 					else if (gBetCreditUnit == 3) gBetCreditUnit = 9;
 					else if (gBetCreditUnit == 9) gBetCreditUnit = 10;
@@ -1135,20 +1127,20 @@ public class RaceCardF : MonoBehaviour {
 					clickedOnGUI = true;
 				}
 				if (!clickedOnGUI) {
-					if (lRaceCardBetPage == 1 && lBetOpen == lTrue) {
-						if (!clickedOnGUI && lBetOpen == lTrue && ControlF.isMouseUp(ButWinFull, mouseUpPos.x, mouseUpPos.y)) {
+					if (lRaceCardBetPage == 1 && lBetOpen) {
+						if (!clickedOnGUI && lBetOpen && ControlF.isMouseUp(ButWinFull, mouseUpPos.x, mouseUpPos.y)) {
 							BetFullCredits(1, 0);
 							SoundF.SoundPlay(0, SoundF.AudCredits, SoundF.gSoundVolume, false);
 							clickedOnGUI = true;
 						}
-						if (!clickedOnGUI && lBetOpen == lTrue && ControlF.isMouseUp(ButPlaceFull, mouseUpPos.x, mouseUpPos.y)) {
+						if (!clickedOnGUI && lBetOpen && ControlF.isMouseUp(ButPlaceFull, mouseUpPos.x, mouseUpPos.y)) {
 							BetFullCredits(2, 0);
 							SoundF.SoundPlay(0, SoundF.AudCredits, SoundF.gSoundVolume, false);
 							clickedOnGUI = true;
 						}
 						if (!clickedOnGUI) {
 							for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButBetWin) - 1; lR++) {
-								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) == lTrue) {
+								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea)) {
 									if (ControlF.isMouseUp(ButBetWin[lR], mouseUpPos.x, mouseUpPos.y)) {
 										gBetWinCredits[lR] = BetCredits(1, lR, 0, gBetWinCredits[lR], gBetConfirmWinCredits[lR], 0);
 										getTotalBetCredits();
@@ -1166,20 +1158,20 @@ public class RaceCardF : MonoBehaviour {
 							}
 						}
 					} else if (lRaceCardBetPage == 2) {
-						if (!clickedOnGUI && lBetOpen == lTrue && ControlF.isMouseUp(ButQFull, mouseUpPos.x, mouseUpPos.y)) {
+						if (!clickedOnGUI && lBetOpen && ControlF.isMouseUp(ButQFull, mouseUpPos.x, mouseUpPos.y)) {
 							BetFullCredits(3, lRaceCardBetQ1);
 							SoundF.SoundPlay(0, SoundF.AudCredits, SoundF.gSoundVolume, false);
 							clickedOnGUI = true;
 						}
 						if (!clickedOnGUI) {
 							for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButBetQ1) - 1; lR++) {
-								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) == lTrue) {
+								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea)) {
 									if (ControlF.isMouseUp(ButBetQ1[lR], mouseUpPos.x, mouseUpPos.y)) {
 										lRaceCardBetQ1 = lR;
 										SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 										clickedOnGUI = true;
 										break;
-									} else if (lRaceCardBetQ1 != lR && lBetOpen == lTrue && ControlF.isMouseUp(ButBetQ2[lR], mouseUpPos.x, mouseUpPos.y)) {
+									} else if (lRaceCardBetQ1 != lR && lBetOpen && ControlF.isMouseUp(ButBetQ2[lR], mouseUpPos.x, mouseUpPos.y)) {
 										// The quinella cell is keyed smaller-number-first,
 										// whichever of the two horses was the anchor.
 										if (lRaceCardBetQ1 > lR) {
@@ -1199,20 +1191,20 @@ public class RaceCardF : MonoBehaviour {
 							}
 						}
 					} else if (lRaceCardBetPage == 3) {
-						if (!clickedOnGUI && lBetOpen == lTrue && ControlF.isMouseUp(ButPQFull, mouseUpPos.x, mouseUpPos.y)) {
+						if (!clickedOnGUI && lBetOpen && ControlF.isMouseUp(ButPQFull, mouseUpPos.x, mouseUpPos.y)) {
 							BetFullCredits(4, lRaceCardBetQ1);
 							SoundF.SoundPlay(0, SoundF.AudCredits, SoundF.gSoundVolume, false);
 							clickedOnGUI = true;
 						}
 						if (!clickedOnGUI) {
 							for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButBetPQ1) - 1; lR++) {
-								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) == lTrue) {
+								if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea)) {
 									if (ControlF.isMouseUp(ButBetPQ1[lR], mouseUpPos.x, mouseUpPos.y)) {
 										lRaceCardBetQ1 = lR;
 										SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 										clickedOnGUI = true;
 										break;
-									} else if (lRaceCardBetQ1 != lR && lBetOpen == lTrue && ControlF.isMouseUp(ButBetPQ2[lR], mouseUpPos.x, mouseUpPos.y)) {
+									} else if (lRaceCardBetQ1 != lR && lBetOpen && ControlF.isMouseUp(ButBetPQ2[lR], mouseUpPos.x, mouseUpPos.y)) {
 										if (lRaceCardBetQ1 > lR) {
 											lWinQ = lR;
 											lPlaceQ = lRaceCardBetQ1;
@@ -1229,9 +1221,9 @@ public class RaceCardF : MonoBehaviour {
 								}
 							}
 						}
-					} else if (lRaceCardBetPage == 4 && !clickedOnGUI && lBetOpen == lTrue && RaceF.gRaceTierceOpen == 1) {
+					} else if (lRaceCardBetPage == 4 && !clickedOnGUI && lBetOpen && RaceF.gRaceTierceOpen == 1) {
 						for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButBetT1) - 1; lR++) {
-							if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea) == lTrue) {
+							if (PubF.CheckInArea(mouseUpPos, lRaceScrollDispArea)) {
 								// A horse already confirmed for this trio position cannot be
 								// toggled off here.
 								if (gBetConfirmT1[lR] == 0 && ControlF.isMouseUp(ButBetT1[lR], mouseUpPos.x, mouseUpPos.y)) {
@@ -1275,7 +1267,7 @@ public class RaceCardF : MonoBehaviour {
 				}
 			}
 		} else if (gRaceCardScreen == 1) {
-			if (!clickedOnGUI && lBetOpen == lTrue) {
+			if (!clickedOnGUI && lBetOpen) {
 				if (lRaceCardBetPage == 2 || lRaceCardBetPage == 3) {
 					if (ControlF.isMouseUp(ButMultiBet, mouseUpPos.x, mouseUpPos.y)) {
 						if (lRaceCardBetPage == 2) BetMultiCredits(3); else BetMultiCredits(4);
@@ -1285,16 +1277,16 @@ public class RaceCardF : MonoBehaviour {
 					}
 				}
 			}
-			if (!clickedOnGUI && lBetOpen == lTrue && ControlF.isMouseUp(ButMultiBetClose, mouseUpPos.x, mouseUpPos.y)) {
+			if (!clickedOnGUI && lBetOpen && ControlF.isMouseUp(ButMultiBetClose, mouseUpPos.x, mouseUpPos.y)) {
 				gRaceCardScreen = 0;
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				clickedOnGUI = true;
 			}
-			if (!clickedOnGUI && lBetOpen == lTrue) {
+			if (!clickedOnGUI && lBetOpen) {
 				if (lRaceCardBetPage == 2 || lRaceCardBetPage == 3) {
 					for (lR = 1; lR <= UnityScript.Lang.Extensions.get_length(ButMultiBetNo) - 1; lR++) {
 						if (ControlF.isMouseUp(ButMultiBetNo[lR], mouseUpPos.x, mouseUpPos.y)) {
-							if (lSelectMultiBet[lR] == lTrue) lSelectMultiBet[lR] = false; else lSelectMultiBet[lR] = true;
+							if (lSelectMultiBet[lR]) lSelectMultiBet[lR] = false; else lSelectMultiBet[lR] = true;
 							SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 							clickedOnGUI = true;
 							break;
@@ -1333,7 +1325,6 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void MouseDown () {
-		bool lTrue = true;
 		int lR;
 		Vector2 mouseDownPos = ControlF.MouseDownEvent();
 		if (gRaceCardScreen == 0) {
@@ -1341,8 +1332,8 @@ public class RaceCardF : MonoBehaviour {
 			lMDScreen = ControlF.isMouseDown(ButScreen, mouseDownPos.x, mouseDownPos.y);
 			lMDRaceCard = ControlF.isMouseDown(ButRaceCard, mouseDownPos.x, mouseDownPos.y);
 			lMDRaceRun = ControlF.isMouseDown(ButRaceRun, mouseDownPos.x, mouseDownPos.y);
-			if (gJockeyGuideOpen == lTrue) lMDJockeyGuide = ControlF.isMouseDown(ButJockeyGuide, mouseDownPos.x, mouseDownPos.y);
-			if (PubF.gAllowBet == lTrue) lMDBet = ControlF.isMouseDown(ButBet, mouseDownPos.x, mouseDownPos.y);
+			if (gJockeyGuideOpen) lMDJockeyGuide = ControlF.isMouseDown(ButJockeyGuide, mouseDownPos.x, mouseDownPos.y);
+			if (PubF.gAllowBet) lMDBet = ControlF.isMouseDown(ButBet, mouseDownPos.x, mouseDownPos.y);
 			if (lRaceCardInfo == 1) {
 			} else if (lRaceCardInfo == 2) {
 				lMDConfirmBet = ControlF.isMouseDown(ButConfirmBet, mouseDownPos.x, mouseDownPos.y);
@@ -1420,8 +1411,7 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void MouseMove () {
-		bool lTrue = true;
-		if (ControlF.gMouseMove == lTrue) {
+		if (ControlF.gMouseMove) {
 			lPressPos = ControlF.MouseMoveEvent();
 			// Drag-scrolling applies only on the main screen, not while a dialog is open.
 			if (gRaceCardScreen == 0) lRaceScrollPos.y = lRaceScrollPos.y + ControlF.isMouseMove(PubF.ARect((int) lRaceScrollDispArea.x, (int) lRaceScrollDispArea.y, (int) lRaceScrollDispArea.width, (int) lRaceScrollDispArea.height), lPressPos.x, lPressPos.y);
@@ -1554,7 +1544,6 @@ public class RaceCardF : MonoBehaviour {
 	/// exceed gMaxBet, nothing is charged.
 	/// </summary>
 	public virtual void BetFullCredits(int lBetType, int lBetNo1) {
-		bool lTrue = true;
 		int lBet = 0;
 		int lR;
 		bool lBet10Pass = false;
@@ -1576,7 +1565,7 @@ public class RaceCardF : MonoBehaviour {
 						break;
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
 						gBetWinCredits[lR] = gBetWinCredits[lR] + gBetCreditUnit;
 					}
@@ -1592,7 +1581,7 @@ public class RaceCardF : MonoBehaviour {
 						break;
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
 						gBetPlaceCredits[lR] = gBetPlaceCredits[lR] + gBetCreditUnit;
 					}
@@ -1617,7 +1606,7 @@ public class RaceCardF : MonoBehaviour {
 						break;
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
 						if (lR != lBetNo1) {
 							if (lBetNo1 > lR) {
@@ -1649,7 +1638,7 @@ public class RaceCardF : MonoBehaviour {
 						break;
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
 						if (lR != lBetNo1) {
 							if (lBetNo1 > lR) {
@@ -1677,7 +1666,6 @@ public class RaceCardF : MonoBehaviour {
 	/// two horses selected, the cost is 0 and nothing happens.
 	/// </summary>
 	public virtual void BetMultiCredits(int lBetType) {
-		bool lTrue = true;
 		int lBet = 0;
 		int lR;
 		int lC;
@@ -1687,11 +1675,11 @@ public class RaceCardF : MonoBehaviour {
 		if (lBetType == 3 || lBetType == 4) {
 			for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 				for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-					if (lSelectMultiBet[lR] == lTrue && lSelectMultiBet[lC] == lTrue) lBet += gBetCreditUnit;
+					if (lSelectMultiBet[lR] && lSelectMultiBet[lC]) lBet += gBetCreditUnit;
 				}
 			}
 			for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
-				if (lSelectMultiBet[lR] == lTrue) {
+				if (lSelectMultiBet[lR]) {
 					lMultiBetStr += "1";
 					// The lowest selected horse is recorded as the default quinella anchor for
 					// undo.
@@ -1710,7 +1698,7 @@ public class RaceCardF : MonoBehaviour {
 				lBet10Pass = true;
 				for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 					for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-						if (lSelectMultiBet[lR] == lTrue && lSelectMultiBet[lC] == lTrue) {
+						if (lSelectMultiBet[lR] && lSelectMultiBet[lC]) {
 							if (gBetQCredits[lR, lC] + gBetConfirmQCredits[lR, lC] + gBetCreditUnit > gMaxBet) {
 								lBet10Pass = false;
 								break;
@@ -1718,10 +1706,10 @@ public class RaceCardF : MonoBehaviour {
 						}
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 						for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-							if (lSelectMultiBet[lR] == lTrue && lSelectMultiBet[lC] == lTrue) gBetQCredits[lR, lC] = gBetQCredits[lR, lC] + gBetCreditUnit;
+							if (lSelectMultiBet[lR] && lSelectMultiBet[lC]) gBetQCredits[lR, lC] = gBetQCredits[lR, lC] + gBetCreditUnit;
 						}
 					}
 					PubF.ReduceCredits(lBet);
@@ -1735,7 +1723,7 @@ public class RaceCardF : MonoBehaviour {
 				lBet10Pass = true;
 				for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 					for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-						if (lSelectMultiBet[lR] == lTrue && lSelectMultiBet[lC] == lTrue) {
+						if (lSelectMultiBet[lR] && lSelectMultiBet[lC]) {
 							if (gBetPQCredits[lR, lC] + gBetConfirmPQCredits[lR, lC] + gBetCreditUnit > gMaxBet) {
 								lBet10Pass = false;
 								break;
@@ -1743,10 +1731,10 @@ public class RaceCardF : MonoBehaviour {
 						}
 					}
 				}
-				if (lBet10Pass == lTrue) {
+				if (lBet10Pass) {
 					for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 						for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-							if (lSelectMultiBet[lR] == lTrue && lSelectMultiBet[lC] == lTrue) gBetPQCredits[lR, lC] = gBetPQCredits[lR, lC] + gBetCreditUnit;
+							if (lSelectMultiBet[lR] && lSelectMultiBet[lC]) gBetPQCredits[lR, lC] = gBetPQCredits[lR, lC] + gBetCreditUnit;
 						}
 					}
 					PubF.ReduceCredits(lBet);
@@ -1817,14 +1805,13 @@ public class RaceCardF : MonoBehaviour {
 	/// that cost drops to zero.
 	/// </summary>
 	public static void UpdateBetTHistory() {
-		bool lTrue = true;
 		int lR;
 		if (gTotalBetT > 0) {
 			if (!gBetTHistory) {
 				AddBetHistory(5, 0, 0, 0, 0, string.Empty);
 				gBetTHistory = true;
 			}
-		} else if (gBetTHistory == lTrue) {
+		} else if (gBetTHistory) {
 			for (lR = 0; lR < gBetHistory.length; lR++) {
 				// This matches entries that begin with "5" followed by the separator. It relies on
 				// PubF.gSep being a single character, because only the first two characters are
@@ -1850,7 +1837,6 @@ public class RaceCardF : MonoBehaviour {
 	/// page, and the quinella anchor where relevant, back to where the bet was made.
 	/// </summary>
 	public virtual void ReduceBetHistory() {
-		bool lTrue = true;
 		int lR;
 		int lC;
 		int lReduceBetCredits = 0;
@@ -1986,7 +1972,7 @@ public class RaceCardF : MonoBehaviour {
 				// was placed.
 				for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 					for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-						if (lReduceMultiBetNoAry[lR] == lTrue && lReduceMultiBetNoAry[lC] == lTrue) {
+						if (lReduceMultiBetNoAry[lR] && lReduceMultiBetNoAry[lC]) {
 							gBetQCredits[lR, lC] = gBetQCredits[lR, lC] - lReduceBetCredits;
 							PubF.AddCredits(lReduceBetCredits);
 							gBetTotal -= lReduceBetCredits;
@@ -1998,7 +1984,7 @@ public class RaceCardF : MonoBehaviour {
 			} else if (lReduceBetType == 11) {
 				for (lR = 1; lR <= RunV.gNoofRacingHorse - 1; lR++) {
 					for (lC = lR + 1; lC <= RunV.gNoofRacingHorse; lC++) {
-						if (lReduceMultiBetNoAry[lR] == lTrue && lReduceMultiBetNoAry[lC] == lTrue) {
+						if (lReduceMultiBetNoAry[lR] && lReduceMultiBetNoAry[lC]) {
 							gBetPQCredits[lR, lC] = gBetPQCredits[lR, lC] - lReduceBetCredits;
 							PubF.AddCredits(lReduceBetCredits);
 							gBetTotal -= lReduceBetCredits;
@@ -2015,9 +2001,7 @@ public class RaceCardF : MonoBehaviour {
 	public static void Draw_HorseNo(int lLeft, int lTop, int lHorseNo, bool lDrawBall) => Draw_HorseNo(lLeft, lTop, lHorseNo, lDrawBall, true);
 
 	public static void Draw_HorseNo(int lLeft, int lTop, int lHorseNo, bool lDrawBall, bool lScroll) {
-		bool lTrue = true;
-		
-		if (lDrawBall == lTrue) {
+		if (lDrawBall) {
 			DrawF.DrawSimpleTexture(TexMM_tag[lHorseNo], lLeft, lTop, lScroll);
 			if (RaceF.gRAC_USR_ID[lHorseNo] == PubF.gUserID) DrawF.DrawSimpleTexture(TexMM_Mine, lLeft, lTop, lScroll);
 			else if (RaceF.gRAC_USR_ID[lHorseNo] != 0) DrawF.DrawSimpleTexture(TexMM_OtherP, lLeft, lTop, lScroll);
@@ -2030,8 +2014,7 @@ public class RaceCardF : MonoBehaviour {
 	/// closed, any temporary bets are refunded instead.
 	/// </summary>
 	public virtual void Prepare_Bet() {
-		bool lTrue = true;
-		bool lPrepareBet = lTrue;
+		bool lPrepareBet = true;
 		int lR;
 		int lC;
 		int lD;
@@ -2047,7 +2030,7 @@ public class RaceCardF : MonoBehaviour {
 			}
 			lPrepareBet = false;
 		}
-		if (lPrepareBet == lTrue) {
+		if (lPrepareBet) {
 			for (lR = 1; lR <= RunV.gNoofRacingHorse; lR++) {
 				if (gBetWinCredits[lR] > 0) lBetWin = true; if (gBetPlaceCredits[lR] > 0) lBetPlace = true;
 			}
@@ -2071,18 +2054,18 @@ public class RaceCardF : MonoBehaviour {
 			gBetPlaceStr = string.Empty;
 			gBetQStr = string.Empty;
 			gBetPQStr = string.Empty;
-			if (lBetWin == lTrue) gBetWinStr = BetArrayToStr(1, RunV.gNoofRacingHorse);
-			if (lBetPlace == lTrue) gBetPlaceStr = BetArrayToStr(2, RunV.gNoofRacingHorse);
-			if (lBetQ == lTrue) gBetQStr = BetArrayToStr(3, RunV.gNoofRacingHorse);
-			if (lBetPQ == lTrue) gBetPQStr = BetArrayToStr(4, RunV.gNoofRacingHorse);
-			if (lBetT == lTrue) gBetTStr = BetArrayToStr(5, RunV.gNoofRacingHorse);
+			if (lBetWin) gBetWinStr = BetArrayToStr(1, RunV.gNoofRacingHorse);
+			if (lBetPlace) gBetPlaceStr = BetArrayToStr(2, RunV.gNoofRacingHorse);
+			if (lBetQ) gBetQStr = BetArrayToStr(3, RunV.gNoofRacingHorse);
+			if (lBetPQ) gBetPQStr = BetArrayToStr(4, RunV.gNoofRacingHorse);
+			if (lBetT) gBetTStr = BetArrayToStr(5, RunV.gNoofRacingHorse);
 			UnityEngine.Debug.Log("gBetWinStr="+gBetWinStr);
 			UnityEngine.Debug.Log("gBetPlaceStr="+gBetPlaceStr);
 			UnityEngine.Debug.Log("gBetQStr="+gBetQStr);
 			UnityEngine.Debug.Log("gBetPQStr="+gBetPQStr);
 			UnityEngine.Debug.Log("gBetTStr="+gBetTStr);
 			// The actual send is done by the network process, driven by the connect type.
-			NetProcessF.gNetProcessStart = lTrue;
+			NetProcessF.gNetProcessStart = true;
 			NetProcessF.gConnectType = "E01";
 		}
 	}
@@ -2313,13 +2296,12 @@ public class RaceCardF : MonoBehaviour {
 	/// race number adds nothing.
 	/// </summary>
 	public static void PushBettingHeader(long lRacCount, int lRacNo, int lServerNo) {
-		bool lTrue = true;
-		bool lNewBetting = lTrue;
+		bool lNewBetting = true;
 		int lR = 0;
 		for (lR = 0; lR < SaveDataF.gSaveBetRaceCount.length; lR++) {
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SaveDataF.gSaveBetRaceCount[lR], lRacCount) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SaveDataF.gSaveBetRacNo[lR], lRacNo)) lNewBetting = false;
 		}
-		if (lNewBetting == lTrue) {
+		if (lNewBetting) {
 			SaveDataF.gSaveBetRaceCount.Push(lRacCount);
 			SaveDataF.gSaveBetRacNo.Push(lRacNo);
 			SaveDataF.gSaveBetServerNo.Push(lServerNo);
@@ -2327,11 +2309,10 @@ public class RaceCardF : MonoBehaviour {
 	}
 
 	public virtual void Prepare_SendJockeyGuide() {
-		bool lTrue = true;
-		bool lSend = lTrue;
-		if (lSend == lTrue) {
+		bool lSend = true;
+		if (lSend) {
 			if (gRaceCardRaceType == 1) {
-				NetProcessF.gNetProcessStart = lTrue;
+				NetProcessF.gNetProcessStart = true;
 				NetProcessF.gConnectType = "R05";
 			} else {
 				gRaceCardScreen = 0;
@@ -2508,7 +2489,6 @@ public class RaceCardF : MonoBehaviour {
 	/// the bets and leaves the screen.
 	/// </summary>
 	public virtual void Back_Process () {
-		bool lTrue = true;
 		if (PubF.gNewUser == 40) {
 			PubF.gNewUser = 41;
 			LoadingBoxF.BackScene(2);
@@ -2516,7 +2496,7 @@ public class RaceCardF : MonoBehaviour {
 			if (gRaceCardRaceType == 1) {
 				if (gBetHistory.length > 0) {
 					MsgBoxF.Start_MsgBox(TxtF.getMsg("Bet_CancelBet"), 2);
-					lConfirmCancelBet = lTrue;
+					lConfirmCancelBet = true;
 				} else {
 					LoadingBoxF.BackScene(1);
 				}

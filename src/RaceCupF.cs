@@ -66,9 +66,7 @@ public class RaceCupF : MonoBehaviour
     }
     public virtual void CheckMsgBoxResult()
     {
-        bool bool2 = true;
-
-        if (NetProcessF.gConnectRetry == bool2)
+        if (NetProcessF.gConnectRetry)
             NetProcessF.ConnectionRetry();
     }
     public virtual void Draw_BG()
@@ -146,9 +144,7 @@ public class RaceCupF : MonoBehaviour
     }
     public virtual void MouseMove()
     {
-        bool bool2 = true;
-
-        if (ControlF.gMouseMove == bool2)
+        if (ControlF.gMouseMove)
         {
             lPressPos = ControlF.MouseMoveEvent();
             ControlF.gMouseMove = false;

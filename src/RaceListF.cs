@@ -195,7 +195,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void OnGUI()
     {
-        bool lLoading = true;
         // Converts the frame time to milliseconds. For example, 0.016 s becomes 16, which feeds
         // the blink timer in Update.
         PubF.gTimeElapsed = Time.deltaTime * 1000;
@@ -213,7 +212,7 @@ public class RaceListF : MonoBehaviour
             this.MouseMove();
             // MouseDown and MouseUp run only when CheckNewUserButton allows it. MouseMove still
             // runs, so scrolling works even during the tutorial.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckNewUserButton(), lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckNewUserButton(), true))
             {
                 this.MouseDown();
                 this.MouseUp();
@@ -288,10 +287,9 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void CheckMsgBoxResult()
     {
-        bool lLoading = true;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(NetProcessF.gConnectRetry, lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(NetProcessF.gConnectRetry, true))
             NetProcessF.ConnectionRetry();
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldTips, lLoading))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldTips, true))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
             {
@@ -305,12 +303,12 @@ public class RaceListF : MonoBehaviour
                 }
             }
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldWinHorse, lLoading))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldWinHorse, true))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
                 this.lConfirmShowWorldWinHorse = false;
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MainScrF.gConfirmNewUser, lLoading) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MainScrF.gConfirmNewUser, true) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gNewUser, 35))
             {
@@ -337,7 +335,6 @@ public class RaceListF : MonoBehaviour
 
     public virtual new void Draw_Main()
     {
-        bool lLoading = true;
         this.ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, ((int)(PubF.gLButton1.xMin)), ((int)(PubF.gLButton1.yMin)), this.lMDBack);
         this.ButDetail = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, ((int)(PubF.gLButton2.xMin)), ((int)(PubF.gLButton2.yMin)), this.lMDDetail);
         // Shows the current detail page out of the three pages that the Detail button cycles
@@ -353,7 +350,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void Draw_RaceList()
     {
-        bool lLoading = true;
         int lCount = default(int);
         int k = default(int);
         long lRacCount = default(long);
@@ -525,11 +521,11 @@ public class RaceListF : MonoBehaviour
             else
                 PubF.Draw_New_Bar_Detail(3, lCount, false, 0, 60 * (lCount - 1));
             // The double-prize badge is drawn at the right end of the race-name column.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
                 DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 1))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getSandLandNo(RaceF.gRaceLand[lGroup, k]), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getSandLandNo(RaceF.gRaceLand[lGroup, k]), true))
                     DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
                 else
                     DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
@@ -591,7 +587,7 @@ public class RaceListF : MonoBehaviour
                             else
                                 DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lCurRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurBet[k], lLoading))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurBet[k], true))
                             DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 3))
@@ -610,7 +606,7 @@ public class RaceListF : MonoBehaviour
                             else
                                 DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lLastRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastBet[k], lLoading))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastBet[k], true))
                             DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     // A replay button appears for the previous cycle, or for a race that is
@@ -626,7 +622,7 @@ public class RaceListF : MonoBehaviour
             }
             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 2))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
                 {
                     DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
                     DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[8]) + PubF.ObjVal(PubF.gHeaderWidth[8])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
@@ -636,7 +632,7 @@ public class RaceListF : MonoBehaviour
             {
                 // Page 3 shows the full-win tag, the weight the selected horse would carry, and a
                 // button for the entry condition when the race has one.
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckFullWin(lGroup, k), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckFullWin(lGroup, k), true))
                     DrawF.DrawSimpleTexture(this.TexRC_icon_win_tag_w52, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[2])))), (lCount - 1) * 60, true);
                 // A race weight of 126 is shown as fixed text, without working out a
                 // horse-specific weight.
@@ -662,14 +658,14 @@ public class RaceListF : MonoBehaviour
         // shown, so a stale registration can't be confirmed.
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1))
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, true))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), true))
                 {
                     MsgBoxF.CloseMsgBox();
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(BuyItemF.gShowBuyItem, lLoading))
+                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(BuyItemF.gShowBuyItem, true))
                         BuyItemF.gCloseBuyItem = true;
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, lLoading))
+                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, true))
                         SelectJockeyF.gCloseSelectJockey = true;
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4))
                         gRaceListScreen = 0;
@@ -792,40 +788,39 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new string getRaceCondition(int lGroup, int lRacNo, bool lShort)
     {
-        bool lLoading = true;
         string lCondition = string.Empty;
         int Index = 0;
         if (RaceF.gRaceCondition[lGroup, lRacNo] == "A3/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition10");
             else
                 lCondition = TxtF.getMsg("Register_Condition10");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "A4/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition11");
             else
                 lCondition = TxtF.getMsg("Register_Condition11");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "W1/A2/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition12");
             else
                 lCondition = TxtF.getMsg("Register_Condition12");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "W1/A3+/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition13");
             else
                 lCondition = TxtF.getMsg("Register_Condition13");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "G1/A3+/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition14");
             else
                 lCondition = TxtF.getMsg("Register_Condition14");
@@ -842,7 +837,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseUp()
     {
-        bool lLoading = true;
         int lRacCount = default(int);
         System.DateTime _lDSTime = System.DateTime.Now;
         this.lPressPos = ControlF.MouseUpEvent();
@@ -897,7 +891,7 @@ public class RaceListF : MonoBehaviour
                 SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                 this.isPress = true;
             }
-            if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gAllowUserRecover, lLoading) && ControlF.isMouseUp(this.ButHelp, this.lPressPos.x, this.lPressPos.y))
+            if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gAllowUserRecover, true) && ControlF.isMouseUp(this.ButHelp, this.lPressPos.x, this.lPressPos.y))
             {
                 SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                 this.isPress = true;
@@ -936,7 +930,7 @@ public class RaceListF : MonoBehaviour
                         // A row button counts only when the release is inside the scroll view.
                         // Rows hidden above or below the view may still have rectangles outside
                         // it.
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading) && ControlF.isMouseUp(this.ButRaceCard[lRacCount], this.lPressPos.x, this.lPressPos.y))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true) && ControlF.isMouseUp(this.ButRaceCard[lRacCount], this.lPressPos.x, this.lPressPos.y))
                         {
                             // On the timetable, rows after the first start registration using the
                             // cycle and race number stored for that row. Row 1, and rows on the
@@ -969,7 +963,7 @@ public class RaceListF : MonoBehaviour
                     for (; lRacCount < Extensions.get_length(this.ButRaceSeries); lRacCount++)
                     {
                         // A series press is accepted only for series numbers 1 to 9.
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading) && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] > 0 && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] <= 9 && ControlF.isMouseUp(this.ButRaceSeries[lRacCount], this.lPressPos.x, this.lPressPos.y))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true) && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] > 0 && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] <= 9 && ControlF.isMouseUp(this.ButRaceSeries[lRacCount], this.lPressPos.x, this.lPressPos.y))
                         {
                             RaceSeriesF.Start_Series(RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]]);
                             SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -978,7 +972,7 @@ public class RaceListF : MonoBehaviour
                         }
                     }
                 }
-                if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading))
+                if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true))
                 {
                     lRacCount = 1;
                     for (; lRacCount < Extensions.get_length(this.ButRaceCondition); lRacCount++)
@@ -1001,7 +995,7 @@ public class RaceListF : MonoBehaviour
                 // Jockey selection starts only after the race is confirmed open and the player has
                 // enough AP and credits. On failure, CheckRegisterValid has already shown the
                 // reason.
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckRegisterValid(), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckRegisterValid(), true))
                 {
                     gRaceListScreen = 0;
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1))
@@ -1036,7 +1030,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseDown()
     {
-        bool lLoading = true;
         int i = 0;
         this.lPressPos = ControlF.MouseDownEvent();
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 0))
@@ -1055,7 +1048,7 @@ public class RaceListF : MonoBehaviour
                 this.lMDRaceSeries[i] = false;
                 this.lMDRaceCondition[i] = false;
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true))
             {
                 i = 1;
                 for (; i < Extensions.get_length(this.lMDRaceCard); i++)
@@ -1081,8 +1074,7 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseMove()
     {
-        bool lLoading = true;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlF.gMouseMove, lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlF.gMouseMove, true))
         {
             this.lPressPos = ControlF.MouseMoveEvent();
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 0))
@@ -1233,7 +1225,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void getRegisterMsg(long lRacCount, int lRacNo, int x, bool lShortMsg)
     {
-        bool lLoading = true;
         string lMOT_MatchMsg = string.Empty;
         int lMsg = 0;
         int lMsgLen = 0;
@@ -1253,7 +1244,7 @@ public class RaceListF : MonoBehaviour
                 lMsg = 0;
             else if (!(PubF.ObjVal(PubF.gHORTrainMonth[MainScrF.gSelectHorseNo]) < PubF.gNoofWeek) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORTrain1[MainScrF.gSelectHorseNo], 8))
                 lMsg = 0;
-            else if (RaceF.CheckUserRegister(lRacCount, lRacNo) > 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckHorseRegister(MainScrF.gSelectHorseNo), lLoading))
+            else if (RaceF.CheckUserRegister(lRacCount, lRacNo) > 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckHorseRegister(MainScrF.gSelectHorseNo), true))
             {
                 lRegisterNo = RaceF.CheckUserRegister(lRacCount, lRacNo);
                 if (!(PubF.ObjVal(PubF.gHORRegisterJOC_ID[lRegisterNo]) <= 0) && !(PubF.ObjVal(PubF.gHORRegisterJOC_ID[lRegisterNo]) >= Extensions.get_length(JockeyF.gJOCName)))
@@ -1278,7 +1269,7 @@ public class RaceListF : MonoBehaviour
                 lMsg = 0;
             else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterMonth[MainScrF.gSelectHorseNo], 0))
                 lMsg = 0;
-            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(lRacCount, lRacNo), lLoading))
+            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(lRacCount, lRacNo), true))
             {
                 lMsg = 1;
                 lMsgLen = 3;
@@ -1364,25 +1355,25 @@ public class RaceListF : MonoBehaviour
             }
             if (lMsg != 0)
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShortMsg, lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShortMsg, true))
                 {
                     // Open rows (lMsgLen 1) blink while the tutorial is off. Warning rows use grey
                     // text, and an already-registered row uses red text.
                     if (lMsgLen == 1 || lMsgLen == 2 || lMsgLen == 5)
                     {
                         if (lMsgLen == 1)
-                            DrawF.Draw_NewButtonDown(2, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading, PubF.gNewUser == 0 && !(this.lRegisterLightInterval < 200));
+                            DrawF.Draw_NewButtonDown(2, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true, PubF.gNewUser == 0 && !(this.lRegisterLightInterval < 200));
                         else
-                            DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading);
+                            DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true);
                         if (lMsgLen == 2)
-                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, lLoading);
+                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, true);
                         else
-                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.red, PubF.gDefaultColor, 4, false, lLoading);
+                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.red, PubF.gDefaultColor, 4, false, true);
                     }
                     else if (lMsgLen == 3 || lMsgLen == 4)
                     {
-                        DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading);
-                        DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, lLoading);
+                        DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true);
+                        DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, true);
                     }
                 }
                 else if (lMsgLen == 1 || lMsgLen == 2)
@@ -1414,7 +1405,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new bool CheckRegisterValid()
     {
-        bool lLoading = true;
         bool lReturn = true;
         int lMyActionPoint = 0;
         int lMyCredits = 0;
@@ -1428,7 +1418,7 @@ public class RaceListF : MonoBehaviour
             lMyActionPoint = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(RaceF.gRAW_ActionPoint[gSelectWorldRacNo]);
             lMyCredits = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(RaceF.gRAW_RegisterCredits[gSelectWorldRacNo]);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), true))
         {
             lReturn = false;
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message1"), 1);

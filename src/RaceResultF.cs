@@ -121,8 +121,6 @@ public RaceResultF()
 
 	public virtual void OnGUI()
 	{
-		bool wRE = true;	
-
 		PubF.gTimeElapsed = Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
 
@@ -135,7 +133,7 @@ public RaceResultF()
 
 		CheckMsgBoxResult();
 		// The win message is shown once, and only while no system process is running.
-		if (!PubF.gSystemProcessing && lDisplayWinMsg == wRE)
+		if (!PubF.gSystemProcessing && lDisplayWinMsg)
 		{
 			lDisplayWinMsg = false;
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("WorldRace_SuccessFinish"), 1);
@@ -146,7 +144,7 @@ public RaceResultF()
 		{
 			MouseMove();
 
-			if (CheckNewUserButton() == wRE)
+			if (CheckNewUserButton())
 			{
 				MouseDown();
 				MouseUp();
@@ -180,16 +178,14 @@ public RaceResultF()
 
 	public virtual void CheckMsgBoxResult()
 	{
-		bool wRE = true;	
-
-		if (NetProcessF.gConnectRetry == wRE)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
 
 		// The add-friend confirmation is handled only once the message box has closed (mode 0);
 		// result 1 sends the request, and the pending flag is cleared either way.
-		if (lConfirmAddFriend == wRE && MsgBoxF.gMessageMode == 0)
+		if (lConfirmAddFriend && MsgBoxF.gMessageMode == 0)
 		{
 			if (MsgBoxF.gMessageResult == 1)
 			{
@@ -222,8 +218,6 @@ public RaceResultF()
 	
 	public virtual void Draw_Main() 
 	{
-bool wRE = true;	
-
 		ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, (int)PubF.gLButton1.xMin, (int)PubF.gLButton1.yMin, lMDBack, (PubF.gNewUser == 28), PubF.gTimeElapsed );
 
 		ButRaceResult = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, lMDRaceResult );
@@ -235,7 +229,7 @@ bool wRE = true;
 		
 		// The bet button is drawn only for GrandPrix races when betting is allowed; the bet popup
 		// can only be opened from GrandPrix.
-		if (PubF.gAllowBet == wRE && RaceCardF.gRaceCardRaceType == 1)	// GrandPrix Race, Bet
+		if (PubF.gAllowBet && RaceCardF.gRaceCardRaceType == 1)	// GrandPrix Race, Bet
 		{
 			ButBet = DrawF.DrawButtonDown(TexRA_btn_bet, (int)PubF.gLButton3.xMin, (int)PubF.gLButton3.yMin, lMDBet );				
 		}
@@ -494,8 +488,6 @@ bool wRE = true;
 
 	public virtual void MouseUp()
 	{
-		bool wRE = true;	
-
 		int wCount;
 
 		lPressPos = ControlF.MouseUpEvent();
@@ -504,7 +496,7 @@ bool wRE = true;
 		{
 			if (lRaceResultInfo == 1)
 			{
-				if (isPress == false && RaceCardF.gRaceCardRaceType == 2 && lRaceResultHorseUpdate == wRE)
+				if (isPress == false && RaceCardF.gRaceCardRaceType == 2 && lRaceResultHorseUpdate)
 				{
 					if (ControlF.isMouseUp(ButResultBack, lPressPos.x, lPressPos.y))
 					{
@@ -527,7 +519,7 @@ bool wRE = true;
 				{
 					// While the horse update view is open, this button closes it instead of
 					// changing page.
-					if (lRaceResultHorseUpdate == wRE)
+					if (lRaceResultHorseUpdate)
 						lRaceResultHorseUpdate = false;
 					else
 					{
@@ -571,7 +563,7 @@ bool wRE = true;
 						// Both the scroll display area and the row's add-friend rect must contain
 						// the release point, so hidden rows scrolled outside the view cannot be
 						// hit.
-						if (PubF.CheckInArea(lPressPos, lRaceScrollDispArea) == wRE && ControlF.isMouseUp(ButAddFriend[wCount], lPressPos.x, lPressPos.y))
+						if (PubF.CheckInArea(lPressPos, lRaceScrollDispArea) && ControlF.isMouseUp(ButAddFriend[wCount], lPressPos.x, lPressPos.y))
 						{
 							// The friend request target is chosen by finishing place, mapped
 							// through gRacRunAIWinner to the horse's owner.
@@ -628,9 +620,7 @@ bool wRE = true;
 
 	public virtual void MouseMove()
 	{
-		bool wRE = true;	
-
-		if (ControlF.gMouseMove == wRE)
+		if (ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			// Drag movement inside the scroll area is added to the vertical scroll offset, and the

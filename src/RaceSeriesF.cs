@@ -271,7 +271,6 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 
 	public static bool MouseMove()
 	{
-		bool result = false;
 		if (gShowSeries && ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
@@ -282,7 +281,7 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 			// which set it again.
 			ControlF.gMouseMove = false;
 		}
-		return result;
+		return false;
 	}
 
 	public static void Update()
