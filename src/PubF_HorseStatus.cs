@@ -340,7 +340,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 			object lCastedTexture_ = gTexArr[i];
 			if(!(lCastedTexture_ is UnityEngine.Texture2D)) lCastedTexture_ = Boo.Lang.Runtime.RuntimeServices.Coerce(lCastedTexture_, typeof(UnityEngine.Texture2D));
 			lHeadingTex = ((UnityEngine.Texture2D) lCastedTexture_);
-			DrawF.DrawSimpleTexture( Texbox_title[lType], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_title[lType].height );
+			DrawF.DrawSimpleTexture( Texbox_title[lType], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_title[lType].height );
 			// The first column gets a separator on its left edge. The others get one at lLeft - 1,
 			// overlapping the previous cell by a pixel. The last column also gets one on its right
 			// edge.
@@ -348,7 +348,7 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height );
 			}else if( i == (gTitleArr.length - 1) ){
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft - 1, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height );
-				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], ((int)(lLeft + ObjVal( gHeaderWidth[i] ) - Texbox_title_space_bar[lType].width)), lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height );
+				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft + ObjVal( gHeaderWidth[i] ) - Texbox_title_space_bar[lType].width, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height );
 			}else{
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft - 1, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height );
 			}
@@ -358,20 +358,20 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 				if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gHeaderAlignment[i], 0 ) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gHeaderAlignment[i], 3 ) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gHeaderAlignment[i], 6 ) ){
 					object lCastedString = gTitleArr[i];
 					if(!(lCastedString is string)) lCastedString = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gTitleArr[i], typeof(string)));
-					DrawF.DrawText( ((string) lCastedString), (lLeft + 5), lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_title[lType].height, new UnityEngine.Vector3( 0.9f, 0.9f, 0.0f), UnityEngine.Color.white, gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderAlignment[i])) );
+					DrawF.DrawText( ((string) lCastedString), (lLeft + 5), lTop, ObjVal( gHeaderWidth[i] ), Texbox_title[lType].height, new UnityEngine.Vector3( 0.9f, 0.9f, 0.0f), UnityEngine.Color.white, gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderAlignment[i])) );
 				}else{
 					object lCastedString_ = gTitleArr[i];
 					if(!(lCastedString_ is string)) lCastedString_ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gTitleArr[i], typeof(string)));
-					DrawF.DrawText( ((string) lCastedString_), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_title[lType].height, new UnityEngine.Vector3( 0.9f, 0.9f, 0.0f), UnityEngine.Color.white, gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderAlignment[i])) );
+					DrawF.DrawText( ((string) lCastedString_), lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_title[lType].height, new UnityEngine.Vector3( 0.9f, 0.9f, 0.0f), UnityEngine.Color.white, gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderAlignment[i])) );
 				}
 			}else if( lHeadingTex != null ){
 				// The texture is centred in the cell. For a cell 100 wide and a texture 40 wide,
 				// it starts 30 pixels in.
-				DrawF.DrawSimpleTexture( lHeadingTex, ((int)(lLeft + (ObjVal( gHeaderWidth[i] ) - ObjVal( gHeaderTexWidth[i] )) / 2)), ((int)(lTop + (Texbox_title[lType].height - ObjVal( gHeaderTexHeight[i] )) / 2)), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderTexWidth[i])), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderTexHeight[i])) );
+				DrawF.DrawSimpleTexture( lHeadingTex, lLeft + (ObjVal( gHeaderWidth[i] ) - ObjVal( gHeaderTexWidth[i] )) / 2, lTop + (Texbox_title[lType].height - ObjVal( gHeaderTexHeight[i] )) / 2, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderTexWidth[i])), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gHeaderTexHeight[i])) );
 			}
-			lLeft = ((int)(lLeft + ObjVal( gHeaderWidth[i] )));
+			lLeft = lLeft + ObjVal( gHeaderWidth[i] );
 			gHeaderLeft[i] = lSumLeft;
-			lSumLeft = ((int)(lSumLeft + ObjVal( gHeaderWidth[i] )));
+			lSumLeft = lSumLeft + ObjVal( gHeaderWidth[i] );
 		}
 	}
 	public static int Draw_New_Bar_Detail( int lType, int lLineNo, bool lHighLight, int lLeft, int lTop){
@@ -395,27 +395,27 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 			if(!(lCastedTexture2D_ is UnityEngine.Texture2D)) lCastedTexture2D_ = Boo.Lang.Runtime.RuntimeServices.Coerce(lCastedTexture2D_, typeof(UnityEngine.Texture2D));
 			lTexture = ((UnityEngine.Texture2D) lCastedTexture2D_);
 			if( lHighLight ){
-				DrawF.DrawSimpleTexture( Texbox_detail_5, lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_5.height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_5, lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_5.height, lScroll );
 			}else if( lColorField == 1 ){
-				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[1].height, lScroll );
-				DrawF.DrawSimpleTexture( Texbox_detail_b[1], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), (Texbox_detail_b[1].height - 2), lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[1].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_b[1], lLeft, lTop, ObjVal( gHeaderWidth[i] ), (Texbox_detail_b[1].height - 2), lScroll );
 			}else if( lColorField == 2 ){
-				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[1].height, lScroll );
-				DrawF.DrawSimpleTexture( Texbox_detail_b[3], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), (Texbox_detail_b[3].height - 2), lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[1].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_b[3], lLeft, lTop, ObjVal( gHeaderWidth[i] ), (Texbox_detail_b[3].height - 2), lScroll );
 			}else if( lColorField == 3 ){
-				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[1].height, lScroll );
-				DrawF.DrawSimpleTexture( Texbox_detail_b[2], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), (Texbox_detail_b[2].height - 2), lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_a[1], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[1].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_b[2], lLeft, lTop, ObjVal( gHeaderWidth[i] ), (Texbox_detail_b[2].height - 2), lScroll );
 			}else if( (lLineNo % 2) == 1 ){
-				DrawF.DrawSimpleTexture( Texbox_detail_a[lType], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_a[lType], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, lScroll );
 			}else{
 				// The even-row stripe is sized by the height of Texbox_detail_a.
-				DrawF.DrawSimpleTexture( Texbox_detail_b[lType], lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_detail_b[lType], lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, lScroll );
 			}
 			if( i == 0 ){
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height, lScroll );
 			}else if( i == (gDetailDescArr.length - 1) ){
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft - 1, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height, lScroll );
-				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], ((int)(lLeft + ObjVal( gHeaderWidth[i] ) - Texbox_title_space_bar[lType].width)), lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height, lScroll );
+				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft + ObjVal( gHeaderWidth[i] ) - Texbox_title_space_bar[lType].width, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height, lScroll );
 			}else{
 				DrawF.DrawSimpleTexture( Texbox_title_space_bar[lType], lLeft - 1, lTop, Texbox_title_space_bar[lType].width, Texbox_title_space_bar[lType].height, lScroll );
 			}
@@ -428,11 +428,11 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 						if( lScroll ){
 							object lCastedString = gDetailDescArr[i];
 							if(!(lCastedString is string)) lCastedString = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-							DrawF.DrawTextScroll( ((string) lCastedString), lLeft + 8, lTop, ((int) (ObjVal( gHeaderWidth[i] ) - 10)), Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
+							DrawF.DrawTextScroll( ((string) lCastedString), lLeft + 8, lTop, ObjVal( gHeaderWidth[i] ) - 10, Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
 						}else{
 							object lCastedString_ = gDetailDescArr[i];
 							if(!(lCastedString_ is string)) lCastedString_ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-							DrawF.DrawText( ((string) lCastedString_), lLeft + 8, lTop, ((int) (ObjVal( gHeaderWidth[i] ) - 10)), Texbox_detail_a[lType].height, new UnityEngine.Vector3( 1f, 1f, 0.0f), ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])) );
+							DrawF.DrawText( ((string) lCastedString_), lLeft + 8, lTop, ObjVal( gHeaderWidth[i] ) - 10, Texbox_detail_a[lType].height, new UnityEngine.Vector3( 1f, 1f, 0.0f), ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])) );
 						}
 					}else{
 						// lScroll selects the scrolling text call. The scroll flag is also passed
@@ -440,33 +440,33 @@ public partial class PubF : UnityEngine.MonoBehaviour {
 						if( lScroll ){
 							object lCastedString_ = gDetailDescArr[i];
 							if(!(lCastedString_ is string)) lCastedString_ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-							DrawF.DrawTextScroll( ((string) lCastedString_), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
+							DrawF.DrawTextScroll( ((string) lCastedString_), lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, 1, gFontSize, ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), false);
 						}else{
 							object lCastedString__ = gDetailDescArr[i];
 							if(!(lCastedString__ is string)) lCastedString__ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-							DrawF.DrawText( ((string) lCastedString__), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, new UnityEngine.Vector3( 1f, 1f, 0.0f), ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])) );
+							DrawF.DrawText( ((string) lCastedString__), lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, new UnityEngine.Vector3( 1f, 1f, 0.0f), ((UnityEngine.Color) gDetailDescColorArr[i]), gDefaultColor, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])) );
 						}
 					}
 				}else if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescTypeArr[i], 2 ) ){
 					object lCastedString = gDetailDescArr[i];
 					if(!(lCastedString is string)) lCastedString = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-					DrawNumber( ((string) lCastedString), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), ((UnityEngine.Color) gDetailDescColorArr[i]), lScroll );
+					DrawNumber( ((string) lCastedString), lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), ((UnityEngine.Color) gDetailDescColorArr[i]), lScroll );
 				}else if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescTypeArr[i], 3 ) && !Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailDescArr[i], "0" ) ){
 					object lCastedString_ = gDetailDescArr[i];
 					if(!(lCastedString_ is string)) lCastedString_ = ((string) Boo.Lang.Runtime.RuntimeServices.Coerce(gDetailDescArr[i], typeof(string)));
-					DrawNumber( ((string) lCastedString_), lLeft, lTop, ((int) ObjVal( gHeaderWidth[i] )), Texbox_detail_a[lType].height, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), ((UnityEngine.Color) gDetailDescColorArr[i]), lScroll );
+					DrawNumber( ((string) lCastedString_), lLeft, lTop, ObjVal( gHeaderWidth[i] ), Texbox_detail_a[lType].height, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailDescAlignmentArr[i])), ((UnityEngine.Color) gDetailDescColorArr[i]), lScroll );
 				}
 			}else if( lTexture != null ){
 				// A width and height of 0 mean "use the texture's own size". Any other pair scales
 				// it, and it stays centred in the cell.
 				if( Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailTexWidthArr[i], 0 ) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator( gDetailTexHeightArr[i], 0 ) ){
 					// The vertical centring uses the title texture's height, not the detail row's.
-					DrawF.DrawSimpleTexture( lTexture, ((int)(lLeft + (ObjVal( gHeaderWidth[i] ) - lTexture.width) / 2)), lTop + (Texbox_title[lType].height - lTexture.height) / 2, lScroll );
+					DrawF.DrawSimpleTexture( lTexture, lLeft + (ObjVal( gHeaderWidth[i] ) - lTexture.width) / 2, lTop + (Texbox_title[lType].height - lTexture.height) / 2, lScroll );
 				}else{
-					DrawF.DrawSimpleTexture( lTexture, ((int)(lLeft + (ObjVal( gHeaderWidth[i] ) - ObjVal( gDetailTexWidthArr[i] )) / 2)), ((int)(lTop + (Texbox_title[lType].height - ObjVal( gDetailTexHeightArr[i] )) / 2)), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailTexWidthArr[i])), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailTexHeightArr[i])), lScroll );
+					DrawF.DrawSimpleTexture( lTexture, lLeft + (ObjVal( gHeaderWidth[i] ) - ObjVal( gDetailTexWidthArr[i] )) / 2, lTop + (Texbox_title[lType].height - ObjVal( gDetailTexHeightArr[i] )) / 2, ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailTexWidthArr[i])), ((int) Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gDetailTexHeightArr[i])), lScroll );
 				}
 			}
-			lLeft = ((int)(lLeft + ObjVal( gHeaderWidth[i] )));
+			lLeft = lLeft + ObjVal( gHeaderWidth[i] );
 		}
 		return lLeft;
 	}

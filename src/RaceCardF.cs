@@ -687,18 +687,18 @@ public class RaceCardF : MonoBehaviour {
 		if (lRaceCardInfo == 2) {
 			if (lRaceCardBetPage == 1) {
 				if (lBetOpen) {
-					ButWinFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_1_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54), (int) (lBox.y + 15), lMDWinFull);
-					ButPlaceFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_2_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54), (int) (lBox.y + 15), lMDPlaceFull);
+					ButWinFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_1_f, 20 + PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, (int) (lBox.y + 15), lMDWinFull);
+					ButPlaceFull = DrawF.DrawButtonDown(TexBE_bet_1_btn_2_f, 20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54, (int) (lBox.y + 15), lMDPlaceFull);
 				} else {
-					DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54), (int) (lBox.y + 15));
-					DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54), (int) (lBox.y + 15));
+					DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, 20 + PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, (int) (lBox.y + 15));
+					DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, 20 + PubF.ObjVal(PubF.gHeaderLeft[6]) + PubF.ObjVal(PubF.gHeaderWidth[6]) - 54, (int) (lBox.y + 15));
 				}
 			} else if (lRaceCardBetPage == 2) {
-				if (lBetOpen) ButQFull = DrawF.DrawButtonDown(TexBE_bet_2a_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDQFull);
-				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15));
+				if (lBetOpen) ButQFull = DrawF.DrawButtonDown(TexBE_bet_2a_btn_f, 20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54, (int) (lBox.y + 15), lMDQFull);
+				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, 20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54, (int) (lBox.y + 15));
 			} else if (lRaceCardBetPage == 3) {
-				if (lBetOpen) ButPQFull = DrawF.DrawButtonDown(TexBE_bet_2b_btn_f, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15), lMDPQFull);
-				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, (int) (20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54), (int) (lBox.y + 15));
+				if (lBetOpen) ButPQFull = DrawF.DrawButtonDown(TexBE_bet_2b_btn_f, 20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54, (int) (lBox.y + 15), lMDPQFull);
+				else DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_f_dark, 20 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 54, (int) (lBox.y + 15));
 			}
 			// Hit rectangles are cleared every frame, so buttons that were not drawn this frame
 			// cannot be clicked.
@@ -805,7 +805,7 @@ public class RaceCardF : MonoBehaviour {
 					} else if (lRaceCardPage == 5) {
 						if (RaceF.gRAC_GRP_ID[lR] != 0) {
 							if (RaceF.gRAC_GRP_ID[lR] == PubF.gGRPID) PubF.SetDetailArr(4, RaceF.gRAC_GRP_Name[lR], 1, Color.yellow, 3); else PubF.SetDetailArr(4, RaceF.gRAC_GRP_Name[lR], 1, Color.white, 3);
-							if (RaceF.gRAC_GRP_Position[lR] == 9) PubF.SetDetailArr(5, TxtF.Group_Grade[(int) PubF.ObjVal(RaceF.gRAC_GRP_Position[lR])], 1, Color.yellow, 4); else PubF.SetDetailArr(5, TxtF.Group_Grade[(int) PubF.ObjVal(RaceF.gRAC_GRP_Position[lR])], 1, Color.white, 4);
+							if (RaceF.gRAC_GRP_Position[lR] == 9) PubF.SetDetailArr(5, TxtF.Group_Grade[PubF.ObjVal(RaceF.gRAC_GRP_Position[lR])], 1, Color.yellow, 4); else PubF.SetDetailArr(5, TxtF.Group_Grade[PubF.ObjVal(RaceF.gRAC_GRP_Position[lR])], 1, Color.white, 4);
 							PubF.SetDetailArr(6, PubF.CStr(RaceF.gRAC_GRP_INT[lR]), 3, Color.yellow, 4);
 							PubF.SetDetailArr(7, PubF.CStr(RaceF.gRAC_GRP_G1[lR]), 3, Color.white, 4);
 						} else {
@@ -835,74 +835,74 @@ public class RaceCardF : MonoBehaviour {
 					}
 				}
 				if (RaceF.gRAC_USR_ID[lR] == PubF.gUserID) lLeft = PubF.Draw_New_Bar_Detail(1, 0, false, 0, gHeight * (lR - 1), 3); else if (RaceF.gRAC_USR_ID[lR] != 0) lLeft = PubF.Draw_New_Bar_Detail(1, 0, false, 0, gHeight * (lR - 1), 2); else lLeft = PubF.Draw_New_Bar_Detail(1, 0, false, 0, gHeight * (lR - 1), 1);
-				Draw_HorseNo((int) PubF.ObjVal(PubF.gHeaderLeft[0]) + 14, (gHeight - 32) / 2 + gHeight * (lR - 1), lR, true);
-				if (RaceF.gRAC_HOR_TopHorse[lR] != 0) DrawF.DrawSimpleTexture(PubF.TexPT_friend_bar_icon_horse_king, (int) PubF.ObjVal(PubF.gHeaderLeft[1]) + (int) PubF.ObjVal(PubF.gHeaderWidth[1]) - 56, (gHeight - 40) / 2 + gHeight * (lR - 1), true);
+				Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[0]) + 14, (gHeight - 32) / 2 + gHeight * (lR - 1), lR, true);
+				if (RaceF.gRAC_HOR_TopHorse[lR] != 0) DrawF.DrawSimpleTexture(PubF.TexPT_friend_bar_icon_horse_king, PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1]) - 56, (gHeight - 40) / 2 + gHeight * (lR - 1), true);
 				if (lRaceCardInfo == 0 || lRaceCardInfo == 1) {	//*** Horse info and Race info ***
 					if (lRaceCardPage == 1) {
 						if (RaceF.gRAC_JOC_ID[lR] >= 1 && RaceF.gRAC_JOC_ID[lR] < UnityScript.Lang.Extensions.get_length(JockeyF.gJOCName)) {
 							lS = JockeyF.gJOCName[RaceF.gRAC_JOC_ID[lR]];
-							DrawF.DrawTextScroll(lS, (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 10), 60 * (lR - 1), (int) (PubF.ObjVal(PubF.gHeaderWidth[5]) - 10), 60, 0, 23, Color.white, PubF.gDefaultColor, 3, false, true);
-							if (JockeyF.gJOCGrade[RaceF.gRAC_JOC_ID[lR]] == 6) DrawF.DrawSimpleTexture(PubF.TexPT_rider_ticket, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 45, (gHeight - 32) / 2 + gHeight * (lR - 1), true);
+							DrawF.DrawTextScroll(lS, PubF.ObjVal(PubF.gHeaderLeft[5]) + 10, 60 * (lR - 1), PubF.ObjVal(PubF.gHeaderWidth[5]) - 10, 60, 0, 23, Color.white, PubF.gDefaultColor, 3, false, true);
+							if (JockeyF.gJOCGrade[RaceF.gRAC_JOC_ID[lR]] == 6) DrawF.DrawSimpleTexture(PubF.TexPT_rider_ticket, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 45, (gHeight - 32) / 2 + gHeight * (lR - 1), true);
 						}
-						if (RaceF.gRAC_USR_NoofTopTrainer[lR] != 0) DrawF.DrawSimpleTexture(PubF.TexPT_friend_bar_icon_trainer, (int) PubF.ObjVal(PubF.gHeaderLeft[7]) + (int) PubF.ObjVal(PubF.gHeaderWidth[7]) - 56, (gHeight - 40) / 2 + gHeight * (lR - 1), true);
+						if (RaceF.gRAC_USR_NoofTopTrainer[lR] != 0) DrawF.DrawSimpleTexture(PubF.TexPT_friend_bar_icon_trainer, PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7]) - 56, (gHeight - 40) / 2 + gHeight * (lR - 1), true);
 					} else if (lRaceCardPage == 2) {
-						DrawF.DrawSimpleTexture(TexMA_style_sign_bg, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + 4, 60 * (lR - 1), true);
-						if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 1) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 106, 17 + 60 * (lR - 1), true);
-						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 2) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 80, 17 + 60 * (lR - 1), true);
-						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 3) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, 17 + 60 * (lR - 1), true);
-						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 4) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 28, 17 + 60 * (lR - 1), true);
-						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "1") DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 106, 17 + 60 * (lR - 1), true);
-						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "2") DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 80, 17 + 60 * (lR - 1), true);
-						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "3") DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, 17 + 60 * (lR - 1), true);
-						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "4") DrawF.DrawSimpleTexture(TexMA_style_arrow1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]) + (int) PubF.ObjVal(PubF.gHeaderWidth[5]) - 28, 17 + 60 * (lR - 1), true);
+						DrawF.DrawSimpleTexture(TexMA_style_sign_bg, PubF.ObjVal(PubF.gHeaderLeft[5]) + 4, 60 * (lR - 1), true);
+						if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 1) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 106, 17 + 60 * (lR - 1), true);
+						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 2) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 80, 17 + 60 * (lR - 1), true);
+						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 3) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, 17 + 60 * (lR - 1), true);
+						else if (RaceF.gRAC_HOR_ChangeRunningMethod[lR] == 4) DrawF.DrawSimpleTexture(TexRA_style_arrow_orange, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 28, 17 + 60 * (lR - 1), true);
+						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "1") DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 106, 17 + 60 * (lR - 1), true);
+						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "2") DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 80, 17 + 60 * (lR - 1), true);
+						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "3") DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 54, 17 + 60 * (lR - 1), true);
+						else if (PubF.Left(RaceF.gRAC_HOR_RunningMethod[lR], 1) == "4") DrawF.DrawSimpleTexture(TexMA_style_arrow1, PubF.ObjVal(PubF.gHeaderLeft[5]) + PubF.ObjVal(PubF.gHeaderWidth[5]) - 28, 17 + 60 * (lR - 1), true);
 					} else if (lRaceCardPage == 4) {
 						// Up to the last 10 results are shown as one character each. 1, 2 and 3
 						// are coloured, and any other character is grey.
 						for (lBack = 1; lBack <= 10; lBack++) {	//Show last 10 races
 							if (PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1) == "1") lColor = Color.yellow; else if (PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1) == "2") lColor = Color.red; else if (PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1) == "3") lColor = Color.green; else lColor = new Color(0.8f, 0.8f, 0.8f, 1);
 							if (PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1) != string.Empty) {
-								if (lBack != 1) PubF.DrawNumber("-", (int) (12 + (PubF.ObjVal(PubF.gHeaderLeft[4]) + (lBack - 1) * 35)), gHeight * (lR - 1), 35, gHeight, 3, new Color(0.8f, 0.8f, 0.8f, 1), true);
-								PubF.DrawNumber(PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1), (int) (30 + (PubF.ObjVal(PubF.gHeaderLeft[4]) + (lBack - 1) * 35)), gHeight * (lR - 1), 35, gHeight, 3, lColor, true);
+								if (lBack != 1) PubF.DrawNumber("-", 12 + (PubF.ObjVal(PubF.gHeaderLeft[4]) + (lBack - 1) * 35), gHeight * (lR - 1), 35, gHeight, 3, new Color(0.8f, 0.8f, 0.8f, 1), true);
+								PubF.DrawNumber(PubF.Mid(RaceF.gRAC_HOR_ResultList[lR], lBack, 1), 30 + (PubF.ObjVal(PubF.gHeaderLeft[4]) + (lBack - 1) * 35), gHeight * (lR - 1), 35, gHeight, 3, lColor, true);
 							}
 						}
 					}
 				} else if (lRaceCardInfo == 2) { //*** Bet info ***
 					if (lRaceCardBetPage == 1) {
 						if (lBetOpen) {
-							DrawF.DrawButtonDown(TexBE_bet_1_btn_1, (int) PubF.ObjVal(PubF.gHeaderLeft[5]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height, lMDBetWin[lR], true);
+							DrawF.DrawButtonDown(TexBE_bet_1_btn_1, PubF.ObjVal(PubF.gHeaderLeft[5]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height, lMDBetWin[lR], true);
 							// The rectangle is converted to screen space using the box offset
 							// minus the scroll position, because mouse hit-tests use unscrolled
 							// coordinates.
 							ButBetWin[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[5])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height);
 						} else {
-							DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_dark, (int) PubF.ObjVal(PubF.gHeaderLeft[5]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1_dark.width, TexBE_bet_1_btn_1_dark.height, true);
+							DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_dark, PubF.ObjVal(PubF.gHeaderLeft[5]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1_dark.width, TexBE_bet_1_btn_1_dark.height, true);
 						}
-						if (lR == RaceF.gHotWinHorseNo) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, Color.black, true);
-						if (gBetWinCredits[lR] + gBetConfirmWinCredits[lR] > 0) PubF.DrawNumber(PubF.CStr((gBetWinCredits[lR] + gBetConfirmWinCredits[lR])), (int) (PubF.ObjVal(PubF.gHeaderLeft[5]) + 104), RecordF.gColHeight * (lR - 1), 68, TexBE_bet_1_btn_1_dark.height, 4, Color.yellow, true);
+						if (lR == RaceF.gHotWinHorseNo) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), PubF.ObjVal(PubF.gHeaderLeft[5]) + 9, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetWin[lR]), PubF.ObjVal(PubF.gHeaderLeft[5]) + 9, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, Color.black, true);
+						if (gBetWinCredits[lR] + gBetConfirmWinCredits[lR] > 0) PubF.DrawNumber(PubF.CStr((gBetWinCredits[lR] + gBetConfirmWinCredits[lR])), PubF.ObjVal(PubF.gHeaderLeft[5]) + 104, RecordF.gColHeight * (lR - 1), 68, TexBE_bet_1_btn_1_dark.height, 4, Color.yellow, true);
 						
 						if (lBetOpen) {
-							DrawF.DrawButtonDown(TexBE_bet_1_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_2.width, TexBE_bet_1_btn_2.height, lMDBetPlace[lR], true);
+							DrawF.DrawButtonDown(TexBE_bet_1_btn_2, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_2.width, TexBE_bet_1_btn_2.height, lMDBetPlace[lR], true);
 							ButBetPlace[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_2.width, TexBE_bet_1_btn_2.height);
 						} else {
-							DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_dark, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1_dark.width, TexBE_bet_1_btn_1_dark.height, true);
+							DrawF.DrawSimpleTexture(TexBE_bet_1_btn_1_dark, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), TexBE_bet_1_btn_1_dark.width, TexBE_bet_1_btn_1_dark.height, true);
 						}
-						if (lR == RaceF.gHotPlaceHorseNo) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPlace[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPlace[lR]), (int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 9), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, Color.black, true);
-						if (gBetPlaceCredits[lR] + gBetConfirmPlaceCredits[lR] > 0) PubF.DrawNumber(PubF.CStr((gBetPlaceCredits[lR] + gBetConfirmPlaceCredits[lR])), (int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 104), RecordF.gColHeight * (lR - 1), 68, TexBE_bet_1_btn_1_dark.height, 4, Color.yellow, true);
+						if (lR == RaceF.gHotPlaceHorseNo) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPlace[lR]), PubF.ObjVal(PubF.gHeaderLeft[6]) + 9, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPlace[lR]), PubF.ObjVal(PubF.gHeaderLeft[6]) + 9, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_1_btn_1_dark.height, 4, Color.black, true);
+						if (gBetPlaceCredits[lR] + gBetConfirmPlaceCredits[lR] > 0) PubF.DrawNumber(PubF.CStr((gBetPlaceCredits[lR] + gBetConfirmPlaceCredits[lR])), PubF.ObjVal(PubF.gHeaderLeft[6]) + 104, RecordF.gColHeight * (lR - 1), 68, TexBE_bet_1_btn_1_dark.height, 4, Color.yellow, true);
 					} else if (lRaceCardBetPage == 2) {
-						if (lR == lRaceCardBetQ1) DrawF.Draw_NewButtonDown(6, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetQ1[lR], true);
-							else DrawF.Draw_NewButtonDown(8, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetQ1[lR], true);
+						if (lR == lRaceCardBetQ1) DrawF.Draw_NewButtonDown(6, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetQ1[lR], true);
+							else DrawF.Draw_NewButtonDown(8, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetQ1[lR], true);
 						ButBetQ1[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height);
-						Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 17), 13 + RecordF.gColHeight * (lR - 1), lR, false);
+						Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[6]) + 17, 13 + RecordF.gColHeight * (lR - 1), lR, false);
 						if (lR != lRaceCardBetQ1) {
 							if (lBetOpen) {
-								DrawF.DrawButtonDown(TexBE_bet_2a_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2a_btn_2.width, TexBE_bet_2a_btn_2.height, lMDBetQ2[lR], true);
+								DrawF.DrawButtonDown(TexBE_bet_2a_btn_2, PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2a_btn_2.width, TexBE_bet_2a_btn_2.height, lMDBetQ2[lR], true);
 								ButBetQ2[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[7])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_2a_btn_2.width, TexBE_bet_2a_btn_2.height);
 							} else {
-								DrawF.DrawSimpleTexture(TexBE_bet_2_btn_2_dark, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2_btn_2_dark.width, TexBE_bet_2_btn_2_dark.height, true);
+								DrawF.DrawSimpleTexture(TexBE_bet_2_btn_2_dark, PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2_btn_2_dark.width, TexBE_bet_2_btn_2_dark.height, true);
 							}
-							Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 5), 13 + RecordF.gColHeight * (lR - 1), lRaceCardBetQ1, false);
-							PubF.DrawNumber("-", (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 35), RecordF.gColHeight * (lR - 1), 10, TexBE_bet_2_btn_2_dark.height, 4, Color.white, true);
-							Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 46), 13 + RecordF.gColHeight * (lR - 1), lR, false);
+							Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[7]) + 5, 13 + RecordF.gColHeight * (lR - 1), lRaceCardBetQ1, false);
+							PubF.DrawNumber("-", PubF.ObjVal(PubF.gHeaderLeft[7]) + 35, RecordF.gColHeight * (lR - 1), 10, TexBE_bet_2_btn_2_dark.height, 4, Color.white, true);
+							Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[7]) + 46, 13 + RecordF.gColHeight * (lR - 1), lR, false);
 							if (lR > lRaceCardBetQ1) {
 								lWinQ = lRaceCardBetQ1;
 								lPlaceQ = lR;
@@ -910,24 +910,24 @@ public class RaceCardF : MonoBehaviour {
 								lWinQ = lR;
 								lPlaceQ = lRaceCardBetQ1;
 							}
-							if (lWinQ == RaceF.gHotQHorseNo1 && lPlaceQ == RaceF.gHotQHorseNo2) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetQ[lWinQ, lPlaceQ]), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 89), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetQ[lWinQ, lPlaceQ]), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 89), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, Color.black, true);
-							if (gBetQCredits[lWinQ, lPlaceQ] + gBetConfirmQCredits[lWinQ, lPlaceQ] > 0) PubF.DrawNumber(PubF.CStr((gBetQCredits[lWinQ, lPlaceQ] + gBetConfirmQCredits[lWinQ, lPlaceQ])), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 178), RecordF.gColHeight * (lR - 1), 68, TexBE_bet_2_btn_2_dark.height, 4, Color.yellow, true);
+							if (lWinQ == RaceF.gHotQHorseNo1 && lPlaceQ == RaceF.gHotQHorseNo2) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetQ[lWinQ, lPlaceQ]), PubF.ObjVal(PubF.gHeaderLeft[7]) + 89, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetQ[lWinQ, lPlaceQ]), PubF.ObjVal(PubF.gHeaderLeft[7]) + 89, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, Color.black, true);
+							if (gBetQCredits[lWinQ, lPlaceQ] + gBetConfirmQCredits[lWinQ, lPlaceQ] > 0) PubF.DrawNumber(PubF.CStr((gBetQCredits[lWinQ, lPlaceQ] + gBetConfirmQCredits[lWinQ, lPlaceQ])), PubF.ObjVal(PubF.gHeaderLeft[7]) + 178, RecordF.gColHeight * (lR - 1), 68, TexBE_bet_2_btn_2_dark.height, 4, Color.yellow, true);
 						}
 					} else if (lRaceCardBetPage == 3) {
-						if (lR == lRaceCardBetQ1) DrawF.Draw_NewButtonDown(7, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetPQ1[lR], true);
-							else DrawF.Draw_NewButtonDown(8, (int) PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), (int) PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetPQ1[lR], true);
+						if (lR == lRaceCardBetQ1) DrawF.Draw_NewButtonDown(7, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetPQ1[lR], true);
+							else DrawF.Draw_NewButtonDown(8, PubF.ObjVal(PubF.gHeaderLeft[6]), RecordF.gColHeight * (lR - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), lMDBetPQ1[lR], true);
 						ButBetPQ1[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[6])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_1_btn_1.width, TexBE_bet_1_btn_1.height);
-						Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[6]) + 17), 13 + RecordF.gColHeight * (lR - 1), lR, false);
+						Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[6]) + 17, 13 + RecordF.gColHeight * (lR - 1), lR, false);
 						if (lR != lRaceCardBetQ1) {
 							if (lBetOpen) {
-								DrawF.DrawButtonDown(TexBE_bet_2b_btn_2, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2b_btn_2.width, TexBE_bet_2b_btn_2.height, lMDBetPQ2[lR], true);
+								DrawF.DrawButtonDown(TexBE_bet_2b_btn_2, PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2b_btn_2.width, TexBE_bet_2b_btn_2.height, lMDBetPQ2[lR], true);
 								ButBetPQ2[lR] = PubF.ARect((int) (lBox.x + 10 + PubF.ObjVal(PubF.gHeaderLeft[7])), (int) (lBox.y + 70 + RecordF.gColHeight * (lR - 1) - lRaceScrollPos.y), TexBE_bet_2b_btn_2.width, TexBE_bet_2b_btn_2.height);
 							} else {
-								DrawF.DrawSimpleTexture(TexBE_bet_2_btn_2_dark, (int) PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2_btn_2_dark.width, TexBE_bet_2_btn_2_dark.height, true);
+								DrawF.DrawSimpleTexture(TexBE_bet_2_btn_2_dark, PubF.ObjVal(PubF.gHeaderLeft[7]), RecordF.gColHeight * (lR - 1), TexBE_bet_2_btn_2_dark.width, TexBE_bet_2_btn_2_dark.height, true);
 							}
-							Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 5), 13 + RecordF.gColHeight * (lR - 1), lRaceCardBetQ1, false);
-							PubF.DrawNumber("-", (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 35), RecordF.gColHeight * (lR - 1), 10, TexBE_bet_2_btn_2_dark.height, 4, Color.white, true);
-							Draw_HorseNo((int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 46), 13 + RecordF.gColHeight * (lR - 1), lR, false);
+							Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[7]) + 5, 13 + RecordF.gColHeight * (lR - 1), lRaceCardBetQ1, false);
+							PubF.DrawNumber("-", PubF.ObjVal(PubF.gHeaderLeft[7]) + 35, RecordF.gColHeight * (lR - 1), 10, TexBE_bet_2_btn_2_dark.height, 4, Color.white, true);
+							Draw_HorseNo(PubF.ObjVal(PubF.gHeaderLeft[7]) + 46, 13 + RecordF.gColHeight * (lR - 1), lR, false);
 							if (lR > lRaceCardBetQ1) {
 								lWinQ = lRaceCardBetQ1;
 								lPlaceQ = lR;
@@ -935,8 +935,8 @@ public class RaceCardF : MonoBehaviour {
 								lWinQ = lR;
 								lPlaceQ = lRaceCardBetQ1;
 							}
-							if (lWinQ == RaceF.gHotQHorseNo1 && lPlaceQ == RaceF.gHotQHorseNo2) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPQ[lWinQ, lPlaceQ]), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 89), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPQ[lWinQ, lPlaceQ]), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 89), RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, Color.black, true);
-							if (gBetPQCredits[lWinQ, lPlaceQ] + gBetConfirmPQCredits[lWinQ, lPlaceQ] > 0) PubF.DrawNumber(PubF.CStr((gBetPQCredits[lWinQ, lPlaceQ] + gBetConfirmPQCredits[lWinQ, lPlaceQ])), (int) (PubF.ObjVal(PubF.gHeaderLeft[7]) + 178), RecordF.gColHeight * (lR - 1), 68, TexBE_bet_2_btn_2_dark.height, 4, Color.yellow, true);
+							if (lWinQ == RaceF.gHotQHorseNo1 && lPlaceQ == RaceF.gHotQHorseNo2) PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPQ[lWinQ, lPlaceQ]), PubF.ObjVal(PubF.gHeaderLeft[7]) + 89, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, lHotBetColor, true); else PubF.DrawNumber(PubF.CStr(RaceF.gRAC_BetPQ[lWinQ, lPlaceQ]), PubF.ObjVal(PubF.gHeaderLeft[7]) + 89, RecordF.gColHeight * (lR - 1), 77, TexBE_bet_2_btn_2_dark.height, 4, Color.black, true);
+							if (gBetPQCredits[lWinQ, lPlaceQ] + gBetConfirmPQCredits[lWinQ, lPlaceQ] > 0) PubF.DrawNumber(PubF.CStr((gBetPQCredits[lWinQ, lPlaceQ] + gBetConfirmPQCredits[lWinQ, lPlaceQ])), PubF.ObjVal(PubF.gHeaderLeft[7]) + 178, RecordF.gColHeight * (lR - 1), 68, TexBE_bet_2_btn_2_dark.height, 4, Color.yellow, true);
 						}
 					}
 				}
@@ -2006,7 +2006,7 @@ public class RaceCardF : MonoBehaviour {
 			if (RaceF.gRAC_USR_ID[lHorseNo] == PubF.gUserID) DrawF.DrawSimpleTexture(TexMM_Mine, lLeft, lTop, lScroll);
 			else if (RaceF.gRAC_USR_ID[lHorseNo] != 0) DrawF.DrawSimpleTexture(TexMM_OtherP, lLeft, lTop, lScroll);
 		}
-		DrawF.DrawSimpleTexture(TexMM_No[lHorseNo], (int) (lLeft) + 2, lTop - 1, lScroll);
+		DrawF.DrawSimpleTexture(TexMM_No[lHorseNo], lLeft + 2, lTop - 1, lScroll);
 	}
 
 	/// <summary>

@@ -786,7 +786,7 @@ public class RaceF : MonoBehaviour
 			// added; for gRAICount + 3, 8 hours are added.
 			x = (int)(gRAICount + 2L);
 			for (; x <= lRacCount; x++) {
-				tTime = tTime.AddHours((double)4);
+				tTime = tTime.AddHours(4);
 			}
 		}
 		
@@ -1363,7 +1363,7 @@ public class RaceF : MonoBehaviour
 				tOk = 0;
 				} else {
 				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceCount[lHorseNo], gRAINextCount) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceNo[lHorseNo], gRAINextRacNo)) {
-					if (gRaceStartTimeCur <= PubF.getCurDateTime(DateTime.Now).AddSeconds((double)30)) {
+					if (gRaceStartTimeCur <= PubF.getCurDateTime(DateTime.Now).AddSeconds(30)) {
 						return 2;
 					}
 				}
@@ -1427,7 +1427,7 @@ public class RaceF : MonoBehaviour
 		bool tOk = false;
 		
 		if (lRacCount == gRAINextCount && lRacNo == gRAINextRacNo) {
-			if (gRaceStartTimeCur <= PubF.getCurDateTime(DateTime.Now).AddSeconds((double)30)) {
+			if (gRaceStartTimeCur <= PubF.getCurDateTime(DateTime.Now).AddSeconds(30)) {
 				return true;
 			}
 		}
@@ -1487,7 +1487,7 @@ public class RaceF : MonoBehaviour
 				tWT = 126;
 				// For class 7, each G1 win adds 2, so 3 wins give 132. For class 8, each win adds
 				// 1.
-				tWT = (int)(tWT + (PubF.ObjVal(PubF.gHORG1[lHorseNo]) * 2));
+				tWT = tWT + (PubF.ObjVal(PubF.gHORG1[lHorseNo]) * 2);
 				if (tWT > 133) {
 					tWT = 133;
 					} else if (tWT < 126) {
@@ -1495,7 +1495,7 @@ public class RaceF : MonoBehaviour
 				}
 				} else if (lClass == 8) {
 				tWT = 126;
-				tWT = (int)(tWT + PubF.ObjVal(PubF.gHORG1[lHorseNo]));
+				tWT = tWT + PubF.ObjVal(PubF.gHORG1[lHorseNo]);
 				if (tWT > 133) {
 					tWT = 133;
 					} else if (tWT < 126) {

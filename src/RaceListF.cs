@@ -37,11 +37,11 @@ public class RaceListF : MonoBehaviour
         this.lRaceScrollPos = UnityEngine.Vector2.zero;
         // The content height of 4200 equals 70 rows times 60 px. If the row count or row height
         // changes, change this height too, or the last rows can't be scrolled into view.
-        this.lRaceScrollArea = new UnityEngine.Rect(((float)0), ((float)0), ((float)1010), ((float)4200));
-        this.lRaceScrollDispArea = new UnityEngine.Rect(((float)80), ((float)190), ((float)1030), ((float)484));
+        this.lRaceScrollArea = new UnityEngine.Rect(0, 0, 1010, 4200);
+        this.lRaceScrollDispArea = new UnityEngine.Rect(80, 190, 1030, 484);
         this.lSingleRaceScrollPos = UnityEngine.Vector2.zero;
-        this.lSingleRaceScrollArea = new UnityEngine.Rect(((float)0), ((float)0), ((float)810), ((float)352));
-        this.lSingleRaceScrollDispArea = new UnityEngine.Rect(((float)30), ((float)132), ((float)831), ((float)352));
+        this.lSingleRaceScrollArea = new UnityEngine.Rect(0, 0, 810, 352);
+        this.lSingleRaceScrollDispArea = new UnityEngine.Rect(30, 132, 831, 352);
         // Starts true, so the first CheckMsgBoxResult pass only clears it once no message box is
         // open.
         this.lConfirmShowWorldWinHorse = true;
@@ -253,7 +253,7 @@ public class RaceListF : MonoBehaviour
         int i = 0;
         for (i = 1; Boo.Lang.Runtime.RuntimeServices.ToBool( i <= 5); i++)
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getDistanceNo((int)PubF.ObjVal(PubF.gHORDistance[MainScrF.gSelectHorseNo])), PubF.getDistanceNo((int)PubF.ObjVal(RaceF.gRAW_Distance[i]))))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getDistanceNo(PubF.ObjVal(PubF.gHORDistance[MainScrF.gSelectHorseNo])), PubF.getDistanceNo(PubF.ObjVal(RaceF.gRAW_Distance[i]))))
             {
                 lReturn = i;
                 break;
@@ -270,7 +270,7 @@ public class RaceListF : MonoBehaviour
             {
                 if (!(lDistance <= PubF.ObjVal(RaceF.gRAW_Distance[i])) && !((lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i])) >= lClosest))
                 {
-                    lClosest = ((int)((lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i]))));
+                    lClosest = lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i]);
                     lReturn = i;
                 }
             }
@@ -360,11 +360,11 @@ public class RaceListF : MonoBehaviour
         int lDrawRegisterMessage = 0;
         UnityEngine.Vector4 lTex = DrawF.Draw_NewBox(21, 60, 70, 1050, 620, false, string.Empty, false);
         this.ButTimeTable = DrawF.Draw_NewButtonDown(1, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, this.lMDTimeTable, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 1));
-        DrawF.DrawText(TxtF.RaceList_CurRegister, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_CurRegister, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         this.ButCurrentRace = DrawF.Draw_NewButtonDown(3, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, this.lMDCurrentRace, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 2));
-        DrawF.DrawText(TxtF.RaceList_CurRecord, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_CurRecord, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         this.ButLastRace = DrawF.Draw_NewButtonDown(3, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, this.lMDLastRace, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 3));
-        DrawF.DrawText(TxtF.RaceList_LastRecord, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_LastRecord, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         // The header layout is rebuilt every frame. The drawing code below reads column positions
         // back from PubF.gHeaderLeft and gHeaderWidth, so the header indexes must match the order
         // of the SetHeaderArr calls.
@@ -419,10 +419,10 @@ public class RaceListF : MonoBehaviour
         }
         // The view is placed 20 px right of and 130 px below the box origin. The button rectangles
         // below add the same offsets, so their positions line up with what is drawn.
-        this.lRaceScrollDispArea = new UnityEngine.Rect((lTex.x + 20), (lTex.y + 130), ((float)1030), ((float)480));
+        this.lRaceScrollDispArea = new UnityEngine.Rect((lTex.x + 20), (lTex.y + 130), 1030, 480);
         // The scroll view is drawn under the screen scale matrix. The matrix is set back to
         // identity after EndScrollView so that later drawing is unscaled.
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), ((float)1)));
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
         this.lRaceScrollPos = UnityEngine.GUI.BeginScrollView(this.lRaceScrollDispArea, this.lRaceScrollPos, this.lRaceScrollArea, false, false);
         // Clears every row's hit rectangle each frame. Rows that are skipped as off-screen then
         // keep an empty rectangle and can't catch a click from a stale position.
@@ -522,23 +522,23 @@ public class RaceListF : MonoBehaviour
                 PubF.Draw_New_Bar_Detail(3, lCount, false, 0, 60 * (lCount - 1));
             // The double-prize badge is drawn at the right end of the race-name column.
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
-                DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
+                DrawF.DrawSimpleTexture(PubF.TexSH_x2, (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 1))
             {
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getSandLandNo(RaceF.gRaceLand[lGroup, k]), true))
-                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
+                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
                 else
-                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
+                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
                 DrawF.DrawTextScroll(PubF.CStr(((object) (RaceF.gRaceDistance[lGroup, k]))) + TxtF.Horse_Meter, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[4]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[4]), 60, 0, 23, UnityEngine.Color.white, PubF.gDefaultColor, 4, false, true);
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 1))
-                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 10))), 60 * (lCount - 1), 90, 60, true);
+                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war, PubF.ObjVal(PubF.gHeaderLeft[5]) + 10, 60 * (lCount - 1), 90, 60, true);
                 else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 2))
-                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war_opposition, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 10))), 60 * (lCount - 1), 90, 60, true);
+                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war_opposition, PubF.ObjVal(PubF.gHeaderLeft[5]) + 10, 60 * (lCount - 1), 90, 60, true);
                 else if (RaceF.gRaceSeries[lGroup, k] >= 1 && RaceF.gRaceSeries[lGroup, k] < ((System.Array) (PubF.TexRC_timetable_serial)).Length)
                 {
                     lWT = RaceF.getSeriesRound(RaceF.gRaceSeries[lGroup, k], k);
-                    DrawF.Draw_NewButtonDown(1, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 5))), 4 + 60 * (lCount - 1), 60, this.lMDRaceSeries[lCount], true);
-                    PubF.DrawNumber(PubF.CStr(((object) (RaceF.gRaceSeries[lGroup, k]))), ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 5))), 4 + 60 * (lCount - 1), 60, 52, 4, new UnityEngine.Color(((float)0), ((float)0.800000011920929), ((float)0)), true);
+                    DrawF.Draw_NewButtonDown(1, PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 4 + 60 * (lCount - 1), 60, this.lMDRaceSeries[lCount], true);
+                    PubF.DrawNumber(PubF.CStr(((object) (RaceF.gRaceSeries[lGroup, k]))), PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 4 + 60 * (lCount - 1), 60, 52, 4, new UnityEngine.Color(0, ((float)0.800000011920929), 0), true);
                     // Screen-space hit rectangle: the scroll-view offset plus the row position
                     // minus the current scroll. This one uses +30/+125 offsets rather than the
                     // +20/+130 used by the other row buttons.
@@ -550,8 +550,8 @@ public class RaceListF : MonoBehaviour
                     // start time as HH:MM, shifted back by the server clock difference.
                     if (lCount >= 1 && lCount <= 8)
                     {
-                        DrawF.DrawSimpleTexture(PubF.Texbox_detail_6, ((int)(PubF.ObjVal(PubF.gHeaderLeft[6]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[6]))), 58, true);
-                        PubF.DrawRemindTime(PubF.getCurDateTime(System.DateTime.Now), RaceF.gRaceStartTime[lGroup, k], ((int)((PubF.ObjVal(PubF.gHeaderLeft[6]) + 18))), 18 + 60 * (lCount - 1), true);
+                        DrawF.DrawSimpleTexture(PubF.Texbox_detail_6, PubF.ObjVal(PubF.gHeaderLeft[6]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), 58, true);
+                        PubF.DrawRemindTime(PubF.getCurDateTime(System.DateTime.Now), RaceF.gRaceStartTime[lGroup, k], PubF.ObjVal(PubF.gHeaderLeft[6]) + 18, 18 + 60 * (lCount - 1), true);
                     }
                     else
                         PubF.DrawNumber(PubF.Left(PubF.Right(PubF.DateToStr(RaceF.gRaceStartTime[lGroup, k].AddSeconds(((double) (NetProcessF.gServerDiffSec * ((long) (-1)))))), 8), 5), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 60, 4, UnityEngine.Color.white, true);
@@ -574,40 +574,40 @@ public class RaceListF : MonoBehaviour
                         // means no result was stored, so that cell is left blank.
                         if (this.lCurRaceRunNo[k] != 0)
                         {
-                            DrawF.DrawTextScroll(this.lCurHorseName[k], ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll(this.lCurHorseName[k], 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                             // Places 1 to 4 use icons. Any other place is written out as text.
                             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 1))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 2))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 3))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 4))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else
-                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lCurRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lCurRaceRunNo[k]))) + TxtF.Pub_RunNo2, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
                         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurBet[k], true))
-                            DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll("BET", 80 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 3))
                     {
                         if (this.lLastRaceRunNo[k] != 0)
                         {
-                            DrawF.DrawTextScroll(this.lLastHorseName[k], ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll(this.lLastHorseName[k], 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 1))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 2))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 3))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 4))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else
-                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lLastRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lLastRaceRunNo[k]))) + TxtF.Pub_RunNo2, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
                         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastBet[k], true))
-                            DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll("BET", 80 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     // A replay button appears for the previous cycle, or for a race that is
                     // already over: either an earlier cycle, or an earlier race number within the
@@ -624,8 +624,8 @@ public class RaceListF : MonoBehaviour
             {
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
                 {
-                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
-                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[8]) + PubF.ObjVal(PubF.gHeaderWidth[8])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
+                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, (5 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
+                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, (5 + PubF.ObjVal(PubF.gHeaderLeft[8]) + PubF.ObjVal(PubF.gHeaderWidth[8])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
                 }
             }
             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3))
@@ -633,15 +633,15 @@ public class RaceListF : MonoBehaviour
                 // Page 3 shows the full-win tag, the weight the selected horse would carry, and a
                 // button for the entry condition when the race has one.
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckFullWin(lGroup, k), true))
-                    DrawF.DrawSimpleTexture(this.TexRC_icon_win_tag_w52, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[2])))), (lCount - 1) * 60, true);
+                    DrawF.DrawSimpleTexture(this.TexRC_icon_win_tag_w52, 10 + PubF.ObjVal(PubF.gHeaderLeft[2]), (lCount - 1) * 60, true);
                 // A race weight of 126 is shown as fixed text, without working out a
                 // horse-specific weight.
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.gRaceWT[lGroup, k], 126))
-                    DrawF.DrawTextScroll(TxtF.RaceList_WT126, ((int)((5 + PubF.ObjVal(PubF.gHeaderLeft[3])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                    DrawF.DrawTextScroll(TxtF.RaceList_WT126, 5 + PubF.ObjVal(PubF.gHeaderLeft[3]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                 else if (PubF.gHORID.length > 1)
                 {
                     lWT = RaceF.CalHorseWT(MainScrF.gSelectHorseNo, RaceF.gRaceWT[lGroup, k], RaceF.gRaceClass[lGroup, k]);
-                    DrawF.DrawTextScroll(TxtF.RaceList_HorseWT1 + PubF.CStr(((object) (lWT))) + TxtF.RaceList_HorseWT2, ((int)((5 + PubF.ObjVal(PubF.gHeaderLeft[3])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                    DrawF.DrawTextScroll(TxtF.RaceList_HorseWT1 + PubF.CStr(((object) (lWT))) + TxtF.RaceList_HorseWT2, 5 + PubF.ObjVal(PubF.gHeaderLeft[3]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                 }
                 if (RaceF.gRaceCondition[lGroup, k] != string.Empty)
                 {
@@ -739,11 +739,11 @@ public class RaceListF : MonoBehaviour
         PubF.Draw_New_HeaderDetail(2, (int)(lTex.x + 30), lBarTop, 100, 430, false);
         DrawF.DrawText(TxtF.Race_WT, (int)(lTex.x + 30), lBarTop, 100, 46, new UnityEngine.Vector3(0.9f, 0.9f, 0f), UnityEngine.Color.white, PubF.gDefaultColor, 4);
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lWT, 126))
-            DrawF.DrawText(TxtF.Race_WT, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.Race_WT, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 3);
         else if (PubF.gHORID.length > 1)
         {
             lY = RaceF.CalHorseWT(MainScrF.gSelectHorseNo, lWT, lClass);
-            DrawF.DrawText(TxtF.RaceList_NormalWT + " - " + TxtF.RaceList_HorseWT1 + " " + PubF.CStr(((object) (lY))) + " " + TxtF.RaceList_HorseWT2, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.RaceList_NormalWT + " - " + TxtF.RaceList_HorseWT1 + " " + PubF.CStr(((object) (lY))) + " " + TxtF.RaceList_HorseWT2, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 3);
         }
         lBarTop = lBarTop + 55;
         PubF.Draw_New_HeaderDetail(2, (int)(lTex.x + 30), lBarTop, 100, 430, 92, false);
@@ -754,26 +754,26 @@ public class RaceListF : MonoBehaviour
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 12))
         {
             if (PubF.ObjVal(PubF.gHORMinDistance[MainScrF.gSelectHorseNo]) < lDisitance || !(PubF.ObjVal(PubF.gHORMaxDistance[MainScrF.gSelectHorseNo]) <= lDisitance))
-                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
             else
-                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 13))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message13_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message13_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message13_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message13_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 14))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message14_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message14_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message14_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message14_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 15))
-            DrawF.DrawText(TxtF.getMsg("Register_Message15"), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message15"), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 16))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message16_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message16_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message16_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message16_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         lBarTop = lBarTop + 110;
         // The confirm button shows the registration fee in credits. Whether the player can pay is

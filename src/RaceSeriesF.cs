@@ -176,11 +176,11 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 					PubF.Draw_New_Bar_Detail(2, num3, false, 0, 60 * (num3 - 1));
 					if (PubF.getSandLandNo(RaceF.gRaceLand[num5, num]))
 					{
-						DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, (int)PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), (int)PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
+						DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
 					}
 					else
 					{
-						DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, (int)PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), (int)PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
+						DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
 					}
 					DrawF.DrawTextScroll(RuntimeServices.op_Addition(PubF.CStr(RaceF.gRaceDistance[num5, num]), TxtF.Horse_Meter), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[4]), 60 * (num3 - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[4]), 60, 0, 23, UnityEngine.Color.white, PubF.gDefaultColor, 4, false, true);
 				}
