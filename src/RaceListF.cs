@@ -37,11 +37,11 @@ public class RaceListF : MonoBehaviour
         this.lRaceScrollPos = UnityEngine.Vector2.zero;
         // The content height of 4200 equals 70 rows times 60 px. If the row count or row height
         // changes, change this height too, or the last rows can't be scrolled into view.
-        this.lRaceScrollArea = new UnityEngine.Rect(((float)0), ((float)0), ((float)1010), ((float)4200));
-        this.lRaceScrollDispArea = new UnityEngine.Rect(((float)80), ((float)190), ((float)1030), ((float)484));
+        this.lRaceScrollArea = new UnityEngine.Rect(0, 0, 1010, 4200);
+        this.lRaceScrollDispArea = new UnityEngine.Rect(80, 190, 1030, 484);
         this.lSingleRaceScrollPos = UnityEngine.Vector2.zero;
-        this.lSingleRaceScrollArea = new UnityEngine.Rect(((float)0), ((float)0), ((float)810), ((float)352));
-        this.lSingleRaceScrollDispArea = new UnityEngine.Rect(((float)30), ((float)132), ((float)831), ((float)352));
+        this.lSingleRaceScrollArea = new UnityEngine.Rect(0, 0, 810, 352);
+        this.lSingleRaceScrollDispArea = new UnityEngine.Rect(30, 132, 831, 352);
         // Starts true, so the first CheckMsgBoxResult pass only clears it once no message box is
         // open.
         this.lConfirmShowWorldWinHorse = true;
@@ -195,7 +195,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void OnGUI()
     {
-        bool lLoading = true;
         // Converts the frame time to milliseconds. For example, 0.016 s becomes 16, which feeds
         // the blink timer in Update.
         PubF.gTimeElapsed = Time.deltaTime * 1000;
@@ -213,7 +212,7 @@ public class RaceListF : MonoBehaviour
             this.MouseMove();
             // MouseDown and MouseUp run only when CheckNewUserButton allows it. MouseMove still
             // runs, so scrolling works even during the tutorial.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckNewUserButton(), lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckNewUserButton(), true))
             {
                 this.MouseDown();
                 this.MouseUp();
@@ -254,7 +253,7 @@ public class RaceListF : MonoBehaviour
         int i = 0;
         for (i = 1; Boo.Lang.Runtime.RuntimeServices.ToBool( i <= 5); i++)
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getDistanceNo((int)PubF.ObjVal(PubF.gHORDistance[MainScrF.gSelectHorseNo])), PubF.getDistanceNo((int)PubF.ObjVal(RaceF.gRAW_Distance[i]))))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getDistanceNo(PubF.ObjVal(PubF.gHORDistance[MainScrF.gSelectHorseNo])), PubF.getDistanceNo(PubF.ObjVal(RaceF.gRAW_Distance[i]))))
             {
                 lReturn = i;
                 break;
@@ -271,7 +270,7 @@ public class RaceListF : MonoBehaviour
             {
                 if (!(lDistance <= PubF.ObjVal(RaceF.gRAW_Distance[i])) && !((lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i])) >= lClosest))
                 {
-                    lClosest = ((int)((lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i]))));
+                    lClosest = lDistance - PubF.ObjVal(RaceF.gRAW_Distance[i]);
                     lReturn = i;
                 }
             }
@@ -288,10 +287,9 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void CheckMsgBoxResult()
     {
-        bool lLoading = true;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(NetProcessF.gConnectRetry, lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(NetProcessF.gConnectRetry, true))
             NetProcessF.ConnectionRetry();
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldTips, lLoading))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldTips, true))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
             {
@@ -305,12 +303,12 @@ public class RaceListF : MonoBehaviour
                 }
             }
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldWinHorse, lLoading))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lConfirmShowWorldWinHorse, true))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
                 this.lConfirmShowWorldWinHorse = false;
         }
-        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MainScrF.gConfirmNewUser, lLoading) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
+        else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MainScrF.gConfirmNewUser, true) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(MsgBoxF.gMessageMode, 0))
         {
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gNewUser, 35))
             {
@@ -337,7 +335,6 @@ public class RaceListF : MonoBehaviour
 
     public virtual new void Draw_Main()
     {
-        bool lLoading = true;
         this.ButBack = DrawF.DrawButtonDown(PubF.TexPT_backButton2, ((int)(PubF.gLButton1.xMin)), ((int)(PubF.gLButton1.yMin)), this.lMDBack);
         this.ButDetail = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, ((int)(PubF.gLButton2.xMin)), ((int)(PubF.gLButton2.yMin)), this.lMDDetail);
         // Shows the current detail page out of the three pages that the Detail button cycles
@@ -353,7 +350,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void Draw_RaceList()
     {
-        bool lLoading = true;
         int lCount = default(int);
         int k = default(int);
         long lRacCount = default(long);
@@ -364,11 +360,11 @@ public class RaceListF : MonoBehaviour
         int lDrawRegisterMessage = 0;
         UnityEngine.Vector4 lTex = DrawF.Draw_NewBox(21, 60, 70, 1050, 620, false, string.Empty, false);
         this.ButTimeTable = DrawF.Draw_NewButtonDown(1, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, this.lMDTimeTable, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 1));
-        DrawF.DrawText(TxtF.RaceList_CurRegister, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_CurRegister, ((int)((lTex.x + 20))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         this.ButCurrentRace = DrawF.Draw_NewButtonDown(3, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, this.lMDCurrentRace, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 2));
-        DrawF.DrawText(TxtF.RaceList_CurRecord, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_CurRecord, ((int)((lTex.x + 360))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         this.ButLastRace = DrawF.Draw_NewButtonDown(3, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, this.lMDLastRace, false, Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 3));
-        DrawF.DrawText(TxtF.RaceList_LastRecord, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 4);
+        DrawF.DrawText(TxtF.RaceList_LastRecord, ((int)((lTex.x + 700))), ((int)((lTex.y + 10))), 330, 53, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 4);
         // The header layout is rebuilt every frame. The drawing code below reads column positions
         // back from PubF.gHeaderLeft and gHeaderWidth, so the header indexes must match the order
         // of the SetHeaderArr calls.
@@ -423,10 +419,10 @@ public class RaceListF : MonoBehaviour
         }
         // The view is placed 20 px right of and 130 px below the box origin. The button rectangles
         // below add the same offsets, so their positions line up with what is drawn.
-        this.lRaceScrollDispArea = new UnityEngine.Rect((lTex.x + 20), (lTex.y + 130), ((float)1030), ((float)480));
+        this.lRaceScrollDispArea = new UnityEngine.Rect((lTex.x + 20), (lTex.y + 130), 1030, 480);
         // The scroll view is drawn under the screen scale matrix. The matrix is set back to
         // identity after EndScrollView so that later drawing is unscaled.
-        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), ((float)1)));
+        UnityEngine.GUI.matrix = UnityEngine.Matrix4x4.Scale(new UnityEngine.Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
         this.lRaceScrollPos = UnityEngine.GUI.BeginScrollView(this.lRaceScrollDispArea, this.lRaceScrollPos, this.lRaceScrollArea, false, false);
         // Clears every row's hit rectangle each frame. Rows that are skipped as off-screen then
         // keep an empty rectangle and can't catch a click from a stale position.
@@ -525,24 +521,24 @@ public class RaceListF : MonoBehaviour
             else
                 PubF.Draw_New_Bar_Detail(3, lCount, false, 0, 60 * (lCount - 1));
             // The double-prize badge is drawn at the right end of the race-name column.
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), lLoading))
-                DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
+                DrawF.DrawSimpleTexture(PubF.TexSH_x2, (PubF.ObjVal(PubF.gHeaderLeft[1]) + PubF.ObjVal(PubF.gHeaderWidth[1])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 1))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getSandLandNo(RaceF.gRaceLand[lGroup, k]), lLoading))
-                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.getSandLandNo(RaceF.gRaceLand[lGroup, k]), true))
+                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
                 else
-                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, ((int)(PubF.ObjVal(PubF.gHeaderLeft[4]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[4]))), 58, true);
+                    DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
                 DrawF.DrawTextScroll(PubF.CStr(((object) (RaceF.gRaceDistance[lGroup, k]))) + TxtF.Horse_Meter, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[4]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[4]), 60, 0, 23, UnityEngine.Color.white, PubF.gDefaultColor, 4, false, true);
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 1))
-                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 10))), 60 * (lCount - 1), 90, 60, true);
+                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war, PubF.ObjVal(PubF.gHeaderLeft[5]) + 10, 60 * (lCount - 1), 90, 60, true);
                 else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 2))
-                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war_opposition, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 10))), 60 * (lCount - 1), 90, 60, true);
+                    DrawF.DrawSimpleTexture(this.TexUG_btn_civil_war_opposition, PubF.ObjVal(PubF.gHeaderLeft[5]) + 10, 60 * (lCount - 1), 90, 60, true);
                 else if (RaceF.gRaceSeries[lGroup, k] >= 1 && RaceF.gRaceSeries[lGroup, k] < ((System.Array) (PubF.TexRC_timetable_serial)).Length)
                 {
                     lWT = RaceF.getSeriesRound(RaceF.gRaceSeries[lGroup, k], k);
-                    DrawF.Draw_NewButtonDown(1, ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 5))), 4 + 60 * (lCount - 1), 60, this.lMDRaceSeries[lCount], true);
-                    PubF.DrawNumber(PubF.CStr(((object) (RaceF.gRaceSeries[lGroup, k]))), ((int)((PubF.ObjVal(PubF.gHeaderLeft[5]) + 5))), 4 + 60 * (lCount - 1), 60, 52, 4, new UnityEngine.Color(((float)0), ((float)0.800000011920929), ((float)0)), true);
+                    DrawF.Draw_NewButtonDown(1, PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 4 + 60 * (lCount - 1), 60, this.lMDRaceSeries[lCount], true);
+                    PubF.DrawNumber(PubF.CStr(((object) (RaceF.gRaceSeries[lGroup, k]))), PubF.ObjVal(PubF.gHeaderLeft[5]) + 5, 4 + 60 * (lCount - 1), 60, 52, 4, new UnityEngine.Color(0, ((float)0.800000011920929), 0), true);
                     // Screen-space hit rectangle: the scroll-view offset plus the row position
                     // minus the current scroll. This one uses +30/+125 offsets rather than the
                     // +20/+130 used by the other row buttons.
@@ -554,8 +550,8 @@ public class RaceListF : MonoBehaviour
                     // start time as HH:MM, shifted back by the server clock difference.
                     if (lCount >= 1 && lCount <= 8)
                     {
-                        DrawF.DrawSimpleTexture(PubF.Texbox_detail_6, ((int)(PubF.ObjVal(PubF.gHeaderLeft[6]))), 1 + 60 * (lCount - 1), ((int)(PubF.ObjVal(PubF.gHeaderWidth[6]))), 58, true);
-                        PubF.DrawRemindTime(PubF.getCurDateTime(System.DateTime.Now), RaceF.gRaceStartTime[lGroup, k], ((int)((PubF.ObjVal(PubF.gHeaderLeft[6]) + 18))), 18 + 60 * (lCount - 1), true);
+                        DrawF.DrawSimpleTexture(PubF.Texbox_detail_6, PubF.ObjVal(PubF.gHeaderLeft[6]), 1 + 60 * (lCount - 1), PubF.ObjVal(PubF.gHeaderWidth[6]), 58, true);
+                        PubF.DrawRemindTime(PubF.getCurDateTime(System.DateTime.Now), RaceF.gRaceStartTime[lGroup, k], PubF.ObjVal(PubF.gHeaderLeft[6]) + 18, 18 + 60 * (lCount - 1), true);
                     }
                     else
                         PubF.DrawNumber(PubF.Left(PubF.Right(PubF.DateToStr(RaceF.gRaceStartTime[lGroup, k].AddSeconds(((double) (NetProcessF.gServerDiffSec * ((long) (-1)))))), 8), 5), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 60, 4, UnityEngine.Color.white, true);
@@ -578,40 +574,40 @@ public class RaceListF : MonoBehaviour
                         // means no result was stored, so that cell is left blank.
                         if (this.lCurRaceRunNo[k] != 0)
                         {
-                            DrawF.DrawTextScroll(this.lCurHorseName[k], ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll(this.lCurHorseName[k], 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                             // Places 1 to 4 use icons. Any other place is written out as text.
                             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 1))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 2))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 3))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurRaceRunNo[k], 4))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else
-                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lCurRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lCurRaceRunNo[k]))) + TxtF.Pub_RunNo2, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurBet[k], lLoading))
-                            DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lCurBet[k], true))
+                            DrawF.DrawTextScroll("BET", 80 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectTimeTable, 3))
                     {
                         if (this.lLastRaceRunNo[k] != 0)
                         {
-                            DrawF.DrawTextScroll(this.lLastHorseName[k], ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                            DrawF.DrawTextScroll(this.lLastHorseName[k], 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 23, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 1))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_First, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 2))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Second, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 3))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Third, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastRaceRunNo[k], 4))
-                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), 40, 30, true);
+                                DrawF.DrawSimpleTexture(PubF.TexPT_icon_Fourth, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), 40, 30, true);
                             else
-                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lLastRaceRunNo[k]))) + TxtF.Pub_RunNo2, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                                DrawF.DrawTextScroll(TxtF.Pub_RunNo + PubF.CStr(((object) (this.lLastRaceRunNo[k]))) + TxtF.Pub_RunNo2, 10 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 0, 21, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                         }
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastBet[k], lLoading))
-                            DrawF.DrawTextScroll("BET", ((int)((80 + PubF.ObjVal(PubF.gHeaderLeft[6])))), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lLastBet[k], true))
+                            DrawF.DrawTextScroll("BET", 80 + PubF.ObjVal(PubF.gHeaderLeft[6]), 30 + 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[6]), 30, 1, 21, UnityEngine.Color.yellow, PubF.gDefaultColor, 3, false, true);
                     }
                     // A replay button appears for the previous cycle, or for a race that is
                     // already over: either an earlier cycle, or an earlier race number within the
@@ -626,26 +622,26 @@ public class RaceListF : MonoBehaviour
             }
             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 2))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lRaceRunNo, 0) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(CheckRacePrizeX2(k, RaceF.gRaceStartTime[lGroup, k]), true))
                 {
-                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
-                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, ((int)(((5 + PubF.ObjVal(PubF.gHeaderLeft[8]) + PubF.ObjVal(PubF.gHeaderWidth[8])) - PubF.TexSH_x2.width))), 12 + 60 * (lCount - 1), true);
+                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, (5 + PubF.ObjVal(PubF.gHeaderLeft[7]) + PubF.ObjVal(PubF.gHeaderWidth[7])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
+                    DrawF.DrawSimpleTexture(PubF.TexSH_x2, (5 + PubF.ObjVal(PubF.gHeaderLeft[8]) + PubF.ObjVal(PubF.gHeaderWidth[8])) - PubF.TexSH_x2.width, 12 + 60 * (lCount - 1), true);
                 }
             }
             else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3))
             {
                 // Page 3 shows the full-win tag, the weight the selected horse would carry, and a
                 // button for the entry condition when the race has one.
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckFullWin(lGroup, k), lLoading))
-                    DrawF.DrawSimpleTexture(this.TexRC_icon_win_tag_w52, ((int)((10 + PubF.ObjVal(PubF.gHeaderLeft[2])))), (lCount - 1) * 60, true);
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckFullWin(lGroup, k), true))
+                    DrawF.DrawSimpleTexture(this.TexRC_icon_win_tag_w52, 10 + PubF.ObjVal(PubF.gHeaderLeft[2]), (lCount - 1) * 60, true);
                 // A race weight of 126 is shown as fixed text, without working out a
                 // horse-specific weight.
                 if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.gRaceWT[lGroup, k], 126))
-                    DrawF.DrawTextScroll(TxtF.RaceList_WT126, ((int)((5 + PubF.ObjVal(PubF.gHeaderLeft[3])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                    DrawF.DrawTextScroll(TxtF.RaceList_WT126, 5 + PubF.ObjVal(PubF.gHeaderLeft[3]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                 else if (PubF.gHORID.length > 1)
                 {
                     lWT = RaceF.CalHorseWT(MainScrF.gSelectHorseNo, RaceF.gRaceWT[lGroup, k], RaceF.gRaceClass[lGroup, k]);
-                    DrawF.DrawTextScroll(TxtF.RaceList_HorseWT1 + PubF.CStr(((object) (lWT))) + TxtF.RaceList_HorseWT2, ((int)((5 + PubF.ObjVal(PubF.gHeaderLeft[3])))), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
+                    DrawF.DrawTextScroll(TxtF.RaceList_HorseWT1 + PubF.CStr(((object) (lWT))) + TxtF.RaceList_HorseWT2, 5 + PubF.ObjVal(PubF.gHeaderLeft[3]), 60 * (lCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[3]), 60, 0, 22, UnityEngine.Color.white, PubF.gDefaultColor, 3, false, true);
                 }
                 if (RaceF.gRaceCondition[lGroup, k] != string.Empty)
                 {
@@ -662,14 +658,14 @@ public class RaceListF : MonoBehaviour
         // shown, so a stale registration can't be confirmed.
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1))
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4) || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, true))
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), true))
                 {
                     MsgBoxF.CloseMsgBox();
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(BuyItemF.gShowBuyItem, lLoading))
+                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(BuyItemF.gShowBuyItem, true))
                         BuyItemF.gCloseBuyItem = true;
-                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, lLoading))
+                    if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(SelectJockeyF.gShowSelectJockey, true))
                         SelectJockeyF.gCloseSelectJockey = true;
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 4))
                         gRaceListScreen = 0;
@@ -743,11 +739,11 @@ public class RaceListF : MonoBehaviour
         PubF.Draw_New_HeaderDetail(2, (int)(lTex.x + 30), lBarTop, 100, 430, false);
         DrawF.DrawText(TxtF.Race_WT, (int)(lTex.x + 30), lBarTop, 100, 46, new UnityEngine.Vector3(0.9f, 0.9f, 0f), UnityEngine.Color.white, PubF.gDefaultColor, 4);
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lWT, 126))
-            DrawF.DrawText(TxtF.Race_WT, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.Race_WT, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 3);
         else if (PubF.gHORID.length > 1)
         {
             lY = RaceF.CalHorseWT(MainScrF.gSelectHorseNo, lWT, lClass);
-            DrawF.DrawText(TxtF.RaceList_NormalWT + " - " + TxtF.RaceList_HorseWT1 + " " + PubF.CStr(((object) (lY))) + " " + TxtF.RaceList_HorseWT2, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.black, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.RaceList_NormalWT + " - " + TxtF.RaceList_HorseWT1 + " " + PubF.CStr(((object) (lY))) + " " + TxtF.RaceList_HorseWT2, (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.black, PubF.gDefaultColor, 3);
         }
         lBarTop = lBarTop + 55;
         PubF.Draw_New_HeaderDetail(2, (int)(lTex.x + 30), lBarTop, 100, 430, 92, false);
@@ -758,26 +754,26 @@ public class RaceListF : MonoBehaviour
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 12))
         {
             if (PubF.ObjVal(PubF.gHORMinDistance[MainScrF.gSelectHorseNo]) < lDisitance || !(PubF.ObjVal(PubF.gHORMaxDistance[MainScrF.gSelectHorseNo]) <= lDisitance))
-                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
             else
-                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+                DrawF.DrawText(TxtF.getMsg("Register_Message12_1", PubF.CStr(((object) (lDisitance)))), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 13))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message13_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message13_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message13_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message13_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 14))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message14_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message14_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message14_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message14_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 15))
-            DrawF.DrawText(TxtF.getMsg("Register_Message15"), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message15"), (int)((lTex.x + 140)), lBarTop, 430, 46, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRegisterMessageNo, 16))
         {
-            DrawF.DrawText(TxtF.getMsg("Register_Message16_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
-            DrawF.DrawText(TxtF.getMsg("Register_Message16_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), ((float)0)), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message16_1"), (int)((lTex.x + 140)), lBarTop, 430, 50, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
+            DrawF.DrawText(TxtF.getMsg("Register_Message16_2"), (int)((lTex.x + 140)), (lBarTop + 46), 430, 42, new UnityEngine.Vector3(((float)0.900000035762787), ((float)0.900000035762787), 0), UnityEngine.Color.red, PubF.gDefaultColor, 3);
         }
         lBarTop = lBarTop + 110;
         // The confirm button shows the registration fee in credits. Whether the player can pay is
@@ -792,40 +788,39 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new string getRaceCondition(int lGroup, int lRacNo, bool lShort)
     {
-        bool lLoading = true;
         string lCondition = string.Empty;
         int Index = 0;
         if (RaceF.gRaceCondition[lGroup, lRacNo] == "A3/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition10");
             else
                 lCondition = TxtF.getMsg("Register_Condition10");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "A4/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition11");
             else
                 lCondition = TxtF.getMsg("Register_Condition11");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "W1/A2/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition12");
             else
                 lCondition = TxtF.getMsg("Register_Condition12");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "W1/A3+/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition13");
             else
                 lCondition = TxtF.getMsg("Register_Condition13");
         }
         else if (RaceF.gRaceCondition[lGroup, lRacNo] == "G1/A3+/")
         {
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShort, true))
                 lCondition = TxtF.getMsg("Register_ShortCondition14");
             else
                 lCondition = TxtF.getMsg("Register_Condition14");
@@ -842,7 +837,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseUp()
     {
-        bool lLoading = true;
         int lRacCount = default(int);
         System.DateTime _lDSTime = System.DateTime.Now;
         this.lPressPos = ControlF.MouseUpEvent();
@@ -897,7 +891,7 @@ public class RaceListF : MonoBehaviour
                 SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                 this.isPress = true;
             }
-            if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gAllowUserRecover, lLoading) && ControlF.isMouseUp(this.ButHelp, this.lPressPos.x, this.lPressPos.y))
+            if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gAllowUserRecover, true) && ControlF.isMouseUp(this.ButHelp, this.lPressPos.x, this.lPressPos.y))
             {
                 SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
                 this.isPress = true;
@@ -936,7 +930,7 @@ public class RaceListF : MonoBehaviour
                         // A row button counts only when the release is inside the scroll view.
                         // Rows hidden above or below the view may still have rectangles outside
                         // it.
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading) && ControlF.isMouseUp(this.ButRaceCard[lRacCount], this.lPressPos.x, this.lPressPos.y))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true) && ControlF.isMouseUp(this.ButRaceCard[lRacCount], this.lPressPos.x, this.lPressPos.y))
                         {
                             // On the timetable, rows after the first start registration using the
                             // cycle and race number stored for that row. Row 1, and rows on the
@@ -969,7 +963,7 @@ public class RaceListF : MonoBehaviour
                     for (; lRacCount < Extensions.get_length(this.ButRaceSeries); lRacCount++)
                     {
                         // A series press is accepted only for series numbers 1 to 9.
-                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading) && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] > 0 && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] <= 9 && ControlF.isMouseUp(this.ButRaceSeries[lRacCount], this.lPressPos.x, this.lPressPos.y))
+                        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true) && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] > 0 && RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]] <= 9 && ControlF.isMouseUp(this.ButRaceSeries[lRacCount], this.lPressPos.x, this.lPressPos.y))
                         {
                             RaceSeriesF.Start_Series(RaceF.gRaceSeries[this.lRaceGroup[lRacCount], this.lRaceNo[lRacCount]]);
                             SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -978,7 +972,7 @@ public class RaceListF : MonoBehaviour
                         }
                     }
                 }
-                if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading))
+                if (!this.isPress && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.lRaceListPage, 3) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true))
                 {
                     lRacCount = 1;
                     for (; lRacCount < Extensions.get_length(this.ButRaceCondition); lRacCount++)
@@ -1001,7 +995,7 @@ public class RaceListF : MonoBehaviour
                 // Jockey selection starts only after the race is confirmed open and the player has
                 // enough AP and credits. On failure, CheckRegisterValid has already shown the
                 // reason.
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckRegisterValid(), lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(this.CheckRegisterValid(), true))
                 {
                     gRaceListScreen = 0;
                     if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1))
@@ -1036,7 +1030,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseDown()
     {
-        bool lLoading = true;
         int i = 0;
         this.lPressPos = ControlF.MouseDownEvent();
         if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 0))
@@ -1055,7 +1048,7 @@ public class RaceListF : MonoBehaviour
                 this.lMDRaceSeries[i] = false;
                 this.lMDRaceCondition[i] = false;
             }
-            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), lLoading))
+            if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.CheckInArea(this.lPressPos, this.lRaceScrollDispArea), true))
             {
                 i = 1;
                 for (; i < Extensions.get_length(this.lMDRaceCard); i++)
@@ -1081,8 +1074,7 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void MouseMove()
     {
-        bool lLoading = true;
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlF.gMouseMove, lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(ControlF.gMouseMove, true))
         {
             this.lPressPos = ControlF.MouseMoveEvent();
             if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListScreen, 0))
@@ -1233,7 +1225,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new void getRegisterMsg(long lRacCount, int lRacNo, int x, bool lShortMsg)
     {
-        bool lLoading = true;
         string lMOT_MatchMsg = string.Empty;
         int lMsg = 0;
         int lMsgLen = 0;
@@ -1253,7 +1244,7 @@ public class RaceListF : MonoBehaviour
                 lMsg = 0;
             else if (!(PubF.ObjVal(PubF.gHORTrainMonth[MainScrF.gSelectHorseNo]) < PubF.gNoofWeek) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORTrain1[MainScrF.gSelectHorseNo], 8))
                 lMsg = 0;
-            else if (RaceF.CheckUserRegister(lRacCount, lRacNo) > 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckHorseRegister(MainScrF.gSelectHorseNo), lLoading))
+            else if (RaceF.CheckUserRegister(lRacCount, lRacNo) > 0 || Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckHorseRegister(MainScrF.gSelectHorseNo), true))
             {
                 lRegisterNo = RaceF.CheckUserRegister(lRacCount, lRacNo);
                 if (!(PubF.ObjVal(PubF.gHORRegisterJOC_ID[lRegisterNo]) <= 0) && !(PubF.ObjVal(PubF.gHORRegisterJOC_ID[lRegisterNo]) >= Extensions.get_length(JockeyF.gJOCName)))
@@ -1278,7 +1269,7 @@ public class RaceListF : MonoBehaviour
                 lMsg = 0;
             else if (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(PubF.gHORRegisterMonth[MainScrF.gSelectHorseNo], 0))
                 lMsg = 0;
-            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(lRacCount, lRacNo), lLoading))
+            else if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(lRacCount, lRacNo), true))
             {
                 lMsg = 1;
                 lMsgLen = 3;
@@ -1364,25 +1355,25 @@ public class RaceListF : MonoBehaviour
             }
             if (lMsg != 0)
             {
-                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShortMsg, lLoading))
+                if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(lShortMsg, true))
                 {
                     // Open rows (lMsgLen 1) blink while the tutorial is off. Warning rows use grey
                     // text, and an already-registered row uses red text.
                     if (lMsgLen == 1 || lMsgLen == 2 || lMsgLen == 5)
                     {
                         if (lMsgLen == 1)
-                            DrawF.Draw_NewButtonDown(2, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading, PubF.gNewUser == 0 && !(this.lRegisterLightInterval < 200));
+                            DrawF.Draw_NewButtonDown(2, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true, PubF.gNewUser == 0 && !(this.lRegisterLightInterval < 200));
                         else
-                            DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading);
+                            DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true);
                         if (lMsgLen == 2)
-                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, lLoading);
+                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, true);
                         else
-                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.red, PubF.gDefaultColor, 4, false, lLoading);
+                            DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.red, PubF.gDefaultColor, 4, false, true);
                     }
                     else if (lMsgLen == 3 || lMsgLen == 4)
                     {
-                        DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], lLoading);
-                        DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, lLoading);
+                        DrawF.Draw_NewButtonDown(3, Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 4 + 60 * (x - 1), 150, this.lMDRaceCard[x], true);
+                        DrawF.DrawTextScroll(TxtF.Race_RegisterMessage[lMsg], Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[7]), 60 * (x - 1), 150, 60, 0, 22, UnityEngine.Color.gray, PubF.gDefaultColor, 4, false, true);
                     }
                 }
                 else if (lMsgLen == 1 || lMsgLen == 2)
@@ -1414,7 +1405,6 @@ public class RaceListF : MonoBehaviour
     /// </summary>
     public virtual new bool CheckRegisterValid()
     {
-        bool lLoading = true;
         bool lReturn = true;
         int lMyActionPoint = 0;
         int lMyCredits = 0;
@@ -1428,7 +1418,7 @@ public class RaceListF : MonoBehaviour
             lMyActionPoint = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(RaceF.gRAW_ActionPoint[gSelectWorldRacNo]);
             lMyCredits = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(RaceF.gRAW_RegisterCredits[gSelectWorldRacNo]);
         }
-        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), lLoading))
+        if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRaceListType, 1) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(RaceF.CheckRegisterStop(gSelectRacCount, gSelectRacNo), true))
         {
             lReturn = false;
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message1"), 1);
