@@ -196,14 +196,12 @@ public MailF() : base()
     {
 		// The message box result is read only once it returns to mode 0; a "yes" on the first
 		// prompt opens the second, and only a "yes" on that one deletes.
-		bool lToggle = true;
-
-		if (lToggle == NetProcessF.gConnectRetry)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
 		
-		if (lToggle == this.lConfirmDeleteAll)
+		if (this.lConfirmDeleteAll)
 		{
 			if (((int)System.Convert.ToInt32(MsgBoxF.gMessageMode)) == ((int)System.Convert.ToInt32(0)))
 			{
@@ -215,7 +213,7 @@ public MailF() : base()
 				this.lConfirmDeleteAll = false;
 			}
 		}
-		else if (lToggle == this.lConfirmAgainDeleteAll)
+		else if (this.lConfirmAgainDeleteAll)
 		{
 			if (((int)System.Convert.ToInt32(MsgBoxF.gMessageMode)) == ((int)System.Convert.ToInt32(0)))
 			{
@@ -405,7 +403,6 @@ public MailF() : base()
 	
 	public virtual void  MouseUp()
 	{
-		bool lToggle = true;
 		int i = default(int);
 		
 		lPressPos = ControlF.MouseUpEvent();
@@ -484,7 +481,7 @@ public MailF() : base()
 		{
 			// Row buttons are only tested when the release falls inside the visible list, so rects
 			// of rows scrolled partly out of view cannot be hit outside it.
-			if (!(isPress) && (PubF.CheckInArea(lPressPos, this.lScrollDispArea) == lToggle))
+			if (!(isPress) && PubF.CheckInArea(lPressPos, this.lScrollDispArea))
 			{
 				for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
 				{
@@ -589,7 +586,6 @@ public MailF() : base()
 	
 	public virtual void  MouseDown()
 	{
-		bool lToggle = true;
 		int i = default(int);
 
 		lPressPos = ControlF.MouseDownEvent();		
@@ -610,7 +606,7 @@ public MailF() : base()
 				gMDMASMail[i] = false;	
 			}
 			
-			if (PubF.CheckInArea(lPressPos, this.lScrollDispArea) == lToggle)
+			if (PubF.CheckInArea(lPressPos, this.lScrollDispArea))
 			{							
 				for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
 				{
@@ -632,9 +628,7 @@ public MailF() : base()
 	
 	public virtual void  MouseMove()
 	{
-		bool lToggle = true;
-
-		if (lToggle == ControlF.gMouseMove)
+		if (ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();			
 				
@@ -783,8 +777,6 @@ public MailF() : base()
 	/// </summary>
 	public static void DeleteSystemMessage(int lArrNo)
 	{
-		bool lToggle = true;
-
         if (((int)System.Convert.ToInt32(lArrNo)) > 0)
         {
             MailF.DeleteMailSystem((int)System.Convert.ToInt32(lArrNo));            
@@ -794,7 +786,7 @@ public MailF() : base()
         }
         else
         {
-            if (lToggle == MailF.DeleteAllMailSystem())
+            if (MailF.DeleteAllMailSystem())
             {
                 SaveDataF.SaveMailSystemList();
                 SaveDataF.DataSave();
