@@ -8,8 +8,8 @@ public MailF() : base()
 {
 		this.TexML_box_pic = new Texture[1];
 		this.lScrollPos = Vector2.zero;
-		this.lScrollArea = new Rect((float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(1010))), (float)(int)(((int)System.Convert.ToInt32(4200))));
-		this.lScrollDispArea = new Rect((float)(int)(((int)System.Convert.ToInt32(30))), (float)(int)(((int)System.Convert.ToInt32(104))), (float)(int)(((int)System.Convert.ToInt32(831))), (float)(int)(((int)System.Convert.ToInt32(462))));
+		this.lScrollArea = new Rect(0, 0, 1010, 4200);
+		this.lScrollDispArea = new Rect(30, 104, 831, 462);
 }
 
 	[System.NonSerialized]
@@ -65,7 +65,7 @@ public MailF() : base()
 	public static bool gConnectMail;
 	
 	[System.NonSerialized]
-	public static int gMailScreen = ((int)System.Convert.ToInt32(1));
+	public static int gMailScreen = 1;
 	[System.NonSerialized]
 	public static UnityScript.Lang.Array gMASID = new UnityScript.Lang.Array();
 	[System.NonSerialized]
@@ -100,7 +100,7 @@ public MailF() : base()
 	[System.NonSerialized]
 	public static UnityScript.Lang.Array gMDMASMail = new UnityScript.Lang.Array();
 	[System.NonSerialized]
-	public static int gMailDefaultScreen = ((int)System.Convert.ToInt32(1));
+	public static int gMailDefaultScreen = 1;
 	
 	
 	
@@ -113,14 +113,14 @@ public MailF() : base()
 		// count is cleared because the tab is now being viewed.
 		if (gMailUserQty > 0)
 		{
-			MailF.gMailScreen = ((int)System.Convert.ToInt32(2));
-			MailF.gMailUserQty = ((int)System.Convert.ToInt32(0));
+			MailF.gMailScreen = 2;
+			MailF.gMailUserQty = 0;
 		}
 		
 		else if (gMailQty > 0)
 		{
-			MailF.gMailScreen = ((int)System.Convert.ToInt32(1));
-			MailF.gMailQty = ((int)System.Convert.ToInt32(0));
+			MailF.gMailScreen = 1;
+			MailF.gMailQty = 0;
 		}
 		
 	}
@@ -129,7 +129,7 @@ public MailF() : base()
     
 	public virtual void  Init()
 	{
-		SoundF.Prepare_AudioChannel(((int)System.Convert.ToInt32(1)));
+		SoundF.Prepare_AudioChannel(1);
 		Init_Button();
 		LoadPrivateTexture();
 	}
@@ -156,7 +156,7 @@ public MailF() : base()
 		this.TexML_receive_box_btn_2_icon = ((Texture2D)Resources.Load("ML_receive_box_btn_2_icon"));
 		this.TexML_reply_btn = ((Texture2D)Resources.Load("ML_reply_btn"));
 		
-		for (Q = ((int)System.Convert.ToInt32(0)); Q < TexML_box_pic.Length; Q++)
+		for (Q = 0; Q < TexML_box_pic.Length; Q++)
 		{
 			this.TexML_box_pic[Q] = ((Texture)Resources.Load((("ML_box_pic_"+PubF.CStr(Q))+"")));
 		}
@@ -203,11 +203,11 @@ public MailF() : base()
 		
 		if (this.lConfirmDeleteAll)
 		{
-			if (((int)System.Convert.ToInt32(MsgBoxF.gMessageMode)) == ((int)System.Convert.ToInt32(0)))
+			if (MsgBoxF.gMessageMode == 0)
 			{
-				if (((int)System.Convert.ToInt32(MsgBoxF.gMessageResult)) == ((int)System.Convert.ToInt32(1)))
+				if (MsgBoxF.gMessageResult == 1)
 				{
-					MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_ConfirmDelete"), ((int)System.Convert.ToInt32(2)));
+					MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_ConfirmDelete"), 2);
 					this.lConfirmAgainDeleteAll = true;	
 				}
 				this.lConfirmDeleteAll = false;
@@ -215,12 +215,12 @@ public MailF() : base()
 		}
 		else if (this.lConfirmAgainDeleteAll)
 		{
-			if (((int)System.Convert.ToInt32(MsgBoxF.gMessageMode)) == ((int)System.Convert.ToInt32(0)))
+			if (MsgBoxF.gMessageMode == 0)
 			{
-				if (((int)System.Convert.ToInt32(MsgBoxF.gMessageResult)) == ((int)System.Convert.ToInt32(1)))
+				if (MsgBoxF.gMessageResult == 1)
 				{
 					// Passing 0 selects the delete-all-read path rather than a single message.
-					DeleteSystemMessage((int)System.Convert.ToInt32(0));	
+					DeleteSystemMessage(0);	
 				}
 				this.lConfirmAgainDeleteAll = false;
 			}	
@@ -232,8 +232,8 @@ public MailF() : base()
 	
 	public virtual void  Draw_BG()
 	{
-		DrawF.DrawSimpleTexture(this.TexPT_BG, ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)));
-		PubF.Draw_TopBar(((int)System.Convert.ToInt32(3)), true, ((int)System.Convert.ToInt32(1)), RaceF.gRAIGroup, RaceF.gRAIRacNo);
+		DrawF.DrawSimpleTexture(this.TexPT_BG, 0, 0);
+		PubF.Draw_TopBar(3, true, 1, RaceF.gRAIGroup, RaceF.gRAIRacNo);
 	}
 	
 	public virtual void  Draw_Main()
@@ -252,41 +252,41 @@ public MailF() : base()
 	
 	public virtual void  Draw_MailSystem()
 	{
-			int RowNum = ((int)System.Convert.ToInt32(0));
-			int i = ((int)System.Convert.ToInt32(0));
+			int RowNum = 0;
+			int i = 0;
 			
-			Vector4 vPos = DrawF.Draw_NewBox(((int)System.Convert.ToInt32(21)), ((int)System.Convert.ToInt32(60)), ((int)System.Convert.ToInt32(70)), 
-			((int)System.Convert.ToInt32(1050)), ((int)System.Convert.ToInt32(620)), false, string.Empty, false);
+			Vector4 vPos = DrawF.Draw_NewBox(21, 60, 70, 
+			1050, 620, false, string.Empty, false);
 				
 			//Type:
-			ButMailUser = DrawF.Draw_NewButtonDown(((int)System.Convert.ToInt32(1)), ((int)(vPos.x + 20)), ((int)(vPos.y + 20)), 
-			((int)System.Convert.ToInt32(480)), lMDMailUser, false, gMailScreen == 2);
+			ButMailUser = DrawF.Draw_NewButtonDown(1, ((int)(vPos.x + 20)), ((int)(vPos.y + 20)), 
+			480, lMDMailUser, false, gMailScreen == 2);
 			DrawF.DrawButtonDown(TexML_receive_box_btn_1_icon, ((int)(vPos.x + 210)), ((int)(vPos.y + 18)), lMDMailUser);
 				
-			ButMailSystem = DrawF.Draw_NewButtonDown(((int)System.Convert.ToInt32(3)), ((int)(vPos.x + 540)), ((int)(vPos.y + 20)),
-			((int)System.Convert.ToInt32(480)), lMDMailSystem, false, gMailScreen == 1);
+			ButMailSystem = DrawF.Draw_NewButtonDown(3, ((int)(vPos.x + 540)), ((int)(vPos.y + 20)),
+			480, lMDMailSystem, false, gMailScreen == 1);
 			DrawF.DrawButtonDown(this.TexML_receive_box_btn_2_icon, ((int)(vPos.x + 730)), ((int)(vPos.y + 18)), lMDMailSystem);
 				
-			PubF.DrawQty(gMailQty, ((int)System.Convert.ToInt32(439)), ((int)System.Convert.ToInt32(48)), PubF.gDefaultColor, PubF.gTimeElapsed, false, false);
-			PubF.DrawQty(gMailUserQty, ((int)System.Convert.ToInt32(34)), ((int)System.Convert.ToInt32(48)), PubF.gDefaultColor, PubF.gTimeElapsed, false, false);				
+			PubF.DrawQty(gMailQty, 439, 48, PubF.gDefaultColor, PubF.gTimeElapsed, false, false);
+			PubF.DrawQty(gMailUserQty, 34, 48, PubF.gDefaultColor, PubF.gTimeElapsed, false, false);				
 				
 			//Init_LastRect:
-			for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+			for (i = 1; i <= gMASID.length - 1; i++)
 			{
-				ButMASDelete[i] = PubF.ARect(((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)));
-				ButMASDetail[i] = PubF.ARect(((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)));
-				ButMASMail[i] = PubF.ARect(((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(0)));	
+				ButMASDelete[i] = PubF.ARect(0, 0, 0, 0);
+				ButMASDetail[i] = PubF.ARect(0, 0, 0, 0);
+				ButMASMail[i] = PubF.ARect(0, 0, 0, 0);	
 			}
 		
 			//===Display Scrollable Area===
-			this.lScrollDispArea = new Rect(vPos.x + 20, vPos.y + 90, (float)(int)(((int)System.Convert.ToInt32(1030))), (float)(int)(((int)System.Convert.ToInt32(520))));			
+			this.lScrollDispArea = new Rect(vPos.x + 20, vPos.y + 90, 1030, 520);			
 			// Scales the GUI to the device screen while drawing the list, then resets to identity
 			// after EndScrollView so later drawing is unscaled.
-			GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), (float)(int)(((int)System.Convert.ToInt32(1)))));
+			GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 			
 			lScrollPos = GUI.BeginScrollView(this.lScrollDispArea, this.lScrollPos, this.lScrollArea, false, false);
 			
-			for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+			for (i = 1; i <= gMASID.length - 1; i++)
 			{
 				// i is a display rank; the actual record is gMASSortNo[i]. Only rows of the active
 				// tab count toward RowNum, so row positions have no gaps between visible messages.
@@ -297,92 +297,92 @@ public MailF() : base()
 					// Rows are 87 units tall; rows fully above or below the visible window are
 					// skipped, but their hit rects stay zeroed from the reset loop above so they
 					// cannot be tapped.
-					if ((this.lScrollPos.y > ((int)System.Convert.ToInt32(RowNum * 87))))
+					if ((this.lScrollPos.y > (RowNum * 87)))
 					{								
 					}
-					else if ((this.lScrollPos.y + this.lScrollDispArea.height < ((int)System.Convert.ToInt32((RowNum - ((int)System.Convert.ToInt32(1))) * 87))))
+					else if ((this.lScrollPos.y + this.lScrollDispArea.height < ((RowNum - 1) * 87)))
 					{								
 					}
 					else
 					{
-					DrawF.Draw_NewBar(((int)System.Convert.ToInt32(7)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(87 * (RowNum - 1))), ((int)System.Convert.ToInt32(1000)),
-					((int)System.Convert.ToInt32(89)), string.Empty, ((int)System.Convert.ToInt32(4)), true);	
+					DrawF.Draw_NewBar(7, 0, 87 * (RowNum - 1), 1000,
+					89, string.Empty, 4, true);	
 						
-					DrawF.DrawSimpleTexture(this.TexML_box_pic[((int)System.Convert.ToInt32(0))], ((int)System.Convert.ToInt32(48)),
-					((int)System.Convert.ToInt32(11 + 87 * (RowNum - 1))), true);		
+					DrawF.DrawSimpleTexture(this.TexML_box_pic[0], 48,
+					11 + 87 * (RowNum - 1), true);		
 						
-					DrawF.DrawTextScroll(PubF.CStr(RowNum), ((int)System.Convert.ToInt32(9)), ((int)System.Convert.ToInt32(20 + 87 * (RowNum - 1))), 
-					((int)System.Convert.ToInt32(34)), ((int)System.Convert.ToInt32(50)), ((int)System.Convert.ToInt32(1)), ((int)System.Convert.ToInt32(21)), 
-					Color.white, PubF.gDefaultColor, ((int)System.Convert.ToInt32(4)), false);	
+					DrawF.DrawTextScroll(PubF.CStr(RowNum), 9, 20 + 87 * (RowNum - 1), 
+					34, 50, 1, 21, 
+					Color.white, PubF.gDefaultColor, 4, false);	
 						
-					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(1)))
+					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 1)
 					{
 						DrawF.DrawTextScroll((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASTitle[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string)), 
-						((int)System.Convert.ToInt32(140)), ((int)System.Convert.ToInt32(12 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(750)), ((int)System.Convert.ToInt32(45)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(25)), 
-						Color.white, PubF.gDefaultColor, ((int)System.Convert.ToInt32(0)), false);
+						140, 12 + 87 * (RowNum - 1), 
+						750, 45, 0, 25, 
+						Color.white, PubF.gDefaultColor, 0, false);
 					}
 					else
 					{							
 						DrawF.DrawTextScroll((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASTitle[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string)), 
-						((int)System.Convert.ToInt32(140)), ((int)System.Convert.ToInt32(12 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(690)), ((int)System.Convert.ToInt32(45)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(25)), 
-						Color.white, PubF.gDefaultColor, ((int)System.Convert.ToInt32(0)), false);
+						140, 12 + 87 * (RowNum - 1), 
+						690, 45, 0, 25, 
+						Color.white, PubF.gDefaultColor, 0, false);
 					}
 						
-					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(1)))
+					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 1)
 					{
-						DrawF.DrawTextScroll(Boo.Lang.Runtime.RuntimeServices.op_Addition(TxtF.Mail_MailFrom, TxtF.Mail_SystemSend), ((int)System.Convert.ToInt32(140)), 
-						((int)System.Convert.ToInt32(48 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(500)), ((int)System.Convert.ToInt32(50)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(22)), 
-						Color.yellow, PubF.gDefaultColor, ((int)System.Convert.ToInt32(0)), false);
+						DrawF.DrawTextScroll(Boo.Lang.Runtime.RuntimeServices.op_Addition(TxtF.Mail_MailFrom, TxtF.Mail_SystemSend), 140, 
+						48 + 87 * (RowNum - 1), 
+						500, 50, 0, 22, 
+						Color.yellow, PubF.gDefaultColor, 0, false);
 						DrawF.DrawTextScroll(PubF.TimeToRemindTime((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASDateTime[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string))), 
-						((int)System.Convert.ToInt32(686)), 
-						((int)System.Convert.ToInt32(48 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(200)), ((int)System.Convert.ToInt32(50)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(22)), 
-						Color.yellow, PubF.gDefaultColor, ((int)System.Convert.ToInt32(2)), false);
+						686, 
+						48 + 87 * (RowNum - 1), 
+						200, 50, 0, 22, 
+						Color.yellow, PubF.gDefaultColor, 2, false);
 					}
-					else if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(2)))
+					else if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 2)
 					{							
-						DrawF.DrawTextScroll(Boo.Lang.Runtime.RuntimeServices.op_Addition(TxtF.Mail_MailFrom, Boo.Lang.Runtime.RuntimeServices.Coerce(gMASFromUserName[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string))), ((int)System.Convert.ToInt32(140)),
-						((int)System.Convert.ToInt32(48 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(500)), ((int)System.Convert.ToInt32(50)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(22)), 
-						Color.yellow, PubF.gDefaultColor, ((int)System.Convert.ToInt32(0)), false);
+						DrawF.DrawTextScroll(Boo.Lang.Runtime.RuntimeServices.op_Addition(TxtF.Mail_MailFrom, Boo.Lang.Runtime.RuntimeServices.Coerce(gMASFromUserName[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string))), 140,
+						48 + 87 * (RowNum - 1), 
+						500, 50, 0, 22, 
+						Color.yellow, PubF.gDefaultColor, 0, false);
 						DrawF.DrawTextScroll(PubF.TimeToRemindTime((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASDateTime[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])], typeof(string))), 
-						((int)System.Convert.ToInt32(626)), 
-						((int)System.Convert.ToInt32(48 + 87 * (RowNum - 1))), 
-						((int)System.Convert.ToInt32(200)), ((int)System.Convert.ToInt32(50)), ((int)System.Convert.ToInt32(0)), ((int)System.Convert.ToInt32(22)), 
-						Color.yellow, PubF.gDefaultColor, ((int)System.Convert.ToInt32(2)), false);		
+						626, 
+						48 + 87 * (RowNum - 1), 
+						200, 50, 0, 22, 
+						Color.yellow, PubF.gDefaultColor, 2, false);		
 					}
 								
-					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(2)))
+					if (((int)System.Convert.ToInt32(gMASType[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 2)
 						{
-							DrawF.DrawButtonDown(TexML_reply_btn, ((int)System.Convert.ToInt32(850)), 
-							((int)System.Convert.ToInt32(13 + 87 * (RowNum - 1))), 
+							DrawF.DrawButtonDown(TexML_reply_btn, 850, 
+							13 + 87 * (RowNum - 1), 
 							Boo.Lang.Runtime.RuntimeServices.UnboxBoolean(gMDMASMail[i]), true);
 							
 							// Hit rects are in screen space, so the scroll offset is subtracted
 							// and the scroll view's top (about 173 for buttons, 160 for the row)
 							// is added. Button and detail rects are separate because a tap on the
 							// buttons must not also open the row.
-							ButMASMail[i] = PubF.ARect(((int)System.Convert.ToInt32(930)), 
-							((int)(173 + 87 * (RowNum - 1) - lScrollPos.y)), ((int)System.Convert.ToInt32(58)), ((int)System.Convert.ToInt32(58)));
+							ButMASMail[i] = PubF.ARect(930, 
+							((int)(173 + 87 * (RowNum - 1) - lScrollPos.y)), 58, 58);
 						}
 					
-					DrawF.DrawButtonDown(PubF.TexPT_btn_delete2, ((int)System.Convert.ToInt32(920)), 
-					((int)System.Convert.ToInt32(13 + 87 * (RowNum - 1))), 
+					DrawF.DrawButtonDown(PubF.TexPT_btn_delete2, 920, 
+					13 + 87 * (RowNum - 1), 
 					Boo.Lang.Runtime.RuntimeServices.UnboxBoolean(gMDMASDelete[i]), true);
 						
-					ButMASDelete[i] = PubF.ARect(((int)System.Convert.ToInt32(1000)), 
-					((int)(173 + 87 * (RowNum - 1) - lScrollPos.y)), ((int)System.Convert.ToInt32(58)), ((int)System.Convert.ToInt32(58)));
+					ButMASDelete[i] = PubF.ARect(1000, 
+					((int)(173 + 87 * (RowNum - 1) - lScrollPos.y)), 58, 58);
 					
-					ButMASDetail[i] = PubF.ARect(((int)System.Convert.ToInt32(80)), 
-					((int)(160 + 87 * (RowNum - 1) - lScrollPos.y)), ((int)System.Convert.ToInt32(830)), ((int)System.Convert.ToInt32(87)));
+					ButMASDetail[i] = PubF.ARect(80, 
+					((int)(160 + 87 * (RowNum - 1) - lScrollPos.y)), 830, 87);
 					
-					if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(0)))
+					if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 0)
 					{
-						DrawF.DrawSimpleTexture(this.TexML_new, ((int)System.Convert.ToInt32(44)), 
-						((int)System.Convert.ToInt32(8 + 87 * (RowNum - 1))), true);
+						DrawF.DrawSimpleTexture(this.TexML_new, 44, 
+						8 + 87 * (RowNum - 1), true);
 					}	
 							
 					}// 判断是否在滚动区域	
@@ -392,10 +392,10 @@ public MailF() : base()
 			GUI.EndScrollView();
 			
 			//===Display Scrollable Area===		
-			GUI.matrix = Matrix4x4.Scale(new Vector3((float)(int)(((int)System.Convert.ToInt32(1))), (float)(int)(((int)System.Convert.ToInt32(1))), (float)(int)(((int)System.Convert.ToInt32(1)))));
+			GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 			// The content height is set after drawing from this frame's row count, so it takes
 			// effect on the next frame; 88 per row leaves a little slack over the 87-unit pitch.
-			this.lScrollArea.height = (float)(int)(((int)System.Convert.ToInt32(RowNum * 88)));
+			this.lScrollArea.height = RowNum * 88;
 	}
 	
 	
@@ -417,28 +417,28 @@ public MailF() : base()
 			if ((!(isPress)) && ControlF.isMouseUp(PubF.ButAddActionPoint, lPressPos.x, lPressPos.y))
 			{
 				RecoverAPF.Start_RecoverAP();	
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;	
 			}
 			
 			if ((!(isPress)) && ControlF.isMouseUp(PubF.ButAddCredits, lPressPos.x, lPressPos.y))
 			{
-				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_FunctionNotAvailable"), ((int)System.Convert.ToInt32(1)));	
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_FunctionNotAvailable"), 1);	
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
 			
 			if ((!(isPress)) && ControlF.isMouseUp(PubF.ButAddCoin, lPressPos.x, lPressPos.y))
 			{
-				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_FunctionNotAvailable"), ((int)System.Convert.ToInt32(1)));	
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Shop_FunctionNotAvailable"), 1);	
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
 			
 			if ((!(isPress)) && ControlF.isMouseUp(ButBack, lPressPos.x, lPressPos.y))
 			{
 				this.Back_Process();				
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudClose, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
 			
@@ -446,17 +446,17 @@ public MailF() : base()
 			{
 				if (gMailScreen == 1 || gMailScreen == 2)
 				{
-					MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_DeleteAllReadMail"), ((int)System.Convert.ToInt32(2)));
+					MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_DeleteAllReadMail"), 2);
 					this.lConfirmDeleteAll = true;
 				}
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
 			
 			if ((!(isPress)) && PubF.gAllowUserRecover == true && ControlF.isMouseUp(ButFacebook, lPressPos.x, lPressPos.y))
 			{
 				FacebookF.OpenFacebook(LangF.gFacebookLink, LangF.gFacebookAppLink);			
-				SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 				isPress = true;
 			}	
 		}
@@ -464,16 +464,16 @@ public MailF() : base()
 		// Tapping the tab already shown does nothing; switching clears that tab's unread count.
 		if (gMailScreen != 1 && !(isPress) && ControlF.isMouseUp(ButMailSystem, lPressPos.x, lPressPos.y))
 		{
-			MailF.gMailScreen = ((int)System.Convert.ToInt32(1));
-			MailF.gMailQty = ((int)System.Convert.ToInt32(0));
-			SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudClick, SoundF.gSoundVolume, false);
+			MailF.gMailScreen = 1;
+			MailF.gMailQty = 0;
+			SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 			isPress = true;
 		}
-		else if (gMailScreen != ((int)System.Convert.ToInt32(2)) && !(isPress) && ControlF.isMouseUp(ButMailUser, lPressPos.x, lPressPos.y))
+		else if (gMailScreen != 2 && !(isPress) && ControlF.isMouseUp(ButMailUser, lPressPos.x, lPressPos.y))
 		{
-			MailF.gMailScreen = ((int)System.Convert.ToInt32(2));
-			MailF.gMailUserQty = ((int)System.Convert.ToInt32(0));
-			SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudClick, SoundF.gSoundVolume, false);
+			MailF.gMailScreen = 2;
+			MailF.gMailUserQty = 0;
+			SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 			isPress = true;
 		}
 			
@@ -483,15 +483,15 @@ public MailF() : base()
 			// of rows scrolled partly out of view cannot be hit outside it.
 			if (!(isPress) && PubF.CheckInArea(lPressPos, this.lScrollDispArea))
 			{
-				for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+				for (i = 1; i <= gMASID.length - 1; i++)
 				{
 					if (ControlF.isMouseUp((Rect)ButMASDelete[i], lPressPos.x, lPressPos.y))
 					{
 						// i is a display rank, so it is mapped through gMASSortNo to the storage
 						// index before deleting or reading a record.
 						gMailSystemArrNo = ((int)System.Convert.ToInt32(gMASSortNo[i]));
-						DeleteSystemMessage(((int)System.Convert.ToInt32(gMailSystemArrNo)));
-						SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+						DeleteSystemMessage(gMailSystemArrNo);
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						isPress = true;
 						break;
 					}
@@ -502,44 +502,44 @@ public MailF() : base()
 						Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("gMASFromUserID[x]=", System.Convert.ToString(gMASFromUserID[gMailSystemArrNo])));
 						Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition("gMASFromUserName[x]=", System.Convert.ToString(gMASFromUserName[gMailSystemArrNo])));
 						
-						MsgBoxF.Start_InputBox(((int)System.Convert.ToInt32(1)), (long)System.Convert.ToInt64(gMASFromUserID[gMailSystemArrNo]), 
+						MsgBoxF.Start_InputBox(1, (long)System.Convert.ToInt64(gMASFromUserID[gMailSystemArrNo]), 
 						(string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASFromUserName[gMailSystemArrNo], typeof(string)));
 						
-						SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						isPress = true;		
 						break;
 					}
 					else if (!(isPress) && ControlF.isMouseUp((Rect)ButMASDetail[i], lPressPos.x, lPressPos.y))
 					{
-						if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(0)))
+						if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 0)
 						{
                             gMailSystemArrNo = ((int)System.Convert.ToInt32(gMASSortNo[i]));
 							// An unread message flagged with detail 1 fetches its content over the
 							// network instead of showing it locally; the others are marked read
 							// and saved immediately.
-							if (((int)System.Convert.ToInt32(gMASDetail[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(1)))							
+							if (((int)System.Convert.ToInt32(gMASDetail[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 1)							
 							{
 								NetProcessF.gNetProcessStart = true;
 								NetProcessF.gConnectType = "M02";
 							}
 							else
 							{
-                            	if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == ((int)System.Convert.ToInt32(0)))
+                            	if (((int)System.Convert.ToInt32(gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])])) == 0)
                             	{
                                 	gMASStatus[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(gMASSortNo[i])] = 1;                            
-                                	SaveDataF.SaveMailSystemDetail((int)System.Convert.ToInt32(gMailSystemArrNo));
+                                	SaveDataF.SaveMailSystemDetail(gMailSystemArrNo);
                                 	SaveDataF.DataSave();
                             	}
                             	
-                            	if (((int)System.Convert.ToInt32(gMASType[gMailSystemArrNo])) == ((int)System.Convert.ToInt32(1)))
+                            	if (((int)System.Convert.ToInt32(gMASType[gMailSystemArrNo])) == 1)
                             	{
                                 	MsgBoxF.Start_MsgBox(MsgBoxF.StrAddEnter((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASTitle[gMailSystemArrNo], typeof(string))), 
-                                	((int)System.Convert.ToInt32(1)));
+                                	1);
                             	}
                             	else
                             	{
                                 	MsgBoxF.Start_MsgBox(MsgBoxF.StrAddEnter((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASTitle[gMailSystemArrNo], typeof(string))), 
-                                	((int)System.Convert.ToInt32(1)));	
+                                	1);	
                             	}
 							}
 						}
@@ -547,26 +547,26 @@ public MailF() : base()
 						{
 							gMailSystemArrNo = ((int)System.Convert.ToInt32(gMASSortNo[i]));
 							
-							if (((int)System.Convert.ToInt32(gMASType[gMailSystemArrNo])) == ((int)System.Convert.ToInt32(1)))
+							if (((int)System.Convert.ToInt32(gMASType[gMailSystemArrNo])) == 1)
 							{	
 								if (PubF.gAllowUserRecover == true)
 								{							
 									MsgBoxF.Start_MsgBox((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASText[gMailSystemArrNo], typeof(string)), 
-									((int)System.Convert.ToInt32(16)));
+									16);
 								}
 								else
 								{
 									MsgBoxF.Start_MsgBox((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASText[gMailSystemArrNo], typeof(string)), 
-									((int)System.Convert.ToInt32(1)));
+									1);
 								}
 							}
 							else
 							{
 								MsgBoxF.Start_MsgBox(MsgBoxF.StrAddEnter((string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASTitle[gMailSystemArrNo], typeof(string))), 
-								((int)System.Convert.ToInt32(1)));	
+								1);	
 							}
 						}
-						SoundF.SoundPlay(((int)System.Convert.ToInt32(0)), SoundF.AudSelect, SoundF.gSoundVolume, false);
+						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						isPress = true;
 						break;
 					}
@@ -577,7 +577,7 @@ public MailF() : base()
 		//================================Public Area
 		if (!(isPress) && ControlF.isMouseUp(PubF.ButWater, lPressPos.x, lPressPos.y))
 		{
-			PubF.gWaterInterval = ((int)System.Convert.ToInt32(250));
+			PubF.gWaterInterval = 250;
 			PubF.gWaterLeft = ((int)lPressPos.x);
 			PubF.gWaterTop = ((int)lPressPos.y);
 			isPress = true;	
@@ -599,7 +599,7 @@ public MailF() : base()
 			this.lMDMailUser = ControlF.isMouseDown(ButMailUser, lPressPos.x, lPressPos.y);
 			this.lMDMailSystem = ControlF.isMouseDown(ButMailSystem, lPressPos.x, lPressPos.y);
 			
-			for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+			for (i = 1; i <= gMASID.length - 1; i++)
 			{
 				gMDMASDetail[i] = false;
 				gMDMASDelete[i] = false;
@@ -608,7 +608,7 @@ public MailF() : base()
 			
 			if (PubF.CheckInArea(lPressPos, this.lScrollDispArea))
 			{							
-				for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+				for (i = 1; i <= gMASID.length - 1; i++)
 				{
 					gMDMASDelete[i] = ControlF.isMouseDown((Rect)ButMASDelete[i], lPressPos.x, lPressPos.y);
 					gMDMASMail[i] = ControlF.isMouseDown((Rect)ButMASMail[i], lPressPos.x, lPressPos.y);	
@@ -652,9 +652,9 @@ public MailF() : base()
 
 		SaveDataF.getMailSystemList();
 
-		for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+		for (i = 1; i <= gMASID.length - 1; i++)
 		{
-			SaveDataF.getMailSystemDetail((int)System.Convert.ToInt32(i));
+			SaveDataF.getMailSystemDetail(i);
 		}
 		
 		MailF.SortMailSystem();		
@@ -667,14 +667,14 @@ public MailF() : base()
 	/// </summary>
 	public static void SortMailSystem()
 	{
-		int i = ((int)System.Convert.ToInt32(0));
-		int j = ((int)System.Convert.ToInt32(0));
+		int i = 0;
+		int j = 0;
 		string lString1 = string.Empty;
 		string lString2 = string.Empty;
-		int InsertNum = ((int)System.Convert.ToInt32(0));		
+		int InsertNum = 0;		
 
 		//clear sorting first
-		for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+		for (i = 1; i <= gMASID.length - 1; i++)
 		{
 			// Zero means "slot free" for the collision walk below, which is why no message may be
 			// stored at index 0.
@@ -684,12 +684,12 @@ public MailF() : base()
 		// Each message's rank is 1 plus the count of others with a later date string, capped at
 		// the last index, so the newest lands in slot 1. With dates "b", "c", "a" in slots 1..3,
 		// slot 2 ranks 1, slot 1 ranks 2 and slot 3 ranks 3, giving gMASSortNo = [_, 2, 1, 3].
-		for (i = ((int)System.Convert.ToInt32(1)); i <= gMASID.length - 1; i++)
+		for (i = 1; i <= gMASID.length - 1; i++)
 		{
 			lString1 = (string)Boo.Lang.Runtime.RuntimeServices.Coerce(gMASDateTime[i], typeof(string));
-			InsertNum = ((int)System.Convert.ToInt32(1));
+			InsertNum = 1;
 			
-			for (j = ((int)System.Convert.ToInt32(1)); j <= gMASID.length - 1; j++)
+			for (j = 1; j <= gMASID.length - 1; j++)
 			{
 				if (i != j)
 				{
@@ -698,7 +698,7 @@ public MailF() : base()
 					// Dates are compared as plain strings, so the order is only chronological when
 					// every stored date string has the same fixed-width, most-significant-first
 					// layout.
-					if (lString1.CompareTo(lString2) < 0 && InsertNum < ((int)System.Convert.ToInt32(gMASID.length - 1)))
+					if (lString1.CompareTo(lString2) < 0 && InsertNum < (gMASID.length - 1))
 					{
 						InsertNum++;
 					}
@@ -709,7 +709,7 @@ public MailF() : base()
 			// next free slot; if every slot up to the end is taken, the last slot is overwritten.
 			while (!Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gMASSortNo[InsertNum], 0))
 			{					
-				if (InsertNum < ((int)System.Convert.ToInt32(gMASID.length - 1)))
+				if (InsertNum < (gMASID.length - 1))
 				{
 					InsertNum++;
 				}
@@ -751,23 +751,23 @@ public MailF() : base()
 	public static void PushMailSystem()
 	{
 		//Init
-		gMASID.Push(System.Convert.ToInt32(0));
-		gMASSortNo.Push(System.Convert.ToInt32(0));
+		gMASID.Push(0);
+		gMASSortNo.Push(0);
 		gMASDateTime.Push(string.Empty);
-		gMASType.Push(System.Convert.ToInt32(0));
+		gMASType.Push(0);
 		gMASTitle.Push(string.Empty);
-		gMASDetail.Push(System.Convert.ToInt32(0));
+		gMASDetail.Push(0);
 		gMASText.Push(string.Empty);
-		gMASFromUserID.Push(System.Convert.ToInt32(0));
+		gMASFromUserID.Push(0);
 		gMASFromUserName.Push(string.Empty);
-		gMASStatus.Push(System.Convert.ToInt32(0));
+		gMASStatus.Push(0);
 	
 		gMDMASDelete.Push(false);
-		ButMASDelete.Push(new Rect((float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0)))));
+		ButMASDelete.Push(new Rect(0, 0, 0, 0));
 		gMDMASDetail.Push(false);
-		ButMASDetail.Push(new Rect((float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))))); 
+		ButMASDetail.Push(new Rect(0, 0, 0, 0)); 
 		gMDMASMail.Push(false);
-		ButMASMail.Push(new Rect((float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))), (float)(int)(((int)System.Convert.ToInt32(0))))); 
+		ButMASMail.Push(new Rect(0, 0, 0, 0)); 
 	}
 	
 	/// <summary>
@@ -777,9 +777,9 @@ public MailF() : base()
 	/// </summary>
 	public static void DeleteSystemMessage(int lArrNo)
 	{
-        if (((int)System.Convert.ToInt32(lArrNo)) > 0)
+        if (lArrNo > 0)
         {
-            MailF.DeleteMailSystem((int)System.Convert.ToInt32(lArrNo));            
+            MailF.DeleteMailSystem(lArrNo);            
             SaveDataF.SaveMailSystemList();
             SaveDataF.DataSave();
             SortMailSystem();
@@ -794,7 +794,7 @@ public MailF() : base()
             }
             else
             {
-                MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_NoReadMail"), ((int)System.Convert.ToInt32(1)));
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("Mail_NoReadMail"), 1);
             }
         }
 	}
@@ -806,24 +806,24 @@ public MailF() : base()
 	/// </summary>
 	public static void DeleteMailSystem(int lArrNo)
 	{
-		SaveDataF.DeleteMailSystemDetail((int)System.Convert.ToInt32(lArrNo));
-		gMASID.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASSortNo.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASDateTime.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASType.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASTitle.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASDetail.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASText.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASFromUserID.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASFromUserName.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMASStatus.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
+		SaveDataF.DeleteMailSystemDetail(lArrNo);
+		gMASID.RemoveAt(lArrNo);
+		gMASSortNo.RemoveAt(lArrNo);
+		gMASDateTime.RemoveAt(lArrNo);
+		gMASType.RemoveAt(lArrNo);
+		gMASTitle.RemoveAt(lArrNo);
+		gMASDetail.RemoveAt(lArrNo);
+		gMASText.RemoveAt(lArrNo);
+		gMASFromUserID.RemoveAt(lArrNo);
+		gMASFromUserName.RemoveAt(lArrNo);
+		gMASStatus.RemoveAt(lArrNo);
 		
-		gMDMASDelete.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		ButMASDelete.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMDMASDetail.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		ButMASDetail.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		gMDMASMail.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
-		ButMASMail.RemoveAt(((int)System.Convert.ToInt32(lArrNo)));
+		gMDMASDelete.RemoveAt(lArrNo);
+		ButMASDelete.RemoveAt(lArrNo);
+		gMDMASDetail.RemoveAt(lArrNo);
+		ButMASDetail.RemoveAt(lArrNo);
+		gMDMASMail.RemoveAt(lArrNo);
+		ButMASMail.RemoveAt(lArrNo);
 	}
 
 	/// <summary>
@@ -837,13 +837,13 @@ public MailF() : base()
 		
 		// Walks backwards so that RemoveAt shifting later entries down does not skip the next
 		// candidate.
-		for (i = gMASID.length - 1; i >= ((int)System.Convert.ToInt32(1)); i--)
+		for (i = gMASID.length - 1; i >= 1; i--)
 		{
 			// Only read messages (status 1) of the tab currently shown are removed; unread ones
 			// and the other tab are kept.
 			if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gMASType[i], gMailScreen) && Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gMASStatus[i], 1))
 			{				
-				MailF.DeleteMailSystem((int)System.Convert.ToInt32(i));
+				MailF.DeleteMailSystem(i);
 				lFlag = true;
 			}
 		}
@@ -852,7 +852,7 @@ public MailF() : base()
 	
 	public virtual void  Back_Process()
 	{
-		LoadingBoxF.BackScene(((int)System.Convert.ToInt32(1)));		
+		LoadingBoxF.BackScene(1);		
 	}
 	
 	public virtual void  Main()
