@@ -400,7 +400,6 @@ public partial class MainF : MonoBehaviour {
 	}
 
 	public virtual void Draw_BottomNo() {
-		bool isEnglish = true;
 		int i;
 	
 		// Shows only during the running status with the normal camera, while the leader is short
@@ -423,7 +422,7 @@ public partial class MainF : MonoBehaviour {
 					// Names that CheckisEnglish accepts are cut to 9 characters to fit the box.
 					// Others are drawn whole. Each is drawn twice, black offset by 3,2 under
 					// white, to give a shadow.
-					if (PubF.CheckisEnglish(RaceF.gRAC_HOR_Name[RunV.gRacRunSortHor[i]]) == isEnglish) {
+					if (PubF.CheckisEnglish(RaceF.gRAC_HOR_Name[RunV.gRacRunSortHor[i]])) {
 						DrawF.DrawText(PubF.Left(RaceF.gRAC_HOR_Name[RunV.gRacRunSortHor[i]],9),74+(i-1)*113,647,108,41,new Vector3(0.8f,0.8f,1),Color.black, PubF.gDefaultColor,4, false);
 						DrawF.DrawText(PubF.Left(RaceF.gRAC_HOR_Name[RunV.gRacRunSortHor[i]],9),71+(i-1)*113,645,108,41,new Vector3(0.8f,0.8f,1),Color.white, PubF.gDefaultColor,4, false);
 					} else {

@@ -4,7 +4,6 @@ public partial class MainF : MonoBehaviour
 {
     public virtual void Draw_BetInfo()
     {
-        bool lTrue = true;
         int lLeft = 5, lHorseNo = 0, lHorseNo2 = 0;
         bool lHasBetWin = false, lHasBetPlace = false, lHasBetQ = false, lHasBetPQ = false, lHasBetWrong = false;
 
@@ -50,7 +49,7 @@ public partial class MainF : MonoBehaviour
 
             // The bar covers the full 1280 width at y 688 and is drawn before any tag so the tags
             // sit on top of it.
-            if (lHasBetWin == lTrue || lHasBetPlace == lTrue || lHasBetQ == lTrue || lHasBetPQ == lTrue)
+            if (lHasBetWin || lHasBetPlace || lHasBetQ || lHasBetPQ)
             {
                 DrawF.DrawSimpleTexture(TexRB_bottom_bar_960x32, 0, 688, 1280,32);
             }
@@ -58,7 +57,7 @@ public partial class MainF : MonoBehaviour
             // Layout runs left to right from x 5. A tag takes 34, each horse number 32, and each
             // group ends with a 5 gap. Three win bets give 5 + 34 + 3*32 + 5 = 140 as the start of
             // the next group.
-            if (lHasBetWin == lTrue)
+            if (lHasBetWin)
             {
                 DrawF.DrawSimpleTexture(TexRB_bet_tag_W, lLeft, 688);
 
@@ -71,7 +70,7 @@ public partial class MainF : MonoBehaviour
                         // otherwise it is drawn steadily.
                         if (RunV.gRacRunSortHor[1] == lHorseNo)
                         {
-                            if (lShrinkOn == lTrue)
+                            if (lShrinkOn)
                                 Draw_HorseNo(lLeft, 688, lHorseNo, true);
                         }
                         else
@@ -84,7 +83,7 @@ public partial class MainF : MonoBehaviour
                 lLeft += 5;
             }
 
-            if (lHasBetPlace == lTrue)
+            if (lHasBetPlace)
             {
                 // Later groups start only if lLeft is still at or below 866, leaving room for a
                 // tag and some numbers before the right edge. When skipped, lLeft still gains its
@@ -102,7 +101,7 @@ public partial class MainF : MonoBehaviour
                             // positions.
                             if (RunV.gRacRunSortHor[1] == lHorseNo || RunV.gRacRunSortHor[2] == lHorseNo || RunV.gRacRunSortHor[3] == lHorseNo)
                             {
-                                if (lShrinkOn == lTrue)
+                                if (lShrinkOn)
                                     Draw_HorseNo(lLeft, 688, lHorseNo, true);
                             }
                             else
@@ -123,7 +122,7 @@ public partial class MainF : MonoBehaviour
             // Quinella numbers are drawn in two passes: first the pair now running first and
             // second, which blinks, then every other pair drawn steadily. The paying pair
             // therefore always sits right after the Q tag.
-            if (lHasBetQ == lTrue)
+            if (lHasBetQ)
             {
                 if (lLeft <= 866)
                 {
@@ -140,14 +139,14 @@ public partial class MainF : MonoBehaviour
                                 if ((RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[2] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[1] == lHorseNo2 && RunV.gRacRunSortHor[2] == lHorseNo))
                                 {
-                                    if (lShrinkOn == lTrue)
+                                    if (lShrinkOn)
                                         Draw_HorseNo(lLeft, 688, lHorseNo, true);
                                     // Each pair takes 24 for the first number and 35 more for the
                                     // second plus a gap, 59 in all. The space is advanced even
                                     // while the blink hides the numbers, so the layout does not
                                     // shift.
                                     lLeft += 24;
-                                    if (lShrinkOn == lTrue)
+                                    if (lShrinkOn)
                                         Draw_HorseNo(lLeft, 688, lHorseNo2, true);
                                     lLeft += 35;
                                 }
@@ -185,7 +184,7 @@ public partial class MainF : MonoBehaviour
 
             // Place-quinella pays when both horses of the pair are among the top three. The test
             // below lists the first/second, second/third and first/third pairings, each both ways.
-            if (lHasBetPQ == lTrue)
+            if (lHasBetPQ)
             {
                 if (lLeft <= 866)
                 {
@@ -205,10 +204,10 @@ public partial class MainF : MonoBehaviour
                                     (RunV.gRacRunSortHor[1] == lHorseNo && RunV.gRacRunSortHor[3] == lHorseNo2) ||
                                     (RunV.gRacRunSortHor[3] == lHorseNo && RunV.gRacRunSortHor[1] == lHorseNo2))
                                 {
-                                    if (lShrinkOn == lTrue)
+                                    if (lShrinkOn)
                                         Draw_HorseNo(lLeft, 688, lHorseNo, true);
                                     lLeft += 24;
-                                    if (lShrinkOn == lTrue)
+                                    if (lShrinkOn)
                                         Draw_HorseNo(lLeft, 688, lHorseNo2, true);
 
                                     lLeft += 35;
@@ -258,9 +257,7 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public virtual void Draw_HorseNo(int lLeft, int lTop, int lHorseNo, bool lDrawBall)
     {
-        bool lTrue = true;
-
-        if (lDrawBall == lTrue)
+        if (lDrawBall)
             DrawF.DrawSimpleTexture(RaceCardF.TexMM_tag[lHorseNo], lLeft, lTop);
 
         DrawF.DrawSimpleTexture(RaceCardF.TexMM_No[lHorseNo], lLeft + 2, lTop - 1);
@@ -273,11 +270,9 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public virtual void Display_RacTime()
     {
-        bool lTrue = true;
-
         if (RunV.gRacStatus == (int)Pub.St.DisplayRacing)
         if (RunV.gRacRunResult[1] > 0)
-        if (RunV.gRacUserControlHorse > 0 && RunV.gRacControlView == lTrue)
+        if (RunV.gRacUserControlHorse > 0 && RunV.gRacControlView)
         {
             // Each text is drawn twice: a dark copy at +1, +1 first, then the coloured copy over
             // it, giving a drop shadow. Swapping the order would put the shadow on top.
@@ -295,7 +290,7 @@ public partial class MainF : MonoBehaviour
         {
             // In control view with a player horse, the player's own clock and sectionals are shown
             // instead of the race leader's.
-            if (RunV.gRacUserControlHorse > 0 && RunV.gRacControlView == lTrue)
+            if (RunV.gRacUserControlHorse > 0 && RunV.gRacControlView)
             {
                 lTotalTimeStr = RunF.DispRacTime(RunV.gRacRunUserTime, 2);
                 DrawF.DrawText(lTotalTimeStr, 1041, 91, 200, 100, new Vector3(1.4f, 1.4f, 1), Color.black, Color.white, 2);
