@@ -10,7 +10,6 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public virtual void getViewerCam_Churchill()
     {
-        bool bool1 = true;
         // This runs before anything reads lCCHorSortNo, and every branch below indexes gRacRunHor
         // with that value.
         FindHorVerFrontHorse(1200);
@@ -207,9 +206,8 @@ public partial class MainF : MonoBehaviour
                             lCCViewFrustum = 25;
                             lCCSecond = 4;
                             lCCStatus = 27;
-                            // bool1 is always true here, so this checks that lLast400 is set. When
-                            // it is, the hold time drops to 0.
-                            if (lLast400 == bool1)
+                            // This checks that lLast400 is set. When it is, the hold time drops to 0.
+                            if (lLast400)
                             {
                                 lCCSecond = 0;
                             }
@@ -401,9 +399,8 @@ public partial class MainF : MonoBehaviour
                             lCCViewFrustum = 25;
                             lCCSecond = 4;
                             lCCStatus = 27;
-                            // bool1 is always true, so this is the same lLast400 check as in case
-                            // 7.
-                            if (lLast400 == bool1)
+                            // This is the same lLast400 check as in case 7.
+                            if (lLast400)
                             {
                                 lCCSecond = 0;
                             }
@@ -458,7 +455,6 @@ public partial class MainF : MonoBehaviour
     /// </summary>
     public virtual void getViewerCam_LongChamp()
     {
-        bool bool1 = true;
         FindHorVerFrontHorse(1200);
         // The default position is set again on every call. This undoes any fixed starting position
         // left from an earlier call before the branches below decide again.
@@ -637,8 +633,8 @@ public partial class MainF : MonoBehaviour
                 lCCViewFrustum = 15;
                 lCCSecond = 3;
                 lCCStatus = 26;
-                // bool1 is always true, so lLast400 alone decides whether the hold time becomes 0.
-                if (lLast400 == bool1)
+                // lLast400 alone decides whether the hold time becomes 0.
+                if (lLast400)
                 {
                     lCCSecond = 0;
                 }
@@ -650,7 +646,7 @@ public partial class MainF : MonoBehaviour
                 lCCViewFrustum = 25;
                 lCCSecond = 3;
                 lCCStatus = 27;
-                if (lLast400 == bool1)
+                if (lLast400)
                 {
                     lCCSecond = 0;
                 }

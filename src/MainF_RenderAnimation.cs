@@ -12,7 +12,6 @@ public partial class MainF : MonoBehaviour
 	/// </summary>
 	public void ShatinScr_RenderAll()
 	{
-		System.Boolean lTrue = true;
 		int lRaceNo = new int();
 		// This flag is set to true just before it is tested, so the per-horse block below always
 		// runs when this method is called.
@@ -20,7 +19,7 @@ public partial class MainF : MonoBehaviour
 		// This must run before the loop, because the loop reads lHorsePos and lHorseRot for every
 		// runner.
 		CalHorsePos();
-		if (lGetOnlineValue == lTrue)
+		if (lGetOnlineValue)
 		{
 			lRaceNo = 1;
 			// Runners are numbered from 1 to gNoofRacingHorse inclusive, so slot 0 of every
@@ -63,7 +62,7 @@ public partial class MainF : MonoBehaviour
 			}
 			SoundControl();
 		}
-		if (RunV.gRacControlView == lTrue)
+		if (RunV.gRacControlView)
 		{
 			// The camera only bobs once the player's horse has covered some distance. Before that,
 			// lScreenUpDown keeps whatever value it last had.
@@ -166,14 +165,14 @@ public partial class MainF : MonoBehaviour
 					// gRacLastDistance[10]. Any other distance uses gRacLastDistance[4].
 					if (!(RunV.gRacDistance < 2000) && !(RunV.gRacDistance > 2400))
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 60000))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 60000))
 						{
 							lGateHide = true;
 						}
 					}
 					else
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 						{
 							lGateHide = true;
 						}
@@ -186,14 +185,14 @@ public partial class MainF : MonoBehaviour
 					// 20000.
 					if (!(RunV.gRacDistance < 1650) && !(RunV.gRacDistance > 2400))
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 20000))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 20000))
 						{
 							lGateHide = true;
 						}
 					}
 					else
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 						{
 							lGateHide = true;
 						}
@@ -204,14 +203,14 @@ public partial class MainF : MonoBehaviour
 				{
 					if (!(RunV.gRacDistance < 1650) && !(RunV.gRacDistance > 2000))
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 60000))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[10] - 60000))
 						{
 							lGateHide = true;
 						}
 					}
 					else
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 						{
 							lGateHide = true;
 						}
@@ -224,14 +223,14 @@ public partial class MainF : MonoBehaviour
 					// rather than the last-distance one.
 					if (!(RunV.gRacDistance <= 2000))
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[10] - 60000))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[10] - 60000))
 						{
 							lGateHide = true;
 						}
 					}
 					else
 					{
-						if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+						if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 						{
 							lGateHide = true;
 						}
@@ -246,7 +245,7 @@ public partial class MainF : MonoBehaviour
 					{
 						if (!(RunV.gRacDistance < 2400))
 						{
-							if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
+							if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
 							{
 								lGateHide = true;
 							}
@@ -258,14 +257,14 @@ public partial class MainF : MonoBehaviour
 						{
 							if (!(RunV.gRacDistance < 1600))
 							{
-								if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
+								if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
 								{
 									lGateHide = true;
 								}
 							}
 							else
 							{
-								if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+								if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 								{
 									lGateHide = true;
 								}
@@ -279,14 +278,14 @@ public partial class MainF : MonoBehaviour
 							{
 								if (!(RunV.gRacDistance < 1800))
 								{
-									if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
+									if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacFirstDistance[4]))
 									{
 										lGateHide = true;
 									}
 								}
 								else
 								{
-									if (RunV.gGateOpen == lTrue && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
+									if (RunV.gGateOpen && !(RunV.gRacRunHor[RunV.gRacRunSortHor[1]] <= RunV.gRacLastDistance[4]))
 									{
 										lGateHide = true;
 									}
@@ -297,7 +296,7 @@ public partial class MainF : MonoBehaviour
 					break;
 				}
 			}
-			if (lGateHide == lTrue)
+			if (lGateHide)
 			{
 				GameObject.Destroy(gGateObject);
 			}
@@ -310,14 +309,13 @@ public partial class MainF : MonoBehaviour
 	/// </summary>
 	public void ChangeAnimationAction(int lHorseNo)
 	{
-		System.Boolean lTrue = true;
 		// The ready clips are started only once, when the gate delay for this horse drops below
 		// 30. After that, gRacRunActionStaring switches the method to the in-race branch for good.
 		if (!RunV.gRacRunActionStaring[lHorseNo])
 		{
 			if (RunV.gRacRunActionStatus[lHorseNo] == 0)
 			{
-				if (lGateDelateOK == lTrue && RunV.gRacRunGateDelate[lHorseNo] < 30)
+				if (lGateDelateOK && RunV.gRacRunGateDelate[lHorseNo] < 30)
 				{
 					gRunHorseAnimator[lHorseNo].CrossFade("HorseReady", 0, 0);
 					gRunJockeyAnimator[lHorseNo].CrossFade("JockeyReady", 0, 0);
@@ -327,7 +325,7 @@ public partial class MainF : MonoBehaviour
 				}
 				else
 				{
-					if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[9]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[13]) == lTrue)
+					if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[9]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[13]))
 					{
 						// The idle variations are used only while lGateDelateCount is below 2000.
 						// A new one is picked only after the random interval has elapsed.
@@ -398,7 +396,7 @@ public partial class MainF : MonoBehaviour
 			{
 				if (RunV.gRacRunActionStatus[lHorseNo] == 1)
 				{
-					if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) == lTrue)
+					if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]))
 					{
 						RunV.gRacRunActionStatus[lHorseNo] = 2;
 					}
@@ -407,7 +405,7 @@ public partial class MainF : MonoBehaviour
 				{
 					if (RunV.gRacRunActionStatus[lHorseNo] == 2)
 					{
-						if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[9]) == lTrue)
+						if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[9]))
 						{
 							RunV.gRacRunActionStatus[lHorseNo] = 0;
 						}
@@ -630,9 +628,9 @@ public partial class MainF : MonoBehaviour
 				// (action 8) and the jockey is in whip clip 9 or 11.
 				if (!(RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunActionFinishDistance[lHorseNo]))
 				{
-					if (RunV.gRacRunActionFinish[lHorseNo] == false && PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[8]) == lTrue)
+					if (RunV.gRacRunActionFinish[lHorseNo] == false && PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[8]))
 					{
-						if (PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[9]) == lTrue || PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[11]) == lTrue)
+						if (PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[9]) || PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[11]))
 						{
 							gRunHorseAnimator[lHorseNo].SetInteger("HorseAction", RunV.gRacRunActionFinishNo[lHorseNo]);
 							gRunJockeyAnimator[lHorseNo].SetInteger("JockeyAction", RunV.gRacRunActionFinishNo[lHorseNo]);
@@ -648,9 +646,9 @@ public partial class MainF : MonoBehaviour
 					// Past gRacRunDistance[4], the whip cycle runs. The first frame past that
 					// point forces the run clip and sets gRacRunActionLast400, so the reset
 					// happens only once.
-					if (!(RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[4]) && (RunV.gRacRunActionLast400[lHorseNo] == lTrue || RunV.gRacRunActionStatus[lHorseNo] == 0))
+					if (!(RunV.gRacRunHor[lHorseNo] <= RunV.gRacRunDistance[4]) && (RunV.gRacRunActionLast400[lHorseNo] || RunV.gRacRunActionStatus[lHorseNo] == 0))
 					{
-						if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], "Finish" + PubF.CStr(RunV.gRacRunActionFinishNo[lHorseNo])) == lTrue)
+						if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], "Finish" + PubF.CStr(RunV.gRacRunActionFinishNo[lHorseNo])))
 						{
 							gRunHorseAnimator[lHorseNo].CrossFade(RunV.gRunHorseAction[8], 0, 0);
 							gRunJockeyAnimator[lHorseNo].CrossFade(RunV.gRunJockeyAction[8], 0, 0);
@@ -694,7 +692,7 @@ public partial class MainF : MonoBehaviour
 							{
 								if (RunV.gRacRunActionStatus[lHorseNo] == 1)
 								{
-									if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]) == lTrue)
+									if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]))
 									{
 										RunV.gRacRunActionStatus[lHorseNo] = 2;
 									}
@@ -719,7 +717,7 @@ public partial class MainF : MonoBehaviour
 									{
 										if (RunV.gRacRunActionStatus[lHorseNo] == 3)
 										{
-											if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]) == lTrue)
+											if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]))
 											{
 												RunV.gRacRunActionStatus[lHorseNo] = 4;
 											}
@@ -764,7 +762,7 @@ public partial class MainF : MonoBehaviour
 						{
 							if (RunV.gRacRunActionStatus[lHorseNo] == 1)
 							{
-								if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]) == lTrue)
+								if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[RunV.gRacRunHorseLastActionNo[lHorseNo]]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[RunV.gRacRunJockeyLastActionNo[lHorseNo]]))
 								{
 									RunV.gRacRunActionStatus[lHorseNo] = 2;
 								}
@@ -773,7 +771,7 @@ public partial class MainF : MonoBehaviour
 							{
 								if (RunV.gRacRunActionStatus[lHorseNo] == 2)
 								{
-									if (RunV.gRacRunHorseActionNo[lHorseNo] == 1 && PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[8]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[8]) == lTrue)
+									if (RunV.gRacRunHorseActionNo[lHorseNo] == 1 && PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[8]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[8]))
 									{
 										// Code 81 asks the animators to move from the run clip (8)
 										// to clip 1. The last action numbers are set to 1, so
@@ -786,7 +784,7 @@ public partial class MainF : MonoBehaviour
 									}
 									else
 									{
-										if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[1]) == lTrue && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[1]) == lTrue)
+										if (PubF.CheckAnimationisPlay(gRunHorseAnimator[lHorseNo], RunV.gRunHorseAction[1]) && PubF.CheckAnimationisPlay(gRunJockeyAnimator[lHorseNo], RunV.gRunJockeyAction[1]))
 										{
 											RunV.gRacRunActionStatus[lHorseNo] = 0;
 										}

@@ -58,8 +58,7 @@ public partial class MainF : MonoBehaviour
 	/// </summary>
 	public virtual void SoundControl()
 	{
-		bool flag = true;
-		if (RunV.gRacControlView == flag)
+		if (RunV.gRacControlView)
 		{
 			lLastPeopleSoundHorNo = RunV.gRacUserControlHorse;
 		}
