@@ -10,12 +10,11 @@ public partial class MainScrF : MonoBehaviour {
 	/// </summary>
 	public virtual void  Draw_Ability (String lTitle, int lAbility, int lNewAbility, int lMaxAbility, int lAbilityFlag, int lLeft, int lTop, bool lScroll = false)
 	{
-		bool  _scroll = true;
 		int lABLeft = 100;
 		if (!(lScroll)) {
 			lABLeft = 110;
 		}
-		if (lScroll == _scroll) {
+		if (lScroll) {
 			DrawF.DrawTextScroll(lTitle, lLeft, lTop, 100, 40, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		}
 		else {
@@ -24,7 +23,7 @@ public partial class MainScrF : MonoBehaviour {
 		}
 		// The change animation runs only when lAbilityFlag is 1. Otherwise the new grade is drawn
 		// statically even if it changed.
-		if (PubF.isAbilityChange(lAbility, lNewAbility) == _scroll && lAbilityFlag == 1) {
+		if (PubF.isAbilityChange(lAbility, lNewAbility) && lAbilityFlag == 1) {
 			// Mode 1 flashes the old grade with alpha lGradeDisplayColourZ. Mode 2 shrinks in the
 			// new grade. Any other mode value draws no icon during a change.
 			if (lGradeDisplayMode == 1) {
@@ -54,19 +53,18 @@ int)(lLeft + lABLeft)), ((int)(lTop - 3)), lScroll);
 	/// </summary>
 	public virtual void  Draw_Fit (String lTitle, int lFit, int lNewFit, int lFitNo, int lLeft, int lTop, bool lDisplayWord = true, bool lScroll = false)
 	{
-		bool  _scroll = true;
 		int lABLeft = 90;
 		if (!(lScroll)) {
 			lABLeft = 100;
 		}
-		if (lScroll == _scroll) {
+		if (lScroll) {
 			DrawF.DrawTextScroll(lTitle, lLeft, lTop, 100, 40, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		}
 		else {
 			DrawF.DrawText(lTitle, lLeft, ((int)(lTop + 3)), 100, 35, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 			);
 		}
-		if (PubF.isFitChange(lFit, lNewFit) == _scroll) {
+		if (PubF.isFitChange(lFit, lNewFit)) {
 			if (lGradeDisplayMode == 1) {
 				GUI.color = new Color(1, 1, 1, lGradeDisplayColourZ);
 				DrawF.DrawSimpleTexture(PubF.getFitTex(lFit), ((           //Grade Change method 1 (Flash alpha)
@@ -84,8 +82,8 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		}
 		DrawArrowTex(((int)(lLeft + 75)), lTop, lFit, lNewFit, lScroll);
 		Draw_SpeedPowerBar(((int)(lLeft + 190)), lTop, ((int)3), lFit, lNewFit, lScroll);
-		if (lDisplayWord == _scroll) {
-			if (lScroll == _scroll) {
+		if (lDisplayWord) {
+			if (lScroll) {
 				if (lFitNo == 0) {
 					DrawF.DrawTextScroll(TxtF.Horse_FitUp, ((int)(lLeft + 190)), lTop, 320, 40, 0, 20, Color.white, PubF.gDefaultColor, 4, false);
 				}
@@ -240,7 +238,6 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 	/// </summary>
 	public virtual void  Draw_HorseTraining ()
 	{
-		bool  _true = true;
 		int lNum = 0;
 		Vector4 lBox2 = DrawF.Draw_NewBox(2, 128, 70, 340, 568, false, string.Empty, false);
 		// Refreshes the training preview before the list is drawn in the same frame.
@@ -276,7 +273,7 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		gHorseTrainingScrollArea.height = 440;
 		DrawF.Draw_New_Separate(1, ((int)lBox2.x), ((int)(lBox2.y + 345)), 342, false);
 		// Training types 1 and 2 offer solo/partner and normal/hard choices.
-		if (lTrainButtonOn == _true && (gTrainingNew_Train == 1 || gTrainingNew_Train == 2)) {
+		if (lTrainButtonOn && (gTrainingNew_Train == 1 || gTrainingNew_Train == 2)) {
 			ButNewTrain_Single = DrawF.DrawButtonDown(TexMA_btn_train_single, ((int)(lBox2.x + 20)), ((int)(lBox2.y + 365)), lMDNewTrain_Single);
 			if (gTrainingNew_SingleDouble == 1) {
 				DrawF.Draw_HighLight(((int)(lBox2.x + 20)), ((int)(lBox2.y + 365)), 150, 53, lMDNewTrain_Single, false);
@@ -303,7 +300,7 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 			DrawF.DrawText(TxtF.TrainingNew_Hard, ((int)(lBox2.x + 175)), ((int)(lBox2.y + 430)), 150, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4
 			);
 		}
-		else if (lTrainButtonOn == _true && gTrainingNew_Train == 8) {
+		else if (lTrainButtonOn && gTrainingNew_Train == 8) {
 			ButNewTrain_Single = DrawF.DrawButtonDown(TexMA_btn_train_relax, ((int)(lBox2.x + 20)), ((int)(lBox2.y + 365)), lMDNewTrain_Single);
 			if (gTrainingNew_SingleDouble == 1) {
 				DrawF.Draw_HighLight(((int)(lBox2.x + 20)), ((int)(lBox2.y + 365)), 150, 53, lMDNewTrain_Single, false);
@@ -348,7 +345,7 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		DrawF.Draw_New_Separate(1, ((int)lBox2.x), ((int)(lBox2.y + 480)), 342, false);           //Overall new drawing
 		// Confirm is only active once a training type is chosen (not 0). The tutorial steps 10 and
 		// 18 make it flash.
-		if (lTrainButtonOn == _true && gTrainingNew_Train != 0) {
+		if (lTrainButtonOn && gTrainingNew_Train != 0) {
 			ButNewTrain_Confirm = DrawF.Draw_NewButtonDown(((int)(int)10), ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm, ((PubF.gNewUser == 10) || (PubF.gNewUser == 18)), PubF.gTimeElapsed
 			);
 		}
@@ -356,7 +353,7 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 			DrawF.Draw_NewButtonDown(((int)(int)13), ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm);
 			ButNewTrain_Confirm = new Rect(0, 0, 0, 0);
 		}
-		if (lTrainButtonOn == _true) {
+		if (lTrainButtonOn) {
 			// The hints button flashes on tutorial steps 9 and 17.
 			ButNewTrain_Hints = DrawF.DrawButtonDown(TexMA_btn_train_suggestion, ((int)(lBox2.x + 175)), ((int)(lBox2.y + 500)), lMDNewTrain_Hints, ((PubF.gNewUser == 9) || (PubF.gNewUser == 17)), PubF.gTimeElapsed
 		);
@@ -376,8 +373,7 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 	/// </summary>
 	public virtual void  Draw_TrainingButton (int x, int lLeft, int lTop, int lWidth, bool lTrainButtonOn, int lHeaderX, int lHeaderY, int lPosY)
 	{
-		bool  _true = true;
-		if (lTrainButtonOn == _true) {
+		if (lTrainButtonOn) {
 			DrawF.Draw_NewButtonDown(((int)(int)3), ((int)(lLeft + 20)), ((int)(int)lTop), lWidth, lMDNewTrain_Train[x], true, x == gTrainingNew_Train
 			);
 			DrawF.DrawButtonDown(TexTR_btn_training[x], ((int)(lLeft + 17)), ((int)(lTop - 5)), 62, 62, lMDNewTrain_Train[x], true);

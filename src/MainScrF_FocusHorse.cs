@@ -192,7 +192,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void ChangeFocusHorse(int lHorseNo)
 	{
-		bool refresh = true;
 		// Everything inside needs more than one entry in gHORID. With one or zero entries the else
 		// branch hides all three stall models and blanks every label.
 		if (PubF.gHORID.length > 1)
@@ -241,9 +240,9 @@ public partial class MainScrF : MonoBehaviour
 			{
 				ObjHorseHPmodel.SetActive(true);
 			}
-			// Because refresh is always true, this means the history is rebuilt only when the
-			// focus or the info tab changed, and only on detail screen 2.
-			if (changed == refresh && gHorseDetailScreen == 2)
+			// The history is rebuilt only when the focus or the info tab changed, and only on
+			// detail screen 2.
+			if (changed && gHorseDetailScreen == 2)
 			{
 				PrepareHorseHistory();
 			}

@@ -10,7 +10,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void Draw_HorseDetail()
 	{
-		bool isTrue = true;
 		int posY = 0;
 		int posX = 0;
 		int grade = 0;
@@ -154,7 +153,7 @@ public partial class MainScrF : MonoBehaviour
 		{
 			DrawF.DrawSimpleTexture(PubF.TexLC_memu_stamp_3, (int)(boxPos.x + 20), (int)(boxPos.y + 10));
 		}
-		else if (RaceF.CheckHorseRegister(gSelectHorseNo) == isTrue)
+		else if (RaceF.CheckHorseRegister(gSelectHorseNo))
 		{
 			DrawF.DrawSimpleTexture(PubF.TexLC_memu_stamp_2, (int)(boxPos.x + 20), (int)(boxPos.y + 10));
 		}
@@ -223,7 +222,7 @@ public partial class MainScrF : MonoBehaviour
 			posY += 35;
 			// Only after a finished hospital visit, the snapshot values (gOld_*) are compared with
 			// the current stats. Only stats that changed get a row, so the list length varies.
-			if (gTrainingNew_Hospital_Result == isTrue && gTrainingNew_Hospital == 0)
+			if (gTrainingNew_Hospital_Result && gTrainingNew_Hospital == 0)
 			{
 				PubF.Draw_Line(1, 16, posY - 1, 553);
 				// Each changed row draws the old-to-new value with its bar. The third argument of

@@ -7,7 +7,6 @@ public partial class MainScrF : MonoBehaviour
   // 特訓-吃好吃的
 	public virtual void  Draw_HorseEat (){
 
-		bool lEat=true;
 
 		// All positions below are offsets from the box origin in NBoxData.x and NBoxData.y. Moving
 		// the box moves every row, as long as these offsets stay in step between the active and
@@ -17,8 +16,8 @@ public partial class MainScrF : MonoBehaviour
 		//好吃的
 		getEatChange();//值改變
 		
-		// lEat is always true, so this branch depends only on lEatButtonOn.
-		if(lEatButtonOn==lEat)
+		// This branch depends only on lEatButtonOn.
+		if(lEatButtonOn)
 		{
 			// A value of 6 for the selected horse replaces the special-point progress with food 6
 			// in the top slot. gSelectHorseNo must be a valid index into gHORSpecialTrain1.
@@ -150,7 +149,7 @@ public partial class MainScrF : MonoBehaviour
 		DrawF.Draw_New_Separate(1,(int)NBoxData.x,(int)(NBoxData.y+443),342,false);
 
 		//告訴馬他今天要吃什麼
-		if(lEatButtonOn==lEat && gTrainingNew_Eat!=0 )
+		if(lEatButtonOn && gTrainingNew_Eat!=0 )
 		{//較短文字, 較亮
 			// The confirm button is live only when the panel is active and a food has been chosen
 			// (gTrainingNew_Eat not 0). Otherwise its rect is zeroed, so no hit area is recorded
@@ -161,7 +160,7 @@ public partial class MainScrF : MonoBehaviour
       DrawF.Draw_NewButtonDown(14,(int)(NBoxData.x+20),(int)(NBoxData.y+500),150,PubF.gEatCredits,lMDNewEat_Confirm,(PubF.gNewUser==13||PubF.gNewUser==21),PubF.gTimeElapsed);
 			ButNewEat_Confirm=new Rect(0,0,0,0);
 		}
-		if(lEatButtonOn==lEat)
+		if(lEatButtonOn)
 		{
       // The hints button pulses when gNewUser is 12 or 20, and the confirm button when it is 13 or
       // 21.

@@ -8,14 +8,13 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
     /// </summary>
     public virtual  void  InitHorseItem(bool lFirst)
 	{
-		bool True = true;
 		bool IsChage = false;
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHA, PubF.gHORHA[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHA, PubF.gHORHA[gSelectHorseNo])))))
 		{
 			gSelectItemHA = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHA[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectLineColour, PubF.gHORLineColor[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectLineColour, PubF.gHORLineColor[gSelectHorseNo])))))
 		{
 			gSelectLineColour = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]);
 			// The rope texture is rebuilt only when the line colour itself changes.
@@ -24,7 +23,7 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 			PrepareFaceTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), gSelectLineColour);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectFaceColour1, PubF.gHORMarkColor1[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectFaceColour1, PubF.gHORMarkColor1[gSelectHorseNo])))))
 		{
 			gSelectFaceColour1 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]);
 			// lSelectFacePart drops to 0 when face colour 1 is 0 and is 1 for any other value.
@@ -34,68 +33,68 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 			PrepareFaceTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]));
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHB, PubF.gHORHB[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHB, PubF.gHORHB[gSelectHorseNo])))))
 		{
 			gSelectItemHB = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHB[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHC, PubF.gHORHC[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHC, PubF.gHORHC[gSelectHorseNo])))))
 		{
 			gSelectItemHC = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHC[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHD, PubF.gHORHD[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHD, PubF.gHORHD[gSelectHorseNo])))))
 		{
 			gSelectItemHD = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHD[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHE, PubF.gHORHE[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHE, PubF.gHORHE[gSelectHorseNo])))))
 		{
 			gSelectItemHE = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHE[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHF, PubF.gHORHF[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHF, PubF.gHORHF[gSelectHorseNo])))))
 		{
 			gSelectItemHF = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHF[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHG, PubF.gHORHG[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHG, PubF.gHORHG[gSelectHorseNo])))))
 		{
 			gSelectItemHG = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHG[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHH, PubF.gHORHH[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHH, PubF.gHORHH[gSelectHorseNo])))))
 		{
 			gSelectItemHH = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHH[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHI, PubF.gHORHI[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHI, PubF.gHORHI[gSelectHorseNo])))))
 		{
 			gSelectItemHI = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHI[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHJ, PubF.gHORHJ[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHJ, PubF.gHORHJ[gSelectHorseNo])))))
 		{
 			gSelectItemHJ = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHJ[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHK, PubF.gHORHK[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHK, PubF.gHORHK[gSelectHorseNo])))))
 		{
 			gSelectItemHK = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHK[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHL, PubF.gHORHL[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHL, PubF.gHORHL[gSelectHorseNo])))))
 		{
 			gSelectItemHL = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHL[gSelectHorseNo]);
 			IsChage = true;
 		}
-		if (((lFirst == True) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectLegColour, PubF.gHORHLColor[gSelectHorseNo])))))
+		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectLegColour, PubF.gHORHLColor[gSelectHorseNo])))))
 		{
 			gSelectLegColour = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHLColor[gSelectHorseNo]);
 			PrepareLegTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHLColor[gSelectHorseNo]));
 			IsChage = true;
 		}
-		if(IsChage == True) {PrepareTempHorseItemTexture();}
+		if(IsChage) {PrepareTempHorseItemTexture();}
 		// gChangeItem is cleared whether or not anything changed.
 		gChangeItem = 0;
 	}
@@ -130,9 +129,8 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 	
 	public virtual  System.String getDispHorseName(System.String lName)
 	{
-		bool True = true;
 		System.String lDispName = System.String.Empty;
-		if (PubF.CheckisEnglish(lName) == True)
+		if (PubF.CheckisEnglish(lName))
 		{
 			// English names longer than 10 characters are capped at 26 and split into two lines of
 			// 13 by AdjuctEngName. A 20-character name therefore shows as two lines, while a
@@ -170,7 +168,6 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 		int Select1 = 0;
 		int Select2 = 0;
 		int BPos = 0;
-		bool Chage = true;
 		int Weather = 0;
 		int Time = 1;
 		int Mark1Color = gSelectFaceColour1;
@@ -180,11 +177,10 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 		int LineColor = gSelectLineColour;
 		int NoA = gSelectItemHA;
 		int NoD = gSelectItemHD;
-		bool IColor = true;
 		System.Object lBaseTexture = PubF.gHORTexture[gSelectHorseNo];
 		// The saved base texture is coerced to Texture2D before the cast below.
 		if ((!(lBaseTexture is UnityEngine.Texture2D))) {lBaseTexture = Boo.Lang.Runtime.RuntimeServices.Coerce(lBaseTexture, typeof(UnityEngine.Texture2D));}
-		TexHorseItem = ((UnityEngine.Texture2D)(PubF.Prepare_HorseTexture(lHorsType, lSex, lPhase, Select1, Select2, BPos, Chage, Weather, Time, Mark1Color, Mark2Color, PatternNo, PatternColor, LineColor, NoA, NoD, IColor, ((UnityEngine.Texture2D)(lBaseTexture)), gSelectItemHE, gSelectItemHF, gSelectItemHG, gSelectItemHH, gSelectItemHI, gSelectItemHJ, gSelectItemHK, gSelectItemHL, gSelectLegColour, gSelectItemHC)));
+		TexHorseItem = ((UnityEngine.Texture2D)(PubF.Prepare_HorseTexture(lHorsType, lSex, lPhase, Select1, Select2, BPos, true, Weather, Time, Mark1Color, Mark2Color, PatternNo, PatternColor, LineColor, NoA, NoD, true, ((UnityEngine.Texture2D)(lBaseTexture)), gSelectItemHE, gSelectItemHF, gSelectItemHG, gSelectItemHH, gSelectItemHI, gSelectItemHJ, gSelectItemHK, gSelectItemHL, gSelectLegColour, gSelectItemHC)));
 		ObjHorseRanchRenderer.GetComponent<UnityEngine.Renderer>().material.mainTexture = TexHorseItem;
 		// Material slot 1 takes the hair texture, indexed by the horse's saved hair value.
 		ObjHorseRanchRenderer.GetComponent<UnityEngine.Renderer>().materials[1].SetTexture("_MainTex", PubF.TexIR_HorseHair[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHair[gSelectHorseNo])]);
