@@ -474,7 +474,6 @@ public partial class MainScrF : MonoBehaviour {
 					int topset = 0;
 					int hat = 0;
 					int trimming = 0;
-					bool enableFlag = true;
 					int horseLineNo = 0;
 					int horseMaskNo = 1;
 					int horseMarkColor = RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[firstHorse]);
@@ -484,7 +483,6 @@ public partial class MainScrF : MonoBehaviour {
 					int horseNoseColor = RuntimeServices.UnboxInt32(PubF.gHORLineColor[firstHorse]);
 					int equipment_a = RuntimeServices.UnboxInt32(PubF.gHORHA[firstHorse]);
 					int equipment_d = RuntimeServices.UnboxInt32(PubF.gHORHD[firstHorse]);
-					bool userEquip = true;
 					object baseTexture = PubF.gHORTexture[firstHorse];
 					// Stable data comes in as untyped boxed values, so the texture is coerced
 					// before the cast below.
@@ -494,14 +492,13 @@ public partial class MainScrF : MonoBehaviour {
 					}
 					// The coat is drawn with fixed defaults (gender 0, face 0, mask 1). Only the
 					// markings, nose colour and equipment come from the chosen stable entry.
-					TexTrainHorse[1] = PubF.Prepare_HorseTexture(gender, faceNo, socks, topset, hat, trimming, enableFlag, horseLineNo, horseMaskNo, horseMarkColor, horseMarkPatternColor, horseMarkling, horseMarklingColor, horseNoseColor, equipment_a, equipment_d, userEquip, (Texture2D)baseTexture, RuntimeServices.UnboxInt32(PubF.gHORHE[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHF[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHG[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHH[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHI[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHJ[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHK[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHL[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHLColor[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHC[firstHorse]));
+					TexTrainHorse[1] = PubF.Prepare_HorseTexture(gender, faceNo, socks, topset, hat, trimming, true, horseLineNo, horseMaskNo, horseMarkColor, horseMarkPatternColor, horseMarkling, horseMarklingColor, horseNoseColor, equipment_a, equipment_d, true, (Texture2D)baseTexture, RuntimeServices.UnboxInt32(PubF.gHORHE[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHF[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHG[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHH[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHI[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHJ[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHK[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHL[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHLColor[firstHorse]), RuntimeServices.UnboxInt32(PubF.gHORHC[firstHorse]));
 					int gender2 = 0;
 					int faceNo2 = 0;
 					int socks2 = 0;
 					int topset2 = 0;
 					int hat2 = 0;
 					int trimming2 = 0;
-					bool enableFlag2 = true;
 					int horseLineNo2 = 0;
 					int horseMaskNo2 = 1;
 					int horseMarkColor2 = RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[secondHorse]);
@@ -511,13 +508,12 @@ public partial class MainScrF : MonoBehaviour {
 					int horseNoseColor2 = RuntimeServices.UnboxInt32(PubF.gHORLineColor[secondHorse]);
 					int equipment_a2 = RuntimeServices.UnboxInt32(PubF.gHORHA[secondHorse]);
 					int equipment_d2 = RuntimeServices.UnboxInt32(PubF.gHORHD[secondHorse]);
-					bool userEquip2 = true;
 					object baseTexture2 = PubF.gHORTexture[secondHorse];
 					if (!(baseTexture2 is Texture2D))
 					{
 						baseTexture2 = RuntimeServices.Coerce(baseTexture2, typeof(Texture2D));
 					}
-					TexTrainHorse[2] = PubF.Prepare_HorseTexture(gender2, faceNo2, socks2, topset2, hat2, trimming2, enableFlag2, horseLineNo2, horseMaskNo2, horseMarkColor2, horseMarkPatternColor2, horseMarkling2, horseMarklingColor2, horseNoseColor2, equipment_a2, equipment_d2, userEquip2, (Texture2D)baseTexture2, RuntimeServices.UnboxInt32(PubF.gHORHE[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHF[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHG[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHH[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHI[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHJ[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHK[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHL[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHLColor[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHC[secondHorse]));
+					TexTrainHorse[2] = PubF.Prepare_HorseTexture(gender2, faceNo2, socks2, topset2, hat2, trimming2, true, horseLineNo2, horseMaskNo2, horseMarkColor2, horseMarkPatternColor2, horseMarkling2, horseMarklingColor2, horseNoseColor2, equipment_a2, equipment_d2, true, (Texture2D)baseTexture2, RuntimeServices.UnboxInt32(PubF.gHORHE[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHF[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHG[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHH[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHI[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHJ[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHK[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHL[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHLColor[secondHorse]), RuntimeServices.UnboxInt32(PubF.gHORHC[secondHorse]));
 					gInitTraingObject = true;
 				}
 				lRunHorseRenderer[1].GetComponent<Renderer>().material.mainTexture = TexTrainHorse[1];

@@ -144,14 +144,13 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual  void CheckMsgBoxResult()
 	{
-		bool rHIT = true;
-		if (NetProcessF.gConnectRetry == rHIT)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
 		// Retire and born are checked before the else-chain, so a retire confirmation can be
 		// handled in the same frame as any of the other flags.
-		if (lConfirmRetire == rHIT)
+		if (lConfirmRetire)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -167,7 +166,7 @@ public partial class MainScrF : MonoBehaviour
 				lConfirmRetire = false;
 			}
 		}
-		if (lConfirmBorn == rHIT)
+		if (lConfirmBorn)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -181,7 +180,7 @@ public partial class MainScrF : MonoBehaviour
 		}
 		else
 		{
-			if (lConfirmReturnHorse == rHIT)
+			if (lConfirmReturnHorse)
 			{
 				if (MsgBoxF.gMessageMode == 0)
 				{
@@ -194,7 +193,7 @@ public partial class MainScrF : MonoBehaviour
 			}
 			else
 			{
-				if (lConfirmCheckBetting == rHIT)
+				if (lConfirmCheckBetting)
 				{
 					if (MsgBoxF.gMessageMode == 0)
 					{
@@ -205,7 +204,7 @@ public partial class MainScrF : MonoBehaviour
 				}
 				else
 				{
-					if (lConfirmRestart == rHIT)
+					if (lConfirmRestart)
 					{
 						if (MsgBoxF.gMessageMode == 0)
 						{
@@ -218,7 +217,7 @@ public partial class MainScrF : MonoBehaviour
 					}
 					else
 					{
-						if (lConfirmQuit == rHIT)
+						if (lConfirmQuit)
 						{
 							if (MsgBoxF.gMessageMode == 0)
 							{
@@ -231,7 +230,7 @@ public partial class MainScrF : MonoBehaviour
 						}
 						else
 						{
-							if (gChangeColorConfirm == rHIT)
+							if (gChangeColorConfirm)
 							{
 								if (MsgBoxF.gMessageMode == 0)
 								{
@@ -240,7 +239,7 @@ public partial class MainScrF : MonoBehaviour
 							}
 							else
 							{
-								if (lConfirmInputComment == rHIT)
+								if (lConfirmInputComment)
 								{
 									// The comment dialog uses InputCodeF instead of the message
 									// box, so completion is detected by the input panel closing.
@@ -249,7 +248,7 @@ public partial class MainScrF : MonoBehaviour
 										// A request is prepared only when the text was changed and
 										// differs from the stored comment of the selected horse,
 										// so an unchanged comment is not sent again.
-										if ((InputCodeF.gInputChange == rHIT) && (!RuntimeServices.EqualityOperator(InputCodeF.gShowInputResult, PubF.gHORComment[gSelectHorseNo])))
+										if ((InputCodeF.gInputChange) && (!RuntimeServices.EqualityOperator(InputCodeF.gShowInputResult, PubF.gHORComment[gSelectHorseNo])))
 										{
 											gHorseComment = InputCodeF.gShowInputResult;
 											PrepareHorseComment();
@@ -259,7 +258,7 @@ public partial class MainScrF : MonoBehaviour
 								}
 								else
 								{
-									if (lConfirmAddBornSpace == rHIT)
+									if (lConfirmAddBornSpace)
 									{
 										if (MsgBoxF.gMessageMode == 0)
 										{
@@ -284,7 +283,7 @@ public partial class MainScrF : MonoBehaviour
 									}
 									else
 									{
-										if (lConfirmInputPublicMsg == rHIT)
+										if (lConfirmInputPublicMsg)
 										{
 											if (!(InputCodeF.gShowInputCode))
 											{
@@ -306,7 +305,7 @@ public partial class MainScrF : MonoBehaviour
 											// the next close continues the chain. After 225 the
 											// step jumps to 23, the race button step in
 											// CheckNewUserButton.
-											if ((gConfirmNewUser == rHIT) && (MsgBoxF.gMessageMode == 0))
+											if ((gConfirmNewUser) && (MsgBoxF.gMessageMode == 0))
 											{
 												if (PubF.gNewUser == 222)
 												{
@@ -384,7 +383,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual  void Draw_Main()
 	{
-		bool lMX2 = true;
 		PubF.Draw_TopBar(2, true, 1, RaceF.gRAIGroup, RaceF.gRAIRacNo);
 		if (!(lTrainingProcess))
 		{
@@ -482,7 +480,7 @@ public partial class MainScrF : MonoBehaviour
 				else
 				{
 					ButHorseRace = DrawF.DrawButtonDown(TexMA_menu_btn_2, 717, 650, lMDHorseRace, PubF.gNewUser == 23, PubF.gTimeElapsed);
-					if (lRegisterButtonTick == lMX2)
+					if (lRegisterButtonTick)
 					{
 						DrawF.DrawButtonDown(PubF.TexMA_menu_btn_tick, 767, 650, 60, 60, lMDHorseRace);
 					}

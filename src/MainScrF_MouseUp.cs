@@ -13,7 +13,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		bool trueValue = true;
 		int i = default(int);
 		// The release position is read once here, and every hit test below uses this same point.
 		lPressPos = ControlF.MouseUpEvent();
@@ -26,7 +25,7 @@ public partial class MainScrF : MonoBehaviour
 		{
 			// While a training run is in progress, this close button is the only stable control
 			// that can react. Zeroing the finish time ends the wait.
-			if (!isPress && lTrainingProcess == trueValue && ControlF.isMouseUp(ButTrainingClose, lPressPos.x, lPressPos.y))
+			if (!isPress && lTrainingProcess && ControlF.isMouseUp(ButTrainingClose, lPressPos.x, lPressPos.y))
 			{
 				lRanchFinishTime = 0;
 				SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -195,7 +194,7 @@ public partial class MainScrF : MonoBehaviour
 						// visible scroll area, so rows scrolled out of view can't be hit.
 						while (i < ButCupList_StartRace.length)
 						{
-							if (PubF.CheckInArea(lPressPos, gHorseDetailCupScrollDispArea) == trueValue && ControlF.isMouseUp((Rect)ButCupList_StartRace[i], lPressPos.x, lPressPos.y))
+							if (PubF.CheckInArea(lPressPos, gHorseDetailCupScrollDispArea) && ControlF.isMouseUp((Rect)ButCupList_StartRace[i], lPressPos.x, lPressPos.y))
 							{
 								Debug.Log("ButCupList_StartRace=" + i);
 								// The chosen row's group, count, race number and server number are
@@ -219,7 +218,7 @@ public partial class MainScrF : MonoBehaviour
 				{
 					// Training buttons scroll, so the tap must fall inside the visible area before
 					// any of them is tested.
-					if (!isPress && PubF.CheckInArea(lPressPos, gHorseTrainingScrollDispArea) == trueValue)
+					if (!isPress && PubF.CheckInArea(lPressPos, gHorseTrainingScrollDispArea))
 					{
 						i = 1;
 						while (i < ButNewTrain_Train.Length)
@@ -348,7 +347,7 @@ public partial class MainScrF : MonoBehaviour
 					}
 					else if (lSelectItem == 2)
 					{
-						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea) == trueValue)
+						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea))
 						{
 							i = 1;
 							while (i < ButShirtColour.Length)
@@ -393,7 +392,7 @@ public partial class MainScrF : MonoBehaviour
 								i++;
 							}
 						}
-						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea) == trueValue)
+						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea))
 						{
 							i = 1;
 							while (i < ButShirtColour.Length)
@@ -461,7 +460,7 @@ public partial class MainScrF : MonoBehaviour
 								i++;
 							}
 						}
-						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea) == trueValue)
+						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea))
 						{
 							i = 1;
 							while (i < ButShirtColour.Length)
@@ -647,7 +646,7 @@ public partial class MainScrF : MonoBehaviour
 								i++;
 							}
 						}
-						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea) == trueValue)
+						if (!isPress && PubF.CheckInArea(lPressPos, lShirtScrollDispArea))
 						{
 							i = 1;
 							while (i < ButShirtColour.Length)
@@ -1305,7 +1304,7 @@ public partial class MainScrF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			if (!isPress && PubF.CheckInArea(lPressPos, lEventScrollDispArea) == trueValue)
+			if (!isPress && PubF.CheckInArea(lPressPos, lEventScrollDispArea))
 			{
 				i = 1;
 				// Gift rows run from 1 below the gMDEVT_GiftGet count and only count inside the

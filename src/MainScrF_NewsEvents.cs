@@ -104,13 +104,12 @@ public partial class MainScrF : MonoBehaviour
 
 	public virtual void Draw_SelectRaceType()
 	{
-		bool BuyHorse = true;
 		DrawF.Draw_Dark_BG();
 		Vector4 tv4 = DrawF.Draw_NewBox(2, 602, 318, true);
 		ButSelectRaceType = PubF.ARect(((int) (tv4.z)), ((int) (tv4.w)), 46, 46);
-		// BuyHorse is always true, so the world race button is live only when lRegisterButtonOn is
-		// true; otherwise a dark, non-clickable texture is drawn.
-		if (lRegisterButtonOn == BuyHorse)
+		// The world race button is live only when lRegisterButtonOn is true; otherwise a dark,
+		// non-clickable texture is drawn.
+		if (lRegisterButtonOn)
 			ButWorldRace = DrawF.DrawButtonDown(((Texture) (TexMA_btn_world_game)), ((int) (tv4.x + 50)), ((int) (tv4.y + 50)), lMDWorldRace, PubF.gNewUser == 24, PubF.gTimeElapsed);
 		else
 			DrawF.DrawSimpleTexture(((Texture) (TexMA_btn_world_game_dark)), ((int) (tv4.x + 50)), ((int) (tv4.y + 50)));

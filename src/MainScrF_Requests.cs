@@ -560,7 +560,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void  getTrainingChange()
 	{
-		bool lChangeOn = true;
 		lHorseChange_Weight = 0;
 		lHorseChange_AllowTrain = 0;
 		lHorseChange_MinDistance = 0;
@@ -581,7 +580,7 @@ public partial class MainScrF : MonoBehaviour
 		lHorseChange_CounterClock = 0;
 		lHorseChange_Period = AsString(PubF.gHORPeriod[gSelectHorseNo]);
 		// When the button is off, or the horse's status is 3 or more, the preview stays all zero.
-		if (lTrainButtonOn == lChangeOn)
+		if (lTrainButtonOn)
 		{
 			if (PubF.CheckHorseStatus(AsString(PubF.gHORPeriod[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORAge[gSelectHorseNo])) < 3)
 			{
@@ -794,7 +793,6 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void  getEatChange()
 	{
-		bool lChangeOn = true;
 		lHorseChange_Weight = 0;
 		lHorseChange_AllowTrain = 0;
 		lHorseChange_MinDistance = 0;
@@ -814,7 +812,7 @@ public partial class MainScrF : MonoBehaviour
 		lHorseChange_Clockwise = 0;
 		lHorseChange_CounterClock = 0;
 		lHorseChange_Period = AsString(PubF.gHORPeriod[gSelectHorseNo]);
-		if (lEatButtonOn == lChangeOn)
+		if (lEatButtonOn)
 		{
 			if (PubF.CheckHorseStatus(AsString(PubF.gHORPeriod[gSelectHorseNo]), RuntimeServices.UnboxInt32(PubF.gHORAge[gSelectHorseNo])) < 3)
 			{

@@ -3,8 +3,6 @@ using UnityEngine;
 public partial class MainScrF : MonoBehaviour {
 
   virtual public void RandomHorseAnimation() {
-     bool lFinal0 = true;
-
      // Nothing is animated unless gHORID has more than one entry.
      if (PubF.gHORID.length > 1) {
          for (int i = 1; i <= 3; i++) {
@@ -34,7 +32,7 @@ public partial class MainScrF : MonoBehaviour {
                                  // Below 90, once "StablesLittleTired" is playing, parameter 111
                                  // is set to lead it out; state 3 only clears to 0 when
                                  // "StablesIdleA" is playing.
-                                 if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i], "StablesLittleTired") == lFinal0)
+                                 if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i], "StablesLittleTired"))
                                      lStableHorseAnimator[i].SetInteger("StableHorse", 111);
                              } else {
                                  gAnimatorPlay[i] = 0;
@@ -46,7 +44,7 @@ public partial class MainScrF : MonoBehaviour {
                              // This overrides the speed set at the top of the loop for this frame
                              // only, because the speed is reset on every call.
                              lStableHorseAnimator[i].speed = (float)0.3;
-                             if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i], "StablesLittleTired") == lFinal0)
+                             if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i], "StablesLittleTired"))
                                      lStableHorseAnimator[i].SetInteger("StableHorse", 111);
                          } else
                              gAnimatorPlay[i] = 0;
@@ -60,7 +58,7 @@ public partial class MainScrF : MonoBehaviour {
                          // consumed once used.
                          gAnimatorActionNo[i] = gAnimatorNextActionNo[i];
                          gAnimatorNextActionNo[i] = 0;
-                     } else if (gAnimatorTounch == lFinal0 && i == 1) {
+                     } else if (gAnimatorTounch && i == 1) {
                          gAnimatorTounch = false;
                          // Touch only affects slot 1 and picks action 3, 4 or 5; the flag is
                          // cleared, so one touch gives one reaction.
@@ -80,12 +78,12 @@ public partial class MainScrF : MonoBehaviour {
                  } else if (gAnimatorPlay[i] == 1) {
                      // Once the requested clip is playing, the parameter goes back to 0 so the
                      // clip does not repeat and the horse returns to idle.
-                     if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i] , "StablesIdle" + gAnimatorActionNo[i]) == lFinal0) {
+                     if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i] , "StablesIdle" + gAnimatorActionNo[i])) {
                          lStableHorseAnimator[i].SetInteger("StableHorse", 0);
                          gAnimatorPlay[i] = 2;
                      }
                  } else if (gAnimatorPlay[i] == 2) {
-                     if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i] , "StablesIdleA") == lFinal0) {
+                     if (PubF.CheckAnimationisPlay(lStableHorseAnimator[i] , "StablesIdleA")) {
                          // Action 9 can only come from the queued action, since the touch and
                          // random ranges stop at 8; its return to idle ends the training process.
                          if (gAnimatorActionNo[i] == 9) 

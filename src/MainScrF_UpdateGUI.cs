@@ -173,16 +173,14 @@ public partial class MainScrF : MonoBehaviour
 	/// </summary>
 	public virtual void  Update(){
 
-		bool bTrue = true;
-
 		ChangeFocusHorse(gSelectHorseNo);
 		// The start flag is cleared before TrainingStart so the start runs only once. Later frames
 		// go through the lTrainingProcess branch instead.
-		if (gTrainingActionStart == bTrue){
+		if (gTrainingActionStart){
 			gTrainingActionStart = false;
 			TrainingStart(gSelectHorseNo,gSelectTrainingNo);
 		}
-		else if (lTrainingProcess == bTrue)
+		else if (lTrainingProcess)
 			{
 			Training_SetCamera();
 			TrainingRun(gSelectHorseNo,gSelectTrainingNo);
@@ -199,7 +197,7 @@ public partial class MainScrF : MonoBehaviour
 		}
 
 		// Stable Camera : Control Foucs and Position
-		if (gUpdateStableCam == bTrue){
+		if (gUpdateStableCam){
 			// A one-shot camera snap to the selected horse's slot, with no easing. It only applies
 			// when a horse is selected, because horse number 0 is skipped.
 			gUpdateStableCam = false;
@@ -347,8 +345,6 @@ public partial class MainScrF : MonoBehaviour
 	/// message box and its result, then network polling, and input is handled last.
 	/// </summary>
 	public virtual void  OnGUI(){
-		bool bTrue = true;
-
 		// PubF.gTimeElapsed is kept in milliseconds and set here in OnGUI. Update reads it for the
 		// grade fade, and the race and betting countdown below uses it too.
 		PubF.gTimeElapsed = Time.deltaTime * 1000;
@@ -365,7 +361,7 @@ public partial class MainScrF : MonoBehaviour
 		else{
 			//`Race Result
 			if (PubF.gHORID.length > 1){
-				if (lTrainingProcess != bTrue){
+				if (!lTrainingProcess){
 					if (gSelectHorseInfo == 1) // Mode Attribue
 						Draw_HorseDetail();
 					// In training, shop, eat and hospital modes, the detail panel is drawn after
@@ -411,7 +407,7 @@ public partial class MainScrF : MonoBehaviour
 				// race and betting checks. Only one of them runs per frame.
 				if (gMainScreen == 0){
 					// if WorldRaceResult show, don't goto network process
-					if (gWorldRaceResultOn == bTrue){
+					if (gWorldRaceResultOn){
 						// Switching to the result screen also leaves screen 0, so no network
 						// request starts while the result is shown.
 						gMainScreen = 4;
@@ -446,7 +442,7 @@ public partial class MainScrF : MonoBehaviour
 				}
 			}
 			// World Race Finish GC008 --> go To HorseResult Screen
-			else if (PubF.gNewUser == 29 && gWorldRaceResultOn == bTrue){
+			else if (PubF.gNewUser == 29 && gWorldRaceResultOn){
 				// The new-user step moves from 29 to 30 here, so this branch runs only once.
 				PubF.gNewUser = 30;
 				gMainScreen = 4;
@@ -461,7 +457,7 @@ public partial class MainScrF : MonoBehaviour
 			// it passes.
 			MouseMove();
 			// Check New User Class
-			if (CheckNewUserButton() == bTrue){
+			if (CheckNewUserButton()){
 				// Check Mouse_Down and keep Object No
 				MouseDown();
 				// Check Mouse_Up and accept Object No

@@ -577,8 +577,7 @@ public class MsgBoxF : MonoBehaviour
 	}
 
 	public static bool  MouseMove (){
-		bool lHoverOnButton = false;
-		return lHoverOnButton;
+		return false;
 	}
 
 	public static void  Update (){
