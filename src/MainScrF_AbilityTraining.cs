@@ -18,7 +18,7 @@ public partial class MainScrF : MonoBehaviour {
 			DrawF.DrawTextScroll(lTitle, lLeft, lTop, 100, 40, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		}
 		else {
-			DrawF.DrawText(lTitle, lLeft, ((int)(lTop + 3)), 100, 35, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
+			DrawF.DrawText(lTitle, lLeft, lTop + 3, 100, 35, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 			);
 		}
 		// The change animation runs only when lAbilityFlag is 1. Otherwise the new grade is drawn
@@ -29,23 +29,23 @@ public partial class MainScrF : MonoBehaviour {
 			if (lGradeDisplayMode == 1) {
 				GUI.color = new Color(1, 1, 1, lGradeDisplayColourZ);
 				DrawF.DrawSimpleTexture(PubF.getAbilityTex(lAbility, lAbilityFlag), ((           //Grade Change method 1 (Flash alpha)
-int)(lLeft + lABLeft)), ((int)(lTop - 3)), lScroll);
+int)(lLeft + lABLeft)), lTop - 3, lScroll);
 				// Restores the colour so the alpha does not carry into later GUI draws.
 				GUI.color = PubF.gDefaultColor;
 			}
 			else if (lGradeDisplayMode == 2) {
 				DrawF.DrawTextureShrink(PubF.getAbilityTex(lNewAbility, lAbilityFlag), ((         //Grade Change method 2 (fall down)
-int)(lLeft + lABLeft)), ((int)(lTop - 3)), ((int)3), PubF.gTimeElapsed, lScroll);
+int)(lLeft + lABLeft)), lTop - 3, 3, PubF.gTimeElapsed, lScroll);
 			}
 		}
 		else {
 			DrawF.DrawSimpleTexture(PubF.getAbilityTex(lNewAbility, lAbilityFlag), ((             //Normal display
-int)(lLeft + lABLeft)), ((int)(lTop - 3)), lScroll);
+int)(lLeft + lABLeft)), lTop - 3, lScroll);
 		}
 		if (lNewAbility == lMaxAbility) {
-			DrawF.DrawSimpleTexture(PubF.TexMA_tag_max, ((int)(lLeft + 160)), ((int)(lTop + 21)), lScroll);
+			DrawF.DrawSimpleTexture(PubF.TexMA_tag_max, lLeft + 160, lTop + 21, lScroll);
 		}
-		DrawArrowTex(((int)(lLeft + 75)), lTop, lAbility, lNewAbility, lScroll);
+		DrawArrowTex(lLeft + 75, lTop, lAbility, lNewAbility, lScroll);
 	}
 	/// <summary>
 	/// Draws the fitness row. The bar is always type 3 (green). When lDisplayWord is set, an
@@ -61,34 +61,34 @@ int)(lLeft + lABLeft)), ((int)(lTop - 3)), lScroll);
 			DrawF.DrawTextScroll(lTitle, lLeft, lTop, 100, 40, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		}
 		else {
-			DrawF.DrawText(lTitle, lLeft, ((int)(lTop + 3)), 100, 35, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
+			DrawF.DrawText(lTitle, lLeft, lTop + 3, 100, 35, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 			);
 		}
 		if (PubF.isFitChange(lFit, lNewFit)) {
 			if (lGradeDisplayMode == 1) {
 				GUI.color = new Color(1, 1, 1, lGradeDisplayColourZ);
 				DrawF.DrawSimpleTexture(PubF.getFitTex(lFit), ((           //Grade Change method 1 (Flash alpha)
-int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
+int)((lLeft + lABLeft) + 16)), lTop - 4, 40, 40, lScroll);
 				GUI.color = PubF.gDefaultColor;
 			}
 			else if (lGradeDisplayMode == 2) {
 				DrawF.DrawTextureShrink(PubF.getFitTex(lNewFit), ((         //Grade Change method 2 (fall down)
-int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), ((int)40), ((int)40), ((int)3), PubF.gTimeElapsed, lScroll);
+int)((lLeft + lABLeft) + 16)), lTop - 4, 40, 40, 3, PubF.gTimeElapsed, lScroll);
 			}
 		}
 		else {
 			DrawF.DrawSimpleTexture(PubF.getFitTex(lNewFit), ((             //Normal display
-int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
+int)((lLeft + lABLeft) + 16)), lTop - 4, 40, 40, lScroll);
 		}
-		DrawArrowTex(((int)(lLeft + 75)), lTop, lFit, lNewFit, lScroll);
-		Draw_SpeedPowerBar(((int)(lLeft + 190)), lTop, ((int)3), lFit, lNewFit, lScroll);
+		DrawArrowTex(lLeft + 75, lTop, lFit, lNewFit, lScroll);
+		Draw_SpeedPowerBar(lLeft + 190, lTop, 3, lFit, lNewFit, lScroll);
 		if (lDisplayWord) {
 			if (lScroll) {
 				if (lFitNo == 0) {
-					DrawF.DrawTextScroll(TxtF.Horse_FitUp, ((int)(lLeft + 190)), lTop, 320, 40, 0, 20, Color.white, PubF.gDefaultColor, 4, false);
+					DrawF.DrawTextScroll(TxtF.Horse_FitUp, lLeft + 190, lTop, 320, 40, 0, 20, Color.white, PubF.gDefaultColor, 4, false);
 				}
 				else {
-					DrawF.DrawTextScroll(TxtF.Horse_FitDown, ((int)(lLeft + 190)), lTop, 320, 40, 0, 20, new Color(1, 0.7f, 0.7f), PubF.gDefaultColor, 4, false);
+					DrawF.DrawTextScroll(TxtF.Horse_FitDown, lLeft + 190, lTop, 320, 40, 0, 20, new Color(1, 0.7f, 0.7f), PubF.gDefaultColor, 4, false);
 				}
 			}
 			else {
@@ -96,11 +96,11 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 				// rather than the lFitNo parameter, so the two branches can show different words
 				// for the same call.
 				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object)PubF.gHORFitNo[((int)gSelectHorseNo)]), 0)) {
-					DrawF.DrawText(TxtF.Horse_FitUp, ((int)(lLeft + 190)), lTop, 320, 40, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
+					DrawF.DrawText(TxtF.Horse_FitUp, lLeft + 190, lTop, 320, 40, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 					);
 				}
 				else {
-					DrawF.DrawText(TxtF.Horse_FitDown, ((int)(lLeft + 190)), lTop, 320, 40, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
+					DrawF.DrawText(TxtF.Horse_FitDown, lLeft + 190, lTop, 320, 40, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 					);
 				}
 			}
@@ -131,10 +131,10 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		// A down arrow shows for a decrease, an up arrow for an increase, and nothing is drawn
 		// when the values are equal.
 		if (lNewFlag < lOldFlag) {
-			DrawF.DrawTextureShrink(PubF.TexPT_status_arrow[5], lLeft, lTop, ((int)35), ((int)35), ((int)3), PubF.gTimeElapsed, lScroll);
+			DrawF.DrawTextureShrink(PubF.TexPT_status_arrow[5], lLeft, lTop, 35, 35, 3, PubF.gTimeElapsed, lScroll);
 		}
 		else if (lNewFlag > lOldFlag) {
-			DrawF.DrawTextureShrink(PubF.TexPT_status_arrow[1], lLeft, lTop, ((int)35), ((int)35), ((int)3), PubF.gTimeElapsed, lScroll);
+			DrawF.DrawTextureShrink(PubF.TexPT_status_arrow[1], lLeft, lTop, 35, 35, 3, PubF.gTimeElapsed, lScroll);
 		}
 	}
 	public virtual void  Draw_SpeedPowerBar (int lLeft, int lTop, int lType, int lFlag, int lNewFlag)
@@ -162,14 +162,14 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 			lPowerMoveInt = lNewFlag * 3;
 		}
 		DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar_1, lLeft, lTop, 10, 40, lScroll);
-		DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar_2, ((int)(lLeft + 10)), lTop, 286, 40, lScroll);
-		DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar_3, ((int)(lLeft + 296)), lTop, 10, 40, lScroll);
+		DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar_2, lLeft + 10, lTop, 286, 40, lScroll);
+		DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar_3, lLeft + 296, lTop, 10, 40, lScroll);
 		GUI.color = new Color(0.6f, 0.6f, 0.6f);
 		{
 			// Twenty 2-pixel tick marks spaced 15 apart, from lLeft+3 to lLeft+288, so each tick
 			// covers 5 percent at 3 pixels per percent.
 			for (int i = 1; i <= 20; ++i) {
-				DrawF.DrawSimpleTexture(PubF.Texbox_4_body_2, ((int)((lLeft + 3) + (i - 1) * 15)), ((int)(lTop + 3)), ((int)2), ((int)34), lScroll);
+				DrawF.DrawSimpleTexture(PubF.Texbox_4_body_2, (lLeft + 3) + (i - 1) * 15, lTop + 3, 2, 34, lScroll);
 			}
 		}
 		GUI.color = PubF.gDefaultColor;
@@ -179,47 +179,47 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 			// width is skipped in both layers.
 			if (lNewFlag != lFlag) {
 				if (lPowerMoveInt != 0) {
-					DrawF.DrawTextureShrink(TexMA_table_power2_bar1_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerMoveInt, 36, ((int)3), PubF.gTimeElapsed, lScroll);
+					DrawF.DrawTextureShrink(TexMA_table_power2_bar1_2, lLeft + 3, lTop + 2, lPowerMoveInt, 36, 3, PubF.gTimeElapsed, lScroll);
 				}
 			}
 			if (lPowerInt != 0) {
-				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar1_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerInt, 36, lScroll);
+				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar1_2, lLeft + 3, lTop + 2, lPowerInt, 36, lScroll);
 			}
 			// The percentage shows the new value only. The text colour tells the bar types apart.
-			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), ((int)(lLeft + 282)), ((int)(lTop + 2)), 100, 40, ((int)4), Color.blue, lScroll);
+			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), lLeft + 282, lTop + 2, 100, 40, 4, Color.blue, lScroll);
 		}
 		else if (lType == 2) {
 			if (lNewFlag != lFlag) {
 				if (lPowerMoveInt != 0) {
-					DrawF.DrawTextureShrink(TexMA_table_power2_bar2_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerMoveInt, 36, ((int)3), PubF.gTimeElapsed, lScroll);
+					DrawF.DrawTextureShrink(TexMA_table_power2_bar2_2, lLeft + 3, lTop + 2, lPowerMoveInt, 36, 3, PubF.gTimeElapsed, lScroll);
 				}
 			}
 			if (lPowerInt != 0) {
-				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar2_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerInt, 36, lScroll);
+				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar2_2, lLeft + 3, lTop + 2, lPowerInt, 36, lScroll);
 			}
-			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), ((int)(lLeft + 282)), ((int)(lTop + 2)), 100, 40, ((int)4), Color.red, lScroll);
+			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), lLeft + 282, lTop + 2, 100, 40, 4, Color.red, lScroll);
 		}
 		else if (lType == 3) {
 			if (lNewFlag != lFlag) {
 				if (lPowerMoveInt != 0) {
-					DrawF.DrawTextureShrink(TexMA_table_power2_bar3_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerMoveInt, 36, ((int)3), PubF.gTimeElapsed, lScroll);
+					DrawF.DrawTextureShrink(TexMA_table_power2_bar3_2, lLeft + 3, lTop + 2, lPowerMoveInt, 36, 3, PubF.gTimeElapsed, lScroll);
 				}
 			}
 			if (lPowerInt != 0) {
-				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar3_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerInt, 36, lScroll);
+				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar3_2, lLeft + 3, lTop + 2, lPowerInt, 36, lScroll);
 			}
-			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), ((int)(lLeft + 282)), ((int)(lTop + 2)), 100, 40, ((int)4), new Color(0, 0.5f, 0), lScroll);
+			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), lLeft + 282, lTop + 2, 100, 40, 4, new Color(0, 0.5f, 0), lScroll);
 		}
 		else if (lType == 4) {
 			if (lNewFlag != lFlag) {
 				if (lPowerMoveInt != 0) {
-					DrawF.DrawTextureShrink(TexMA_table_power2_bar4_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerMoveInt, 36, ((int)3), PubF.gTimeElapsed, lScroll);
+					DrawF.DrawTextureShrink(TexMA_table_power2_bar4_2, lLeft + 3, lTop + 2, lPowerMoveInt, 36, 3, PubF.gTimeElapsed, lScroll);
 				}
 			}
 			if (lPowerInt != 0) {
-				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar4_2, ((int)(lLeft + 3)), ((int)(lTop + 2)), lPowerInt, 36, lScroll);
+				DrawF.DrawSimpleTexture(PubF.TexMA_table_power_bar4_2, lLeft + 3, lTop + 2, lPowerInt, 36, lScroll);
 			}
-			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), ((int)(lLeft + 282)), ((int)(lTop + 2)), 100, 40, ((int)4), new Color(1, 0, 0), lScroll);
+			PubF.DrawNumber(Boo.Lang.Runtime.RuntimeServices.op_Addition(PubF.CStr(lNewFlag), "%"), lLeft + 282, lTop + 2, 100, 40, 4, new Color(1, 0, 0), lScroll);
 		}
 	}
 	public virtual void  Draw_SmallSpeedPowerBar (int lLeft, int lTop, int lType, int lFlag, int lNewFlag)
@@ -250,21 +250,21 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		gHorseTrainingScrollPos = GUI.BeginScrollView(gHorseTrainingScrollDispArea, gHorseTrainingScrollPos, gHorseTrainingScrollArea, false, false);
 		// Eight rows 55 px apart, drawn in display order 1,2,3,7,8,4,5,6. The last row ends at
 		// 385+53, which fits the 440 px content height.
-		Draw_TrainingButton(((int)1), ((int)0), ((int)0), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(1, 0, 0, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)2), ((int)0), ((int)55), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(2, 0, 55, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)3), ((int)0), ((int)110), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(3, 0, 110, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)7), ((int)0), ((int)165), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(7, 0, 165, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)8), ((int)0), ((int)220), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(8, 0, 220, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)4), ((int)0), ((int)275), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(4, 0, 275, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)5), ((int)0), ((int)330), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(5, 0, 330, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
-		Draw_TrainingButton(((int)6), ((int)0), ((int)385), ((int)305), lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
+		Draw_TrainingButton(6, 0, 385, 305, lTrainButtonOn, ((int)lBox2.x), ((int)(lBox2.y + 10)), ((int)gHorseTrainingScrollPos.y)
 		);
 		GUI.EndScrollView();           //Start drawing the rest of it. The part that stays at the bottom.
 		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
@@ -346,11 +346,11 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 		// Confirm is only active once a training type is chosen (not 0). The tutorial steps 10 and
 		// 18 make it flash.
 		if (lTrainButtonOn && gTrainingNew_Train != 0) {
-			ButNewTrain_Confirm = DrawF.Draw_NewButtonDown(((int)(int)10), ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm, ((PubF.gNewUser == 10) || (PubF.gNewUser == 18)), PubF.gTimeElapsed
+			ButNewTrain_Confirm = DrawF.Draw_NewButtonDown(10, ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm, ((PubF.gNewUser == 10) || (PubF.gNewUser == 18)), PubF.gTimeElapsed
 			);
 		}
 		else {
-			DrawF.Draw_NewButtonDown(((int)(int)13), ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm);
+			DrawF.Draw_NewButtonDown(13, ((int)(lBox2.x + 20)), ((int)(lBox2.y + 500)), 150, PubF.gTrainingActionPoint, lMDNewTrain_Confirm);
 			ButNewTrain_Confirm = new Rect(0, 0, 0, 0);
 		}
 		if (lTrainButtonOn) {
@@ -374,19 +374,19 @@ int)((lLeft + lABLeft) + 16)), ((int)(lTop - 4)), 40, 40, lScroll);
 	public virtual void  Draw_TrainingButton (int x, int lLeft, int lTop, int lWidth, bool lTrainButtonOn, int lHeaderX, int lHeaderY, int lPosY)
 	{
 		if (lTrainButtonOn) {
-			DrawF.Draw_NewButtonDown(((int)(int)3), ((int)(lLeft + 20)), ((int)(int)lTop), lWidth, lMDNewTrain_Train[x], true, x == gTrainingNew_Train
+			DrawF.Draw_NewButtonDown(3, lLeft + 20, lTop, lWidth, lMDNewTrain_Train[x], true, x == gTrainingNew_Train
 			);
-			DrawF.DrawButtonDown(TexTR_btn_training[x], ((int)(lLeft + 17)), ((int)(lTop - 5)), 62, 62, lMDNewTrain_Train[x], true);
-			DrawF.DrawTextScroll(TxtF.TrainingNew_Train[x], ((int)(lLeft + 60)), ((int)(int)lTop), lWidth - 50, 53, 0, 23, Color.black, PubF.gDefaultColor, 4, false);
+			DrawF.DrawButtonDown(TexTR_btn_training[x], lLeft + 17, lTop - 5, 62, 62, lMDNewTrain_Train[x], true);
+			DrawF.DrawTextScroll(TxtF.TrainingNew_Train[x], lLeft + 60, lTop, lWidth - 50, 53, 0, 23, Color.black, PubF.gDefaultColor, 4, false);
 			// The hit rect is given in screen space. It is offset by the scroll-area origin and by
 			// -lPosY, the current scroll offset, because drawing inside the scroll view uses
 			// content coordinates while click tests do not.
-			ButNewTrain_Train[x] = PubF.ARect(((int)((lHeaderX + 20))), ((int)(lHeaderY + lTop - lPosY)), ((int)lWidth), ((int)(int)53));
+			ButNewTrain_Train[x] = PubF.ARect((lHeaderX + 20), lHeaderY + lTop - lPosY, lWidth, 53);
 		}
 		else {
-			DrawF.Draw_NewButtonDown(((int)(int)4), ((int)(lLeft + 20)), ((int)(int)lTop), lWidth, lMDNewTrain_Train[x], true, false);
-			DrawF.DrawSimpleTexture(TexTR_btn_training[x], ((int)(lLeft + 17)), ((int)(lTop - 5)), 62, 62, true);
-			DrawF.DrawTextScroll(TxtF.TrainingNew_Train[x], ((int)(lLeft + 60)), ((int)(int)lTop), lWidth - 50, 53, 0, 23, Color.gray, PubF.gDefaultColor, 4, false);
+			DrawF.Draw_NewButtonDown(4, lLeft + 20, lTop, lWidth, lMDNewTrain_Train[x], true, false);
+			DrawF.DrawSimpleTexture(TexTR_btn_training[x], lLeft + 17, lTop - 5, 62, 62, true);
+			DrawF.DrawTextScroll(TxtF.TrainingNew_Train[x], lLeft + 60, lTop, lWidth - 50, 53, 0, 23, Color.gray, PubF.gDefaultColor, 4, false);
 			ButNewTrain_Train[x] = new Rect(0, 0, 0, 0);
 		}
 	}
