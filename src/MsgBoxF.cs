@@ -205,17 +205,17 @@ public class MsgBoxF : MonoBehaviour
 				if (MsgBoxF.gMessageMode == 2) {
 					// Mode 2 leaves a wider right margin (120 instead of 15), keeping text clear
 					// of the Yes/No buttons.
-					MsgBoxF.gRightMargin = (int)(PubF.gScreenWidth - 120);
+					MsgBoxF.gRightMargin = PubF.gScreenWidth - 120;
 				} else {
-					MsgBoxF.gRightMargin = (int)(PubF.gScreenWidth - 15);
+					MsgBoxF.gRightMargin = PubF.gScreenWidth - 15;
 				}
 			}
 			if (PubF.TexMD_Girl != null) {
 				GUI.DrawTexture (new Rect(PubF.ALeft ((float)(PubF.gScreenWidth - (120 + ((Texture2D)PubF.TexMD_Girl).width * 0.8f))), PubF.ATop ((float)(lBaseY + 15 - ((Texture2D)PubF.TexMD_Girl).height * 0.8f)), PubF.AHeight ((float)((Texture2D)PubF.TexMD_Girl).width * 0.8f), PubF.AHeight ((float)((Texture2D)PubF.TexMD_Girl).height * 0.8f)), PubF.TexMD_Girl);
-				DrawF.Draw_NewBar (5, (int)(PubF.gScreenWidth - 230), (int)(lBaseY - 32), 180, 32, PubF.gGirlName, 4);
+				DrawF.Draw_NewBar (5, PubF.gScreenWidth - 230, lBaseY - 32, 180, 32, PubF.gGirlName, 4);
 			}
-			DrawF.Draw_NewBox (7, 50, (int)(lBaseY), (int)(PubF.gScreenWidth - 100), 240, false, null);
-			DrawF.Draw_NewBox (4, 60, (int)(lBaseY + 10), (int)(PubF.gScreenWidth - 120), 220, false, null);
+			DrawF.Draw_NewBox (7, 50, lBaseY, PubF.gScreenWidth - 100, 240, false, null);
+			DrawF.Draw_NewBox (4, 60, lBaseY + 10, PubF.gScreenWidth - 120, 220, false, null);
 			// gNoofLine is recounted on every draw, including wrapped lines, and the scroll
 			// buttons rely on that count.
 			MsgBoxF.gNoofLine = 0;
@@ -252,11 +252,11 @@ public class MsgBoxF : MonoBehaviour
 						// Only lines gCurStartLine through gCurStartLine+4 are drawn, and lBaseY
 						// advances only for those, so five lines are visible at a time.
 						if (MsgBoxF.gNoofLine >= MsgBoxF.gCurStartLine && MsgBoxF.gNoofLine < MsgBoxF.gCurStartLine + 5)
-							DrawF.DrawText (lChar, (int)(lLeft), lBaseY, lCharWidth, 34, new Vector3(0.8f, 0.85f, 2), lChaCol, GUI.color, 4);
+							DrawF.DrawText (lChar, lLeft, lBaseY, lCharWidth, 34, new Vector3(0.8f, 0.85f, 2), lChaCol, GUI.color, 4);
 						lLeft += lCharHeight;
 					} else {
 						if (MsgBoxF.gNoofLine >= MsgBoxF.gCurStartLine && MsgBoxF.gNoofLine < MsgBoxF.gCurStartLine + 5)
-							DrawF.DrawText (lChar, (int)(lLeft), lBaseY, 29, 34, new Vector3(1, 1), lChaCol, GUI.color, 4);
+							DrawF.DrawText (lChar, lLeft, lBaseY, 29, 34, new Vector3(1, 1), lChaCol, GUI.color, 4);
 						lLeft += 29;
 					}
 					// Wraps to a new logical line at the right margin. A wrapped line counts
@@ -394,13 +394,13 @@ public class MsgBoxF : MonoBehaviour
 			MsgBoxF.ButCancel = PubF.ARect((int)lBoxPos.z, (int)lBoxPos.w, 46, 46);
 			DrawF.Draw_NewBox (4, (int)(lBoxPos.x + 10), (int)(lBoxPos.y + 90), 840, 350, false);
 			if ((MsgBoxF.gInputBoxType == 1)) {
-				DrawF.DrawText (((System.String)TxtF.Mail_MailTo) + ((System.String)MsgBoxF.gInputBoxToUserName), (int)(lBoxPos.x + 20), (int)(lBoxPos.y + 37), 620, 60, new Vector3(1, 1), Color.white, GUI.color, 3);
+				DrawF.DrawText (TxtF.Mail_MailTo + MsgBoxF.gInputBoxToUserName, (int)(lBoxPos.x + 20), (int)(lBoxPos.y + 37), 620, 60, new Vector3(1, 1), Color.white, GUI.color, 3);
 			} else if ((MsgBoxF.gInputBoxType == 2)) {
-				DrawF.DrawText (((System.String)TxtF.Group_InputNotice), (int)(lBoxPos.x + 20), (int)(lBoxPos.y + 37), 620, 60, new Vector3(1, 1), Color.white, GUI.color, 3);
+				DrawF.DrawText (TxtF.Group_InputNotice, (int)(lBoxPos.x + 20), (int)(lBoxPos.y + 37), 620, 60, new Vector3(1, 1), Color.white, GUI.color, 3);
 			}
 			// The typed text is written back every frame, so gInputBoxMessage always holds the
 			// current contents.
-			MsgBoxF.gInputBoxMessage = DrawF.InputText (((System.String)MsgBoxF.gInputBoxMessage), (int)(lBoxPos.x + 30), (int)(lBoxPos.y + 110), 770, 300, new UnityEngine.Vector3(1, 1), 102, Color.black, GUI.color, 0, true);
+			MsgBoxF.gInputBoxMessage = DrawF.InputText (MsgBoxF.gInputBoxMessage, (int)(lBoxPos.x + 30), (int)(lBoxPos.y + 110), 770, 300, new UnityEngine.Vector3(1, 1), 102, Color.black, GUI.color, 0, true);
 			MsgBoxF.ButSend = DrawF.Draw_NewButtonDown (3, (int)(lBoxPos.x + 370), (int)(lBoxPos.y + 455), 120, MsgBoxF.gMDSend);
 			DrawF.DrawButtonDown (PubF.TexPT_icon_email, (int)(lBoxPos.x + 408), (int)(lBoxPos.y + 465), MsgBoxF.gMDSend);
 			MsgBoxF.MouseMove ();
@@ -424,70 +424,70 @@ public class MsgBoxF : MonoBehaviour
 		isPress = false;
 		if (MsgBoxF.gShowMsgBox == true) {
 			if (isPress == false) {
-				if ((MsgBoxF.gCurStartLine > 1 && ControlF.isMouseUp (MsgBoxF.ButUp, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((MsgBoxF.gCurStartLine > 1 && ControlF.isMouseUp (MsgBoxF.ButUp, lPressPos.x, lPressPos.y ) == true)) {
 					// Scrolling moves a full page of five lines, matching the five-line draw
 					// window.
 					MsgBoxF.gCurStartLine -= 5;
-					SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
 			if (isPress == false) {
-				if ((MsgBoxF.gCurStartLine + 5 <= MsgBoxF.gNoofLine && ControlF.isMouseUp (MsgBoxF.ButDown, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((MsgBoxF.gCurStartLine + 5 <= MsgBoxF.gNoofLine && ControlF.isMouseUp (MsgBoxF.ButDown, lPressPos.x, lPressPos.y ) == true)) {
 					MsgBoxF.gCurStartLine += 5;
-					SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
 			if (isPress == false) {
-				if ((ControlF.isMouseUp (MsgBoxF.ButClose, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((ControlF.isMouseUp (MsgBoxF.ButClose, lPressPos.x, lPressPos.y ) == true)) {
 					MsgBoxF.gShowMsgBox = false;
 					MsgBoxF.gMessageRestart = true;
 					// Closing a mode 4 box also leaves the scene through LoadingBoxF.BackScene.
 					if ((MsgBoxF.gMessageMode == 4)) {
-						LoadingBoxF.BackScene ((int)0);
+						LoadingBoxF.BackScene (0);
 					}
 					MsgBoxF.gMessageMode = 0;
-					SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
 			if (isPress == false) {
-				if ((ControlF.isMouseUp (MsgBoxF.ButYes, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((ControlF.isMouseUp (MsgBoxF.ButYes, lPressPos.x, lPressPos.y ) == true)) {
 					MsgBoxF.gMessageMode = 0;
 					MsgBoxF.gShowMsgBox = false;
 					// The gMessageResult value tells the caller which choice was made: 1 for Yes,
 					// 2 for No, 9 for Coin. The box itself takes no further action.
 					MsgBoxF.gMessageResult = 1;
 					MsgBoxF.gMessageRestart = true;
-					SoundF.SoundPlay ((int)0, SoundF.AudSelect, (float)SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
 			if (isPress == false) {
-				if ((ControlF.isMouseUp (MsgBoxF.ButNo, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((ControlF.isMouseUp (MsgBoxF.ButNo, lPressPos.x, lPressPos.y ) == true)) {
 					MsgBoxF.gMessageMode = 0;
 					MsgBoxF.gShowMsgBox = false;
 					MsgBoxF.gMessageResult = 2;
 					MsgBoxF.gMessageRestart = true;
-					SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
 			if (isPress == false) {
 				if ((MsgBoxF.gMessageMode == 3 || MsgBoxF.gMessageMode == 4)) {
 					if (isPress == false) {
-						if ((ControlF.isMouseUp (MsgBoxF.ButGo, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+						if ((ControlF.isMouseUp (MsgBoxF.ButGo, lPressPos.x, lPressPos.y ) == true)) {
 							MsgBoxF.gShowMsgBox = false;
 							MsgBoxF.gMessageRestart = true;
 							if ((MsgBoxF.gMessageMode == 3)) {
 								MsgBoxF.gMessageMode = 0;
 								EtceteraAndroid.showWebView (MsgBoxF.gMessageLink);
-								SoundF.SoundPlay ((int)0, SoundF.AudSelect, (float)SoundF.gSoundVolume, false);
+								SoundF.SoundPlay (0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 							} else {
-								LoadingBoxF.BackScene ((int)0);
+								LoadingBoxF.BackScene (0);
 								MsgBoxF.gMessageMode = 0;
-								SoundF.SoundPlay ((int)0, SoundF.AudClose, (float)SoundF.gSoundVolume, false);
+								SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 							}
 							isPress = true;
 						}
@@ -497,12 +497,12 @@ public class MsgBoxF : MonoBehaviour
 			if (isPress == false) {
 				if ((MsgBoxF.gMessageMode == 13)) {
 					if (isPress == false) {
-						if ((ControlF.isMouseUp (MsgBoxF.ButCoin, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+						if ((ControlF.isMouseUp (MsgBoxF.ButCoin, lPressPos.x, lPressPos.y ) == true)) {
 							MsgBoxF.gMessageResult = 9;
 							MsgBoxF.gMessageMode = 0;
 							MsgBoxF.gShowMsgBox = false;
 							MsgBoxF.gMessageRestart = true;
-							SoundF.SoundPlay ((int)0, SoundF.AudCoin, (float)SoundF.gSoundVolume, false);
+							SoundF.SoundPlay (0, SoundF.AudCoin, SoundF.gSoundVolume, false);
 							isPress = true;
 						}
 					}
@@ -510,22 +510,22 @@ public class MsgBoxF : MonoBehaviour
 			}
 			if (isPress == false) {
 				if ((MsgBoxF.gMessageMode == 16)) {
-					if ((ControlF.isMouseUp (MsgBoxF.ButGo, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+					if ((ControlF.isMouseUp (MsgBoxF.ButGo, lPressPos.x, lPressPos.y ) == true)) {
 						// In mode 16 the Go button keeps the box open after opening the Facebook
 						// page. Only Close dismisses it.
 						FacebookF.OpenFacebook(LangF.gFacebookLink,LangF.gFacebookAppLink);
-						SoundF.SoundPlay ((int)0, SoundF.AudSelect, (float)SoundF.gSoundVolume, false);
+						SoundF.SoundPlay (0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						isPress = true;
 					}
 				}
 			}
 		} else if (MsgBoxF.gShowInputBox == true) {
 			if (isPress == false) {
-				if ((ControlF.isMouseUp (MsgBoxF.ButSend, (System.Single)lPressPos.x, (System.Single)lPressPos.y ) == true)) {
+				if ((ControlF.isMouseUp (MsgBoxF.ButSend, lPressPos.x, lPressPos.y ) == true)) {
 					if ((MsgBoxF.gInputBoxType == 1)) {
 						// An empty mail is not sent, but the box stays open and the select sound
 						// still plays.
-						if (MsgBoxF.gInputBoxMessage != ((string)string.Empty)) {
+						if (MsgBoxF.gInputBoxMessage != string.Empty) {
 							NetProcessF.gNetProcessStart = true;
 							NetProcessF.gConnectType = "M03";
 						}
@@ -534,7 +534,7 @@ public class MsgBoxF : MonoBehaviour
 						MsgBoxF.gInputBoxRestart = true;
 						UserGroupF.PrepareChangeInfo (MsgBoxF.gInputBoxMessage);
 					}
-					SoundF.SoundPlay ((int)0, SoundF.AudSelect, SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
@@ -542,7 +542,7 @@ public class MsgBoxF : MonoBehaviour
 				if ((ControlF.isMouseUp (MsgBoxF.ButCancel, lPressPos.x, lPressPos.y ) == true)) {
 					MsgBoxF.gShowInputBox = false;
 					MsgBoxF.gInputBoxRestart = true;
-					SoundF.SoundPlay ((int)0, SoundF.AudClose, SoundF.gSoundVolume, false);
+					SoundF.SoundPlay (0, SoundF.AudClose, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
 			}
@@ -565,14 +565,14 @@ public class MsgBoxF : MonoBehaviour
 	public static void  MouseDown (){
 		if ((MsgBoxF.gShowMsgBox == true || MsgBoxF.gShowInputBox == true)) {
 			lPressPos = ControlF.MouseDownEvent ();
-			MsgBoxF.gMDYes = ControlF.isMouseDown (MsgBoxF.ButYes, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDNo = ControlF.isMouseDown (MsgBoxF.ButNo, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDGo = ControlF.isMouseDown (MsgBoxF.ButGo, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDSend = ControlF.isMouseDown (MsgBoxF.ButSend, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDCoin = ControlF.isMouseDown (MsgBoxF.ButCoin, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDUp = ControlF.isMouseDown (MsgBoxF.ButUp, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDDown = ControlF.isMouseDown (MsgBoxF.ButDown, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
-			MsgBoxF.gMDClose = ControlF.isMouseDown (MsgBoxF.ButClose, (System.Single)lPressPos.x, (System.Single)lPressPos.y );
+			MsgBoxF.gMDYes = ControlF.isMouseDown (MsgBoxF.ButYes, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDNo = ControlF.isMouseDown (MsgBoxF.ButNo, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDGo = ControlF.isMouseDown (MsgBoxF.ButGo, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDSend = ControlF.isMouseDown (MsgBoxF.ButSend, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDCoin = ControlF.isMouseDown (MsgBoxF.ButCoin, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDUp = ControlF.isMouseDown (MsgBoxF.ButUp, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDDown = ControlF.isMouseDown (MsgBoxF.ButDown, lPressPos.x, lPressPos.y );
+			MsgBoxF.gMDClose = ControlF.isMouseDown (MsgBoxF.ButClose, lPressPos.x, lPressPos.y );
 		}
 	}
 
