@@ -26,7 +26,7 @@ public partial class MainF : MonoBehaviour
 			// per-horse array is never touched here.
 			while (lRaceNo <= RunV.gNoofRacingHorse)
 			{
-				CalActualHorPosition_New(lRaceNo, false, (float)0, (float)0);
+				CalActualHorPosition_New(lRaceNo, false, 0, 0);
 				Vector3 lNewPos = gRunHorse[lRaceNo].transform.position;
 				lNewPos.x = lHorsePos[lRaceNo].x;
 				gRunHorse[lRaceNo].transform.position = lNewPos;

@@ -127,13 +127,13 @@ public partial class MainF : MonoBehaviour
             RunV.gRacHORAge[h] = RaceF.gRAC_HOR_Age[h];
             // Race count, G2, G3 and Foot are reset to zero rather than copied. Only G1 comes from
             // RaceF.
-            RunV.gRacHORNoofRace[h] = (int)0;
+            RunV.gRacHORNoofRace[h] = 0;
             RunV.gRacHORWeight[h] = RaceF.gRAC_HOR_Weight[h];
             RunV.gRacHORWT[h] = RaceF.gRAC_HOR_WT[h];
             RunV.gRacHORDistance[h] = RaceF.gRAC_HOR_Distance[h];
             RunV.gRacHORG1[h] = RaceF.gRAC_HOR_G1[h];
-            RunV.gRacHORG2[h] = (int)0;
-            RunV.gRacHORG3[h] = (int)0;
+            RunV.gRacHORG2[h] = 0;
+            RunV.gRacHORG3[h] = 0;
             RunV.gRacHORGreen[h] = RaceF.gRAC_HOR_Green[h];
             RunV.gRacHORDirt[h] = RaceF.gRAC_HOR_Dirt[h];
             RunV.gRacHORRain[h] = RaceF.gRAC_HOR_Rain[h];
@@ -143,7 +143,7 @@ public partial class MainF : MonoBehaviour
             // Only the first character of the running-method string is parsed. For example, "3xyz"
             // gives 3. What Val returns for an empty or non-numeric string decides the value here.
             RunV.gRacHORRunningMethod[h] = (int)PubF.Val(PubF.Left(RaceF.gRAC_HOR_RunningMethod[h], 1));
-            RunV.gRacHORFoot[h] = (int)0;
+            RunV.gRacHORFoot[h] = 0;
             RunV.gRacHORRMPos[h] = RaceF.gRAC_HOR_RMPos[h];
             // The max power depends only on distance, so every runner gets the same starting
             // value.

@@ -12,10 +12,10 @@ public partial class MainScrF : MonoBehaviour
 	{
 		// The title bar is drawn at 20% opacity, and the colour is restored before the text so the
 		// label stays fully opaque.
-		GUI.color = new Color((float) 1, (float) 1, (float) 1, (float) 0.2f);
+		GUI.color = new Color(1, 1, 1, 0.2f);
 		DrawF.DrawSimpleTexture(((Texture) (PubF.Texbox_title_bar_b[6])), ((int) (lVector4.x + 5)), ((int) (lVector4.y - 30)), 330, 30, false);
 		GUI.color = Color.white;
-		DrawF.DrawText(lItemName, ((int) (lVector4.x + 5)), ((int) (lVector4.y - 30)), 330, 30, new Vector3((float) 0.85f, (float) 0.85f, (float) 0), Color.white, GUI.color, 4);
+		DrawF.DrawText(lItemName, ((int) (lVector4.x + 5)), ((int) (lVector4.y - 30)), 330, 30, new Vector3(0.85f, 0.85f, 0), Color.white, GUI.color, 4);
 	}
 
 	public virtual void Draw_ChangeItemResult(int lCount, String lDesc, int lCurFlag, int lNewFlag, int lDisplayFlag)
@@ -46,10 +46,10 @@ public partial class MainScrF : MonoBehaviour
 				tX = 635;
 				tY = 538;
 			}
-			GUI.color = new Color((float) 1, (float) 1, (float) 1, (float) 0.2f);
+			GUI.color = new Color(1, 1, 1, 0.2f);
 			DrawF.DrawSimpleTexture(((Texture) (PubF.Texbox_title_bar_b[6])), tX, tY, 100, 30, false);
 			GUI.color = Color.white;
-			DrawF.DrawText(lDesc, tX, tY, 100, 30, new Vector3((float) 0.85f, (float) 0.85f, (float) 0), Color.white, GUI.color, 4);
+			DrawF.DrawText(lDesc, tX, tY, 100, 30, new Vector3(0.85f, 0.85f, 0), Color.white, GUI.color, 4);
 			DrawF.DrawSimpleTexture(((Texture) (PubF.getAbilityTex(lNewFlag, lDisplayFlag))), tX + 100, tY, 50, 30);
 			// The arrow sits at x+80, inside the 100-wide description cell, just before the new
 			// ability icon.
@@ -90,14 +90,14 @@ public partial class MainScrF : MonoBehaviour
 			}
 			// The scroll view is drawn under a resolution scale matrix. The matrix is reset to
 			// identity afterward so later drawing is not scaled.
-			GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), (float) 1));
+			GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 			lMsgPos = GUI.BeginScrollView(lMsgScrollDispArea, lMsgPos, lMsgScrollArea, GUIStyle.none, GUIStyle.none);
 			if (!RuntimeServices.EqualityOperator(PubF.gMsgUSRName[lMsgCount], String.Empty))
 				DrawF.DrawTextScroll(PubF.gMsgUSRName[lMsgCount] + " : " + PubF.gMsgText[lMsgCount], (int)PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
 			else
 				DrawF.DrawTextScroll(((string) (RuntimeServices.Coerce(PubF.gMsgText[lMsgCount], typeof(String)))), (int)PubF.Int(lPubMsgLeft), 0, 3000, 60, 1, 22, Color.yellow, GUI.color, 3, false);
 			GUI.EndScrollView();
-			GUI.matrix = Matrix4x4.Scale(new Vector3((float) 1, (float) 1, (float) 1));
+			GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 		}
 		ButSendPublicMsg = DrawF.DrawButtonDown(((Texture) (TexMA_notice_bar_loudspeaker)), 158, 50, lMDSendPublicMsg);
 	}
@@ -217,15 +217,15 @@ public partial class MainScrF : MonoBehaviour
 		Vector4 tv4 = DrawF.Draw_NewBox(2, 740, 600, true, String.Empty);
 		ButEventsClose = PubF.ARect(((int) (tv4.z)), ((int) (tv4.w)), 46, 46);
 		ButEvents1 = DrawF.Draw_NewButtonDown(1, ((int) (tv4.x + 20)), ((int) (tv4.y + 15)), 220, lMDEvents1, false, gSelectEventType == 1);
-		DrawF.DrawText(TxtF.News_Events1, ((int) (tv4.x + 20)), ((int) (tv4.y + 15)), 220, 53, new Vector3((float) 0.9f, (float) 0.9f, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.News_Events1, ((int) (tv4.x + 20)), ((int) (tv4.y + 15)), 220, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
 		ButEvents2 = DrawF.Draw_NewButtonDown(3, ((int) (tv4.x + 260)), ((int) (tv4.y + 15)), 220, lMDEvents2, false, gSelectEventType == 2);
-		DrawF.DrawText(TxtF.News_Events2, ((int) (tv4.x + 260)), ((int) (tv4.y + 15)), 220, 53, new Vector3((float) 0.9f, (float) 0.9f, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.News_Events2, ((int) (tv4.x + 260)), ((int) (tv4.y + 15)), 220, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
 		ButEvents3 = DrawF.Draw_NewButtonDown(3, ((int) (tv4.x + 500)), ((int) (tv4.y + 15)), 220, lMDEvents3, false, gSelectEventType == 3);
-		DrawF.DrawText(TxtF.News_Events3, ((int) (tv4.x + 500)), ((int) (tv4.y + 15)), 220, 53, new Vector3((float) 0.9f, (float) 0.9f, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.News_Events3, ((int) (tv4.x + 500)), ((int) (tv4.y + 15)), 220, 53, new Vector3(0.9f, 0.9f, 0), Color.black, PubF.gDefaultColor, 4);
 		tY = 0;
 		tClaim = 0;
 		lEventScrollDispArea = new Rect(tv4.x + 20, tv4.y + 80, 720, 510);
-		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), (float) 1));
+		GUI.matrix = Matrix4x4.Scale(new Vector3(PubF.ALeft(1), PubF.ATop(1), 1));
 		lEventScrollPos = GUI.BeginScrollView(lEventScrollDispArea, lEventScrollPos, lEventScrollArea, false, false);
 		{
 			int Count = 1;
@@ -384,7 +384,7 @@ public partial class MainScrF : MonoBehaviour
 			}
 		}
 		GUI.EndScrollView();
-		GUI.matrix = Matrix4x4.Scale(new Vector3((float) 1, (float) 1, (float) 1));
+		GUI.matrix = Matrix4x4.Scale(new Vector3(1, 1, 1));
 		// The content height is set only after every row is laid out, so the scroll view uses the
 		// height from the previous frame; the first frame after a tab switch can be clipped or
 		// overscroll until the next repaint.
