@@ -101,23 +101,23 @@
 			if ((RunV.gRacLand == 1) || (RunV.gRacLand == 2) || (RunV.gRacLand == 3))
 			{
 				lZ = 270;
-				gGateObject.transform.eulerAngles = new Vector3((float)lZ, (float)gGateObject.transform.eulerAngles.y, (float)gGateObject.transform.eulerAngles.z);
+				gGateObject.transform.eulerAngles = new Vector3(lZ, gGateObject.transform.eulerAngles.y, gGateObject.transform.eulerAngles.z);
 			}
 			else
 			{
 				lZ = 0;
-				gGateObject.transform.eulerAngles = new Vector3((float)lZ, (float)gGateObject.transform.eulerAngles.y, (float)gGateObject.transform.eulerAngles.z);
+				gGateObject.transform.eulerAngles = new Vector3(lZ, gGateObject.transform.eulerAngles.y, gGateObject.transform.eulerAngles.z);
 			}
 			// Land 9 turns the gate to face the opposite direction of the first track point.
 			if (RunV.gRacLand == 9)
 			{
 				lZ = ObjTempPoint.transform.eulerAngles.y + 180;
-				gGateObject.transform.eulerAngles = new Vector3((float)gGateObject.transform.eulerAngles.x, (float)lZ, (float)gGateObject.transform.eulerAngles.z);
+				gGateObject.transform.eulerAngles = new Vector3(gGateObject.transform.eulerAngles.x, lZ, gGateObject.transform.eulerAngles.z);
 			}
 			else
 			{
 				lZ = ObjTempPoint.transform.eulerAngles.y;
-				gGateObject.transform.eulerAngles = new Vector3((float)gGateObject.transform.eulerAngles.x, (float)lZ, (float)gGateObject.transform.eulerAngles.z);
+				gGateObject.transform.eulerAngles = new Vector3(gGateObject.transform.eulerAngles.x, lZ, gGateObject.transform.eulerAngles.z);
 			}
 		}
 

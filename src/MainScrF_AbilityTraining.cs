@@ -95,7 +95,7 @@ int)((lLeft + lABLeft) + 16)), lTop - 4, 40, 40, lScroll);
 				// The non-scroll branch decides the label from the selected horse's gHORFitNo
 				// rather than the lFitNo parameter, so the two branches can show different words
 				// for the same call.
-				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object)PubF.gHORFitNo[((int)gSelectHorseNo)]), 0)) {
+				if (Boo.Lang.Runtime.RuntimeServices.EqualityOperator(((object)PubF.gHORFitNo[gSelectHorseNo]), 0)) {
 					DrawF.DrawText(TxtF.Horse_FitUp, lLeft + 190, lTop, 320, 40, new Vector3(0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4
 					);
 				}

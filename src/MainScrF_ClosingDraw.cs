@@ -65,7 +65,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//身體
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[1], true, (lSelectItem == 1));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHA[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHA[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_body[gSelectItemHA], x, y, lMDSelectItem[1], true);
 		if (lSelectItem == 1)
 		{
@@ -79,7 +79,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//綁繩
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[2], true, (lSelectItem == 2));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHB[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHB[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_rope_bg, x, y, lMDSelectItem[2], true);
 		DrawF.DrawButtonDown(TexTempRope, x, y, lMDSelectItem[2], true);
 		if (lSelectItem == 2)
@@ -91,7 +91,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//頭帶
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[3], true, (lSelectItem == 3));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHC[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHC[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		// When a head item is chosen, the base head texture [0] is drawn first and the two tinted
 		// layers for that index go over it. Index 0 shows a red "x" for no item.
 		DrawF.DrawButtonDown(Texequipment_head[gSelectItemHC], x, y, lMDSelectItem[3], true);
@@ -114,7 +114,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//眼睛
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[5], true, (lSelectItem == 5));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHE[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHE[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_eye[0], x, y, lMDSelectItem[5], true);
 		if (gSelectItemHE > 0)
 		{
@@ -146,7 +146,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//脚
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[4], true, (lSelectItem == 4));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHD[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHD[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_foot[gSelectItemHD], x, y, lMDSelectItem[4], true);
 		if (lSelectItem == 4)
 		{
@@ -158,7 +158,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//防護毛
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[6], true, (lSelectItem == 6));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHF[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHF[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_wool[gSelectItemHF], x, y, lMDSelectItem[6], true);
 		if (gSelectItemHF == 0)
 		{
@@ -173,7 +173,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//防噪音毛
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[8], true, (lSelectItem == 8));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHH[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHH[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		// Noise-wool indices 3 to 5 draw the base texture [0] underneath their own. The grid at
 		// 559 does the same.
 		if (gSelectItemHH >= 3 && gSelectItemHH <= 5)
@@ -194,7 +194,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//耳機
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[7], true, (lSelectItem == 7));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHG[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHG[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_ear[gSelectItemHG], x, y, lMDSelectItem[7], true);
 		if (gSelectItemHG == 0)
 		{
@@ -209,7 +209,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//舌帶
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[10], true, (lSelectItem == 10));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHJ[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHJ[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_tongue_belt[gSelectItemHJ], x, y, lMDSelectItem[10], true);
 		if (gSelectItemHJ == 0)
 		{
@@ -224,7 +224,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//嘴項鐵
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[11], true, (lSelectItem == 11));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHK[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHK[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_mouth_iron[gSelectItemHK], x, y, lMDSelectItem[11], true);
 		if (lSelectItem == 11)
 		{
@@ -235,7 +235,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//腳繩
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[12], true, (lSelectItem == 12));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHL[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHL[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_leg_bg, x, y, lMDSelectItem[12], true);
 		// Index 0 shows the "x" mark. Negative values draw neither the leg layer nor the mark.
 		if (gSelectItemHL >= 1)
@@ -255,7 +255,7 @@ public partial class MainScrF : MonoBehaviour
 		
 		//其他
 		DrawF.Draw_NewButtonDown(1, x, y + 6, 260, lMDSelectItem[9], true, (lSelectItem == 9));
-		DrawF.DrawTextScroll(TxtF.Horse_NewHI[0], x + 50, (int)(y + 6), 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
+		DrawF.DrawTextScroll(TxtF.Horse_NewHI[0], x + 50, y + 6, 200, 50, 0, 24, Color.black, PubF.gDefaultColor, 4, false);
 		DrawF.DrawButtonDown(Texequipment_other[0], x, y, lMDSelectItem[9], true);
 		if (gSelectItemHI == 0)
 		{

@@ -230,96 +230,96 @@ public partial class MainScrF : MonoBehaviour
 				// breeding.
 				if (gOld_HORSpeedPer != (int)PubF.gHORSpeedPer[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Speed, (int)gOld_HORSpeedPer, (int)PubF.gHORSpeedPer[gSelectHorseNo], (int)PubF.gHORMaxSpeedPer[gSelectHorseNo], (int)PubF.gHORSpeedPerFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 1, (int)gOld_HORSpeedPer, (int)PubF.gHORSpeedPer[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Speed, gOld_HORSpeedPer, (int)PubF.gHORSpeedPer[gSelectHorseNo], (int)PubF.gHORMaxSpeedPer[gSelectHorseNo], (int)PubF.gHORSpeedPerFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 1, gOld_HORSpeedPer, (int)PubF.gHORSpeedPer[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORPower != (int)PubF.gHORPower[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Power, (int)gOld_HORPower, (int)PubF.gHORPower[gSelectHorseNo], (int)PubF.gHORMaxPower[gSelectHorseNo], (int)PubF.gHORPowerFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 2, (int)gOld_HORPower, (int)PubF.gHORPower[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Power, gOld_HORPower, (int)PubF.gHORPower[gSelectHorseNo], (int)PubF.gHORMaxPower[gSelectHorseNo], (int)PubF.gHORPowerFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 2, gOld_HORPower, (int)PubF.gHORPower[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORGreen != (int)PubF.gHORGreen[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Green, (int)gOld_HORGreen, (int)PubF.gHORGreen[gSelectHorseNo], (int)PubF.gHORMaxGreen[gSelectHorseNo], (int)PubF.gHORGreenFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORGreen, (int)PubF.gHORGreen[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Green, gOld_HORGreen, (int)PubF.gHORGreen[gSelectHorseNo], (int)PubF.gHORMaxGreen[gSelectHorseNo], (int)PubF.gHORGreenFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORGreen, (int)PubF.gHORGreen[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORDirt != (int)PubF.gHORDirt[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Dirt, (int)gOld_HORDirt, (int)PubF.gHORDirt[gSelectHorseNo], (int)PubF.gHORMaxDirt[gSelectHorseNo], (int)PubF.gHORDirtFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORDirt, (int)PubF.gHORDirt[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Dirt, gOld_HORDirt, (int)PubF.gHORDirt[gSelectHorseNo], (int)PubF.gHORMaxDirt[gSelectHorseNo], (int)PubF.gHORDirtFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORDirt, (int)PubF.gHORDirt[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORRain != (int)PubF.gHORRain[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Rain, (int)gOld_HORRain, (int)PubF.gHORRain[gSelectHorseNo], (int)PubF.gHORMaxRain[gSelectHorseNo], (int)PubF.gHORRainFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORRain, (int)PubF.gHORRain[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Rain, gOld_HORRain, (int)PubF.gHORRain[gSelectHorseNo], (int)PubF.gHORMaxRain[gSelectHorseNo], (int)PubF.gHORRainFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORRain, (int)PubF.gHORRain[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORStarting != (int)PubF.gHORStarting[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Starting, (int)gOld_HORStarting, (int)PubF.gHORStarting[gSelectHorseNo], (int)PubF.gHORMaxStarting[gSelectHorseNo], (int)PubF.gHORStartingFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORStarting, (int)PubF.gHORStarting[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Starting, gOld_HORStarting, (int)PubF.gHORStarting[gSelectHorseNo], (int)PubF.gHORMaxStarting[gSelectHorseNo], (int)PubF.gHORStartingFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORStarting, (int)PubF.gHORStarting[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORControl != (int)PubF.gHORControl[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Control, (int)gOld_HORControl, (int)PubF.gHORControl[gSelectHorseNo], (int)PubF.gHORMaxControl[gSelectHorseNo], (int)PubF.gHORControlFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORControl, (int)PubF.gHORControl[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Control, gOld_HORControl, (int)PubF.gHORControl[gSelectHorseNo], (int)PubF.gHORMaxControl[gSelectHorseNo], (int)PubF.gHORControlFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORControl, (int)PubF.gHORControl[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORTurnRound != (int)PubF.gHORTurnRound[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_TurnRound, (int)gOld_HORTurnRound, (int)PubF.gHORTurnRound[gSelectHorseNo], (int)PubF.gHORMaxTurnRound[gSelectHorseNo], (int)PubF.gHORTurnRoundFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORTurnRound, (int)PubF.gHORTurnRound[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_TurnRound, gOld_HORTurnRound, (int)PubF.gHORTurnRound[gSelectHorseNo], (int)PubF.gHORMaxTurnRound[gSelectHorseNo], (int)PubF.gHORTurnRoundFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORTurnRound, (int)PubF.gHORTurnRound[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORHeart != (int)PubF.gHORHeart[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Heart, (int)gOld_HORHeart, (int)PubF.gHORHeart[gSelectHorseNo], (int)PubF.gHORMaxHeart[gSelectHorseNo], (int)PubF.gHORHeartFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORHeart, (int)PubF.gHORHeart[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Heart, gOld_HORHeart, (int)PubF.gHORHeart[gSelectHorseNo], (int)PubF.gHORMaxHeart[gSelectHorseNo], (int)PubF.gHORHeartFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORHeart, (int)PubF.gHORHeart[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORClockwise != (int)PubF.gHORClockwise[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Clockwise, (int)gOld_HORClockwise, (int)PubF.gHORClockwise[gSelectHorseNo], (int)PubF.gHORMaxClockwise[gSelectHorseNo], (int)PubF.gHORClockwiseFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORClockwise, (int)PubF.gHORClockwise[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Clockwise, gOld_HORClockwise, (int)PubF.gHORClockwise[gSelectHorseNo], (int)PubF.gHORMaxClockwise[gSelectHorseNo], (int)PubF.gHORClockwiseFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORClockwise, (int)PubF.gHORClockwise[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HORCounterClock != (int)PubF.gHORCounterClock[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_CounterClock, (int)gOld_HORCounterClock, (int)PubF.gHORCounterClock[gSelectHorseNo], (int)PubF.gHORMaxCounterClock[gSelectHorseNo], (int)PubF.gHORCounterClockFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HORCounterClock, (int)PubF.gHORCounterClock[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_CounterClock, gOld_HORCounterClock, (int)PubF.gHORCounterClock[gSelectHorseNo], (int)PubF.gHORMaxCounterClock[gSelectHorseNo], (int)PubF.gHORCounterClockFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HORCounterClock, (int)PubF.gHORCounterClock[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
 				}
 				if (gOld_HOROblique != (int)PubF.gHOROblique[gSelectHorseNo])
 				{
-					Draw_Ability(TxtF.Horse_Oblique, (int)gOld_HOROblique, (int)PubF.gHOROblique[gSelectHorseNo], (int)PubF.gHORMaxOblique[gSelectHorseNo], (int)PubF.gHORObliqueFlag[gSelectHorseNo], posX, posY, true);
-					Draw_SpeedPowerBar(posX + 190, posY, 3, (int)gOld_HOROblique, (int)PubF.gHOROblique[gSelectHorseNo]);
+					Draw_Ability(TxtF.Horse_Oblique, gOld_HOROblique, (int)PubF.gHOROblique[gSelectHorseNo], (int)PubF.gHORMaxOblique[gSelectHorseNo], (int)PubF.gHORObliqueFlag[gSelectHorseNo], posX, posY, true);
+					Draw_SpeedPowerBar(posX + 190, posY, 3, gOld_HOROblique, (int)PubF.gHOROblique[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);
@@ -327,7 +327,7 @@ public partial class MainScrF : MonoBehaviour
 				if (gOld_HORBornFlag != (int)PubF.gHORBornFlag[gSelectHorseNo])
 				{
 					DrawF.DrawTextScroll(TxtF.Horse_BornFlag, posX, posY, 100, 40, 0, 24, Color.black, PubF.gDefaultColor, 4);
-					Draw_SpeedPowerBar(posX + 110, posY, 4, (int)gOld_HORBornFlag, (int)PubF.gHORBornFlag[gSelectHorseNo]);
+					Draw_SpeedPowerBar(posX + 110, posY, 4, gOld_HORBornFlag, (int)PubF.gHORBornFlag[gSelectHorseNo]);
 					posX = 20;
 					posY += 40;
 					PubF.Draw_Line(1, 16, posY - 1, 553);

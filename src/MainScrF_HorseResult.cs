@@ -76,7 +76,7 @@ public partial class MainScrF : MonoBehaviour
 		Bar2_Y += 60;
 		DrawF.Draw_NewBar (10, Bar2_X, Bar2_Y, 100, 35, string.Empty, 4);
 		DrawF.DrawText (TxtF.Horse_Name, Bar2_X, Bar2_Y, 100, 35, new Vector3 (0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText ((string)PubF.gHORName [(int)gSelectHorseNo], Bar2_X + 110, Bar2_Y, 430, 35, new Vector3 (0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 3);
+		DrawF.DrawText ((string)PubF.gHORName [gSelectHorseNo], Bar2_X + 110, Bar2_Y, 430, 35, new Vector3 (0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 3);
 		
 		
 		//Jockey
@@ -197,72 +197,72 @@ public partial class MainScrF : MonoBehaviour
 		Bar2_Y += 43;
 		
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Speed, (int)gOld_HORSpeedPer, (int)PubF.gHORSpeedPer [gSelectHorseNo], (int)PubF.gHORMaxSpeedPer [gSelectHorseNo], (int)PubF.gHORSpeedPerFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
-		Draw_SpeedPowerBar (Bar2_X + 190, Bar2_Y, 1, (int)gOld_HORSpeedPer, (int)PubF.gHORSpeedPer [gSelectHorseNo]);
+		Draw_Ability (TxtF.Horse_Speed, gOld_HORSpeedPer, (int)PubF.gHORSpeedPer [gSelectHorseNo], (int)PubF.gHORMaxSpeedPer [gSelectHorseNo], (int)PubF.gHORSpeedPerFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_SpeedPowerBar (Bar2_X + 190, Bar2_Y, 1, gOld_HORSpeedPer, (int)PubF.gHORSpeedPer [gSelectHorseNo]);
 		
 		//Power
 		Bar2_X = (int)(ResultTitle.x + 30);
 		Bar2_Y += 43;
 		
 		DrawF.Draw_NewBar (3, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Power, (int)gOld_HORPower, (int)PubF.gHORPower [gSelectHorseNo], (int)PubF.gHORMaxPower [gSelectHorseNo], (int)PubF.gHORPowerFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
-		Draw_SpeedPowerBar (Bar2_X + 190, Bar2_Y, 2, (int)gOld_HORPower, (int)PubF.gHORPower [gSelectHorseNo]);
+		Draw_Ability (TxtF.Horse_Power, gOld_HORPower, (int)PubF.gHORPower [gSelectHorseNo], (int)PubF.gHORMaxPower [gSelectHorseNo], (int)PubF.gHORPowerFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_SpeedPowerBar (Bar2_X + 190, Bar2_Y, 2, gOld_HORPower, (int)PubF.gHORPower [gSelectHorseNo]);
 		
 		//Green
 		Bar2_X = (int)(ResultTitle.x + 30);
 		Bar2_Y += 43;
 		
 		DrawF.Draw_NewBar (10, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Green, (int)gOld_HORGreen, (int)PubF.gHORGreen [gSelectHorseNo], (int)PubF.gHORMaxGreen [gSelectHorseNo], (int)PubF.gHORGreenFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Green, gOld_HORGreen, (int)PubF.gHORGreen [gSelectHorseNo], (int)PubF.gHORMaxGreen [gSelectHorseNo], (int)PubF.gHORGreenFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Dirt
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (12, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Dirt, (int)gOld_HORDirt, (int)PubF.gHORDirt [gSelectHorseNo], (int)PubF.gHORMaxDirt [gSelectHorseNo], (int)PubF.gHORDirtFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Dirt, gOld_HORDirt, (int)PubF.gHORDirt [gSelectHorseNo], (int)PubF.gHORMaxDirt [gSelectHorseNo], (int)PubF.gHORDirtFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Rain
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (13, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Rain, (int)gOld_HORRain, (int)PubF.gHORRain [gSelectHorseNo], (int)PubF.gHORMaxRain [gSelectHorseNo], (int)PubF.gHORRainFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Rain, gOld_HORRain, (int)PubF.gHORRain [gSelectHorseNo], (int)PubF.gHORMaxRain [gSelectHorseNo], (int)PubF.gHORRainFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Starting
 		Bar2_X = (int)(ResultTitle.x + 30);
 		Bar2_Y += 43;
 		
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Starting, (int)gOld_HORStarting, (int)PubF.gHORStarting [gSelectHorseNo], (int)PubF.gHORMaxStarting [gSelectHorseNo], (int)PubF.gHORStartingFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Starting, gOld_HORStarting, (int)PubF.gHORStarting [gSelectHorseNo], (int)PubF.gHORMaxStarting [gSelectHorseNo], (int)PubF.gHORStartingFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//TurnRound
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_TurnRound, (int)gOld_HORTurnRound, (int)PubF.gHORTurnRound [gSelectHorseNo], (int)PubF.gHORMaxTurnRound [gSelectHorseNo], (int)PubF.gHORTurnRoundFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_TurnRound, gOld_HORTurnRound, (int)PubF.gHORTurnRound [gSelectHorseNo], (int)PubF.gHORMaxTurnRound [gSelectHorseNo], (int)PubF.gHORTurnRoundFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Control
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Control, (int)gOld_HORControl, (int)PubF.gHORControl [gSelectHorseNo], (int)PubF.gHORMaxControl [gSelectHorseNo], (int)PubF.gHORControlFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Control, gOld_HORControl, (int)PubF.gHORControl [gSelectHorseNo], (int)PubF.gHORMaxControl [gSelectHorseNo], (int)PubF.gHORControlFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Heart
 		Bar2_Y += 43;
 		Bar2_X = (int)(ResultTitle.x + 30);
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Heart, (int)gOld_HORHeart, (int)PubF.gHORHeart [gSelectHorseNo], (int)PubF.gHORMaxHeart [gSelectHorseNo], (int)PubF.gHORHeartFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Heart, gOld_HORHeart, (int)PubF.gHORHeart [gSelectHorseNo], (int)PubF.gHORMaxHeart [gSelectHorseNo], (int)PubF.gHORHeartFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Oblique
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Oblique, (int)gOld_HOROblique, (int)PubF.gHOROblique [gSelectHorseNo], (int)PubF.gHORMaxOblique [gSelectHorseNo], (int)PubF.gHORObliqueFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Oblique, gOld_HOROblique, (int)PubF.gHOROblique [gSelectHorseNo], (int)PubF.gHORMaxOblique [gSelectHorseNo], (int)PubF.gHORObliqueFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Clockwise
 		Bar2_Y += 43;
 		Bar2_X = (int)(ResultTitle.x + 30);
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_Clockwise, (int)gOld_HORClockwise, (int)PubF.gHORClockwise [gSelectHorseNo], (int)PubF.gHORMaxClockwise [gSelectHorseNo], (int)PubF.gHORClockwiseFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_Clockwise, gOld_HORClockwise, (int)PubF.gHORClockwise [gSelectHorseNo], (int)PubF.gHORMaxClockwise [gSelectHorseNo], (int)PubF.gHORClockwiseFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//CounterClock
 		Bar2_X += 190;
 		DrawF.Draw_NewBar (11, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
-		Draw_Ability (TxtF.Horse_CounterClock, (int)gOld_HORCounterClock, (int)PubF.gHORCounterClock [gSelectHorseNo], (int)PubF.gHORMaxCounterClock [gSelectHorseNo], (int)PubF.gHORCounterClockFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
+		Draw_Ability (TxtF.Horse_CounterClock, gOld_HORCounterClock, (int)PubF.gHORCounterClock [gSelectHorseNo], (int)PubF.gHORMaxCounterClock [gSelectHorseNo], (int)PubF.gHORCounterClockFlag [gSelectHorseNo], Bar2_X, Bar2_Y);
 		
 		//Born Flag
 		if ((int)PubF.gHORBorn [gSelectHorseNo] != 0) {
@@ -270,7 +270,7 @@ public partial class MainScrF : MonoBehaviour
 			Bar2_Y += 50;
 			DrawF.Draw_NewBar (8, Bar2_X, Bar2_Y, 100, 40, string.Empty, 4);
 			DrawF.DrawText (TxtF.Horse_BornFlag, Bar2_X, Bar2_Y + 3, 100, 35, new Vector3 (0.9f, 0.9f, 0), Color.white, PubF.gDefaultColor, 4);
-			Draw_SpeedPowerBar (Bar2_X + 110, Bar2_Y, 4, (int)gOld_HORBornFlag, (int)PubF.gHORBornFlag [gSelectHorseNo]);
+			Draw_SpeedPowerBar (Bar2_X + 110, Bar2_Y, 4, gOld_HORBornFlag, (int)PubF.gHORBornFlag [gSelectHorseNo]);
 			
 			Bar2_X = (int)(ResultTitle.x + 30);
 			Bar2_Y += 36;
@@ -430,7 +430,7 @@ public partial class MainScrF : MonoBehaviour
 			DrawF.DrawSimpleTexture (TexRR_tag_result_no [gResult_RunNo], Bar2_X + 564, 20);
 		} else if (gResult_RunNo >= 10) {
 			I = (int)PubF.Int (gResult_RunNo / 10);
-			W = (int)gResult_RunNo % 10;
+			W = gResult_RunNo % 10;
 			DrawF.DrawSimpleTexture (TexRR_tag_result_no [I], Bar2_X + 538, 20);
 			DrawF.DrawSimpleTexture (TexRR_tag_result_no [W], Bar2_X + 590, 20);
 		}
