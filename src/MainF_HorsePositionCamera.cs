@@ -383,7 +383,7 @@
 		                    }
 		                    else
 		                    {
-		                        lHorDifference = ObjTrackPoint[lTrackSeq[i + 1]].transform.eulerAngles.y - ObjTrackPoint[lTrackSeq[i]].transform.eulerAngles.y;
+		                        lHorDifference = (360 + ObjTrackPoint[lTrackSeq[i]].transform.eulerAngles.y - ObjTrackPoint[lTrackSeq[i + 1]].transform.eulerAngles.y) % 360;
 		                    }
 		                }
 		                else
