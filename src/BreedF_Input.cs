@@ -10,7 +10,6 @@ public partial class BreedF : MonoBehaviour
     /// </summary>
     public virtual void MouseUp()
     {
-        bool u = true;
         int a;
         // The release position must be read before any hit test, because every isMouseUp check
         // below compares against lPressPos.
@@ -77,7 +76,7 @@ public partial class BreedF : MonoBehaviour
                 }
                 // Row hits are only tested inside the visible scroll area, so a row that has
                 // scrolled out of view but still overlaps the press point cannot be picked.
-                if (!isPress && PubF.CheckInArea(lPressPos, lSelectBornScrollDispArea) == u && (!isPress))
+                if (!isPress && PubF.CheckInArea(lPressPos, lSelectBornScrollDispArea) && (!isPress))
                 {
                     // Rows start at index 1 because index 0 of the button lists is not a real row.
                     a = 1;
@@ -108,32 +107,32 @@ public partial class BreedF : MonoBehaviour
                                     string BornMotherSpecial = string.Empty;
                                     int BornFatherBreedPoint = 0;
                                     int BornMotherBreedPoint = 0;
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_SpeedPer[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Power[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Green[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Dirt[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Rain[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Starting[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Control[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_TurnRound[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Heart[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Oblique[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Clockwise[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_CounterClock[(int)(gBorn_Father_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_SpeedPer[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Power[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Green[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Dirt[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Rain[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Starting[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Control[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_TurnRound[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Heart[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Oblique[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Clockwise[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_CounterClock[(int)(gBorn_Mother_ArrNo)]) + "~";
-                                    BornFatherBreedPoint = RuntimeServices.UnboxInt32(gBHO_BreedPoint[(int)(gBorn_Father_ArrNo)]);
-                                    BornMotherBreedPoint = RuntimeServices.UnboxInt32(gBHO_BreedPoint[(int)(gBorn_Mother_ArrNo)]);
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_SpeedPer[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Power[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Green[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Dirt[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Rain[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Starting[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Control[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_TurnRound[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Heart[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Oblique[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_Clockwise[gBorn_Father_ArrNo]) + "~";
+                                    BornFatherSpecial = BornFatherSpecial + PubF.CStr(gBHO_CounterClock[gBorn_Father_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_SpeedPer[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Power[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Green[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Dirt[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Rain[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Starting[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Control[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_TurnRound[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Heart[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Oblique[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_Clockwise[gBorn_Mother_ArrNo]) + "~";
+                                    BornMotherSpecial = BornMotherSpecial + PubF.CStr(gBHO_CounterClock[gBorn_Mother_ArrNo]) + "~";
+                                    BornFatherBreedPoint = RuntimeServices.UnboxInt32(gBHO_BreedPoint[gBorn_Father_ArrNo]);
+                                    BornMotherBreedPoint = RuntimeServices.UnboxInt32(gBHO_BreedPoint[gBorn_Mother_ArrNo]);
                                     // gBornMode is reset before the info panel opens, so closing
                                     // that panel returns to the main screen rather than to the
                                     // selection list.
@@ -142,7 +141,7 @@ public partial class BreedF : MonoBehaviour
                                     // string and breed points. Every value is taken from the
                                     // gBorn_*_ArrNo array positions directly, not through
                                     // gBHO_SortNo.
-                                    BreedInfoF.Start_BreedInfo(4, RuntimeServices.UnboxInt32(gBHO_HHC_No[(int)(gBorn_Father_ArrNo)]), (string) RuntimeServices.Coerce(gBHO_Name[(int)(gBorn_Father_ArrNo)], typeof(string)), RuntimeServices.UnboxInt32(gBHO_HHC_No[(int)(gBorn_Mother_ArrNo)]), (string) RuntimeServices.Coerce(gBHO_Name[(int)(gBorn_Mother_ArrNo)], typeof(string)), RuntimeServices.UnboxInt64(gBHO_HOR_ID[(int)(gBorn_Father_ArrNo)]), RuntimeServices.UnboxInt64(gBHO_HOR_ID[(int)(gBorn_Mother_ArrNo)]), BornFatherSpecial, BornMotherSpecial, BornFatherBreedPoint, BornMotherBreedPoint);
+                                    BreedInfoF.Start_BreedInfo(4, RuntimeServices.UnboxInt32(gBHO_HHC_No[gBorn_Father_ArrNo]), (string) RuntimeServices.Coerce(gBHO_Name[gBorn_Father_ArrNo], typeof(string)), RuntimeServices.UnboxInt32(gBHO_HHC_No[gBorn_Mother_ArrNo]), (string) RuntimeServices.Coerce(gBHO_Name[gBorn_Mother_ArrNo], typeof(string)), RuntimeServices.UnboxInt64(gBHO_HOR_ID[gBorn_Father_ArrNo]), RuntimeServices.UnboxInt64(gBHO_HOR_ID[gBorn_Mother_ArrNo]), BornFatherSpecial, BornMotherSpecial, BornFatherBreedPoint, BornMotherBreedPoint);
                                 }
                             }
                             else
@@ -183,9 +182,9 @@ public partial class BreedF : MonoBehaviour
         {
             // While recover mode is on, only the recover controls react, and the list, sort and
             // page buttons are ignored.
-            if (gRecoverMode == u)
+            if (gRecoverMode)
             {
-                if (!isPress && PubF.CheckInArea(lPressPos, lRecoverScrollDispArea) == u)
+                if (!isPress && PubF.CheckInArea(lPressPos, lRecoverScrollDispArea))
                 {
                     a = 1;
                     while (a <= ButRecover.length - 1)
@@ -243,7 +242,7 @@ public partial class BreedF : MonoBehaviour
                     SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
-                if (!isPress && PubF.CheckInArea(lPressPos, gBreedScrollDispArea) == u)
+                if (!isPress && PubF.CheckInArea(lPressPos, gBreedScrollDispArea))
                 {
                     if (!isPress)
                     {
@@ -332,7 +331,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 2;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     Debug.Log("gBHO_SortBy=" + gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
@@ -350,7 +349,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 4;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -364,7 +363,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 6;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -378,7 +377,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 8;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -392,7 +391,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 10;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -406,7 +405,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 12;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -420,7 +419,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 14;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -434,7 +433,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 16;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -448,7 +447,7 @@ public partial class BreedF : MonoBehaviour
                     {
                         gBHO_SortBy = 18;
                     }
-                    SortBornHorseList((int)(gBHO_SortBy));
+                    SortBornHorseList(gBHO_SortBy);
                     SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
                     isPress = true;
                 }
@@ -470,7 +469,6 @@ public partial class BreedF : MonoBehaviour
     /// </summary>
     public virtual void MouseDown()
     {
-        bool b = true;
         int a = 0;
         lPressPos = ControlF.MouseDownEvent();
         lMDBack = ControlF.isMouseDown(ButBack, lPressPos.x, lPressPos.y);
@@ -505,7 +503,7 @@ public partial class BreedF : MonoBehaviour
             }
             // The same visible rows are set again only when the press falls inside the list area.
             // A press outside the area leaves them all cleared.
-            if (PubF.CheckInArea(lPressPos, gBreedScrollDispArea) == b)
+            if (PubF.CheckInArea(lPressPos, gBreedScrollDispArea))
             {
                 a = 1;
                 while (a < gMDBreed.length)
@@ -527,8 +525,7 @@ public partial class BreedF : MonoBehaviour
     /// </summary>
     public virtual void MouseMove()
     {
-        bool u = true;
-        if (ControlF.gMouseMove == u)
+        if (ControlF.gMouseMove)
         {
             lPressPos = ControlF.MouseMoveEvent();
             if (gBreedScreen == 0)
@@ -555,8 +552,7 @@ public partial class BreedF : MonoBehaviour
     /// </summary>
     public virtual void DeleteBreedHorseProcess()
     {
-        bool u = true;
-        if ((u?1:0) == 1)
+        if (true)
         {
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_ConfirmRetire", (string) RuntimeServices.Coerce(gBHO_Name[RuntimeServices.UnboxInt32(gBHO_SortNo[gBHO_Select])], typeof(string))), 2);
             lConfirmRetire = true;
