@@ -387,7 +387,7 @@ public class BreedInfoF : MonoBehaviour
 	[NonSerialized]
 	public static Texture2D TexUR_btn_detail;
 	[NonSerialized]
-	public static Vector3 gBreedinputnameVec = new Vector3(((float) 0), ((float) 0), ((float) 0));
+	public static Vector3 gBreedinputnameVec = new Vector3(0, 0, 0);
 	[NonSerialized]
 	public static string gBreedInputHorseName = String.Empty;
 
@@ -1187,11 +1187,11 @@ public class BreedInfoF : MonoBehaviour
 				// The click sound plays either way.
 				if ((BreedInfoF.gBreedInfo_Scene == 4) && (BreedInfoF.isPress == false) && (ControlF.isMouseUp(BreedInfoF.ButBornProcess, BreedInfoF.lPressPos.x, BreedInfoF.lPressPos.y) == true))
 				{
-					if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[(int) BreedF.gBorn_Father_ArrNo], 100))
+					if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[BreedF.gBorn_Father_ArrNo], 100))
 					{
 						MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_FatherNot100"), 1);
 					}
-					else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[(int) BreedF.gBorn_Mother_ArrNo], 100))
+					else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[BreedF.gBorn_Mother_ArrNo], 100))
 					{
 						MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_MotherNot100"), 1);
 					}
@@ -1263,12 +1263,11 @@ public class BreedInfoF : MonoBehaviour
 	/// </summary>
 	public static bool MouseMove()
 	{
-		bool result = false;
 		if ((BreedInfoF.gShowBreedInfo == true) && (ControlF.gMouseMove == true))
 		{
 			ControlF.gMouseMove = false;
 		}
-		return result;
+		return false;
 	}
 
 	/// <summary>
@@ -1438,12 +1437,12 @@ public class BreedInfoF : MonoBehaviour
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("InputCode_Invalid"), 1);
 			isValid = false;
 		}
-		else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[(int) BreedF.gBorn_Father_ArrNo], 100))
+		else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[BreedF.gBorn_Father_ArrNo], 100))
 		{
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_FatherNot100"), 1);
 			isValid = false;
 		}
-		else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[(int) BreedF.gBorn_Mother_ArrNo], 100))
+		else if (!RuntimeServices.EqualityOperator(BreedF.gBHO_BornFlag[BreedF.gBorn_Mother_ArrNo], 100))
 		{
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_MotherNot100"), 1);
 			isValid = false;
