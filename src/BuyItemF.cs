@@ -187,8 +187,7 @@ public class BuyItemF : MonoBehaviour
 
 	public static void Draw_BuyItem(float lTimeElapsed)
 	{
-		bool flag = true;
-		if (gShowBuyItem == flag)
+		if (gShowBuyItem)
 		{
 			int num2 = 0;
 			DrawF.Draw_Dark_BG();
@@ -215,7 +214,7 @@ public class BuyItemF : MonoBehaviour
 					// Those handlers run after this loop in the same frame.
 					ref UnityEngine.Rect reference = ref ButBuyItem[num2];
 					reference = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -233,7 +232,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference2 = ref ButBuyItem[num2];
 					reference2 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -251,7 +250,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference3 = ref ButBuyItem[num2];
 					reference3 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -269,7 +268,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference4 = ref ButBuyItem[num2];
 					reference4 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -287,7 +286,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference5 = ref ButBuyItem[num2];
 					reference5 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -305,7 +304,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference6 = ref ButBuyItem[num2];
 					reference6 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -323,7 +322,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference7 = ref ButBuyItem[num2];
 					reference7 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -341,7 +340,7 @@ public class BuyItemF : MonoBehaviour
 					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					ref UnityEngine.Rect reference8 = ref ButBuyItem[num2];
 					reference8 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
-					if (ItemListF.CheckItemX2(1, gBuyItemNo) == flag)
+					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
 						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
@@ -351,7 +350,7 @@ public class BuyItemF : MonoBehaviour
 			}
 			// Input is ignored while a network request or a message box is active, so a purchase
 			// cannot be queued twice and clicks cannot reach the panel under a message box.
-			if (!(NetProcessF.gNetProcessStart == flag || MsgBoxF.gShowMsgBox == flag))
+			if (!(NetProcessF.gNetProcessStart || MsgBoxF.gShowMsgBox))
 			{
 				// The order matters: MouseDown writes lPressPos first, and MouseUp then replaces
 				// it with the mouse-up position before testing buttons.
@@ -361,7 +360,7 @@ public class BuyItemF : MonoBehaviour
 			}
 			// Closing is deferred to the end of the draw. The close click only sets gCloseBuyItem,
 			// so this frame still draws with the textures loaded before they are unloaded.
-			if (gCloseBuyItem == flag)
+			if (gCloseBuyItem)
 			{
 				gShowBuyItem = false;
 				ClearPublicTexture();
@@ -371,8 +370,7 @@ public class BuyItemF : MonoBehaviour
 
 	public static void MouseUp()
 	{
-		bool flag = true;
-		if (gShowBuyItem == flag)
+		if (gShowBuyItem)
 		{
 			lPressPos = ControlF.MouseUpEvent();
 			isPress = false;
@@ -424,8 +422,7 @@ public class BuyItemF : MonoBehaviour
 	/// </summary>
 	public static void MouseDown()
 	{
-		bool flag = true;
-		if (gShowBuyItem == flag)
+		if (gShowBuyItem)
 		{
 			lPressPos = ControlF.MouseDownEvent();
 			ref bool reference = ref gMDBuyItem[1];
