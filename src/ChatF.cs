@@ -173,8 +173,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// this frame's drawing is done.
     /// </summary>
     public static void Draw_Chat(float lTimeElapsed) {
-        bool LocalConst = true;
-        if ((gShowChat == LocalConst)) {
+        if ((gShowChat)) {
             if ((gInputInterval > 0)) {
                 // Both countdowns lose half the elapsed time per frame, so the wait in the value's
                 // units runs at half speed against lTimeElapsed. Clamping to exactly 0 matters
@@ -300,7 +299,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
                 // always gets its own header.
                 gLastMsgDateTime = "";
                 gLastMsgUSR_ID = 0;
-                if ((gMsgMoveBottom == LocalConst)) {
+                if ((gMsgMoveBottom)) {
                     gMsgMoveBottom = false;
                     // Setting y to the full content height asks for the bottom. BeginScrollView
                     // clamps it to the real limit on the next frame.
@@ -320,13 +319,13 @@ public class ChatF : UnityEngine.MonoBehaviour {
                 }
                 // No network request is queued while one is already running or a message box is
                 // open.
-                if (((NetProcessF.gNetProcessStart == LocalConst) 
-                            || (MsgBoxF.gShowMsgBox == LocalConst))) {
+                if (((NetProcessF.gNetProcessStart) 
+                            || (MsgBoxF.gShowMsgBox))) {
                 }
                 else {
                     // A pending first load for a freshly opened room takes priority over the
                     // periodic refresh.
-                    if ((gRoomFirstLoadData == LocalConst)) {
+                    if ((gRoomFirstLoadData)) {
                         NetProcessF.gNetDispalyBoxTime = 2000;
                         PrepareRoomGet();
                     }
@@ -349,15 +348,15 @@ public class ChatF : UnityEngine.MonoBehaviour {
             // The delete confirmation is checked before input handling. Pointer handling is
             // skipped entirely while a request or message box is up.
             CheckMsgBoxResult();
-            if (((NetProcessF.gNetProcessStart == LocalConst) 
-                        || (MsgBoxF.gShowMsgBox == LocalConst))) {
+            if (((NetProcessF.gNetProcessStart) 
+                        || (MsgBoxF.gShowMsgBox))) {
             }
             else {
                 MouseMove();
                 MouseDown();
                 MouseUp();
             }
-            if ((gCloseChat == LocalConst)) {
+            if ((gCloseChat)) {
                 gShowChat = false;
                 ClearPublicTexture();
             }
@@ -370,8 +369,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// only drops the pending flag.
     /// </summary>
     public static void CheckMsgBoxResult() {
-        bool LocalConst = true;
-        if (((gConfirmDeleteMsg == LocalConst) 
+        if (((gConfirmDeleteMsg) 
                     && (MsgBoxF.gMessageMode == 0))) {
             if ((MsgBoxF.gMessageResult == 1)) {
                 gRoomMsgStr[gRoomArrNo] = "";
@@ -560,23 +558,23 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// right (own message), any other value puts it on the left.
     /// </summary>
     public static void DrawBlackBox(int lType, int lLeft, int lTop, int lWidth, int lHeight) {
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_1, lLeft, lTop, ((int) (TexCH_say_box_other_head_1.width)), ((int) (TexCH_say_box_other_head_1.height)), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_2, (lLeft + TexCH_say_box_other_head_1.width), lTop, (lWidth - 40), ((int) (TexCH_say_box_other_head_2.height)), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_3, (lLeft + (TexCH_say_box_other_head_1.width + (lWidth - 40))), lTop, ((int) (TexCH_say_box_other_head_3.width)), ((int) (TexCH_say_box_other_head_3.height)), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_body_1, lLeft, (lTop + 20), ((int) (TexCH_say_box_other_body_1.width)), (lHeight - 40), true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_1, lLeft, lTop, TexCH_say_box_other_head_1.width, TexCH_say_box_other_head_1.height, true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_2, (lLeft + TexCH_say_box_other_head_1.width), lTop, (lWidth - 40), TexCH_say_box_other_head_2.height, true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_head_3, (lLeft + (TexCH_say_box_other_head_1.width + (lWidth - 40))), lTop, TexCH_say_box_other_head_3.width, TexCH_say_box_other_head_3.height, true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_body_1, lLeft, (lTop + 20), TexCH_say_box_other_body_1.width, (lHeight - 40), true);
         DrawF.DrawSimpleTexture(TexCH_say_box_other_body_2, (lLeft + TexCH_say_box_other_body_1.width), (lTop + 20), (lWidth - 40), (lHeight - 40), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_body_3, (lLeft + (TexCH_say_box_other_body_1.width + (lWidth - 40))), (lTop + 20), ((int) (TexCH_say_box_other_body_3.width)), (lHeight - 40), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_1, lLeft, (lTop + (lHeight - 20)), ((int) (TexCH_say_box_other_bottom_1.width)), ((int) (TexCH_say_box_other_bottom_1.height)), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_2, (lLeft + TexCH_say_box_other_bottom_1.width), (lTop + (lHeight - 20)), (lWidth - 40), ((int) (TexCH_say_box_other_head_2.height)), true);
-        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_3, (lLeft + (TexCH_say_box_other_bottom_1.width + (lWidth - 40))), (lTop + (lHeight - 20)), ((int) (TexCH_say_box_other_bottom_3.width)), ((int) (TexCH_say_box_other_bottom_3.height)), true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_body_3, (lLeft + (TexCH_say_box_other_body_1.width + (lWidth - 40))), (lTop + 20), TexCH_say_box_other_body_3.width, (lHeight - 40), true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_1, lLeft, (lTop + (lHeight - 20)), TexCH_say_box_other_bottom_1.width, TexCH_say_box_other_bottom_1.height, true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_2, (lLeft + TexCH_say_box_other_bottom_1.width), (lTop + (lHeight - 20)), (lWidth - 40), TexCH_say_box_other_head_2.height, true);
+        DrawF.DrawSimpleTexture(TexCH_say_box_other_bottom_3, (lLeft + (TexCH_say_box_other_bottom_1.width + (lWidth - 40))), (lTop + (lHeight - 20)), TexCH_say_box_other_bottom_3.width, TexCH_say_box_other_bottom_3.height, true);
         if ((lType == 1)) {
             DrawF.DrawSimpleTexture(TexCH_say_box_other_arrow_1, ((lLeft + lWidth) 
                             - 2), ((lTop + lHeight) 
-                            - 27), ((int) (TexCH_say_box_other_arrow_1.width)), ((int) (TexCH_say_box_other_arrow_1.height)), true);
+                            - 27), TexCH_say_box_other_arrow_1.width, TexCH_say_box_other_arrow_1.height, true);
         }
         else {
             DrawF.DrawSimpleTexture(TexCH_say_box_other_arrow, (lLeft - 14), ((lTop + lHeight) 
-                            - 27), ((int) (TexCH_say_box_other_arrow.width)), ((int) (TexCH_say_box_other_arrow.height)), true);
+                            - 27), TexCH_say_box_other_arrow.width, TexCH_say_box_other_arrow.height, true);
         }
     }
     
@@ -714,8 +712,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// so one release triggers at most one action. Close is checked first.
     /// </summary>
     public static void MouseUp() {
-        bool LocalConst = true;
-        if ((gShowChat == LocalConst)) {
+        if ((gShowChat)) {
             int j;
             lPressPos = ControlF.MouseUpEvent();
             isPress = false;
@@ -810,8 +807,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// set again, so only the room under the pointer looks pressed.
     /// </summary>
     public static void MouseDown() {
-        bool LocalConst = true;
-        if ((gShowChat == LocalConst)) {
+        if ((gShowChat)) {
             int i;
             lPressPos = ControlF.MouseDownEvent();
             if ((gUserRoomNo == 0)) {
@@ -836,10 +832,8 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// in scroll position delays auto-refresh, just as typing does. It always returns false.
     /// </summary>
     public static bool MouseMove() {
-        bool LocalConst = true;
-        bool ret = false;
-        if (((gShowChat == LocalConst) 
-                    && (ControlF.gMouseMove == LocalConst))) {
+        if (((gShowChat) 
+                    && (ControlF.gMouseMove))) {
             lPressPos = ControlF.MouseMoveEvent();
             gMsgScrollPos.y = (gMsgScrollPos.y + ControlF.isMouseMove(PubF.ARect(((int) (gMsgScrollDispArea.x)), ((int) (gMsgScrollDispArea.y)), ((int) (gMsgScrollDispArea.width)), ((int) (gMsgScrollDispArea.height))), lPressPos.x, lPressPos.y));
             if ((gOldPos != gMsgScrollPos.y)) {
@@ -851,7 +845,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
             // The move event is consumed, so each movement is applied only once.
             ControlF.gMouseMove = false;
         }
-        return ret;
+        return false;
     }
     
     /// <summary>
@@ -1006,8 +1000,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
     /// rebuilt from the room's whole stored history. Otherwise only gRoomInsertMsg is appended.
     /// </summary>
     public static void PushMsg() {
-        bool LocalConst = true;
-        if ((gRoomFirstLoadData == LocalConst)) {
+        if ((gRoomFirstLoadData)) {
             gMsgDateTime.Clear();
             gMsgUSR_ID.Clear();
             gMsgGroupID.Clear();
@@ -1019,7 +1012,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
             gMsgHeight.Clear();
         }
         if (((!System.Object.Equals(gRoomMsgStr[gRoomArrNo], "") 
-                    && (gRoomFirstLoadData == LocalConst)) 
+                    && (gRoomFirstLoadData)) 
                     || ((gRoomInsertMsg != "") 
                     && (gRoomFirstLoadData == false)))) {
             int i = 0;
@@ -1033,7 +1026,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
             int INoofG = 0;
             string IMsg = "";
             string sKeyValue = "";
-            if ((gRoomFirstLoadData == LocalConst)) {
+            if ((gRoomFirstLoadData)) {
                 sKeyValue = PubF.CStr(gRoomMsgStr[gRoomArrNo]);
             }
             else {
@@ -1103,7 +1096,7 @@ public class ChatF : UnityEngine.MonoBehaviour {
         }
         // After a first load the view jumps to the newest message, and later responses are treated
         // as appends.
-        if ((gRoomFirstLoadData == LocalConst)) {
+        if ((gRoomFirstLoadData)) {
             gRoomFirstLoadData = false;
             gMsgMoveBottom = true;
         }
