@@ -53,7 +53,6 @@ public class ComHorseF : MonoBehaviour {
 	/// </summary>
 	public static Color getJockeyColor(int lColor, bool lRev)
 	{
-		bool tBool = true;
 		Color tColorR = default(Color);
 		switch(lColor)
 		{
@@ -142,7 +141,7 @@ public class ComHorseF : MonoBehaviour {
 				tColorR = new Color(0, 0, 0, 1);
 				break;
 		}
-		if (lRev == tBool)
+		if (lRev)
 		{
 			tColorR.r = 1 - tColorR.r;
 			tColorR.g = 1 - tColorR.g;

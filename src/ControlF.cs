@@ -58,12 +58,11 @@ public class ControlF : MonoBehaviour
 	/// </summary>
 	public static Vector2 MouseUpEvent()
 	{
-		bool tBool = true;
 		gMouseUpPos = new Vector2(-1, -1);
 		if (Input.GetMouseButtonUp(0) && gMouseUpEvent == false)
 		{
 			gMouseUpEvent = true;
-			if (gMouseMoveEvent == tBool)
+			if (gMouseMoveEvent)
 			{
 				gMouseMoveEvent = false;
 			}
@@ -87,7 +86,6 @@ public class ControlF : MonoBehaviour
 	/// </summary>
 	public static Vector2 MouseMoveEvent()
 	{
-		bool tBool = true;
 		gMouseMovePos = new Vector2(-1, -1);
 		if (Input.GetMouseButton(0))
 		{
@@ -96,7 +94,7 @@ public class ControlF : MonoBehaviour
 			gMouseMovePos.y = gMouseEvent.mousePosition.y;
 			gMouseMoveEvent = CheckMouseMoveEvent(gMouseMoveEvent, (int)gMouseMovePos.x, (int)gMouseMovePos.y);
 		}
-		if (gMouseScolling == tBool)
+		if (gMouseScolling)
 		{
 			gMouseScolling = false;
 		}
@@ -142,7 +140,6 @@ public class ControlF : MonoBehaviour
 	/// </summary>
 	public static float isMouseMove(Rect lRect, float lMX, float lMY, float lSpeed)
 	{
-		bool tBool = true;
 		float tMove = 0;
 		bool tTouchM = false;
 		Touch tTouch = default(Touch);
@@ -163,7 +160,7 @@ public class ControlF : MonoBehaviour
 			{
 				tMove = tTouch.deltaPosition.y;
 				tMove *= 2;
-				if (tTouchM == tBool)
+				if (tTouchM)
 				{
 					gMouseMovePrevTemp = tMove;
 					gMouseMovePrev = tMove;
