@@ -71,8 +71,7 @@ public class DailyGiftF : MonoBehaviour
 	/// </summary>
 	public static void Draw_DailyGift(float lTimeElapsed)
 	{
-		bool tBool = true;
-		if (gShowDailyGift == tBool)
+		if (gShowDailyGift)
 		{
 			DrawF.Draw_Dark_BG();
 			DrawF.DrawSimpleTexture(TexMA_login_reward_bg, 140, 10);
@@ -90,7 +89,7 @@ public class DailyGiftF : MonoBehaviour
 			Draw_EachDay((int)(tPub.x + 138), (int)(tPub.y + 360), 5);
 			Draw_EachDay((int)(tPub.x + 382), (int)(tPub.y + 360), 6);
 			Draw_EachDay((int)(tPub.x + 626), (int)(tPub.y + 360), 7);
-			if (NetProcessF.gNetProcessStart == tBool || MsgBoxF.gShowMsgBox == tBool)
+			if (NetProcessF.gNetProcessStart || MsgBoxF.gShowMsgBox)
 			{
 			}
 			else
@@ -99,7 +98,7 @@ public class DailyGiftF : MonoBehaviour
 				MouseDown();
 				MouseUp();
 			}
-			if (gCloseDailyGift == tBool)
+			if (gCloseDailyGift)
 			{
 				gShowDailyGift = false;
 				ClearPublicTexture();
@@ -114,7 +113,6 @@ public class DailyGiftF : MonoBehaviour
 	/// </summary>
 	public static void Draw_EachDay(int lLeft, int lTop, int lDay)
 	{
-		bool tBool = true;
 		int tNum = 0;
 		int tIconTop = 0;
 		PubF.gArr = PubF.getData2(PubF.gVIPGift[lDay], "~");
@@ -242,7 +240,7 @@ public class DailyGiftF : MonoBehaviour
 		// animated with the elapsed time.
 		if (PubF.gUserLoginGift >= lDay)
 		{
-			if (gDailyGift_GetGift == tBool && PubF.gUserLoginGift == lDay)
+			if (gDailyGift_GetGift && PubF.gUserLoginGift == lDay)
 			{
 				DrawF.DrawSimpleTexture(TexSH_get_stamp, lLeft + 110, lTop + 170, 120, 100, false, PubF.gTimeElapsed, 1);
 			}
@@ -260,8 +258,7 @@ public class DailyGiftF : MonoBehaviour
 	/// </summary>
 	public static void MouseUp()
 	{
-		bool tBool = true;
-		if (gShowDailyGift == tBool)
+		if (gShowDailyGift)
 		{
 			int i;
 			lPressPos = ControlF.MouseUpEvent();
@@ -316,8 +313,7 @@ public class DailyGiftF : MonoBehaviour
 
 	public static void MouseDown()
 	{
-		bool tBool = true;
-		if (gShowDailyGift == tBool)
+		if (gShowDailyGift)
 		{
 			int i;
 			lPressPos = ControlF.MouseDownEvent();
@@ -338,12 +334,11 @@ public class DailyGiftF : MonoBehaviour
 
 	public static void MouseMove()
 	{
-		bool tBool = true;
-		if (gShowDailyGift == tBool)
+		if (gShowDailyGift)
 		{
 			// gMouseMove is a one-shot gate: it is cleared here, so the move is sampled only after
 			// some other code sets it again.
-			if (ControlF.gMouseMove == tBool)
+			if (ControlF.gMouseMove)
 			{
 				lPressPos = ControlF.MouseMoveEvent();
 				ControlF.gMouseMove = false;
