@@ -77,7 +77,6 @@ public class DrawF : MonoBehaviour
     }
     public static void DrawSimpleTexture(UnityEngine.Texture lTexture, int lLeft, int lTop, int lWidth, int lHeight, bool lScroll, float lTimeElapsed, int lShrinkSpeed)
     {
-        bool lChk = true;
         if (lTexture != null)
         {
             if (lShrinkSpeed == 0)
@@ -85,7 +84,7 @@ public class DrawF : MonoBehaviour
                 // When lScroll is set the rect is used as it is, which suits content already
                 // inside a scaled group or scroll view; otherwise ARect adjusts it to the screen.
                 // A null texture draws nothing.
-                if (lScroll == lChk)
+                if (lScroll)
                     UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(lLeft, lTop, lWidth, lHeight), lTexture, UnityEngine.ScaleMode.StretchToFill, true, 0);
                 else
                     UnityEngine.GUI.DrawTexture(PubF.ARect(lLeft, lTop, lWidth, lHeight), lTexture, UnityEngine.ScaleMode.StretchToFill, true, 0);
@@ -224,12 +223,11 @@ public class DrawF : MonoBehaviour
         float lColR;
         float lColG;
         float lColB;
-        bool lChk = true;
 
         // The pressed look darkens the current GUI colour by 0.2 per channel, clamped at 0, with
         // alpha forced to 1, and draws 2 px lower and 4 px shorter. The original GUI.color is
         // restored afterwards.
-        if (lMouseDown == lChk)
+        if (lMouseDown)
         {
             lColor = UnityEngine.GUI.color;
             lColR = lColor.r;
@@ -260,7 +258,7 @@ public class DrawF : MonoBehaviour
             }
         }
 
-        if (lNewUser == lChk)
+        if (lNewUser)
             DrawTextureShrink((UnityEngine.Texture)PubF.TexPT_btn_light, lLeft, lTop, lWidth, lHeight, 4, lTimeElapsed2, lScroll);
 
         // The hit rect comes from ARect, which adjusts for the screen, even when lScroll drew the
@@ -282,7 +280,6 @@ public class DrawF : MonoBehaviour
     }
     public static void DrawSimpleTexturePartial(UnityEngine.Texture lTexture, int lLeft, int lTop, float lWRatio, float lHRatio, bool lScroll)
     {
-        bool lChk = true;
         if (lTexture != null)
         {
             // The ratios are clamped to 0..1 so the clipping group never grows larger than the
@@ -292,7 +289,7 @@ public class DrawF : MonoBehaviour
             if (lHRatio < 0) lHRatio = 0;
             else if (lHRatio > 1) lHRatio = 1;
 
-            if (lScroll == lChk)
+            if (lScroll)
             {
                 // The group clips the full-size texture to its top-left part, which makes a fill
                 // bar that is revealed from the left or top.
@@ -433,8 +430,6 @@ public class DrawF : MonoBehaviour
     }
     public static void DrawAnimationTex(UnityScript.Lang.Array lTexture, UnityScript.Lang.Array lTimeFrame, float lTimeElapsed, bool lOneWay, int lLeft, int lTop, int lChannel)
     {
-        bool lChk = true;
-
         // Each channel keeps its own frame, interval and direction; the channel must lie in 0..10
         // because the state arrays hold 11 entries. Moving the draw position counts as a new
         // animation and restarts at frame 0.
@@ -459,7 +454,7 @@ public class DrawF : MonoBehaviour
         // frame lasts slightly longer than its listed value.
         if (gDATInterval[lChannel] > ldATimeFrame)
         {
-            if (lOneWay == lChk)
+            if (lOneWay)
             {
                 gDATTexNo[lChannel] = gDATTexNo[lChannel] + 1;
                 if (gDATTexNo[lChannel] > lTexture.length - 1) gDATTexNo[lChannel] = 0;
@@ -475,7 +470,7 @@ public class DrawF : MonoBehaviour
                     if (gDATTexNo[lChannel] > lTexture.length - 1)
                     {
                         gDATUpDown[lChannel] = 1;
-                        gDATTexNo[lChannel] = (int)lTexture.length - 2;
+                        gDATTexNo[lChannel] = lTexture.length - 2;
                     }
                 }
                 else
@@ -733,7 +728,6 @@ public class DrawF : MonoBehaviour
     }
     public static UnityEngine.Vector4 Draw_NewBox(int lBoxType, int lLeft, int lTop, int lWidth, int lHeight, bool lHaveExit, string lTitle, int lAlignment, bool lScroll)
     {
-        bool lChk = true;
         int x = 0;
         int y = 0;
         UnityEngine.Color lColor = UnityEngine.GUI.color;
@@ -783,7 +777,7 @@ public class DrawF : MonoBehaviour
             }
 
             //---- Exit └
-            if (lHaveExit == lChk)
+            if (lHaveExit)
             {
                 if (lBoxType == 1)
                 {
@@ -823,7 +817,7 @@ public class DrawF : MonoBehaviour
             UnityEngine.GUI.color = lColor;
 
             //---- Exit └
-            if (lHaveExit == lChk)
+            if (lHaveExit)
             {
                 x = lLeft + (lWidth - 46) + 15;
                 y = lTop - 14;
@@ -905,10 +899,8 @@ public class DrawF : MonoBehaviour
     }
     public static UnityEngine.Rect Draw_NewButtonDown(int lType, int lLeft, int lTop, int lWidth, long lAmount, bool lButtonOn, bool lScroll, bool lHighLight, bool lNewUser, float lTimeElapsed)
     {
-        bool lChk;
         int lHeight;
 
-        lChk = true;
         lHeight = 0;
 
         // Each type draws a 3-piece button; the middle piece stretches to lWidth minus the two end
@@ -1049,7 +1041,7 @@ public class DrawF : MonoBehaviour
         }
         // Bet button types 6 to 8 have their own highlight; every other type uses the generic
         // highlight pieces.
-        if (lHighLight == lChk)
+        if (lHighLight)
         {
             switch (lType)
             {
@@ -1070,7 +1062,7 @@ public class DrawF : MonoBehaviour
 
         // The new-user pulse covers the whole button at speed 4 and shares the static fade state
         // with every other pulsing texture.
-        if (lNewUser == lChk)
+        if (lNewUser)
             DrawTextureShrink(PubF.TexPT_btn_light, lLeft, lTop, lWidth, lHeight, 4, lTimeElapsed, lScroll);
 
         return PubF.ARect(lLeft, lTop, lWidth, lHeight);
@@ -1092,7 +1084,6 @@ public class DrawF : MonoBehaviour
 
     public static void Draw_NewBar(int lType, int lLeft, int lTop, int lWidth, int lHeight, string lDesc, int lAlignment, bool lScroll)
     {
-        bool lChk = true;
         UnityEngine.Color lFontColor = UnityEngine.Color.black;
 
         // Text is white for bar types 1, 3 and 5, dark blue for 6 and black otherwise. Types
@@ -1117,7 +1108,7 @@ public class DrawF : MonoBehaviour
 
             // The default colour passed on is the current GUI.color, so lFontColor only applies
             // when that colour is pure white.
-            if (lScroll == lChk)
+            if (lScroll)
                 DrawTextScroll(lDesc, lLeft + 8, lTop, lWidth - 16, lHeight, 0, 22, lFontColor, UnityEngine.GUI.color, lAlignment, false);
             else
                 DrawText(lDesc, lLeft + 8, lTop, lWidth - 16, lHeight, new UnityEngine.Vector3(1, 1, 0), lFontColor, UnityEngine.GUI.color, lAlignment);
