@@ -768,9 +768,9 @@ public class FriendF : MonoBehaviour
             // Only the list being shown scrolls. The viewport is converted to screen space before
             // the hit test.
             if (!lFriendRequestScreen)
-                lFriendListScrollPos.y = lFriendListScrollPos.y + (float)ControlF.isMouseMove(PubF.ARect((int)lFriendListScrollDispArea.x, (int)lFriendListScrollDispArea.y, (int)lFriendListScrollDispArea.width, (int)lFriendListScrollDispArea.height), lPressPos.x, lPressPos.y);
+                lFriendListScrollPos.y = lFriendListScrollPos.y + ControlF.isMouseMove(PubF.ARect((int)lFriendListScrollDispArea.x, (int)lFriendListScrollDispArea.y, (int)lFriendListScrollDispArea.width, (int)lFriendListScrollDispArea.height), lPressPos.x, lPressPos.y);
             else
-                lAddFriendListScrollPos.y = lAddFriendListScrollPos.y + (float)ControlF.isMouseMove(PubF.ARect((int)lAddFriendListScrollDispArea.x, (int)lAddFriendListScrollDispArea.y, (int)lAddFriendListScrollDispArea.width, (int)lAddFriendListScrollDispArea.height), lPressPos.x, lPressPos.y);
+                lAddFriendListScrollPos.y = lAddFriendListScrollPos.y + ControlF.isMouseMove(PubF.ARect((int)lAddFriendListScrollDispArea.x, (int)lAddFriendListScrollDispArea.y, (int)lAddFriendListScrollDispArea.width, (int)lAddFriendListScrollDispArea.height), lPressPos.x, lPressPos.y);
 
             ControlF.gMouseMove = false;
         }
