@@ -342,7 +342,6 @@ public bool lConfirmInputCode;
 
 	public virtual void MouseUp()
 	{
-		bool lResult = true;
 		int i = 0;
 			
 		// isPress is reset on every mouse-up and set by the first matching button, so later checks
@@ -394,7 +393,7 @@ public bool lConfirmInputCode;
 			}
 			
             // The invite code button only responds when PubF.gAllowUserRecover is true.
-            if (isPress == false && PubF.gAllowUserRecover == lResult) {
+            if (isPress == false && PubF.gAllowUserRecover) {
                 if (ControlF.isMouseUp(ButInviteCode, lPressPos.x, lPressPos.y)) {
                     lConfirmInputCode = true;
                     InputCodeF.Start_InputCode(TxtF.Login_InputInviteCode, TxtF.User_InviteCode, PubF.gInviteCode, 4);
@@ -405,7 +404,7 @@ public bool lConfirmInputCode;
             
 			// Gift buttons are tested only when the release is inside the visible list area, so
 			// rows scrolled out of view cannot be hit.
-			if(isPress == false && PubF.CheckInArea(lPressPos,lScrollDispArea)==lResult)
+			if(isPress == false && PubF.CheckInArea(lPressPos,lScrollDispArea))
 			{
 				for(i = 1 ; i <= gUGT_ID.length-1 ; i++)
 				{
@@ -441,7 +440,6 @@ public bool lConfirmInputCode;
 
 	public virtual void MouseDown()
 	{
-		bool lResult = true;
 		int i = 0;
 		
 		lPressPos = ControlF.MouseDownEvent();
@@ -464,7 +462,7 @@ public bool lConfirmInputCode;
 				gMDGiftGet[i] = false;
 			}
 			
-			if(PubF.CheckInArea(lPressPos,lScrollDispArea)==lResult)
+			if(PubF.CheckInArea(lPressPos,lScrollDispArea))
 			{
 				for(i = 1 ; i <= gUGT_ID.length-1 ; i++)
 				{
@@ -480,9 +478,7 @@ public bool lConfirmInputCode;
 
 	public virtual void MouseMove()
 	{
-		bool lResult = true;
-
-		if(ControlF.gMouseMove == lResult)
+		if(ControlF.gMouseMove)
 		{
 			lPressPos = ControlF.MouseMoveEvent();
 			
