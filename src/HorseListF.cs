@@ -50,9 +50,7 @@ public class HorseListF : MonoBehaviour
 
 	public static void Draw_HorseList(float lTimeElapsed)
 	{
-		bool o = true;
-
-		if (gShowHorseList == o)
+		if (gShowHorseList)
 		{
 			int i;
 			int j;
@@ -66,7 +64,7 @@ public class HorseListF : MonoBehaviour
 
 			ButHorseListClose = PubF.ARect((int)lBoxData.z, (int)lBoxData.w, 46, 46);
 			ButHorseListPage = DrawF.DrawButtonDown(PubF.TexPT_btn_Detail, (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin, gMDHorseListPage);
-			PubF.DrawNumber(PubF.CStr(gSelectHorseList) + "/3", (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin + 15, (int)PubF.TexPT_btn_Detail.width, (int)PubF.TexPT_btn_Detail.height, 4, Color.white);
+			PubF.DrawNumber(PubF.CStr(gSelectHorseList) + "/3", (int)PubF.gLButton2.xMin, (int)PubF.gLButton2.yMin + 15, PubF.TexPT_btn_Detail.width, PubF.TexPT_btn_Detail.height, 4, Color.white);
 
 
 			gHorseScrollDispArea = new Rect(lBoxData.x + 10, lBoxData.y + 110, 1150, 530);
@@ -153,7 +151,7 @@ public class HorseListF : MonoBehaviour
 
 					if (RaceF.CheckisRacing(j) == 1) lTexture = 1;
 					else if (RaceF.CheckisRacing(j) == 2) lTexture = 2;
-					else if (RaceF.CheckHorseRegister(j) == o) lTexture = 3;
+					else if (RaceF.CheckHorseRegister(j)) lTexture = 3;
 					else lTexture = 0;
 
 					PubF.SetDetailArr(0, PubF.CStr(j), 3, Color.white, 4);
@@ -321,7 +319,7 @@ public class HorseListF : MonoBehaviour
 
 			// Input is ignored while a network process, message box or buy-item dialog is showing,
 			// so clicks do not go through to the list underneath.
-			if (NetProcessF.gNetProcessStart == o || MsgBoxF.gShowMsgBox == o || BuyItemF.gShowBuyItem == o)
+			if (NetProcessF.gNetProcessStart || MsgBoxF.gShowMsgBox || BuyItemF.gShowBuyItem)
 			{
 
 			}
@@ -330,7 +328,7 @@ public class HorseListF : MonoBehaviour
 				MouseMove();
 				// MouseMove still runs for new users, but clicks are only handled once gNewUser is
 				// zero or less.
-				if (CheckNewUserButton() == o)
+				if (CheckNewUserButton())
 				{
 					MouseDown();
 					MouseUp();
@@ -339,7 +337,7 @@ public class HorseListF : MonoBehaviour
 
 			// Closing is deferred to the end of the draw, so the frame in which close was
 			// requested still finishes drawing.
-			if (gCloseHorseList == o)
+			if (gCloseHorseList)
 			{
 				gShowHorseList = false;
 				ClearPublicTexture();
@@ -366,8 +364,7 @@ public class HorseListF : MonoBehaviour
 
 	public static void MouseUp()
 	{
-		bool o = true;
-		if (gShowHorseList == o)
+		if (gShowHorseList)
 		{
 			int i;
 			int j;
@@ -378,7 +375,7 @@ public class HorseListF : MonoBehaviour
 			// triggers at most one action; the race card is checked before the row it sits on.
 			isPress = false;
 			//Check Scroll Table
-			if (isPress == false && PubF.CheckInArea(lPressPos, gHorseScrollDispArea) == o)
+			if (isPress == false && PubF.CheckInArea(lPressPos, gHorseScrollDispArea))
 			{
 				// ButRaceCard is indexed by row position, so the horse is looked up again through
 				// gHORSortID; this only matches as long as no sort has run since the frame that
@@ -391,13 +388,13 @@ public class HorseListF : MonoBehaviour
 						j = (int)PubF.gHORSortID[i];
 						MainScrF.PrepareRaceCard(Convert.ToInt64(PubF.gHORRegisterRaceCount[j]), (int)PubF.gHORRegisterRaceNo[j]); 
 						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 						break;
 					}
 				}
 			}
 
-			if (isPress == false && PubF.CheckInArea(lPressPos, gHorseScrollDispArea) == o)
+			if (isPress == false && PubF.CheckInArea(lPressPos, gHorseScrollDispArea))
 			{
 				for (i = 1; i <= ButHorseList.Length - 1; i++)
 				{
@@ -406,10 +403,10 @@ public class HorseListF : MonoBehaviour
 						MainScrF.gUpdateStableCam = true;
 						// Clicking the horse that is already selected closes the list; clicking
 						// another one only selects it and leaves the list open.
-						if (MainScrF.gSelectHorseNo == (int)PubF.gHORSortID[i]) gCloseHorseList = o;
+						if (MainScrF.gSelectHorseNo == (int)PubF.gHORSortID[i]) gCloseHorseList = true;
 						else MainScrF.gSelectHorseNo = (int)PubF.gHORSortID[i];
 						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 						break;
 					}
 				}
@@ -421,16 +418,16 @@ public class HorseListF : MonoBehaviour
 				gSelectHorseList++;
 				if (gSelectHorseList > 3) gSelectHorseList = 1;
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
-				isPress = o;
+				isPress = true;
 			}
 
 
 			if (isPress == false && ControlF.isMouseUp(ButHorseListClose, lPressPos.x, lPressPos.y))
 			{
 				MainScrF.gUpdateStableCam = true;
-				gCloseHorseList = o;
+				gCloseHorseList = true;
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
-				isPress = o;
+				isPress = true;
 			}
 
 			// Sorting is offered only when the table holds at least one horse beyond the unused
@@ -445,7 +442,7 @@ public class HorseListF : MonoBehaviour
 					else PubF.gHORSortBy = 19;
 					SortHorseList();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-					isPress = o;
+					isPress = true;
 				}
 
 				if (isPress == false && ControlF.isMouseUp(ButSortName, lPressPos.x, lPressPos.y))
@@ -454,7 +451,7 @@ public class HorseListF : MonoBehaviour
 					else PubF.gHORSortBy = 1;
 					SortHorseList();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-					isPress = o;
+					isPress = true;
 				}
 
 				if (isPress == false && ControlF.isMouseUp(ButSortPoint, lPressPos.x, lPressPos.y))
@@ -463,7 +460,7 @@ public class HorseListF : MonoBehaviour
 					else PubF.gHORSortBy = 3;
 					SortHorseList();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-					isPress = o;
+					isPress = true;
 				}
 
 				if (gSelectHorseList == 1)
@@ -474,7 +471,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 9;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 
 					if (isPress == false && ControlF.isMouseUp(ButSortDistance, lPressPos.x, lPressPos.y))
@@ -483,7 +480,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 15;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 
 					if (isPress == false && ControlF.isMouseUp(ButSortSex, lPressPos.x, lPressPos.y))
@@ -492,7 +489,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 11;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 
 					if (isPress == false && ControlF.isMouseUp(ButSortAge, lPressPos.x, lPressPos.y))
@@ -501,7 +498,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 13;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 
 					if (isPress == false && ControlF.isMouseUp(ButSortWeight, lPressPos.x, lPressPos.y))
@@ -510,7 +507,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 17;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 				}
 				else if (gSelectHorseList ==  2)
@@ -521,7 +518,7 @@ public class HorseListF : MonoBehaviour
 						else PubF.gHORSortBy = 5;
 						SortHorseList();
 						SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
-						isPress = o;
+						isPress = true;
 					}
 				}
 			}
@@ -533,14 +530,13 @@ public class HorseListF : MonoBehaviour
 			PubF.gWaterInterval = 250;
 			PubF.gWaterLeft = (int)lPressPos.x;
 			PubF.gWaterTop = (int)lPressPos.y;
-			isPress = o;
+			isPress = true;
 		}
 	}
 
 	public static void MouseDown()
 	{
-		bool o = true;
-		if (gShowHorseList == o)
+		if (gShowHorseList)
 		{
 			int i;
 
@@ -556,7 +552,7 @@ public class HorseListF : MonoBehaviour
 			}
 
 			
-			if (PubF.CheckInArea(lPressPos, gHorseScrollDispArea) == o)
+			if (PubF.CheckInArea(lPressPos, gHorseScrollDispArea))
 			{
 				for (i = 1; i < gMDRaceCard.Length; i++)
 				{
@@ -569,10 +565,7 @@ public class HorseListF : MonoBehaviour
 
 	public static bool MouseMove()
 	{
-		bool o = true;
-		bool lChange = false;
-
-		if (gShowHorseList == o && ControlF.gMouseMove == o)
+		if (gShowHorseList && ControlF.gMouseMove)
 		{
 			Event lEvent = Event.current;
 
@@ -583,7 +576,7 @@ public class HorseListF : MonoBehaviour
 			gHorseScrollPos.y = gHorseScrollPos.y + ControlF.isMouseMove(PubF.ARect((int)gHorseScrollDispArea.x, (int)gHorseScrollDispArea.y, (int)gHorseScrollDispArea.width, (int)gHorseScrollDispArea.height), lPressPos.x, lPressPos.y);
 			ControlF.gMouseMove = false;
 
-			return lChange;
+			return false;
 
 		}
 		return false;
