@@ -176,8 +176,6 @@ public class ItemListF : MonoBehaviour {
 	}
 	
 	public static bool MouseMove () {
-		bool lReturn = false;
-		
 		if (gShowItemList == true && ControlF.gMouseMove == true) {
 			Event e = Event.current;
 			lPressPos = ControlF.MouseMoveEvent ();
@@ -189,7 +187,7 @@ public class ItemListF : MonoBehaviour {
 			ControlF.gMouseMove = false;
 		}
 		
-		return lReturn;
+		return false;
 	}
 	
 	public static void LoadPublicTexture()
