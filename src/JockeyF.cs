@@ -112,7 +112,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 		string[] list = new string[gNoofJockey + 1];
 		// Current field index into the split record. It must end on the grade field (index 7)
 		// whichever language branch runs.
-		System.Int32 col = (System.Int32) (0);
+		System.Int32 col = 0;
 		list[1] = "1\u001F5 E594AFE98194\u001D\u001F5 E594AFE8BEBE\u001D\u001FDouglas W\u001F5 E58D97E99D9E\u001D\u001F5 E58D97E99D9E\u001D\u001FZAF\u001F6\u001F0\u001F2\u001F2\u001F1\u001F1\u001F";
 		list[2] = "2\u001F8 E9BAA5E99BB7E68BBF\u001D\u001F8 E9BAA6E99BB7E68BBF\u001D\u001FJoao M\u001F5 E5B7B4E8A5BF\u001D\u001F5 E5B7B4E8A5BF\u001D\u001FBRA\u001F6\u001F0\u001F1\u001F2\u001F2\u001F1\u001F";
 		list[3] = "3\u001F5 E799BEE4BF9D\u001D\u001F5 E799BEE4BF9D\u001D\u001FBrett P\u001F5 E6BEB3E6B4B2\u001D\u001F5 E6BEB3E6B4B2\u001D\u001FAUS\u001F4\u001F15\u001F0\u001F1\u001F2\u001F1\u001F";
@@ -270,18 +270,18 @@ public class JockeyF : UnityEngine.MonoBehaviour
 		gJOCGrade62.Clear();
 		gJOCGrade63.Clear();
 		gJOCGrade64.Clear();
-		gJOCGrade23.Push(((System.Int32) (0)));
-		gJOCGrade45.Push(((System.Int32) (0)));
-		gJOCGrade6.Push(((System.Int32) (0)));
-		gJOCGrade61.Push(((System.Int32) (0)));
-		gJOCGrade62.Push(((System.Int32) (0)));
-		gJOCGrade63.Push(((System.Int32) (0)));
-		gJOCGrade64.Push(((System.Int32) (0)));
+		gJOCGrade23.Push(0);
+		gJOCGrade45.Push(0);
+		gJOCGrade6.Push(0);
+		gJOCGrade61.Push(0);
+		gJOCGrade62.Push(0);
+		gJOCGrade63.Push(0);
+		gJOCGrade64.Push(0);
 		// Runs over i = 1..gNoofJockey. list[0] is never set and is skipped.
-		for (System.Int32 i = (System.Int32) (1); i < list.Length; i++)
+		for (System.Int32 i = 1; i < list.Length; i++)
 		{
 			PubF.gArr = PubF.getData2(list[i], PubF.gSep);
-			col = (System.Int32) (0);
+			col = 0;
 			// The stored ID is read from the record, not taken from i. The pools hold this value,
 			// so records should keep ID equal to their index.
 			gJOCID[i] = ((System.Int32) (PubF.ArrayNum(PubF.gArr, col)));
@@ -292,7 +292,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			if (PubF.gLang == 1)
 			{
 				string[] target = gJOCName;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				// Field values come back untyped, so non-strings are coerced to string before the
@@ -310,7 +310,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			{
 				col++;
 				string[] target = gJOCName;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				if (!(value is System.String))
@@ -326,7 +326,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 				col++;
 				col++;
 				string[] target = gJOCName;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				if (!(value is System.String))
@@ -341,7 +341,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			if (PubF.gLang == 1)
 			{
 				string[] target = gJOCLocation;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				if (!(value is System.String))
@@ -357,7 +357,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			{
 				col++;
 				string[] target = gJOCLocation;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				if (!(value is System.String))
@@ -373,7 +373,7 @@ public class JockeyF : UnityEngine.MonoBehaviour
 				col++;
 				col++;
 				string[] target = gJOCLocation;
-				System.Int32 slot = (System.Int32) (i);
+				System.Int32 slot = i;
 				object value = PubF.ArrayStr(PubF.gArr, col, true);
 
 				if (!(value is System.String))
@@ -402,39 +402,39 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			{
 				// Grows the pool by one and then overwrites the new last entry, which appends the
 				// jockey ID.
-				gJOCGrade23.Push(((System.Int32) (0)));
-				gJOCGrade23[((System.Int32) (gJOCGrade23.length - 1))] = ((System.Int32) (gJOCID[i]));
+				gJOCGrade23.Push(0);
+				gJOCGrade23[gJOCGrade23.length - 1] = gJOCID[i];
 			}
 			else if (gJOCGrade[i] == (4) || gJOCGrade[i] == (5))
 			{
-				gJOCGrade45.Push(((System.Int32) (0)));
-				gJOCGrade45[((System.Int32) (gJOCGrade45.length - 1))] = ((System.Int32) (gJOCID[i]));
+				gJOCGrade45.Push(0);
+				gJOCGrade45[gJOCGrade45.length - 1] = gJOCID[i];
 			}
 			else if (gJOCGrade[i] == (6))
 			{
-				gJOCGrade6.Push(((System.Int32) (0)));
-				gJOCGrade6[((System.Int32) (gJOCGrade6.length - 1))] = ((System.Int32) (gJOCID[i]));
+				gJOCGrade6.Push(0);
+				gJOCGrade6[gJOCGrade6.length - 1] = gJOCID[i];
 				// Style pools are filled only from grade-6 jockeys. A grade-6 jockey with no style
 				// at 2 is in gJOCGrade6 only.
 				if (gJOCRunningMethod1[i] == (2))
 				{
-					gJOCGrade61.Push(((System.Int32) (0)));
-					gJOCGrade61[((System.Int32) (gJOCGrade61.length - 1))] = ((System.Int32) (gJOCID[i]));
+					gJOCGrade61.Push(0);
+					gJOCGrade61[gJOCGrade61.length - 1] = gJOCID[i];
 				}
 				if (gJOCRunningMethod2[i] == (2))
 				{
-					gJOCGrade62.Push(((System.Int32) (0)));
-					gJOCGrade62[((System.Int32) (gJOCGrade62.length - 1))] = ((System.Int32) (gJOCID[i]));
+					gJOCGrade62.Push(0);
+					gJOCGrade62[gJOCGrade62.length - 1] = gJOCID[i];
 				}
 				if (gJOCRunningMethod3[i] == (2))
 				{
-					gJOCGrade63.Push(((System.Int32) (0)));
-					gJOCGrade63[((System.Int32) (gJOCGrade63.length - 1))] = ((System.Int32) (gJOCID[i]));
+					gJOCGrade63.Push(0);
+					gJOCGrade63[gJOCGrade63.length - 1] = gJOCID[i];
 				}
 				if (gJOCRunningMethod4[i] == (2))
 				{
-					gJOCGrade64.Push(((System.Int32) (0)));
-					gJOCGrade64[((System.Int32) (gJOCGrade64.length - 1))] = ((System.Int32) (gJOCID[i]));
+					gJOCGrade64.Push(0);
+					gJOCGrade64[gJOCGrade64.length - 1] = gJOCID[i];
 				}
 			}
 		}
@@ -447,67 +447,66 @@ public class JockeyF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static System.Int32[] PrepareRaceCardJockey(System.Int64 lRacCount, System.Int32 lRacNo)
 	{
-		System.Boolean trueValue = (System.Boolean) (true);
-		System.Int32[] jockeyIds = new int[(System.Int32) (6 + 1)];
-		System.Boolean needNew = (System.Boolean) (true);
-		System.Int32 slot = (System.Int32) (0);
+		System.Int32[] jockeyIds = new int[6 + 1];
+		System.Boolean needNew = true;
+		System.Int32 slot = 0;
 		// Loads the saved race-card line-ups into the gSelect arrays before searching them.
 		SaveDataF.getRaceCardJockey();
 		// The first slot matching both race count and race number wins.
-		for (slot = (System.Int32) (1); slot < UnityScript.Lang.Extensions.get_length((System.Array) (gSelectRacCount)); slot++)
+		for (slot = 1; slot < UnityScript.Lang.Extensions.get_length((System.Array) (gSelectRacCount)); slot++)
 		{
 			if (gSelectRacCount[slot] == (lRacCount) && gSelectRacNo[slot] == (lRacNo))
 			{
-				jockeyIds[(System.Int32) (1)] = ((System.Int32) (gSelectJOCID1[slot]));
-				jockeyIds[(System.Int32) (2)] = ((System.Int32) (gSelectJOCID2[slot]));
-				jockeyIds[(System.Int32) (3)] = ((System.Int32) (gSelectJOCID3[slot]));
-				jockeyIds[(System.Int32) (4)] = ((System.Int32) (gSelectJOCID4[slot]));
-				jockeyIds[(System.Int32) (5)] = ((System.Int32) (gSelectJOCID5[slot]));
-				jockeyIds[(System.Int32) (6)] = ((System.Int32) (gSelectJOCID6[slot]));
-				needNew = (System.Boolean) (false);
+				jockeyIds[1] = gSelectJOCID1[slot];
+				jockeyIds[2] = gSelectJOCID2[slot];
+				jockeyIds[3] = gSelectJOCID3[slot];
+				jockeyIds[4] = gSelectJOCID4[slot];
+				jockeyIds[5] = gSelectJOCID5[slot];
+				jockeyIds[6] = gSelectJOCID6[slot];
+				needNew = false;
 				break;
 			}
 		}
 		// New draw: slot 1 comes from grades 2-3, slot 2 from grades 4-5, and slots 3 to 6 from
 		// the grade-6 style pools 1 to 4.
-		if (needNew == (trueValue))
+		if (needNew)
 		{
 			// The index is Int(Rnd * (length - 1)) + 1, which skips the placeholder at index 0.
 			// Example: a pool of 5 IDs has length 6; if Rnd gives values in [0,1), the index runs
 			// from 1 to 5. An empty pool has length 1 and always yields index 1.
-			jockeyIds[(System.Int32) (1)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade23[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade23.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (2)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade45[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade45.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (3)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade61[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade61.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (4)] = (System.Int32) (0);
+			jockeyIds[1] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade23[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade23.length - 1)) + 1))])));
+			jockeyIds[2] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade45[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade45.length - 1)) + 1))])));
+			jockeyIds[3] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade61[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade61.length - 1)) + 1))])));
+			jockeyIds[4] = 0;
 			// Redraws until slot 4 differs from slot 3. It only ends if gJOCGrade62 holds an ID
 			// other than slot 3's.
-			while (jockeyIds[(System.Int32) (4)] == 0)
+			while (jockeyIds[4] == 0)
 			{
-				jockeyIds[(System.Int32) (4)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade62[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade62.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (4)] == jockeyIds[(System.Int32) (3)])
+				jockeyIds[4] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade62[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade62.length - 1)) + 1))])));
+				if (jockeyIds[4] == jockeyIds[3])
 				{
-					jockeyIds[(System.Int32) (4)] = (System.Int32) (0);
+					jockeyIds[4] = 0;
 				}
 			}
-			jockeyIds[(System.Int32) (5)] = (System.Int32) (0);
+			jockeyIds[5] = 0;
 			// Slot 5 must differ from slots 3 and 4, so gJOCGrade63 needs an ID outside those two
 			// or the loop never ends.
-			while (jockeyIds[(System.Int32) (5)] == 0)
+			while (jockeyIds[5] == 0)
 			{
-				jockeyIds[(System.Int32) (5)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade63[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade63.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (5)] == jockeyIds[(System.Int32) (3)] || jockeyIds[(System.Int32) (5)] == jockeyIds[(System.Int32) (4)])
+				jockeyIds[5] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade63[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade63.length - 1)) + 1))])));
+				if (jockeyIds[5] == jockeyIds[3] || jockeyIds[5] == jockeyIds[4])
 				{
-					jockeyIds[(System.Int32) (5)] = (System.Int32) (0);
+					jockeyIds[5] = 0;
 				}
 			}
-			jockeyIds[(System.Int32) (6)] = (System.Int32) (0);
+			jockeyIds[6] = 0;
 			// Slot 6 must differ from slots 3, 4 and 5. The same rule applies to gJOCGrade64.
-			while (jockeyIds[(System.Int32) (6)] == 0)
+			while (jockeyIds[6] == 0)
 			{
-				jockeyIds[(System.Int32) (6)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade64[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade64.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (3)] || jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (4)] || jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (5)])
+				jockeyIds[6] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade64[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade64.length - 1)) + 1))])));
+				if (jockeyIds[6] == jockeyIds[3] || jockeyIds[6] == jockeyIds[4] || jockeyIds[6] == jockeyIds[5])
 				{
-					jockeyIds[(System.Int32) (6)] = (System.Int32) (0);
+					jockeyIds[6] = 0;
 				}
 			}
 			// With a one-in-two chance, slot 3 swaps IDs with slot 4. Then slot 4 swaps with slot
@@ -515,37 +514,37 @@ public class JockeyF : UnityEngine.MonoBehaviour
 			// keeps the six IDs distinct.
 			if (PubF.Int(PubF.Rnd() * (2)) == 1)
 			{
-				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (3)]);
-				jockeyIds[(System.Int32) (3)] = ((System.Int32) (jockeyIds[(System.Int32) (4)]));
-				jockeyIds[(System.Int32) (4)] = swapId;
+				System.Int32 swapId = jockeyIds[3];
+				jockeyIds[3] = jockeyIds[4];
+				jockeyIds[4] = swapId;
 			}
 			if (PubF.Int(PubF.Rnd() * (2)) == 1)
 			{
-				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (4)]);
-				jockeyIds[(System.Int32) (4)] = ((System.Int32) (jockeyIds[(System.Int32) (5)]));
-				jockeyIds[(System.Int32) (5)] = swapId;
+				System.Int32 swapId = jockeyIds[4];
+				jockeyIds[4] = jockeyIds[5];
+				jockeyIds[5] = swapId;
 			}
 			else
 			{
-				System.Int32 swapId = (System.Int32) (jockeyIds[(System.Int32) (4)]);
-				jockeyIds[(System.Int32) (4)] = ((System.Int32) (jockeyIds[(System.Int32) (6)]));
-				jockeyIds[(System.Int32) (6)] = swapId;
+				System.Int32 swapId = jockeyIds[4];
+				jockeyIds[4] = jockeyIds[6];
+				jockeyIds[6] = swapId;
 			}
 			// Stores the new line-up in the first slot whose race is no later than the current
 			// one: same count with race number up to RaceF.gRAIRacNo, or an earlier count. If no
 			// slot qualifies, the line-up is returned but not saved.
-			for (slot = (System.Int32) (1); slot < UnityScript.Lang.Extensions.get_length((System.Array) (gSelectRacCount)); slot++)
+			for (slot = 1; slot < UnityScript.Lang.Extensions.get_length((System.Array) (gSelectRacCount)); slot++)
 			{
 				if (gSelectRacCount[slot] == RaceF.gRAICount && gSelectRacNo[slot] <= RaceF.gRAIRacNo || gSelectRacCount[slot] < RaceF.gRAICount)
 				{
-					gSelectRacCount[slot] = (System.Int64) (lRacCount);
-					gSelectRacNo[slot] = (System.Int32) (lRacNo);
-					gSelectJOCID1[slot] = (System.Int32) (jockeyIds[(System.Int32) (1)]);
-					gSelectJOCID2[slot] = (System.Int32) (jockeyIds[(System.Int32) (2)]);
-					gSelectJOCID3[slot] = (System.Int32) (jockeyIds[(System.Int32) (3)]);
-					gSelectJOCID4[slot] = (System.Int32) (jockeyIds[(System.Int32) (4)]);
-					gSelectJOCID5[slot] = (System.Int32) (jockeyIds[(System.Int32) (5)]);
-					gSelectJOCID6[slot] = (System.Int32) (jockeyIds[(System.Int32) (6)]);
+					gSelectRacCount[slot] = lRacCount;
+					gSelectRacNo[slot] = lRacNo;
+					gSelectJOCID1[slot] = jockeyIds[1];
+					gSelectJOCID2[slot] = jockeyIds[2];
+					gSelectJOCID3[slot] = jockeyIds[3];
+					gSelectJOCID4[slot] = jockeyIds[4];
+					gSelectJOCID5[slot] = jockeyIds[5];
+					gSelectJOCID6[slot] = jockeyIds[6];
 					// Writes the selection table and then commits the save data, in that order.
 					SaveDataF.SaveRaceCardJockey();
 					SaveDataF.DataSave();
@@ -562,64 +561,63 @@ public class JockeyF : UnityEngine.MonoBehaviour
 	/// </summary>
 	public static System.Int32[] PrepareRaceWorldJockey()
 	{
-		System.Int32[] jockeyIds = new int[(System.Int32) (6 + 1)];
-		System.Boolean trueValue = (System.Boolean) (true);
+		System.Int32[] jockeyIds = new int[6 + 1];
 		// Loads the saved world line-up into gRaceWorld_* before the race-number check.
 		SaveDataF.getRaceWorldJockey();
-		System.Boolean needNew = (System.Boolean) (trueValue);
+		System.Boolean needNew = true;
 		if (gRaceWorld_RacNo == RaceF.gRAIRacNo)
 		{
-			jockeyIds[(System.Int32) (1)] = ((System.Int32) (gRaceWorld_JOCID1));
-			jockeyIds[(System.Int32) (2)] = ((System.Int32) (gRaceWorld_JOCID2));
-			jockeyIds[(System.Int32) (3)] = ((System.Int32) (gRaceWorld_JOCID3));
-			jockeyIds[(System.Int32) (4)] = ((System.Int32) (gRaceWorld_JOCID4));
-			jockeyIds[(System.Int32) (5)] = ((System.Int32) (gRaceWorld_JOCID5));
-			jockeyIds[(System.Int32) (6)] = ((System.Int32) (gRaceWorld_JOCID6));
-			needNew = (System.Boolean) (false);
+			jockeyIds[1] = gRaceWorld_JOCID1;
+			jockeyIds[2] = gRaceWorld_JOCID2;
+			jockeyIds[3] = gRaceWorld_JOCID3;
+			jockeyIds[4] = gRaceWorld_JOCID4;
+			jockeyIds[5] = gRaceWorld_JOCID5;
+			jockeyIds[6] = gRaceWorld_JOCID6;
+			needNew = false;
 		}
-		if (needNew == (trueValue))
+		if (needNew)
 		{
 			// Index example: a pool of 3 IDs has length 4, giving indices 1 to 3. The same
 			// distinct-ID requirement on pools 62 to 64 holds as in PrepareRaceCardJockey.
-			jockeyIds[(System.Int32) (1)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade23[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade23.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (2)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade45[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade45.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (3)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade61[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade61.length - 1)) + 1))])));
-			jockeyIds[(System.Int32) (4)] = (System.Int32) (0);
-			while (jockeyIds[(System.Int32) (4)] == 0)
+			jockeyIds[1] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade23[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade23.length - 1)) + 1))])));
+			jockeyIds[2] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade45[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade45.length - 1)) + 1))])));
+			jockeyIds[3] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade61[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade61.length - 1)) + 1))])));
+			jockeyIds[4] = 0;
+			while (jockeyIds[4] == 0)
 			{
-				jockeyIds[(System.Int32) (4)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade62[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade62.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (4)] == jockeyIds[(System.Int32) (3)])
+				jockeyIds[4] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade62[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade62.length - 1)) + 1))])));
+				if (jockeyIds[4] == jockeyIds[3])
 				{
-					jockeyIds[(System.Int32) (4)] = (System.Int32) (0);
+					jockeyIds[4] = 0;
 				}
 			}
-			jockeyIds[(System.Int32) (5)] = (System.Int32) (0);
-			while (jockeyIds[(System.Int32) (5)] == 0)
+			jockeyIds[5] = 0;
+			while (jockeyIds[5] == 0)
 			{
-				jockeyIds[(System.Int32) (5)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade63[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade63.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (5)] == jockeyIds[(System.Int32) (3)] || jockeyIds[(System.Int32) (5)] == jockeyIds[(System.Int32) (4)])
+				jockeyIds[5] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade63[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade63.length - 1)) + 1))])));
+				if (jockeyIds[5] == jockeyIds[3] || jockeyIds[5] == jockeyIds[4])
 				{
-					jockeyIds[(System.Int32) (5)] = (System.Int32) (0);
+					jockeyIds[5] = 0;
 				}
 			}
-			jockeyIds[(System.Int32) (6)] = (System.Int32) (0);
-			while (jockeyIds[(System.Int32) (6)] == 0)
+			jockeyIds[6] = 0;
+			while (jockeyIds[6] == 0)
 			{
-				jockeyIds[(System.Int32) (6)] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade64[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade64.length - 1)) + 1))])));
-				if (jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (3)] || jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (4)] || jockeyIds[(System.Int32) (6)] == jockeyIds[(System.Int32) (5)])
+				jockeyIds[6] = ((System.Int32) (RuntimeServices.UnboxInt32(gJOCGrade64[((System.Int32) (PubF.Int(PubF.Rnd() * (gJOCGrade64.length - 1)) + 1))])));
+				if (jockeyIds[6] == jockeyIds[3] || jockeyIds[6] == jockeyIds[4] || jockeyIds[6] == jockeyIds[5])
 				{
-					jockeyIds[(System.Int32) (6)] = (System.Int32) (0);
+					jockeyIds[6] = 0;
 				}
 			}
 			// Records the race number together with the IDs, so a later call for the same race
 			// returns this line-up.
-			gRaceWorld_RacNo = (System.Int32) (RaceF.gRAIRacNo);
-			gRaceWorld_JOCID1 = (System.Int32) (jockeyIds[(System.Int32) (1)]);
-			gRaceWorld_JOCID2 = (System.Int32) (jockeyIds[(System.Int32) (2)]);
-			gRaceWorld_JOCID3 = (System.Int32) (jockeyIds[(System.Int32) (3)]);
-			gRaceWorld_JOCID4 = (System.Int32) (jockeyIds[(System.Int32) (4)]);
-			gRaceWorld_JOCID5 = (System.Int32) (jockeyIds[(System.Int32) (5)]);
-			gRaceWorld_JOCID6 = (System.Int32) (jockeyIds[(System.Int32) (6)]);
+			gRaceWorld_RacNo = RaceF.gRAIRacNo;
+			gRaceWorld_JOCID1 = jockeyIds[1];
+			gRaceWorld_JOCID2 = jockeyIds[2];
+			gRaceWorld_JOCID3 = jockeyIds[3];
+			gRaceWorld_JOCID4 = jockeyIds[4];
+			gRaceWorld_JOCID5 = jockeyIds[5];
+			gRaceWorld_JOCID6 = jockeyIds[6];
 			// Writes the world line-up and then commits the save data.
 			SaveDataF.SaveRaceWorldJockey();
 			SaveDataF.DataSave();
