@@ -85,8 +85,7 @@ public class LangF    : MonoBehaviour
       //檢查玩家暱稱是否符合配戴[currentPlayerInfoSet.name],註冊玩家用過程也需用到[requestCreatePlayerInfoSet.kuser]
       public static bool CheckUserNameValid(string lUserName)
       {
-          bool LCC_True=true;
-          bool lCheck=LCC_True;
+          bool lCheck=true;
           string ls=string.Empty;
           
           if (PubF.gLang==1 || PubF.gLang==3)
@@ -103,7 +102,7 @@ public class LangF    : MonoBehaviour
                     lCheck=false;
                 else 
                 {
-                   if (PubF.CheckisEnglish(ls)==LCC_True)  //為英文字母時...
+                   if (PubF.CheckisEnglish(ls))  //為英文字母時...
                    {
                        if (PubF.Len(ls)<2 || PubF.Len(ls)>20)  //輸入長度小於2個字或大於20個字母時...
                           lCheck=false;
@@ -120,7 +119,7 @@ public class LangF    : MonoBehaviour
           {
              ls=lUserName;   
              
-             if (PubF.CheckisEnglish(ls)==LCC_True) //為英文字母時...
+             if (PubF.CheckisEnglish(ls)) //為英文字母時...
              {
                 if (PubF.Len(ls)<4 || PubF.Len(ls)>20)  //輸入長度小於4個字或大於20個字母時...
                    lCheck=false;
@@ -134,12 +133,11 @@ public class LangF    : MonoBehaviour
       //檢查馬匹暱稱是否符合配戴[馬匹命名]
       public static bool CheckHorseNameValid(string lHorseName)
       {
-          bool LCC_True=true;
-          bool lCheck=LCC_True;
+          bool lCheck=true;
           
           if (PubF.gLang==1 || PubF.gLang==3)
           {
-             if (PubF.CheckisEnglish(lHorseName)==LCC_True)  //為英文字母時...
+             if (PubF.CheckisEnglish(lHorseName))  //為英文字母時...
              {
                 if (PubF.Len(lHorseName)<2 || PubF.Len(lHorseName)>20)  //輸入長度小於2個字或大於20個字母時...
                    lCheck=false;

@@ -18,8 +18,7 @@ public class LoadingBoxF    : MonoBehaviour
       
       public static void DrawLoadingBox(float lTimeElasped)
       {
-          bool LCC_True=true;
-          if (gShowLoadingBox==LCC_True)
+          if (gShowLoadingBox)
           {
              DrawF.Draw_Dark_BG();
              DrawF.DrawSimpleTexture((Texture)PubF.TexLD_loading[gLDLoadingNo],530,287);
