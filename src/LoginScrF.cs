@@ -122,7 +122,7 @@ public class LoginScrF
 		this.lConfirmDeleteAll = false;
 		this.lConfirmQuit = false;
 		this.lConfirmInputName = false;
-		this.lPressPos = new Vector2((float) 0, (float) 0);
+		this.lPressPos = new Vector2(0, 0);
 		this.isPress = false;
 		this.lMDChinese = false;
 		this.lMDEnglish = false;
@@ -146,7 +146,6 @@ public class LoginScrF
 	
 	public virtual void Init()
 	{
-		bool result = true;
 		Debug.Log("啹喀兵="+PubF.gStrToUTF8("啹喀兵"));
 		Debug.Log("背後發功="+PubF.gStrToUTF8("背後發功"));
 		Debug.Log("立功者="+PubF.gStrToUTF8("立功者"));
@@ -157,7 +156,7 @@ public class LoginScrF
 		this.AudBGMusic = (AudioClip)Resources.Load("menu03_22050_stereo", typeof(AudioClip));
 		// gFirstLoad is static, so platform, Facebook and shared sound setup run once per app
 		// launch, not every time this scene loads.
-		if (PubF.gFirstLoad == result)
+		if (PubF.gFirstLoad)
 		{
 			PubF.gFirstLoad = false;
 			PubF.PlatformSetup();
@@ -202,7 +201,7 @@ public class LoginScrF
 		Input.multiTouchEnabled = false;
 		// ButStart covers the whole screen, so a tap anywhere that misses another button starts
 		// the game.
-		this.ButStart = new Rect((float) PubF.ALeft((int)Idx), (float) PubF.ATop((int)Idx), (float) PubF.AWidth(PubF.gScreenWidth), (float) PubF.AHeight(PubF.gScreenHeight));
+		this.ButStart = new Rect(PubF.ALeft((int)Idx), PubF.ATop((int)Idx), PubF.AWidth(PubF.gScreenWidth), PubF.AHeight(PubF.gScreenHeight));
 	}
 	
 	public virtual void LoadPrivateTexture()
@@ -235,7 +234,7 @@ public class LoginScrF
 	{
 		// Drawing runs before input handling so each button rect is refreshed this frame before
 		// MouseDown and MouseUp test against it.
-		PubF.gTimeElapsed = (float) (Time.deltaTime * 1000);
+		PubF.gTimeElapsed = Time.deltaTime * 1000;
 		PubF.CheckSystemProcess();
 		this.Draw_BG();
 		this.Draw_Main();
@@ -292,12 +291,11 @@ public class LoginScrF
 	/// </summary>
 	public virtual void CheckMsgBoxResult()
 	{
-		bool OrigVal = true;
-		if (NetProcessF.gConnectRetry == OrigVal)
+		if (NetProcessF.gConnectRetry)
 		{
 			NetProcessF.ConnectionRetry();
 		}
-		if (this.lConfirmInputName == OrigVal)
+		if (this.lConfirmInputName)
 		{
 			if (MsgBoxF.gMessageMode == 0)
 			{
@@ -318,7 +316,7 @@ public class LoginScrF
 		{
 			// gConfirmDeleteReady is set elsewhere. Once no box is open, it becomes a second
 			// yes/no prompt; the actual deletion happens only after that prompt is answered yes.
-			if (gConfirmDeleteReady == OrigVal)
+			if (gConfirmDeleteReady)
 			{
 				if (MsgBoxF.gMessageMode == 0)
 				{
@@ -329,7 +327,7 @@ public class LoginScrF
 			}
 			else
 			{
-				if (this.lConfirmDeleteAll == OrigVal)
+				if (this.lConfirmDeleteAll)
 				{
 					if (MsgBoxF.gMessageMode == 0)
 					{
@@ -346,7 +344,7 @@ public class LoginScrF
 				}
 				else
 				{
-					if (this.lConfirmQuit == OrigVal)
+					if (this.lConfirmQuit)
 					{
 						if (MsgBoxF.gMessageMode == 0)
 						{
@@ -366,15 +364,15 @@ public class LoginScrF
 	{
 		DrawF.DrawSimpleTexture(this.TexLC_main_bg, 0, 0);
 		DrawF.DrawSimpleTexture(this.TexLG_main_logotype, (PubF.gScreenWidth - this.TexLG_main_logotype.width) / 2, 50);
-		if (PubF.gUserID > (long) 0)
+		if (PubF.gUserID > 0)
 		{
 			string UserIDstr = PubF.CStr(PubF.gUserID);
 			// Splits the ID into groups of three, e.g. 123456789 becomes "123 456 789". This
 			// assumes the 9-digit length that PrepareRecover enforces.
 			UserIDstr = PubF.Left(UserIDstr, 3)+" "+PubF.Mid(UserIDstr, 4, 3)+" "+PubF.Right(UserIDstr, 3);
-			DrawF.DrawText("ID : "+UserIDstr, 30, 670, 200, 40, new Vector3((float) 0.9, (float) 0.9, (float) 1), Color.white, PubF.gDefaultColor, 0);
+			DrawF.DrawText("ID : "+UserIDstr, 30, 670, 200, 40, new Vector3((float) 0.9, (float) 0.9, 1), Color.white, PubF.gDefaultColor, 0);
 		}
-		DrawF.DrawText("Ver "+PubF.CStr(PubF.gVersion), 1050, 670, 200, 40, new Vector3((float) 0.9, (float) 0.9, (float) 1), Color.white, PubF.gDefaultColor, 2);
+		DrawF.DrawText("Ver "+PubF.CStr(PubF.gVersion), 1050, 670, 200, 40, new Vector3((float) 0.9, (float) 0.9, 1), Color.white, PubF.gDefaultColor, 2);
 		this.ButRecover = DrawF.DrawButtonDown(this.TexLC_btn_data_input, 1200, 18, this.lMDRecover);
 	}
 	
@@ -393,11 +391,11 @@ public class LoginScrF
 		Vector4 vLC = DrawF.Draw_NewBox(3, 400, 300, true);
 		this.ButLanguageClose = PubF.ARect((int) vLC.z, (int) vLC.w, 46, 46);
 		this.ButEnglish = DrawF.Draw_NewButtonDown(1, (int) (vLC.x + 50), (int) (vLC.y + 43), 300, this.lMDEnglish);
-		DrawF.DrawText("English", (int) (vLC.x + 50), (int) (vLC.y + 43), 300, 53, new Vector3((float) 1, (float) 1, (float) 1), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText("English", (int) (vLC.x + 50), (int) (vLC.y + 43), 300, 53, new Vector3(1, 1, 1), Color.black, PubF.gDefaultColor, 4);
 		this.ButChinese = DrawF.Draw_NewButtonDown(1, (int) (vLC.x + 50), (int) (vLC.y + 123), 300, this.lMDChinese);
-		DrawF.DrawText("繁體中文", (int) (vLC.x + 50), (int) (vLC.y + 123), 300, 53, new Vector3((float) 1, (float) 1, (float) 2), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText("繁體中文", (int) (vLC.x + 50), (int) (vLC.y + 123), 300, 53, new Vector3(1, 1, 2), Color.black, PubF.gDefaultColor, 4);
 		this.ButSimChinese = DrawF.Draw_NewButtonDown(1, (int) (vLC.x + 50), (int) (vLC.y + 203), 300, this.lMDSimChinese);
-		DrawF.DrawText("简体中文", (int) (vLC.x + 50), (int) (vLC.y + 203), 300, 53, new Vector3((float) 1, (float) 1, (float) 2), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText("简体中文", (int) (vLC.x + 50), (int) (vLC.y + 203), 300, 53, new Vector3(1, 1, 2), Color.black, PubF.gDefaultColor, 4);
 	}
 	
 	public virtual void Draw_SelectGirl()
@@ -430,20 +428,20 @@ public class LoginScrF
 		DrawF.Draw_NewBox(2, (int) (vLC.x + 30), (int) (vLC.y + 70), 260, 270, false);
 		DrawF.DrawSimpleTexture(this.TexGirl[PubF.gGirlNo], (int) (vLC.x + 40), (int) (vLC.y + 98), 240, 240);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 310), (int) (vLC.y + 77), 160, 300, false);
-		DrawF.DrawText(TxtF.Login_GirlName, (int) (vLC.x + 310), (int) (vLC.y + 77), 160, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText(GirlName, (int) (vLC.x + 470), (int) (vLC.y + 77), 300, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.Login_GirlName, (int) (vLC.x + 310), (int) (vLC.y + 77), 160, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		DrawF.DrawText(GirlName, (int) (vLC.x + 470), (int) (vLC.y + 77), 300, 46, new Vector3(1, 1, 0), Color.black, PubF.gDefaultColor, 4);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 310), (int) (vLC.y + 129), 160, 300, false);
-		DrawF.DrawText(TxtF.Login_GirlNation, (int) (vLC.x + 310), (int) (vLC.y + 129), 160, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText(GirlNation, (int) (vLC.x + 470), (int) (vLC.y + 129), 300, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.Login_GirlNation, (int) (vLC.x + 310), (int) (vLC.y + 129), 160, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		DrawF.DrawText(GirlNation, (int) (vLC.x + 470), (int) (vLC.y + 129), 300, 46, new Vector3(1, 1, 0), Color.black, PubF.gDefaultColor, 4);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 310), (int) (vLC.y + 181), 160, 300, false);
-		DrawF.DrawText(TxtF.Login_GirlBirth, (int) (vLC.x + 310), (int) (vLC.y + 181), 160, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText(GirlBirth, (int) (vLC.x + 470), (int) (vLC.y + 181), 300, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.Login_GirlBirth, (int) (vLC.x + 310), (int) (vLC.y + 181), 160, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		DrawF.DrawText(GirlBirth, (int) (vLC.x + 470), (int) (vLC.y + 181), 300, 46, new Vector3(1, 1, 0), Color.black, PubF.gDefaultColor, 4);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 310), (int) (vLC.y + 233), 160, 300, false);
-		DrawF.DrawText(TxtF.Login_GirlConstellation, (int) (vLC.x + 310), (int) (vLC.y + 233), 160, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText(GirlConstellation, (int) (vLC.x + 470), (int) (vLC.y + 233), 300, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.Login_GirlConstellation, (int) (vLC.x + 310), (int) (vLC.y + 233), 160, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		DrawF.DrawText(GirlConstellation, (int) (vLC.x + 470), (int) (vLC.y + 233), 300, 46, new Vector3(1, 1, 0), Color.black, PubF.gDefaultColor, 4);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 310), (int) (vLC.y + 285), 160, 300, false);
-		DrawF.DrawText(TxtF.Login_Girlblood, (int) (vLC.x + 310), (int) (vLC.y + 285), 160, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		DrawF.DrawText(GirlBloodType, (int) (vLC.x + 470), (int) (vLC.y + 285), 300, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.black, PubF.gDefaultColor, 4);
+		DrawF.DrawText(TxtF.Login_Girlblood, (int) (vLC.x + 310), (int) (vLC.y + 285), 160, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		DrawF.DrawText(GirlBloodType, (int) (vLC.x + 470), (int) (vLC.y + 285), 300, 46, new Vector3(1, 1, 0), Color.black, PubF.gDefaultColor, 4);
 		// Shown as a 1-based position: gGirlNo 2..6 becomes 1..5 of Length - 2 = 5.
 		DrawF.Draw_NewBar(2, (int) (vLC.x + 90), (int) (vLC.y + 350), 140, 46, (PubF.CStr(PubF.gGirlNo - 1)+"/")+PubF.CStr(this.TexGirl.Length - 2), 4);
 		this.ButSelectGirlPrev = DrawF.DrawButtonDown(PubF.TexPT_btn_left, (int) (vLC.x + 40), (int) (vLC.y + 352), this.lMDSelectGirlPrev);
@@ -457,8 +455,8 @@ public class LoginScrF
 		Vector4 vLC = DrawF.Draw_NewBox(3, 340, 100, 600, 200, true);
 		this.ButCloseInputName = PubF.ARect((int) vLC.z, (int) vLC.w, 46, 46);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 30), (int) (vLC.y + 60), 200, 330, false);
-		DrawF.DrawText(TxtF.User_Name, (int) (vLC.x + 30), (int) (vLC.y + 60), 200, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		PubF.gUserName = DrawF.InputText(PubF.gUserName, (int) (vLC.x + 240), (int) (vLC.y + 60), 270, 46, new Vector3((float) 1, (float) 1, (float) 0), 30, Color.black, PubF.gDefaultColor, 3, false);
+		DrawF.DrawText(TxtF.User_Name, (int) (vLC.x + 30), (int) (vLC.y + 60), 200, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		PubF.gUserName = DrawF.InputText(PubF.gUserName, (int) (vLC.x + 240), (int) (vLC.y + 60), 270, 46, new Vector3(1, 1, 0), 30, Color.black, PubF.gDefaultColor, 3, false);
 		this.ButConfirmInputName = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, (int) (vLC.x + 490), (int) (vLC.y + 130), this.lMDConfirmInputName);
 		// The random-name dice appears only for gLang 1 and 3, and MouseUp checks the same
 		// condition, so its stale rect cannot be hit in other languages.
@@ -474,11 +472,11 @@ public class LoginScrF
 		Vector4 vLC = DrawF.Draw_NewBox(1, 340, 100, 600, 280, true, TxtF.User_Recover);
 		this.ButRecoverCancel = PubF.ARect((int) vLC.z, (int) vLC.w, 46, 46);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 30), (int) (vLC.y + 80), 200, 340, false);
-		DrawF.DrawText(TxtF.User_ID, (int) (vLC.x + 30), (int) (vLC.y + 80), 200, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		gRecoverUserID = DrawF.InputText(gRecoverUserID, (int) (vLC.x + 240), (int) (vLC.y + 80), 320, 46, new Vector3((float) 1, (float) 1, (float) 0), 30, Color.black, PubF.gDefaultColor, 3, false);
+		DrawF.DrawText(TxtF.User_ID, (int) (vLC.x + 30), (int) (vLC.y + 80), 200, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		gRecoverUserID = DrawF.InputText(gRecoverUserID, (int) (vLC.x + 240), (int) (vLC.y + 80), 320, 46, new Vector3(1, 1, 0), 30, Color.black, PubF.gDefaultColor, 3, false);
 		PubF.Draw_New_HeaderDetail(2, (int) (vLC.x + 30), (int) (vLC.y + 140), 200, 340, false);
-		DrawF.DrawText(TxtF.User_Password, (int) (vLC.x + 30), (int) (vLC.y + 140), 200, 46, new Vector3((float) 1, (float) 1, (float) 0), Color.white, PubF.gDefaultColor, 4);
-		gRecoverUserPWD = DrawF.InputText(gRecoverUserPWD, (int) (vLC.x + 240), (int) (vLC.y + 140), 320, 46, new Vector3((float) 1, (float) 1, (float) 0), 30, Color.black, PubF.gDefaultColor, 3, false);
+		DrawF.DrawText(TxtF.User_Password, (int) (vLC.x + 30), (int) (vLC.y + 140), 200, 46, new Vector3(1, 1, 0), Color.white, PubF.gDefaultColor, 4);
+		gRecoverUserPWD = DrawF.InputText(gRecoverUserPWD, (int) (vLC.x + 240), (int) (vLC.y + 140), 320, 46, new Vector3(1, 1, 0), 30, Color.black, PubF.gDefaultColor, 3, false);
 		this.ButRecoverConfirm = DrawF.DrawButtonDown(PubF.TexPT_btn_yes, (int) (vLC.x + 490), (int) (vLC.y + 210), this.lMDRecoverConfirm);
 	}
 	
@@ -513,7 +511,7 @@ public class LoginScrF
 		this.isPress = false;
 		if (gLoginScreen == 0)
 		{
-			if (!this.isPress && ControlF.isMouseUp(this.ButRecover, (float) this.lPressPos.x, (float) this.lPressPos.y))
+			if (!this.isPress && ControlF.isMouseUp(this.ButRecover, this.lPressPos.x, this.lPressPos.y))
 			{
 				gRecoverProcess = true;
 				// With no saved language (gLang 0), recovery goes through the language screen
@@ -530,7 +528,7 @@ public class LoginScrF
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				this.isPress = true;
 			}
-			if (!this.isPress && ControlF.isMouseUp(this.ButStart, (float) this.lPressPos.x, (float) this.lPressPos.y))
+			if (!this.isPress && ControlF.isMouseUp(this.ButStart, this.lPressPos.x, this.lPressPos.y))
 			{
 				gRecoverProcess = false;
 				this.getSetting();
@@ -542,28 +540,28 @@ public class LoginScrF
 		{
 			if (gLoginScreen == 1)
 			{
-				if (!this.isPress && ControlF.isMouseUp(this.ButChinese, (float) this.lPressPos.x, (float) this.lPressPos.y))
+				if (!this.isPress && ControlF.isMouseUp(this.ButChinese, this.lPressPos.x, this.lPressPos.y))
 				{
 					PubF.gLang = 1;
 					this.SelectLang();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
-				if (!this.isPress && ControlF.isMouseUp(this.ButEnglish, (float) this.lPressPos.x, (float) this.lPressPos.y))
+				if (!this.isPress && ControlF.isMouseUp(this.ButEnglish, this.lPressPos.x, this.lPressPos.y))
 				{
 					PubF.gLang = 2;
 					this.SelectLang();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
-				if (!this.isPress && ControlF.isMouseUp(this.ButSimChinese, (float) this.lPressPos.x, (float) this.lPressPos.y))
+				if (!this.isPress && ControlF.isMouseUp(this.ButSimChinese, this.lPressPos.x, this.lPressPos.y))
 				{
 					PubF.gLang = 3;
 					this.SelectLang();
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 					this.isPress = true;
 				}
-				if (!this.isPress && ControlF.isMouseUp(this.ButLanguageClose, (float) this.lPressPos.x, (float) this.lPressPos.y))
+				if (!this.isPress && ControlF.isMouseUp(this.ButLanguageClose, this.lPressPos.x, this.lPressPos.y))
 				{
 					gLoginScreen = 0;
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
@@ -574,13 +572,13 @@ public class LoginScrF
 			{
 				if (gLoginScreen == 2)
 				{
-					if (!this.isPress && ControlF.isMouseUp(this.ButRecoverConfirm, (float) this.lPressPos.x, (float) this.lPressPos.y))
+					if (!this.isPress && ControlF.isMouseUp(this.ButRecoverConfirm, this.lPressPos.x, this.lPressPos.y))
 					{
 						this.PrepareRecover();
 						SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 						this.isPress = true;
 					}
-					if (!this.isPress && ControlF.isMouseUp(this.ButRecoverCancel, (float) this.lPressPos.x, (float) this.lPressPos.y))
+					if (!this.isPress && ControlF.isMouseUp(this.ButRecoverCancel, this.lPressPos.x, this.lPressPos.y))
 					{
 						gRecoverUserID = string.Empty;
 						gRecoverUserPWD = string.Empty;
@@ -593,7 +591,7 @@ public class LoginScrF
 				{
 					if (gLoginScreen == 3)
 					{
-						if (!this.isPress && ControlF.isMouseUp(this.ButConfirmInputName, (float) this.lPressPos.x, (float) this.lPressPos.y))
+						if (!this.isPress && ControlF.isMouseUp(this.ButConfirmInputName, this.lPressPos.x, this.lPressPos.y))
 						{
 							// The length check runs before the character check, so an over-long
 							// name reports only the length error.
@@ -618,7 +616,7 @@ public class LoginScrF
 							SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 							this.isPress = true;
 						}
-						if (!this.isPress && ControlF.isMouseUp(this.ButCloseInputName, (float) this.lPressPos.x, (float) this.lPressPos.y))
+						if (!this.isPress && ControlF.isMouseUp(this.ButCloseInputName, this.lPressPos.x, this.lPressPos.y))
 						{
 							gLoginScreen = 0;
 							SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
@@ -628,7 +626,7 @@ public class LoginScrF
 						{
 							if (PubF.gLang == 1 || PubF.gLang == 3)
 							{
-								if (ControlF.isMouseUp(this.ButRandomName, (float) this.lPressPos.x, (float) this.lPressPos.y))
+								if (ControlF.isMouseUp(this.ButRandomName, this.lPressPos.x, this.lPressPos.y))
 								{
 									this.RandomName();
 									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -641,13 +639,13 @@ public class LoginScrF
 					{
 						if (gLoginScreen == 4)
 						{
-							if (!this.isPress && ControlF.isMouseUp(this.ButSelectGirlClose, (float) this.lPressPos.x, (float) this.lPressPos.y))
+							if (!this.isPress && ControlF.isMouseUp(this.ButSelectGirlClose, this.lPressPos.x, this.lPressPos.y))
 							{
 								gLoginScreen = 0;
 								SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 								this.isPress = true;
 							}
-							if (!this.isPress && ControlF.isMouseUp(this.ButSelectGirlOK, (float) this.lPressPos.x, (float) this.lPressPos.y))
+							if (!this.isPress && ControlF.isMouseUp(this.ButSelectGirlOK, this.lPressPos.x, this.lPressPos.y))
 							{
 								// The chosen hostess is loaded before name entry, which is the
 								// last step before login.
@@ -662,7 +660,7 @@ public class LoginScrF
 								// with 7 textures. Index 1 is loaded but cannot be reached here.
 								if (PubF.gGirlNo > 2)
 								{
-									if (ControlF.isMouseUp(this.ButSelectGirlPrev, (float) this.lPressPos.x, (float) this.lPressPos.y))
+									if (ControlF.isMouseUp(this.ButSelectGirlPrev, this.lPressPos.x, this.lPressPos.y))
 									{
 										PubF.gGirlNo--;
 										SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -674,7 +672,7 @@ public class LoginScrF
 							{
 								if (PubF.gGirlNo < this.TexGirl.Length - 1)
 								{
-									if (ControlF.isMouseUp(this.ButSelectGirlNext, (float) this.lPressPos.x, (float) this.lPressPos.y))
+									if (ControlF.isMouseUp(this.ButSelectGirlNext, this.lPressPos.x, this.lPressPos.y))
 									{
 										PubF.gGirlNo++;
 										SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -687,7 +685,7 @@ public class LoginScrF
 						{
 							if (gLoginScreen == 5)
 							{
-								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_Confirm, (float) this.lPressPos.x, (float) this.lPressPos.y))
+								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_Confirm, this.lPressPos.x, this.lPressPos.y))
 								{
 									// Confirming the region moves on to hostess selection. The
 									// region is kept in PubF.gUserRegion as 1 north or 2 south.
@@ -695,19 +693,19 @@ public class LoginScrF
 									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 									this.isPress = true;
 								}
-								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_Close, (float) this.lPressPos.x, (float) this.lPressPos.y))
+								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_Close, this.lPressPos.x, this.lPressPos.y))
 								{
 									gLoginScreen = 0;
 									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 									this.isPress = true;
 								}
-								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_North, (float) this.lPressPos.x, (float) this.lPressPos.y))
+								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_North, this.lPressPos.x, this.lPressPos.y))
 								{
 									PubF.gUserRegion = 1;
 									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 									this.isPress = true;
 								}
-								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_South, (float) this.lPressPos.x, (float) this.lPressPos.y))
+								if (!this.isPress && ControlF.isMouseUp(this.ButRegion_South, this.lPressPos.x, this.lPressPos.y))
 								{
 									PubF.gUserRegion = 2;
 									SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
@@ -720,7 +718,7 @@ public class LoginScrF
 			}
 		}
 		// The ripple effect only runs for taps that no button consumed.
-		if (!this.isPress && ControlF.isMouseUp(PubF.ButWater, (float) this.lPressPos.x, (float) this.lPressPos.y))
+		if (!this.isPress && ControlF.isMouseUp(PubF.ButWater, this.lPressPos.x, this.lPressPos.y))
 		{
 			PubF.gWaterInterval = 250;
 			PubF.gWaterLeft = (int) this.lPressPos.x;
@@ -734,42 +732,42 @@ public class LoginScrF
 		this.lPressPos = ControlF.MouseDownEvent();
 		if (gLoginScreen == 0)
 		{
-			this.lMDRecover = ControlF.isMouseDown(this.ButRecover, (float) this.lPressPos.x, (float) this.lPressPos.y);
+			this.lMDRecover = ControlF.isMouseDown(this.ButRecover, this.lPressPos.x, this.lPressPos.y);
 		}
 		else
 		{
 			if (gLoginScreen == 1)
 			{
-				this.lMDChinese = ControlF.isMouseDown(this.ButChinese, (float) this.lPressPos.x, (float) this.lPressPos.y);
-				this.lMDEnglish = ControlF.isMouseDown(this.ButEnglish, (float) this.lPressPos.x, (float) this.lPressPos.y);
-				this.lMDSimChinese = ControlF.isMouseDown(this.ButSimChinese, (float) this.lPressPos.x, (float) this.lPressPos.y);
+				this.lMDChinese = ControlF.isMouseDown(this.ButChinese, this.lPressPos.x, this.lPressPos.y);
+				this.lMDEnglish = ControlF.isMouseDown(this.ButEnglish, this.lPressPos.x, this.lPressPos.y);
+				this.lMDSimChinese = ControlF.isMouseDown(this.ButSimChinese, this.lPressPos.x, this.lPressPos.y);
 			}
 			else
 			{
 				if (gLoginScreen == 2)
 				{
-					this.lMDRecoverConfirm = ControlF.isMouseDown(this.ButRecoverConfirm, (float) this.lPressPos.x, (float) this.lPressPos.y);
+					this.lMDRecoverConfirm = ControlF.isMouseDown(this.ButRecoverConfirm, this.lPressPos.x, this.lPressPos.y);
 				}
 				else
 				{
 					if (gLoginScreen == 3)
 					{
-						this.lMDConfirmInputName = ControlF.isMouseDown(this.ButConfirmInputName, (float) this.lPressPos.x, (float) this.lPressPos.y);
-						this.lMDRandomName = ControlF.isMouseDown(this.ButRandomName, (float) this.lPressPos.x, (float) this.lPressPos.y);
+						this.lMDConfirmInputName = ControlF.isMouseDown(this.ButConfirmInputName, this.lPressPos.x, this.lPressPos.y);
+						this.lMDRandomName = ControlF.isMouseDown(this.ButRandomName, this.lPressPos.x, this.lPressPos.y);
 					}
 					else
 					{
 						if (gLoginScreen == 4)
 						{
-							this.lMDSelectGirlPrev = ControlF.isMouseDown(this.ButSelectGirlPrev, (float) this.lPressPos.x, (float) this.lPressPos.y);
-							this.lMDSelectGirlNext = ControlF.isMouseDown(this.ButSelectGirlNext, (float) this.lPressPos.x, (float) this.lPressPos.y);
-							this.lMDSelectGirlOK = ControlF.isMouseDown(this.ButSelectGirlOK, (float) this.lPressPos.x, (float) this.lPressPos.y);
+							this.lMDSelectGirlPrev = ControlF.isMouseDown(this.ButSelectGirlPrev, this.lPressPos.x, this.lPressPos.y);
+							this.lMDSelectGirlNext = ControlF.isMouseDown(this.ButSelectGirlNext, this.lPressPos.x, this.lPressPos.y);
+							this.lMDSelectGirlOK = ControlF.isMouseDown(this.ButSelectGirlOK, this.lPressPos.x, this.lPressPos.y);
 						}
 						else
 						{
 							if (gLoginScreen == 5)
 							{
-								this.lMDRegion_Confirm = ControlF.isMouseDown(this.ButRegion_Confirm, (float) this.lPressPos.x, (float) this.lPressPos.y);
+								this.lMDRegion_Confirm = ControlF.isMouseDown(this.ButRegion_Confirm, this.lPressPos.x, this.lPressPos.y);
 							}
 						}
 					}
@@ -780,9 +778,8 @@ public class LoginScrF
 	
 	public virtual void MouseMove()
 	{
-		bool OrigVal = true;
 		// A pointer move is read once per Update. Update sets gMouseMove and this clears it.
-		if (ControlF.gMouseMove == OrigVal)
+		if (ControlF.gMouseMove)
 		{
 			this.lPressPos = ControlF.MouseMoveEvent();
 			ControlF.gMouseMove = false;
@@ -791,14 +788,13 @@ public class LoginScrF
 	
 	public virtual void SelectLang()
 	{
-		bool OrigVal = true;
 		LangF.ChangeLang();
 		TxtF.Init_Language();
 		JockeyF.getJockeyList();
 		// This 5 is always overwritten by the branch below. Recovery returns to the ID and
 		// password screen; a new player goes on to region selection.
 		gLoginScreen = 5;
-		if (gRecoverProcess == OrigVal)
+		if (gRecoverProcess)
 		{
 			gLoginScreen = 2;
 		}
@@ -843,7 +839,6 @@ public class LoginScrF
 	
 	public virtual void getSetting()
 	{
-		bool OrigVal = true;
 		bool gLogonFB = false;
 		UnityScript.Lang.Array strSettings = SaveDataF.CheckNewSave();
 		PubF.gLang = (int) PubF.ArrayNum(strSettings, 0);
@@ -866,7 +861,7 @@ public class LoginScrF
 		{
 			SoundF.gBGMusic = 1;
 			SoundF.gSoundOpen = 1;
-			PubF.gUserID = (long) 0;
+			PubF.gUserID = 0;
 			PubF.gPWD = string.Empty;
 			PubF.gGirlNo = 2;
 			gLoginScreen = 1;
@@ -888,7 +883,7 @@ public class LoginScrF
 			PubF.LoadGirl();
 			gLogonFB = true;
 		}
-		if (gLogonFB == OrigVal)
+		if (gLogonFB)
 		{
 			this.LoginProc();
 		}
