@@ -552,7 +552,8 @@ public partial class BreedF : MonoBehaviour
     /// </summary>
     public virtual void DeleteBreedHorseProcess()
     {
-        if (true)
+        bool u = true;
+        if ((u?1:0) == 1)
         {
             MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_ConfirmRetire", (string) RuntimeServices.Coerce(gBHO_Name[RuntimeServices.UnboxInt32(gBHO_SortNo[gBHO_Select])], typeof(string))), 2);
             lConfirmRetire = true;
