@@ -377,8 +377,8 @@ public partial class RecordF : MonoBehaviour
 						Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gRecordHorseTopHorseCur_UserID[i], PubF.gUserID),
 						0, gColHeight*(i-1));
 				
-				// Gifts are drawn on every page while the event runs, not only on page 4, at x 380
-				// in the scroll view's coordinates. Keep this condition identical to the header
+				// Gifts are drawn while the event runs, at x 380 in the scroll view's coordinates;
+				// Draw_Detail_Gift keeps them to the last page, page 4. Keep this condition identical to the header
 				// test so the title and the gift cells agree.
 				if(gRaceEvents_StartDate[11].CompareTo(PubF.DateToStr(System.DateTime.Now)) < 0 &&
                 	gRaceEvents_EndDate[11].CompareTo(PubF.DateToStr(System.DateTime.Now)) > 0)
