@@ -7,101 +7,101 @@ public partial class NetProcessF : MonoBehaviour
 {
 	public static void Result_RaceRegister(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
-		int num2 = 0;
-		string text2 = string.Empty;
+		string lCode = string.Empty;
+		int lIndex = 0;
+		int lHorseNo = 0;
+		string lJockeyName = string.Empty;
 		// The reply is split on gSep. Field 0 is the status code: "E" means the server refused the
 		// entry, empty means success, and anything else is a general error. Field 1 is the
 		// payload.
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			SelectJockeyF.gCloseSelectJockey = true;
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
+			lIndex = 0;
 			// The first payload field is the refusal code. Any fields after it are read in order
-			// from index num.
-			double num3 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num3 == 22.0)
+			// from index lIndex.
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 22.0)
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_RaceNotReady"), 1);
 			}
-			else if (num3 == 23.0)
+			else if (lErrorType == 23.0)
 			{
-				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
 			}
-			else if (num3 == 24.0)
+			else if (lErrorType == 24.0)
 			{
-				PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoJockeyCoupon"), 1);
 			}
-			else if (num3 == 25.0)
+			else if (lErrorType == 25.0)
 			{
-				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				RecoverAPF.Start_RecoverAP();
 			}
-			else if (num3 == 27.0)
+			else if (lErrorType == 27.0)
 			{
 				// The horse's details are refreshed from the payload starting at field 1, just
 				// after the code.
-				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
+				ChangeHorseInfo(lIndex, lAdd: false, MainScrF.gSelectHorseNo);
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_HorseWaitNextMonth"), 1);
 			}
-			else if (num3 == 1.0)
+			else if (lErrorType == 1.0)
 			{
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(num3))), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(lErrorType))), 1);
 			}
-			else if (num3 == 2.0)
+			else if (lErrorType == 2.0)
 			{
-				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
+				ChangeHorseInfo(lIndex, lAdd: false, MainScrF.gSelectHorseNo);
 				// The jockey name is read only when the stored ID indexes gJOCName. Otherwise it
 				// stays empty in the message.
 				if (PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo]) > 0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo]) < Extensions.get_length(JockeyF.gJOCName))
 				{
-					text2 = JockeyF.gJOCName[RuntimeServices.UnboxInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
+					lJockeyName = JockeyF.gJOCName[RuntimeServices.UnboxInt32(PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo])];
 				}
-				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message2", (string)RuntimeServices.Coerce(PubF.gHORName[MainScrF.gSelectHorseNo], typeof(string)), text2), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message2", (string)RuntimeServices.Coerce(PubF.gHORName[MainScrF.gSelectHorseNo], typeof(string)), lJockeyName), 1);
 			}
-			else if (num3 == 3.0)
+			else if (lErrorType == 3.0)
 			{
 				// Code 3 names the horse already entered in the selected race, found by
 				// CheckUserRegister. It does not use the horse currently selected.
-				num2 = RaceF.CheckUserRegister(RaceListF.gSelectRacCount, RaceListF.gSelectRacNo);
-				if (PubF.ObjVal(PubF.gHORRegisterJOC_ID[num2]) > 0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[num2]) < Extensions.get_length(JockeyF.gJOCName))
+				lHorseNo = RaceF.CheckUserRegister(RaceListF.gSelectRacCount, RaceListF.gSelectRacNo);
+				if (PubF.ObjVal(PubF.gHORRegisterJOC_ID[lHorseNo]) > 0 && PubF.ObjVal(PubF.gHORRegisterJOC_ID[lHorseNo]) < Extensions.get_length(JockeyF.gJOCName))
 				{
-					text2 = JockeyF.gJOCName[RuntimeServices.UnboxInt32(PubF.gHORRegisterJOC_ID[num2])];
+					lJockeyName = JockeyF.gJOCName[RuntimeServices.UnboxInt32(PubF.gHORRegisterJOC_ID[lHorseNo])];
 				}
-				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message3", (string)RuntimeServices.Coerce(PubF.gHORName[num2], typeof(string)), text2), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg("Register_Message3", (string)RuntimeServices.Coerce(PubF.gHORName[lHorseNo], typeof(string)), lJockeyName), 1);
 			}
-			else if ((num3 >= 4.0 && num3 <= 11.0) || (num3 >= 16.0 && num3 <= 25.0))
+			else if ((lErrorType >= 4.0 && lErrorType <= 11.0) || (lErrorType >= 16.0 && lErrorType <= 25.0))
 			{
-				ChangeHorseInfo(num, lAdd: false, MainScrF.gSelectHorseNo);
-				if (num3 == 4.0 || num3 == 5.0)
+				ChangeHorseInfo(lIndex, lAdd: false, MainScrF.gSelectHorseNo);
+				if (lErrorType == 4.0 || lErrorType == 5.0)
 				{
-					MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(num3)), PubF.gHORPoint[MainScrF.gSelectHorseNo].ToString()), 1);
+					MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(lErrorType)), PubF.gHORPoint[MainScrF.gSelectHorseNo].ToString()), 1);
 				}
 				else
 				{
-					MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(num3))), 1);
+					MsgBoxF.Start_MsgBox(TxtF.getMsg(RuntimeServices.op_Addition("Register_Message", PubF.CStr(lErrorType))), 1);
 				}
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
 			// A "C" status triggers a retry: up to two times, the same register request ("R01") is
 			// queued to be sent again. Any other non-empty status, or a third "C", is passed to
 			// the standard error handler.
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -111,27 +111,27 @@ public partial class NetProcessF : MonoBehaviour
 			else
 			{
 				SelectJockeyF.gCloseSelectJockey = true;
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			// Success payload order: credits, jockey coupons, action count, action race number,
 			// then daily event counters 26 and 27.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[26] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[27] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gDailyEventsCount[26] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gDailyEventsCount[27] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// The entry is recorded locally for the selected horse so the client matches the
 			// server without reloading. The month is always set to 1.
 			PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = RaceListF.gSelectRacCount;
@@ -144,12 +144,12 @@ public partial class NetProcessF : MonoBehaviour
 			FlurryF.Flurry_logEvent("Join online match");
 			// The reminder is scheduled only when the race start is still in the future. For
 			// example, 600 seconds ahead gives a notification in ten minutes.
-			long num4 = PubF.DateBetweenToSecond(DateTime.Now, RaceF.gRaceStartTime[RaceListF.gSelectGroup, RaceListF.gSelectRacNo]);
-			if (num4 > 0)
+			long lSecondsToStart = PubF.DateBetweenToSecond(DateTime.Now, RaceF.gRaceStartTime[RaceListF.gSelectGroup, RaceListF.gSelectRacNo]);
+			if (lSecondsToStart > 0)
 			{
 				string msg = TxtF.getMsg("Register_Notice", (string)RuntimeServices.Coerce(PubF.gHORName[MainScrF.gSelectHorseNo], typeof(string)));
-				EtceteraF.ScheduleNotification(num4, LangF.gFBDspName, msg);
-				UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("RaceF.gRaceStartTime[z]=", num4.ToString()), "/"), msg));
+				EtceteraF.ScheduleNotification(lSecondsToStart, LangF.gFBDspName, msg);
+				UnityEngine.Debug.Log(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("RaceF.gRaceStartTime[z]=", lSecondsToStart.ToString()), "/"), msg));
 			}
 		}
 	}
