@@ -108,70 +108,70 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void Result_HorseTraining(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lCode = string.Empty;
+		int lIndex = 0;
 		// Element 0 of the reply is the status and element 1 the body. An empty status means
 		// success, "E" means a game-level refusal whose first body field is a sub-code, and any
 		// other status goes to the retry or standard error path.
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			// Body fields are read strictly in server order, and num advances by one per field.
+			lIndex = 0;
+			// Body fields are read strictly in server order, and lIndex advances by one per field.
 			// Inserting, removing or reordering a read shifts every later field onto the wrong
 			// variable.
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1)
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 1)
 			{
 				string id = "Horse_AlreadyTraining";
-				object obj = PubF.gHORName[MainScrF.gSelectHorseNo];
+				object lHorseName = PubF.gHORName[MainScrF.gSelectHorseNo];
 				// The stored name may not be a string, so it is coerced before being passed to the
 				// message text.
-				if (!(obj is string))
+				if (!(lHorseName is string))
 				{
-					obj = RuntimeServices.Coerce(obj, typeof(string));
+					lHorseName = RuntimeServices.Coerce(lHorseName, typeof(string));
 				}
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)obj), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)lHorseName), 1);
 			}
-			if (num2 == 2)
+			if (lErrorType == 2)
 			{
-				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				// The group is derived from the race count just stored, so the count has to be
 				// assigned first.
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
-				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				string id2 = "Horse_RacingNow";
-				object obj2 = PubF.gHORName[MainScrF.gSelectHorseNo];
-				if (!(obj2 is string))
+				object lHorseName2 = PubF.gHORName[MainScrF.gSelectHorseNo];
+				if (!(lHorseName2 is string))
 				{
-					obj2 = RuntimeServices.Coerce(obj2, typeof(string));
+					lHorseName2 = RuntimeServices.Coerce(lHorseName2, typeof(string));
 				}
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(id2, (string)obj2), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id2, (string)lHorseName2), 1);
 			}
-			if (num2 == 3)
+			if (lErrorType == 3)
 			{
-				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				// Sub-code 3 refreshes the action values from the reply before opening the recover
 				// screen.
 				RecoverAPF.Start_RecoverAP();
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
 			// A "C" status is retried at most twice: gTranRetry goes 0→1→2, and the third "C"
 			// falls through to CheckStandardError like any other status.
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -182,111 +182,111 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			Debug.Log("Result_HorseTraining");
 			// Success body order: four notification counters, three mail counters, then the
 			// horse's stats, flags and training values, then the action count and race number.
 			// PushPublicMsg reads what follows.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gGroupAction = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gGroupMsg = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gFriendRequest = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gGroupAction = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gGroupMsg = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gFriendRequest = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gNewGift = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// Any new gift marks the gift list as needing another fetch.
 			if (PubF.gNewGift > 0)
 			{
 				PubF.gUserGiftConnected = false;
 			}
-			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gNewMail = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gNewUserMail = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gNewGroupMail = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			PubF.gNewHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gNewMail = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gNewUserMail = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gNewGroupMail = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// The mail screen counters mirror the three mail totals just read.
 			MailF.gMailQty = PubF.gNewMail;
 			MailF.gMailUserQty = PubF.gNewUserMail;
 			MailF.gMailGroupQty = PubF.gNewGroupMail;
-			PubF.gHORWeight[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORAllowTrain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORMinDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORMaxDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORSpeedPer[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORPower[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORGreen[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORDirt[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORRain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORStarting[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORTurnRound[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORControl[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHeart[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHOROblique[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORClockwise[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORCounterClock[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORFit[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORFitNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORNoofTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gHORTrainMonth[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			PubF.gHORWeight[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORAllowTrain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORMinDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORMaxDistance[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORSpeedPer[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORPower[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORGreen[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORDirt[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORRain[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORStarting[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORTurnRound[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORControl[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORHeart[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHOROblique[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORClockwise[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORCounterClock[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORFit[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORFitNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORNoofTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gHORTrainMonth[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// The training type comes from the local selection that was sent, not from the reply,
-			// so it consumes no field and num does not move.
+			// so it consumes no field and lIndex does not move.
 			PubF.gHORTrain1[MainScrF.gSelectHorseNo] = MainScrF.gTrainingNew_Train;
-			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			// PushPublicMsg reads the remaining fields from num and returns the next unread index.
-			num = PushPublicMsg(PubF.gArr, num);
+			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			// PushPublicMsg reads the remaining fields from lIndex and returns the next unread index.
+			lIndex = PushPublicMsg(PubF.gArr, lIndex);
 			MainScrF.gTrainingActionStart = true;
 			// The tutorial step moves forward only when training succeeds at step 10 (10 becomes
 			// 11, with an intro message) or at step 18 (18 becomes 19).
@@ -329,40 +329,40 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void Result_HorseRetire(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lCode = string.Empty;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1)
+			lIndex = 0;
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 1)
 			{
 				// A horse already registered for a race cannot retire. The reply carries its
 				// registration so the local copy matches the server.
-				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
-				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				string id = "Horse_RetireRegistered";
-				object obj = PubF.gHORName[MainScrF.gSelectHorseNo];
-				if (!(obj is string))
+				object lHorseName = PubF.gHORName[MainScrF.gSelectHorseNo];
+				if (!(lHorseName is string))
 				{
-					obj = RuntimeServices.Coerce(obj, typeof(string));
+					lHorseName = RuntimeServices.Coerce(lHorseName, typeof(string));
 				}
-				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)obj), 1);
+				MsgBoxF.Start_MsgBox(TxtF.getMsg(id, (string)lHorseName), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -371,17 +371,17 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// The horse's data is cleared only after the horse total and credits are read, and the
 			// stable view is then flagged for a refresh.
 			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
@@ -509,29 +509,29 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void Result_HorseSpecialItem(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lCode = string.Empty;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1)
+			lIndex = 0;
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 1)
 			{
 				// Even when refused, the reply carries the current special points so the local
 				// total stays in step.
-				PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoSpecialPoint"), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -540,19 +540,19 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gSpecialPoint = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// On success the reply gives the new point total, then the special training value for
 			// the selected horse.
-			PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			PubF.gHORSpecialTrain1[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 		}
 	}
 
@@ -579,20 +579,20 @@ public partial class NetProcessF : MonoBehaviour
 
 	public static void Result_HorseComment(string lData)
 	{
-		string text = string.Empty;
+		string lCode = string.Empty;
 		int num = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
+		lCode = PubF.gGDArr[0];
 		// An "E" status is ignored here. Other statuses go to CheckStandardError, and this handler
 		// has no retry path.
-		if (!(text == "E"))
+		if (!(lCode == "E"))
 		{
-			if (text != string.Empty)
+			if (lCode != string.Empty)
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
-			else if (text == string.Empty)
+			else if (lCode == string.Empty)
 			{
 				// The local comment is updated only on success and is taken from the text that was
 				// sent, since the reply carries no comment.
@@ -629,42 +629,42 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void Result_HorseToBorn(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lCode = string.Empty;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1)
+			lIndex = 0;
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 1)
 			{
 				// Registered for a race, as for retiring: the reply carries the registration.
-				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
-				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RetireRegistered", (string)PubF.gHORName[MainScrF.gSelectHorseNo]), 1);
 			}
-			else if (num2 == 2)
+			else if (lErrorType == 2)
 			{
 				// The breeding farm is full: the reply carries its count and size.
-				PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gMaxBornHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Breed_FullAddSpace", PubF.CStr(PubF.gMaxBornHorse)), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -673,17 +673,17 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gBornHorse = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			MainScrF.DeleteHorseInfo(MainScrF.gSelectHorseNo);
 			MainScrF.gUpdateStableCam = true;
 			PubF.gBornHorseListConnected = false;
@@ -719,57 +719,57 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static void Result_HorseEat(string lData)
 	{
-		string text = string.Empty;
-		int num = 0;
+		string lCode = string.Empty;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
-		text = PubF.gGDArr[0];
-		if (text == "E")
+		lCode = PubF.gGDArr[0];
+		if (lCode == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double num2 = PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			if (num2 == 1)
+			lIndex = 0;
+			double lErrorType = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			if (lErrorType == 1)
 			{
-				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCredits", PubF.CStr(PubF.gCredits)), 1);
 			}
-			if (num2 == 2)
+			if (lErrorType == 2)
 			{
-				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				PubF.gHORRegisterGroup[MainScrF.gSelectHorseNo] = RaceF.CheckGroupFromRacCount(RuntimeServices.UnboxInt64(PubF.gHORRegisterRaceCount[MainScrF.gSelectHorseNo]));
-				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gHORRegisterRaceNo[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gHORRegisterJOC_ID[MainScrF.gSelectHorseNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_RacingNow", (string)PubF.gHORName[MainScrF.gSelectHorseNo]), 1);
 			}
-			if (num2 == 3)
+			if (lErrorType == 3)
 			{
 				// Out of the chosen food: foods 3, 4 and 5 are the stocks gUserFood1, 15 and 16.
-				int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				int lFoodStock = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				if (MainScrF.gTrainingNew_Eat == 3)
 				{
-					PubF.gUserFood1 = num3;
+					PubF.gUserFood1 = lFoodStock;
 				}
 				else if (MainScrF.gTrainingNew_Eat == 4)
 				{
-					PubF.gUserFood15 = num3;
+					PubF.gUserFood15 = lFoodStock;
 				}
 				else if (MainScrF.gTrainingNew_Eat == 5)
 				{
-					PubF.gUserFood16 = num3;
+					PubF.gUserFood16 = lFoodStock;
 				}
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("Horse_SpecialItemNoStock", TxtF.TrainingNew_Eat[MainScrF.gTrainingNew_Eat]), 1);
 			}
 		}
-		else if (text != string.Empty)
+		else if (lCode != string.Empty)
 		{
-			if (text == "C" && gTranRetry < 2)
+			if (lCode == "C" && gTranRetry < 2)
 			{
 				gTranRetry++;
 				gTranReset = false;
@@ -778,26 +778,26 @@ public partial class NetProcessF : MonoBehaviour
 			}
 			else
 			{
-				CheckStandardError(text, lData);
+				CheckStandardError(lCode, lData);
 			}
 		}
-		else if (text == string.Empty)
+		else if (lCode == string.Empty)
 		{
 			// Success body: credits, the three food stocks, the feeding event count, then the
 			// horse's record in the horse-list layout.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood1 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood15 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood16 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[21] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			num = ChangeHorseInfo(num, false, MainScrF.gSelectHorseNo);
+			lIndex = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood1 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood15 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood16 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gDailyEventsCount[21] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			lIndex = ChangeHorseInfo(lIndex, false, MainScrF.gSelectHorseNo);
 			// The tutorial moves on after each of its two feedings: 14 to the horse switch (15),
 			// 22 to the care button (221).
 			if (PubF.gNewUser == 14)
