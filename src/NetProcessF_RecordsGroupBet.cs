@@ -7,43 +7,43 @@ public partial class NetProcessF : MonoBehaviour
 {
     public static void Result_RecordGroupChamp(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         // getData splits off the status as element 0 and the body as element 1. Both are read, so
         // a reply with no separator must still give two elements.
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
+        lCode = PubF.gGDArr[0];
         // An "E" status stops handling with no error check and no list change. Any other non-empty
         // status goes to CheckStandardError. Only an empty status is parsed.
-        if (text == "E")
+        if (lCode == "E")
         {
             return;
         }
-        if (text != string.Empty)
+        if (lCode != string.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
         }
         else
         {
             // This test can never pass inside this branch, because the status is already known to
             // be empty.
-            if (!(text == string.Empty))
+            if (!(lCode == string.Empty))
             {
                 return;
             }
             Debug.Log("Result_RecordGroupChamp ok");
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            num = 0;
+            lIndex = 0;
             // The first field is a start position, not a count. It is stored so the next page
             // request can continue from it.
-            RecordF.gRecordGroupChamp_Start = (int)PubF.ArrayNum(PubF.gArr, num);
-            num++;
+            RecordF.gRecordGroupChamp_Start = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+            lIndex++;
             Debug.Log(RuntimeServices.op_Addition("RecordF.gRecordGroupChamp_Start=", RecordF.gRecordGroupChamp_Start.ToString()));
             // Unlike the other replies, this one has no record count. Records are read until the
             // fields run out, so a short final record still consumes a row. ArrayNum and ArrayStr
             // must cope with indices past the end.
-            while (num < PubF.gArr.length)
+            while (lIndex < PubF.gArr.length)
             {
                 // When the list is empty, an extra row is pushed first. Data then fills slots 1
                 // and up, and slot 0 stays as a leading entry that is never written here. Every
@@ -56,40 +56,40 @@ public partial class NetProcessF : MonoBehaviour
                 // Each record takes exactly 17 fields in this fixed order. The index must advance
                 // once per field, so inserting or dropping a field shifts every later value and
                 // every later record.
-                RecordF.gRecordGroupChamp_Count[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_GRPID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_GRPName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupChamp_UserID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_FBID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
-                num++;
-                RecordF.gRecordGroupChamp_UserName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupChamp_Point[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_CurPoint[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_INT[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_G1[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_G2[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_G3[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_First[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_Second[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_Third[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_Fourth[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChamp_Lost[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
+                RecordF.gRecordGroupChamp_Count[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_GRPID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_GRPName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupChamp_UserID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_FBID[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, false);
+                lIndex++;
+                RecordF.gRecordGroupChamp_UserName[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupChamp_Point[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_CurPoint[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_INT[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_G1[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_G2[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_G3[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_First[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_Second[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_Third[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_Fourth[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChamp_Lost[RecordF.gRecordGroupChamp_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
             }
             // The list is marked with the race number it was fetched at. Callers can then compare
             // against RaceF.gRAIRacNo to know when to refetch.
@@ -102,54 +102,54 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordGroupChampHistory()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D13H", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D13H", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
         // Only this log copy masks the check key; the encoded payload sent below still carries it
         // in the clear.
-        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? lSendData : lSendData.Replace(gConnectCheckKey, "***")));
         // The command code is repeated outside the encoded body, so the server can read it without
         // decoding; it must match the code at the head of the body.
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D13H", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D13H", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
         // The request goes to the record server's current port with a value of 30, the same for
         // every request in this file. The reply is handled by the matching Result_ method.
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordGroupChampHistory(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
-        if (text == "E")
+        lCode = PubF.gGDArr[0];
+        if (lCode == "E")
         {
             return;
         }
-        if (text != string.Empty)
+        if (lCode != string.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
         }
         else
         {
-            if (!(text == string.Empty))
+            if (!(lCode == string.Empty))
             {
                 return;
             }
             Debug.Log("Result_RecordGroupChampHistory ok");
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            num = 0;
+            lIndex = 0;
             // The history reply starts with a record count. Exactly that many 16-field records
             // follow; it has CurPoint no longer, unlike the championship reply. A count of zero or
             // less adds no rows.
-            int num2 = (int)PubF.ArrayNum(PubF.gArr, num);
-            num++;
-            for (int i = 1; i <= num2; i++)
+            int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+            lIndex++;
+            for (int i = 1; i <= lCount; i++)
             {
                 if (RecordF.gRecordGroupChampHistory_UserID.length <= 0)
                 {
@@ -158,38 +158,38 @@ public partial class NetProcessF : MonoBehaviour
                 RecordF.PushRecordGroupChampHistory();
                 // Fields must stay in this order, and each is followed by one index step. The
                 // layout has to match the server's history record exactly.
-                RecordF.gRecordGroupChampHistory_Count[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_GRPID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_GRPName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupChampHistory_UserID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_FBID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
-                num++;
-                RecordF.gRecordGroupChampHistory_UserName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupChampHistory_Point[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_INT[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_G1[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_G2[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_G3[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_First[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_Second[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_Third[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_Fourth[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupChampHistory_Lost[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
+                RecordF.gRecordGroupChampHistory_Count[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_GRPID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_GRPName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_UserID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_FBID[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, false);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_UserName[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_Point[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_INT[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_G1[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_G2[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_G3[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_First[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_Second[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_Third[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_Fourth[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupChampHistory_Lost[RecordF.gRecordGroupChampHistory_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
             }
             // The refresh time is today at 00:15:00 as a string, compared by text. This ordering
             // holds only if DateToStr pads its fields to a fixed width, so that text order is time
@@ -208,51 +208,51 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordGroupTopGroup()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D17", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D17", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D17", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? lSendData : lSendData.Replace(gConnectCheckKey, "***")));
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D17", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordGroupTopGroup(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
+        lCode = PubF.gGDArr[0];
         // This log prints the whole reply body before the status check, so error replies are
         // logged too.
         Debug.Log(RuntimeServices.op_Addition("lData=", lData));
-        if (text == "E")
+        if (lCode == "E")
         {
             return;
         }
-        if (text != string.Empty)
+        if (lCode != string.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
         }
         else
         {
-            if (!(text == string.Empty))
+            if (!(lCode == string.Empty))
             {
                 return;
             }
             Debug.Log("Result_RecordGroupTopGroup ok");
-            int num2 = 0;
+            int lNo = 0;
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            num = 0;
+            lIndex = 0;
             // The count is cast to int from the numeric field. Any fractional part is dropped
             // before the loop bound is used.
-            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
-            num++;
-            for (num2 = 1; num2 <= num3; num2++)
+            int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+            lIndex++;
+            for (lNo = 1; lNo <= lCount; lNo++)
             {
                 if (RecordF.gRecordGroupTopGroup_UserID.length <= 0)
                 {
@@ -261,36 +261,36 @@ public partial class NetProcessF : MonoBehaviour
                 RecordF.PushRecordGroupTopGroup();
                 // A top-group record has 15 fields with no Count or Point. RacGroup comes last, so
                 // it sits after the placing counts.
-                RecordF.gRecordGroupTopGroup_GRPID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_GRPName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroup_UserID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_FBID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
-                num++;
-                RecordF.gRecordGroupTopGroup_UserName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroup_INT[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_G1[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_G2[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_G3[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_First[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_Second[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_Third[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_Fourth[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_Lost[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroup_RacGroup[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
+                RecordF.gRecordGroupTopGroup_GRPID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_GRPName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_UserID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_FBID[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, false);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_UserName[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_INT[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_G1[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_G2[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_G3[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_First[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_Second[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_Third[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_Fourth[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_Lost[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroup_RacGroup[RecordF.gRecordGroupTopGroup_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
             }
             // This list is marked by race count, not race number. Its freshness is judged against
             // RaceF.gRAICount.
@@ -300,49 +300,49 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordGroupTopGroupCur()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D18", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D18", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? lSendData : lSendData.Replace(gConnectCheckKey, "***")));
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordGroupTopGroupCur(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
-        if (text == "E")
+        lCode = PubF.gGDArr[0];
+        if (lCode == "E")
         {
             return;
         }
-        if (text != String.Empty)
+        if (lCode != String.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
         }
         else
         {
-            if (!(text == String.Empty))
+            if (!(lCode == String.Empty))
             {
                 return;
             }
             Debug.Log("Result_RecordGroupTopGroupCur ok");
-            int num2 = 0;
+            int lNo = 0;
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            num = 0;
+            lIndex = 0;
             // Rows appended here always follow any rows already in the list. The list is assumed
             // to be cleared before the request, or results would pile up across calls.
-            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
-            num++;
-            num2 = 1;
-            while (num2 <= num3)
+            int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+            lIndex++;
+            lNo = 1;
+            while (lNo <= lCount)
             {
                 if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
                 {
@@ -351,35 +351,35 @@ public partial class NetProcessF : MonoBehaviour
                 RecordF.PushRecordGroupTopGroupCur();
                 // Current-period records carry 14 fields, the same as top-group but without
                 // RacGroup. Keep this in step with the previous-period parser.
-                RecordF.gRecordGroupTopGroupCur_GRPID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_GRPName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_UserID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_FBID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_UserName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_INT[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_G1[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_G2[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_G3[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_First[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_Second[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_Third[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_Fourth[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupCur_Lost[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                num2++;
+                RecordF.gRecordGroupTopGroupCur_GRPID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_GRPName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_UserID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_FBID[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, false);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_UserName[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_INT[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_G1[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_G2[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_G3[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_First[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_Second[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_Third[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_Fourth[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupCur_Lost[RecordF.gRecordGroupTopGroupCur_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                lNo++;
             }
             // Slot 12 of the race event tables is read here, the same number passed to
             // Push_GiftList below. The check uses strict comparisons, so a time exactly equal to
@@ -389,7 +389,7 @@ public partial class NetProcessF : MonoBehaviour
                 // While the event runs, empty rows are added until the list holds five entries
                 // after the leading row. For example, three groups from the server get two blank
                 // rows. A count of five or more adds nothing.
-                for (num2 = num3 + 1; num2 <= 5; num2++)
+                for (lNo = lCount + 1; lNo <= 5; lNo++)
                 {
                     if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
                     {
@@ -402,7 +402,7 @@ public partial class NetProcessF : MonoBehaviour
             {
                 // Outside the event, at most one blank row is added, and only when the server sent
                 // no groups. The list then never shows empty.
-                for (num2 = num3 + 1; num2 <= 1; num2++)
+                for (lNo = lCount + 1; lNo <= 1; lNo++)
                 {
                     if (RecordF.gRecordGroupTopGroupCur_UserID.length <= 0)
                     {
@@ -420,46 +420,46 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordGroupTopGroupPrev()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D18P", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18P", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D18P", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? lSendData : lSendData.Replace(gConnectCheckKey, "***")));
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D18P", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordGroupTopGroupPrev(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
-        if (text == "E")
+        lCode = PubF.gGDArr[0];
+        if (lCode == "E")
         {
             return;
         }
-        if (text != string.Empty)
+        if (lCode != string.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
         }
         else
         {
-            if (!(text == string.Empty))
+            if (!(lCode == string.Empty))
             {
                 return;
             }
             Debug.Log("Result_RecordGroupTopGroupPrev ok");
-            int num2 = 0;
+            int lNo = 0;
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
-            num = 0;
-            int num3 = (int)PubF.ArrayNum(PubF.gArr, num);
-            num++;
-            for (num2 = 1; num2 <= num3; num2++)
+            lIndex = 0;
+            int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+            lIndex++;
+            for (lNo = 1; lNo <= lCount; lNo++)
             {
                 if (RecordF.gRecordGroupTopGroupPrev_UserID.length <= 0)
                 {
@@ -467,34 +467,34 @@ public partial class NetProcessF : MonoBehaviour
                 }
                 RecordF.PushRecordGroupTopGroupPrev();
                 // Previous-period records use the same 14-field layout as the current-period ones.
-                RecordF.gRecordGroupTopGroupPrev_GRPID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_GRPName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_UserID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_FBID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, false);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_UserName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, num, true);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_INT[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_G1[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_G2[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_G3[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_First[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_Second[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_Third[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_Fourth[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
-                RecordF.gRecordGroupTopGroupPrev_Lost[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, num);
-                num++;
+                RecordF.gRecordGroupTopGroupPrev_GRPID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_GRPName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_UserID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_FBID[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, false);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_UserName[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayStr(PubF.gArr, lIndex, true);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_INT[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_G1[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_G2[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_G3[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_First[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_Second[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_Third[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_Fourth[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
+                RecordF.gRecordGroupTopGroupPrev_Lost[RecordF.gRecordGroupTopGroupPrev_UserID.length - 1] = PubF.ArrayNum(PubF.gArr, lIndex);
+                lIndex++;
             }
             // The previous-period list follows the race count for refresh, like the top-group
             // list.
@@ -504,45 +504,45 @@ public partial class NetProcessF : MonoBehaviour
 
     public static void RecordGroupNoofG1()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D19", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D19", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
         // D19 sends a start position ahead of the check key, unlike the other requests here. The
         // server reads fields by position, so this order must not change.
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(RecordF.gRecordGroupNoofG1_Start)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? text : text.Replace(gConnectCheckKey, "***")));
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D19", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(RecordF.gRecordGroupNoofG1_Start)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        Debug.Log(RuntimeServices.op_Addition("lSendData=", string.IsNullOrEmpty(gConnectCheckKey) ? lSendData : lSendData.Replace(gConnectCheckKey, "***")));
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D19", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordGroupNoofG1(string lData)
     {
-        string text = string.Empty;
-        int num = 0;
+        string lCode = string.Empty;
+        int lIndex = 0;
         int last = 0;
         PubF.gGDArr = PubF.getData(lData, PubF.gSep);
         lData = PubF.gGDArr[1];
-        text = PubF.gGDArr[0];
-        if (text == "E")
+        lCode = PubF.gGDArr[0];
+        if (lCode == "E")
         {
             return;
         }
-        if (text != string.Empty)
+        if (lCode != string.Empty)
         {
-            CheckStandardError(text, lData);
+            CheckStandardError(lCode, lData);
             return;
         }
         Debug.Log("Result_RecordGroupNoofG1 ok");
         PubF.gArr = PubF.getData2(lData, PubF.gSep);
         // The start of the next page (0 when none is left), then 16 fields a row until the end:
         // the group champion layout with the member count in place of the points.
-        num = 0;
-        RecordF.gRecordGroupNoofG1_Start = (int)PubF.ArrayNum(PubF.gArr, num++);
-        while (num < PubF.gArr.length)
+        lIndex = 0;
+        RecordF.gRecordGroupNoofG1_Start = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        while (lIndex < PubF.gArr.length)
         {
             if (RecordF.gRecordGroupNoofG1_UserID.length <= 0)
             {
@@ -550,23 +550,23 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordGroupNoofG1();
             last = RecordF.gRecordGroupNoofG1_UserID.length - 1;
-            RecordF.gRecordGroupNoofG1_Count[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_GRPID[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_GRPName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
+            RecordF.gRecordGroupNoofG1_Count[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_GRPID[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_GRPName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
             // Kept as a whole number: the screen finds the player's own row with Equals.
-            RecordF.gRecordGroupNoofG1_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordGroupNoofG1_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordGroupNoofG1_Member[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_INT[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_G1[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_G2[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_G3[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_First[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_Second[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_Third[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_Fourth[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordGroupNoofG1_Lost[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordGroupNoofG1_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordGroupNoofG1_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordGroupNoofG1_Member[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_INT[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_G1[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_G2[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_G3[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_First[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_Second[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_Third[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_Fourth[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordGroupNoofG1_Lost[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordGroupNoofG1_RefreshCount = RaceF.gRAICount;
     }
@@ -574,26 +574,26 @@ public partial class NetProcessF : MonoBehaviour
     // The record lists that carry no id (the bet lists, D32H): VER, LANG, DEV as the other record lists.
     static void RecordList(string lCode)
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition(lCode, PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(lCode, PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition(lCode, PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition(lCode, PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     // The next 00:15, when the daily bet lists are made again (as the history lists).
     static string RecordRefreshTime()
     {
-        string text = PubF.Left(PubF.DateToStr(DateTime.Now), 10) + " 00:15:00";
-        if (text.CompareTo(PubF.DateToStr(DateTime.Now)) < 0)
+        string lRefreshTime = PubF.Left(PubF.DateToStr(DateTime.Now), 10) + " 00:15:00";
+        if (lRefreshTime.CompareTo(PubF.DateToStr(DateTime.Now)) < 0)
         {
-            text = PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24.0)), 10) + " 00:15:00";
+            lRefreshTime = PubF.Left(PubF.DateToStr(DateTime.Now.AddHours(24.0)), 10) + " 00:15:00";
         }
-        return text;
+        return lRefreshTime;
     }
 
     public static void RecordUserBet()
@@ -615,9 +615,9 @@ public partial class NetProcessF : MonoBehaviour
         }
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The row count, then 7 fields a row in the order of PushRecordUserBet.
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
             if (RecordF.gRecordUserBet_UserID.length <= 0)
             {
@@ -625,13 +625,13 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordUserBet();
             int last = RecordF.gRecordUserBet_UserID.length - 1;
-            RecordF.gRecordUserBet_DateTime[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordUserBet_BetCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBet_WinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBet_NetWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBet_DateTime[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBet_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserBet_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordUserBet_BetCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBet_WinCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBet_NetWin[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordUserBet_RefreshTime = RecordRefreshTime();
         RecordF.Push_GiftList(7, RecordF.gRecordUserBet_UserID.length - 1);
@@ -656,9 +656,9 @@ public partial class NetProcessF : MonoBehaviour
         }
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The same 7 fields a row as the current list.
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
             if (RecordF.gRecordUserBetHistory_UserID.length <= 0)
             {
@@ -666,13 +666,13 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordUserBetHistory();
             int last = RecordF.gRecordUserBetHistory_UserID.length - 1;
-            RecordF.gRecordUserBetHistory_DateTime[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordUserBetHistory_BetCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBetHistory_WinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserBetHistory_NetWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserBetHistory_DateTime[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordUserBetHistory_BetCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBetHistory_WinCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserBetHistory_NetWin[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordUserBetHistory_RefreshTime = RecordRefreshTime();
     }
@@ -696,9 +696,9 @@ public partial class NetProcessF : MonoBehaviour
         }
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The row count, then 6 fields a row in the order of PushRecordUserAccBet.
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
             if (RecordF.gRecordUserAccBet_UserID.length <= 0)
             {
@@ -706,12 +706,12 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordUserAccBet();
             int last = RecordF.gRecordUserAccBet_UserID.length - 1;
-            RecordF.gRecordUserAccBet_Count[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserAccBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserAccBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserAccBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordUserAccBet_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserAccBet_NoofWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBet_Count[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserAccBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserAccBet_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserAccBet_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordUserAccBet_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserAccBet_NoofWin[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordUserAccBet_RefreshTime = RecordRefreshTime();
         RecordF.Push_GiftList(8, RecordF.gRecordUserAccBet_UserID.length - 1);
@@ -736,9 +736,9 @@ public partial class NetProcessF : MonoBehaviour
         }
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The row count, then 5 fields a row (the current list without its Count).
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
             if (RecordF.gRecordUserAccBetHistory_UserID.length <= 0)
             {
@@ -746,11 +746,11 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordUserAccBetHistory();
             int last = RecordF.gRecordUserAccBetHistory_UserID.length - 1;
-            RecordF.gRecordUserAccBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserAccBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordUserAccBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordUserAccBetHistory_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordUserAccBetHistory_NoofWin[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordUserAccBetHistory_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserAccBetHistory_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordUserAccBetHistory_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordUserAccBetHistory_AccWinCredits[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordUserAccBetHistory_NoofWin[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordUserAccBetHistory_RefreshTime = RecordRefreshTime();
     }
@@ -774,9 +774,9 @@ public partial class NetProcessF : MonoBehaviour
         }
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The row count, then 5 fields a row in the order of PushRecordCurBet.
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
             if (RecordF.gRecordCurBet_UserID.length <= 0)
             {
@@ -784,28 +784,28 @@ public partial class NetProcessF : MonoBehaviour
             }
             RecordF.PushRecordCurBet();
             int last = RecordF.gRecordCurBet_UserID.length - 1;
-            RecordF.gRecordCurBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordCurBet_FBID[last] = PubF.ArrayStr(PubF.gArr, num++, false);
-            RecordF.gRecordCurBet_UserName[last] = PubF.ArrayStr(PubF.gArr, num++, true);
-            RecordF.gRecordCurBet_Point[last] = PubF.ArrayNum(PubF.gArr, num++);
-            RecordF.gRecordCurBet_Jackpot[last] = PubF.ArrayNum(PubF.gArr, num++);
+            RecordF.gRecordCurBet_UserID[last] = (long)PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordCurBet_FBID[last] = PubF.ArrayStr(PubF.gArr, lIndex++, false);
+            RecordF.gRecordCurBet_UserName[last] = PubF.ArrayStr(PubF.gArr, lIndex++, true);
+            RecordF.gRecordCurBet_Point[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
+            RecordF.gRecordCurBet_Jackpot[last] = PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         RecordF.gRecordCurBet_RefreshRacNo = RaceF.gRAIRacNo;
     }
 
     public static void RecordAllRanking()
     {
-        string text = string.Empty;
-        text = RuntimeServices.op_Addition("D50", PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.gVersion), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gLang)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
+        string lSendData = string.Empty;
+        lSendData = RuntimeServices.op_Addition("D50", PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.gVersion), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gLang)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gDeviceType)), PubF.gSep);
         // The player's own place in each list, so the user id goes as in D03.
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, PubF.CStr(PubF.gUserID)), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectCheckKey), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, gConnectTime), PubF.gSep);
-        text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D50", PubF.gSep), PubF.EncodeStr(text)), PubF.gInd);
-        NetF.NetConnect(gRecordIP, gRecordCurPort, text, 30);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, PubF.CStr(PubF.gUserID)), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectCheckKey), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lSendData, gConnectTime), PubF.gSep);
+        lSendData = RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("D50", PubF.gSep), PubF.EncodeStr(lSendData)), PubF.gInd);
+        NetF.NetConnect(gRecordIP, gRecordCurPort, lSendData, 30);
     }
 
     public static void Result_RecordAllRanking(string lData)
@@ -823,12 +823,12 @@ public partial class NetProcessF : MonoBehaviour
         PubF.gArr = PubF.getData2(PubF.gGDArr[1], PubF.gSep);
         // The row count, then the event number (as in the race events) and the player's rank in it.
         System.Array.Clear(AllRankingF.gAllRanking_Rank, 0, AllRankingF.gAllRanking_Rank.Length);
-        int num = 0;
-        int num2 = (int)PubF.ArrayNum(PubF.gArr, num++);
-        for (int i = 1; i <= num2; i++)
+        int lIndex = 0;
+        int lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+        for (int i = 1; i <= lCount; i++)
         {
-            int num3 = (int)PubF.ArrayNum(PubF.gArr, num++);
-            AllRankingF.gAllRanking_Rank[num3] = (int)PubF.ArrayNum(PubF.gArr, num++);
+            int lEvent = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
+            AllRankingF.gAllRanking_Rank[lEvent] = (int)PubF.ArrayNum(PubF.gArr, lIndex++);
         }
         AllRankingF.Start_AllRanking();
     }
