@@ -31,7 +31,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserInviteCode(string lData)
 	{
 		string str = string.Empty;
-		int num = 0;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
 		str = PubF.gGDArr[0];
@@ -41,9 +41,9 @@ public partial class NetProcessF : MonoBehaviour
 			// found, 2 means it is already used, and 3 means it can be used only once. Any other
 			// value shows nothing.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double value = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			double value = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			if (value == 1)
 			{
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("InviteCode_NotFound"), 1);
@@ -77,31 +77,31 @@ public partial class NetProcessF : MonoBehaviour
 			// coin, food 1, 15, 16, 17, 18, items 1 to 4, and jockey coupon. These overwrite the
 			// local values rather than adding to them.
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood1 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood15 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood16 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood17 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserFood18 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserItem[1] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserItem[2] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserItem[3] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserItem[4] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood1 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood15 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood16 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood17 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserFood18 = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserItem[1] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserItem[2] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserItem[3] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserItem[4] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gUserJockeyCoupon = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			GiftF.gGiftScreen = 0;
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("InviteCode_Finish"), 1);
 		}
@@ -128,7 +128,7 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserEvents(string lData)
 	{
 		string str = string.Empty;
-		int num = 0;
+		int lIndex = 0;
 		int num2 = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
@@ -144,35 +144,35 @@ public partial class NetProcessF : MonoBehaviour
 		}
 		else if (str == string.Empty)
 		{
-			long num3 = 0L;
+			long lSeconds = 0L;
 			DateTime now = default(DateTime);
-			int num4 = 0;
-			int num5 = 0;
+			int lCount = 0;
+			int lNo = 0;
 			PubF.gEventCount1 = 0;
 			PubF.gEventCount2 = 0;
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			PubF.gEventRacCount = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			object obj = PubF.ArrayStr(PubF.gArr, num, false);
-			if (!(obj is string))
+			PubF.gEventRacCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			object lNewsDate = PubF.ArrayStr(PubF.gArr, lIndex, false);
+			if (!(lNewsDate is string))
 			{
-				obj = RuntimeServices.Coerce(obj, typeof(string));
+				lNewsDate = RuntimeServices.Coerce(lNewsDate, typeof(string));
 			}
-			PubF.gNewsDate = (string)obj;
-			num++;
-			num4 = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			num5 = 1;
+			PubF.gNewsDate = (string)lNewsDate;
+			lIndex++;
+			lCount = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			lNo = 1;
 			// Each event occupies one slot per parallel list, read in this fixed order: number,
 			// accumulated value, type, four foods, four items, jockey coupon, credits, coin,
 			// 5-star horse, 6-star horse, start offset, end offset, reply. Changing the order
 			// shifts every later field.
-			while (num5 <= num4)
+			while (lNo <= lCount)
 			{
 				// On the first event an extra placeholder row is pushed, so the first event's data
 				// lands at index 1 and index 0 stays zeroed. This only holds if the lists start
-				// empty; otherwise num5 indexes rows that belong to earlier data.
-				if (num5 == 1)
+				// empty; otherwise lNo indexes rows that belong to earlier data.
+				if (lNo == 1)
 				{
 					PubF.gEVT_No.Push(0);
 					PubF.gEVT_AccValue.Push(0);
@@ -217,61 +217,61 @@ public partial class NetProcessF : MonoBehaviour
 				PubF.gEVT_Reply.Push(0);
 				PubF.ButEVT_GiftGet.Push(new Rect(0, 0, 0, 0));
 				PubF.gMDEVT_GiftGet.Push(false);
-				PubF.gEVT_No[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_AccValue[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Type[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Food1[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Food15[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Food16[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Food17[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Item1[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Item2[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Item3[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Item4[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_JockeyCoupon[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Credits[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_Coin[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_5StarHorse[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gEVT_6StarHorse[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				num3 = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gEVT_No[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_AccValue[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Type[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Food1[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Food15[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Food16[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Food17[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Item1[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Item2[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Item3[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Item4[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_JockeyCoupon[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Credits[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_Coin[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_5StarHorse[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gEVT_6StarHorse[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				lSeconds = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				// The server sends start and end as an offset in seconds from now; -9999 means no
 				// date, which leaves the empty string pushed above. For example, 3600 gives the
 				// local time one hour from now.
-				if (num3 != -9999L)
+				if (lSeconds != -9999L)
 				{
 					now = System.DateTime.Now;
-					now = now.AddSeconds((double)num3);
-					PubF.gEVT_StartDate[num5] = PubF.DateToStr(now);
+					now = now.AddSeconds((double)lSeconds);
+					PubF.gEVT_StartDate[lNo] = PubF.DateToStr(now);
 				}
-				num3 = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				if (num3 != -9999L)
+				lSeconds = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				if (lSeconds != -9999L)
 				{
 					now = System.DateTime.Now;
-					now = now.AddSeconds((double)num3);
-					PubF.gEVT_EndDate[num5] = PubF.DateToStr(now);
+					now = now.AddSeconds((double)lSeconds);
+					PubF.gEVT_EndDate[lNo] = PubF.DateToStr(now);
 				}
-				PubF.gEVT_Reply[num5] = PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				Debug.Log(RuntimeServices.op_Addition("PubF.gEVT_No[x]=", PubF.gEVT_No[num5].ToString()));
-				num5++;
+				PubF.gEVT_Reply[lNo] = PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				Debug.Log(RuntimeServices.op_Addition("PubF.gEVT_No[x]=", PubF.gEVT_No[lNo].ToString()));
+				lNo++;
 			}
 			// This overwrites the race count read from the first field of the reply, so the value
 			// parsed there is never kept.
@@ -307,22 +307,22 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserCoinToRecover(string lData)
 	{
 		string str = string.Empty;
-		int num = 0;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
 		str = PubF.gGDArr[0];
 		if (str == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double value = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			double value = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// Code 1 means there are not enough coins. The server sends the real balance, which
 			// replaces the local one before the message shows it.
 			if (value == 1)
 			{
-				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 			}
 		}
@@ -340,9 +340,9 @@ public partial class NetProcessF : MonoBehaviour
 		else if (str == string.Empty)
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// A born flag of 100 marks the selected horse as recovered; it is set on the same
 			// sort-order slot that was sent in the request.
 			BreedF.gBHO_BornFlag[RuntimeServices.UnboxInt32(BreedF.gBHO_SortNo[BreedF.gBHO_Select])] = 100;
@@ -372,24 +372,24 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserNextMonth(string lData)
 	{
 		string str = string.Empty;
-		int num = 0;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
 		str = PubF.gGDArr[0];
 		if (str == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double value = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			double value = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			// Code 1 means there are not enough action points. The server sends the current count
 			// and race number, then the recover-AP screen opens.
 			if (value == 1)
 			{
-				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
-				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
+				PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				RecoverAPF.Start_RecoverAP();
 			}
 		}
@@ -406,38 +406,38 @@ public partial class NetProcessF : MonoBehaviour
 		}
 		else if (str == string.Empty)
 		{
-			int num2 = 0;
+			int lHorseNo = 0;
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			PubF.gNoofWeek = (float)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[7] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			PubF.gDailyEventsCount[8] = (int)PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			PubF.gNoofWeek = (float)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gActionCount = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gActionRacNo = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gDailyEventsCount[7] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			PubF.gDailyEventsCount[8] = (int)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			MainScrF.gTrainingNew_Train = 0;
 			MainScrF.gTrainingNew_Eat = 0;
 			// Index 0 is skipped, because the horse lists are 1-based like the event lists. Each
 			// horse with no registered races and an age of 528 or less ages by 4 and has its
 			// registration month reset. So ages past 528 stay as they are, and a horse at 528
 			// moves to 532.
-			num2 = 1;
-			while (num2 < PubF.gHORID.length)
+			lHorseNo = 1;
+			while (lHorseNo < PubF.gHORID.length)
 			{
-				if (RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceCount[num2], 0) && !(PubF.ObjVal(PubF.gHORAge[num2]) > 528))
+				if (RuntimeServices.EqualityOperator(PubF.gHORRegisterRaceCount[lHorseNo], 0) && !(PubF.ObjVal(PubF.gHORAge[lHorseNo]) > 528))
 				{
-					PubF.gHORAge[num2] = PubF.ObjVal(PubF.gHORAge[num2]) + 4;
-					PubF.gHORRegisterMonth[num2] = 0;
+					PubF.gHORAge[lHorseNo] = PubF.ObjVal(PubF.gHORAge[lHorseNo]) + 4;
+					PubF.gHORRegisterMonth[lHorseNo] = 0;
 				}
-				num2++;
+				lHorseNo++;
 			}
 			// The public messages follow the fixed fields in the same reply, so PushPublicMsg must
 			// be given the index just past them.
-			num = PushPublicMsg(PubF.gArr, num);
+			lIndex = PushPublicMsg(PubF.gArr, lIndex);
 			MainScrF.gNextMonthInterval = 5999;
 		}
 	}
@@ -450,15 +450,15 @@ public partial class NetProcessF : MonoBehaviour
 	/// </summary>
 	public static int PushPublicMsg(object lArr, int lNo)
 	{
-		int num = 0;
+		int lMsgIndex = 0;
 		object expr_0B = lArr;
 		if (!(lArr is UnityScript.Lang.Array))
 		{
 			expr_0B = RuntimeServices.Coerce(expr_0B, typeof(UnityScript.Lang.Array));
 		}
-		int num2 = (int)PubF.ArrayNum((UnityScript.Lang.Array)expr_0B, lNo);
+		int lCount = (int)PubF.ArrayNum((UnityScript.Lang.Array)expr_0B, lNo);
 		lNo++;
-		if (num2 > 0)
+		if (lCount > 0)
 		{
 			object expr_35 = lArr;
 			if (!(lArr is UnityScript.Lang.Array))
@@ -474,8 +474,8 @@ public partial class NetProcessF : MonoBehaviour
 			// send only newer messages.
 			PubF.gMsgUpdateTime = (string)expr_47;
 			lNo++;
-			num = 1;
-			while (num <= num2)
+			lMsgIndex = 1;
+			while (lMsgIndex <= lCount)
 			{
 				UnityScript.Lang.Array expr_84 = PubF.gMsgText;
 				object expr_8C = lArr;
@@ -493,9 +493,9 @@ public partial class NetProcessF : MonoBehaviour
 				}
 				expr_D3.Push(PubF.ArrayStr((UnityScript.Lang.Array)expr_DB, lNo, true));
 				lNo++;
-				num++;
+				lMsgIndex++;
 			}
-			if (num2 > 0)
+			if (lCount > 0)
 			{
 				SaveDataF.SaveSetting();
 				SaveDataF.DataSave();
@@ -528,20 +528,20 @@ public partial class NetProcessF : MonoBehaviour
 	public static void Result_UserSendPublicMsg(string lData)
 	{
 		string str = string.Empty;
-		int num = 0;
+		int lIndex = 0;
 		PubF.gGDArr = PubF.getData(lData, PubF.gSep);
 		lData = PubF.gGDArr[1];
 		str = PubF.gGDArr[0];
 		if (str == "E")
 		{
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
-			double value = PubF.ArrayNum(PubF.gArr, num);
-			num++;
+			lIndex = 0;
+			double value = PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
 			if (value == 1)
 			{
-				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-				num++;
+				PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+				lIndex++;
 				MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
 			}
 		}
@@ -560,12 +560,12 @@ public partial class NetProcessF : MonoBehaviour
 		{
 			int num2 = 0;
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
-			num = 0;
+			lIndex = 0;
 			// Sending a message returns the new coin balance first, then any new public messages,
 			// using the same layout as next month.
-			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, num);
-			num++;
-			num = PushPublicMsg(PubF.gArr, num);
+			PubF.gCoin = (long)PubF.ArrayNum(PubF.gArr, lIndex);
+			lIndex++;
+			lIndex = PushPublicMsg(PubF.gArr, lIndex);
 			MsgBoxF.Start_MsgBox(TxtF.getMsg("UserSendPublicMsg_Finish"), 1);
 		}
 	}
