@@ -19,17 +19,17 @@ public partial class NetProcessF : MonoBehaviour
             lFrom = 0;
             // Reason codes 1 and 2 show the same message and read nothing further from the
             // payload.
-            double num = PubF.ArrayNum(PubF.gArr, lFrom);
+            double lErrorType = PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num == 1)
+            if (lErrorType == 1)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_RaceNoResult"), 1);
             }
-            else if (num == 2)
+            else if (lErrorType == 2)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_RaceNoResult"), 1);
             }
-            else if (num == 3)
+            else if (lErrorType == 3)
             {
                 MsgBoxF.Start_MsgBox(TxtF.getMsg("RacingResult_HorseCancel"), 1);
                 // Only reason code 3 carries further fields, the refreshed balances and group ids.
@@ -79,7 +79,7 @@ public partial class NetProcessF : MonoBehaviour
         }
         else if (empty == string.Empty)
         {
-            int num2 = 0;
+            int lFlag = 0;
             // Snapshot the selected horse's current stats before the reply overwrites them further
             // down, so the results screen can compare old and new values. This block must stay
             // ahead of the assignments that start after the skipped field.
@@ -292,63 +292,63 @@ public partial class NetProcessF : MonoBehaviour
             // Each ability flag is only ever set to 1 here, never cleared. A 0 in the reply leaves
             // whatever flag the horse already had, and the field is still consumed so the later
             // fields stay aligned.
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORHeartFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORClockwiseFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORCounterClockFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORObliqueFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORGreenFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORDirtFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORRainFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORStartingFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORControlFlag[MainScrF.gSelectHorseNo] = 1;
             }
-            num2 = (int)PubF.ArrayNum(PubF.gArr, lFrom);
+            lFlag = (int)PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num2 == 1)
+            if (lFlag == 1)
             {
                 PubF.gHORTurnRoundFlag[MainScrF.gSelectHorseNo] = 1;
             }
@@ -484,9 +484,9 @@ public partial class NetProcessF : MonoBehaviour
         {
             PubF.gArr = PubF.getData2(lData, PubF.gSep);
             lFrom = 0;
-            double num = PubF.ArrayNum(PubF.gArr, lFrom);
+            double lErrorType = PubF.ArrayNum(PubF.gArr, lFrom);
             lFrom++;
-            if (num == 1)
+            if (lErrorType == 1)
             {
                 PubF.gCredits = (long)PubF.ArrayNum(PubF.gArr, lFrom);
                 lFrom++;
