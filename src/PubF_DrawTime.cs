@@ -223,42 +223,42 @@ public partial class PubF : MonoBehaviour
 		// turn, so a fourth touch replaces the oldest one.
 		if (!(gWaterCurInterval[0] <= 0) || !(gWaterCurInterval[1] <= 0) || !(gWaterCurInterval[2] <= 0))
 		{
-			int num = 0;
-			while (num < Extensions.get_length(gWaterCurInterval))
+			int lSlot = 0;
+			while (lSlot < Extensions.get_length(gWaterCurInterval))
 			{
-				if (!(gWaterCurInterval[num] <= 0))
+				if (!(gWaterCurInterval[lSlot] <= 0))
 				{
-					gWaterCurInterval[num] = gWaterCurInterval[num] - lTimeElapsed;
+					gWaterCurInterval[lSlot] = gWaterCurInterval[lSlot] - lTimeElapsed;
 					// Each ripple counts down by lTimeElapsed. Every step of 50 on the way down
 					// picks the next frame, from 1 above 200 to 5 at 50 or less. The -97 offsets
 					// centre the sprite on the touch point.
-					if (!(gWaterCurInterval[num] <= 200))
+					if (!(gWaterCurInterval[lSlot] <= 200))
 					{
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[1], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[1], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[1], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[1], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
 					}
-					else if (!(gWaterCurInterval[num] <= 150))
+					else if (!(gWaterCurInterval[lSlot] <= 150))
 					{
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[2], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[2], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[2], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[2], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
 					}
-					else if (!(gWaterCurInterval[num] <= 100))
+					else if (!(gWaterCurInterval[lSlot] <= 100))
 					{
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[3], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[3], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[3], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[3], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
 					}
-					else if (!(gWaterCurInterval[num] <= 50))
+					else if (!(gWaterCurInterval[lSlot] <= 50))
 					{
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[4], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[4], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[4], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[4], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
 					}
 					else
 					{
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[5], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
-						DrawF.DrawSimpleTexture(TexPT_touch_ripple[5], gWaterCurLeft[num] - 97, gWaterCurTop[num] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[5], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
+						DrawF.DrawSimpleTexture(TexPT_touch_ripple[5], gWaterCurLeft[lSlot] - 97, gWaterCurTop[lSlot] - 97);
 					}
 				}
-				num++;
+				lSlot++;
 			}
 		}
 	}
@@ -287,26 +287,26 @@ public partial class PubF : MonoBehaviour
 		// The elapsed time runs from lDateTime to the server-adjusted now. A date that is now or
 		// in the future gives 0 or less, and none of the branches match, so an empty string is
 		// returned.
-		double num = (now - date).TotalSeconds;
-		num = Int(num);
+		double lElapsedSec = (now - date).TotalSeconds;
+		lElapsedSec = Int(lElapsedSec);
 		// Seconds are whole numbers after Int, so the ranges fit together exactly: 1–59 s, 60–3599
 		// gives minutes, 3600–86399 gives hours, and from 86400 on gives days. For example 7300 s
 		// shows as 2 hours.
-		if (!(num <= 0) && !(num > 59.0))
+		if (!(lElapsedSec <= 0) && !(lElapsedSec > 59.0))
 		{
-			result = RuntimeServices.op_Addition(CStr(num), TxtF.Mail_Sec);
+			result = RuntimeServices.op_Addition(CStr(lElapsedSec), TxtF.Mail_Sec);
 		}
-		else if (!(num < 60.0) && !(num > 3599.0))
+		else if (!(lElapsedSec < 60.0) && !(lElapsedSec > 3599.0))
 		{
-			result = RuntimeServices.op_Addition(CStr(Int(num / 60.0)), TxtF.Mail_Min);
+			result = RuntimeServices.op_Addition(CStr(Int(lElapsedSec / 60.0)), TxtF.Mail_Min);
 		}
-		else if (!(num < 3600.0) && !(num > 86399.0))
+		else if (!(lElapsedSec < 3600.0) && !(lElapsedSec > 86399.0))
 		{
-			result = RuntimeServices.op_Addition(CStr(Int(num / 3600.0)), TxtF.Mail_Hrs);
+			result = RuntimeServices.op_Addition(CStr(Int(lElapsedSec / 3600.0)), TxtF.Mail_Hrs);
 		}
-		else if (!(num < 86400.0))
+		else if (!(lElapsedSec < 86400.0))
 		{
-			result = RuntimeServices.op_Addition(CStr(Int(num / 86400.0)), TxtF.Mail_Day);
+			result = RuntimeServices.op_Addition(CStr(Int(lElapsedSec / 86400.0)), TxtF.Mail_Day);
 		}
 		else
 		{
@@ -317,126 +317,126 @@ public partial class PubF : MonoBehaviour
 
 	public static long DrawRemindTime(DateTime lFromTime, DateTime lToTime, int lLeft, int lTop, bool lScroll)
 	{
-		long num = DateBetweenToSecond(lFromTime, lToTime);
-		int num2 = 0;
+		long lRemainSec = DateBetweenToSecond(lFromTime, lToTime);
+		int lMinutes = 0;
 		// A start time already in the past is clamped to zero, so the digits show 0.00 and zero is
 		// returned, never a negative.
-		if (num < 0)
+		if (lRemainSec < 0)
 		{
-			num = 0L;
+			lRemainSec = 0L;
 		}
-		num2 = (int)Int(num / 60.0);
-		if (num2 >= 10)
+		lMinutes = (int)Int(lRemainSec / 60.0);
+		if (lMinutes >= 10)
 		{
-			DrawF.DrawSimpleTexture(TexDigit((int)Int(num2 / 10.0)), lLeft, lTop, lScroll);
-			DrawF.DrawSimpleTexture(TexDigit((int)Int(num2 % 10)), lLeft + 15, lTop, lScroll);
+			DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes / 10.0)), lLeft, lTop, lScroll);
+			DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes % 10)), lLeft + 15, lTop, lScroll);
 		}
-		else if (num > 0 && num < 30)
+		else if (lRemainSec > 0 && lRemainSec < 30)
 		{
-			DrawF.DrawSimpleTexture(TexDigit((int)Int(num2)), lLeft + 15, lTop, lScroll, gTimeElapsed, 1);
+			DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes)), lLeft + 15, lTop, lScroll, gTimeElapsed, 1);
 		}
 		else
 		{
-			DrawF.DrawSimpleTexture(TexDigit((int)Int(num2)), lLeft + 15, lTop, lScroll);
+			DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes)), lLeft + 15, lTop, lScroll);
 		}
-		if (num > 0 && num < 30)
+		if (lRemainSec > 0 && lRemainSec < 30)
 		{
 			DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft + 31, lTop + 4, lScroll, gTimeElapsed, 1);
-			// The tens digit of the seconds comes from "0" + (num % 60): the last two characters
+			// The tens digit of the seconds comes from "0" + (lRemainSec % 60): the last two characters
 			// are taken and then the first of them, so 7 gives "07" and then "0", and 42 gives
 			// "042", then "42", then "4".
-			DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(num % 60)), 2), 1))), lLeft + 36, lTop, lScroll, gTimeElapsed, 1);
-			DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(num % 60), 1))), lLeft + 51, lTop, lScroll, gTimeElapsed, 1);
+			DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(lRemainSec % 60)), 2), 1))), lLeft + 36, lTop, lScroll, gTimeElapsed, 1);
+			DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(lRemainSec % 60), 1))), lLeft + 51, lTop, lScroll, gTimeElapsed, 1);
 		}
 		else
 		{
 			DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft + 31, lTop + 4, lScroll);
-			DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(num % 60)), 2), 1))), lLeft + 36, lTop, lScroll);
-			DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(num % 60), 1))), lLeft + 51, lTop, lScroll);
+			DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(lRemainSec % 60)), 2), 1))), lLeft + 36, lTop, lScroll);
+			DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(lRemainSec % 60), 1))), lLeft + 51, lTop, lScroll);
 		}
-		return num;
+		return lRemainSec;
 	}
 
 	public static long DrawLongRemindTime(DateTime lFromTime, DateTime lToTime, int lLeft, int lTop, bool lScroll)
 	{
-		long num = DateBetweenToSecond(lFromTime, lToTime);
-		int num2 = 0;
-		int num3 = 0;
-		if (num < 0)
+		long lRemainSec = DateBetweenToSecond(lFromTime, lToTime);
+		int lMinutes = 0;
+		int lHours = 0;
+		if (lRemainSec < 0)
 		{
-			num = 0L;
+			lRemainSec = 0L;
 		}
 		// Hours are drawn with exactly two digits, so their tens digit keeps growing past 9 and is
 		// passed to TexDigit as it is.
-		num3 = (int)Int(num / 3600.0);
-		DrawF.DrawSimpleTexture(TexDigit((int)Int(num3 / 10.0)), lLeft, lTop, lScroll);
-		DrawF.DrawSimpleTexture(TexDigit((int)Int(num3 % 10)), lLeft + 15, lTop, lScroll);
+		lHours = (int)Int(lRemainSec / 3600.0);
+		DrawF.DrawSimpleTexture(TexDigit((int)Int(lHours / 10.0)), lLeft, lTop, lScroll);
+		DrawF.DrawSimpleTexture(TexDigit((int)Int(lHours % 10)), lLeft + 15, lTop, lScroll);
 		lLeft += 31;
-		num2 = (int)Int(num % 3600 / 60.0);
+		lMinutes = (int)Int(lRemainSec % 3600 / 60.0);
 		DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft, lTop + 4, lScroll);
-		DrawF.DrawSimpleTexture(TexDigit((int)Int(num2 / 10.0)), lLeft + 5, lTop, lScroll);
-		DrawF.DrawSimpleTexture(TexDigit((int)Int(num2 % 10)), lLeft + 20, lTop, lScroll);
+		DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes / 10.0)), lLeft + 5, lTop, lScroll);
+		DrawF.DrawSimpleTexture(TexDigit((int)Int(lMinutes % 10)), lLeft + 20, lTop, lScroll);
 		lLeft += 36;
 		DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft, lTop + 4, lScroll);
-		DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(num % 60)), 2), 1))), lLeft + 5, lTop, lScroll);
-		DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(num % 60), 1))), lLeft + 20, lTop, lScroll);
-		return num;
+		DrawF.DrawSimpleTexture(TexDigit((int)Val(Left(Right(RuntimeServices.op_Addition("0", CStr(lRemainSec % 60)), 2), 1))), lLeft + 5, lTop, lScroll);
+		DrawF.DrawSimpleTexture(TexDigit((int)Val(Right(CStr(lRemainSec % 60), 1))), lLeft + 20, lTop, lScroll);
+		return lRemainSec;
 	}
 
 	public static string getRemindTime(long lTotalSec)
 	{
-		int num = 0;
-		int num2 = 0;
-		int num3 = 0;
-		string text = string.Empty;
+		int lHours = 0;
+		int lMinutes = 0;
+		int lSeconds = 0;
+		string lResult = string.Empty;
 		if (lTotalSec < 0)
 		{
 			lTotalSec = 0L;
 		}
-		num3 = (int)(lTotalSec % 60);
+		lSeconds = (int)(lTotalSec % 60);
 		// The minutes are taken modulo 60, so that they wrap once the hours are split off. 3725 s
 		// gives 1 hour, 2 minutes and 5 seconds, shown as "01:02:05". The hour field is left out
 		// when it is 0, which gives "02:05".
-		num2 = (int)(lTotalSec / 60 % 60);
-		num = (int)Int(lTotalSec / 3600.0);
-		text = string.Empty;
-		if (num > 0)
+		lMinutes = (int)(lTotalSec / 60 % 60);
+		lHours = (int)Int(lTotalSec / 3600.0);
+		lResult = string.Empty;
+		if (lHours > 0)
 		{
 			// Adding "0" in front and keeping the right two characters pads one-digit values.
 			// Hours above 99 are cut to their last two digits.
-			text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, Right(RuntimeServices.op_Addition("0", CStr(num)), 2)), ":");
+			lResult = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lResult, Right(RuntimeServices.op_Addition("0", CStr(lHours)), 2)), ":");
 		}
-		text = RuntimeServices.op_Addition(RuntimeServices.op_Addition(text, Right(RuntimeServices.op_Addition("0", CStr(num2)), 2)), ":");
-		return RuntimeServices.op_Addition(text, Right(RuntimeServices.op_Addition("0", CStr(num3)), 2));
+		lResult = RuntimeServices.op_Addition(RuntimeServices.op_Addition(lResult, Right(RuntimeServices.op_Addition("0", CStr(lMinutes)), 2)), ":");
+		return RuntimeServices.op_Addition(lResult, Right(RuntimeServices.op_Addition("0", CStr(lSeconds)), 2));
 	}
 
 	public static void DrawTime(DateTime lTime, int lLeft, int lTop, bool lScroll)
 	{
-		int[] array = new int[5];
-		string text = null;
+		int[] lDigits = new int[5];
+		string lTimeStr = null;
 		// This relies on the last 8 characters of DateToStr being in a form with the hour at
 		// positions 1–2 and the minute at 4–5 (1-based Mid). Only hours and minutes are drawn, and
-		// array[0] is never used.
-		text = Right(DateToStr(lTime), 8);
-		array[1] = (int)Val(Mid(text, 1, 1));
-		array[2] = (int)Val(Mid(text, 2, 1));
-		array[3] = (int)Val(Mid(text, 4, 1));
-		array[4] = (int)Val(Mid(text, 5, 1));
+		// lDigits[0] is never used.
+		lTimeStr = Right(DateToStr(lTime), 8);
+		lDigits[1] = (int)Val(Mid(lTimeStr, 1, 1));
+		lDigits[2] = (int)Val(Mid(lTimeStr, 2, 1));
+		lDigits[3] = (int)Val(Mid(lTimeStr, 4, 1));
+		lDigits[4] = (int)Val(Mid(lTimeStr, 5, 1));
 		if (lScroll)
 		{
-			DrawF.DrawSimpleTexture(TexDigit(array[1]), lLeft, lTop, true);
-			DrawF.DrawSimpleTexture(TexDigit(array[2]), lLeft + 12, lTop, true);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[1]), lLeft, lTop, true);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[2]), lLeft + 12, lTop, true);
 			DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft + 26, lTop + 4, true);
-			DrawF.DrawSimpleTexture(TexDigit(array[3]), lLeft + 32, lTop, true);
-			DrawF.DrawSimpleTexture(TexDigit(array[4]), lLeft + 44, lTop, true);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[3]), lLeft + 32, lTop, true);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[4]), lLeft + 44, lTop, true);
 		}
 		else
 		{
-			DrawF.DrawSimpleTexture(TexDigit(array[1]), lLeft, lTop);
-			DrawF.DrawSimpleTexture(TexDigit(array[2]), lLeft + 12, lTop);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[1]), lLeft, lTop);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[2]), lLeft + 12, lTop);
 			DrawF.DrawSimpleTexture(TexPT_digi_dot, lLeft + 26, lTop + 4);
-			DrawF.DrawSimpleTexture(TexDigit(array[3]), lLeft + 32, lTop);
-			DrawF.DrawSimpleTexture(TexDigit(array[4]), lLeft + 44, lTop);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[3]), lLeft + 32, lTop);
+			DrawF.DrawSimpleTexture(TexDigit(lDigits[4]), lLeft + 44, lTop);
 		}
 	}
 
@@ -649,44 +649,44 @@ public partial class PubF : MonoBehaviour
 
 	public static void CalDisplayRatio(int lSelectHORNo)
 	{
-		float num = 0;
-		float num2 = 0;
-		int num3 = RuntimeServices.UnboxInt32(gHORMinSpeed[lSelectHORNo]);
-		int num4 = RuntimeServices.UnboxInt32(gHORBMinSpeed[lSelectHORNo]);
-		int num5 = RuntimeServices.UnboxInt32(gHORMaxSpeed[lSelectHORNo]);
-		int num6 = RuntimeServices.UnboxInt32(gHORBMaxSpeed[lSelectHORNo]);
-		object obj = gHORTopSpeed[lSelectHORNo];
-		if (!(obj is string))
+		float lSpeedRatio = 0;
+		float lAddedRatio = 0;
+		int lMinSpeed = RuntimeServices.UnboxInt32(gHORMinSpeed[lSelectHORNo]);
+		int lBMinSpeed = RuntimeServices.UnboxInt32(gHORBMinSpeed[lSelectHORNo]);
+		int lMaxSpeed = RuntimeServices.UnboxInt32(gHORMaxSpeed[lSelectHORNo]);
+		int lBMaxSpeed = RuntimeServices.UnboxInt32(gHORBMaxSpeed[lSelectHORNo]);
+		object lTopSpeedObj = gHORTopSpeed[lSelectHORNo];
+		if (!(lTopSpeedObj is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			lTopSpeedObj = RuntimeServices.Coerce(lTopSpeedObj, typeof(string));
 		}
-		string text = (string)obj;
-		int num7 = 0;
-		object obj2 = gHORRunningMethod[lSelectHORNo];
-		if (!(obj2 is string))
+		string lTopSpeed = (string)lTopSpeedObj;
+		int lMaxTopSpeed = 0;
+		object lRunningMethodObj = gHORRunningMethod[lSelectHORNo];
+		if (!(lRunningMethodObj is string))
 		{
-			obj2 = RuntimeServices.Coerce(obj2, typeof(string));
+			lRunningMethodObj = RuntimeServices.Coerce(lRunningMethodObj, typeof(string));
 		}
-		num7 = getMaxTopSpeed((int)Val(Left((string)obj2, 1)));
+		lMaxTopSpeed = getMaxTopSpeed((int)Val(Left((string)lRunningMethodObj, 1)));
 		// The speed part is given 70% and the top-speed part 30%. When the B min+max speeds add up
-		// to 0 or less, num stays 0 and only the 30% part counts.
-		if (num4 + num6 > 0)
+		// to 0 or less, lSpeedRatio stays 0 and only the 30% part counts.
+		if (lBMinSpeed + lBMaxSpeed > 0)
 		{
-			num = CalBarRatio(50 - (num4 + num6 - (num3 + num5)), 50);
+			lSpeedRatio = CalBarRatio(50 - (lBMinSpeed + lBMaxSpeed - (lMinSpeed + lMaxSpeed)), 50);
 		}
-		num *= 0.7f;
+		lSpeedRatio *= 0.7f;
 		// Reads the first two characters of gHORTopSpeed as a number. For example 25 gives
 		// CalBarRatio(15, 20). The power ratio reads the last four characters, compared with the
 		// maximum for the running method.
-		num2 = CalBarRatio((float)(20 - (30 - Val(Left(text, 2)))), 20);
-		num2 *= 0.3f;
-		gHORSpeedRatio[lSelectHORNo] = num + num2;
+		lAddedRatio = CalBarRatio((float)(20 - (30 - Val(Left(lTopSpeed, 2)))), 20);
+		lAddedRatio *= 0.3f;
+		gHORSpeedRatio[lSelectHORNo] = lSpeedRatio + lAddedRatio;
 		// Negative ratios are clamped to 0. No upper clamp is applied here.
 		if (!(ObjVal(gHORSpeedRatio[lSelectHORNo]) >= 0))
 		{
 			gHORSpeedRatio[lSelectHORNo] = 0;
 		}
-		gHORPowerRatio[lSelectHORNo] = CalBarRatio((float)(300 - (num7 - Val(Right(text, 4)))), 300);
+		gHORPowerRatio[lSelectHORNo] = CalBarRatio((float)(300 - (lMaxTopSpeed - Val(Right(lTopSpeed, 4)))), 300);
 		if (!(ObjVal(gHORPowerRatio[lSelectHORNo]) >= 0))
 		{
 			gHORPowerRatio[lSelectHORNo] = 0;
@@ -697,24 +697,24 @@ public partial class PubF : MonoBehaviour
 		gHORControlRatio[lSelectHORNo] = CalBarRatio(RuntimeServices.UnboxSingle(gHORControl[lSelectHORNo]), 100);
 		gHORSortSTCRatio[lSelectHORNo] = ObjVal(gHORStartingRatio[lSelectHORNo]) + ObjVal(gHORTurnRoundRatio[lSelectHORNo]) + ObjVal(gHORControlRatio[lSelectHORNo]);
 		gHORBornFlagRatio[lSelectHORNo] = CalBarRatio(RuntimeServices.UnboxSingle(gHORBornFlag[lSelectHORNo]), 100);
-		num = RuntimeServices.UnboxSingle(gHORSpeedRatio[lSelectHORNo]);
-		num2 = RuntimeServices.UnboxSingle(gHORPowerRatio[lSelectHORNo]);
-		num += num2;
+		lSpeedRatio = RuntimeServices.UnboxSingle(gHORSpeedRatio[lSelectHORNo]);
+		lAddedRatio = RuntimeServices.UnboxSingle(gHORPowerRatio[lSelectHORNo]);
+		lSpeedRatio += lAddedRatio;
 		// The condition goes from 1 (best) to 5. The speed and power ratios are added and banded
 		// at 2, 1.6, 1.2 and 0.8, so a sum of 1.3 gives 3.
-		if (!(num < 2f))
+		if (!(lSpeedRatio < 2f))
 		{
 			gHORCondition[lSelectHORNo] = 1;
 		}
-		else if (!(num < 1.6f))
+		else if (!(lSpeedRatio < 1.6f))
 		{
 			gHORCondition[lSelectHORNo] = 2;
 		}
-		else if (!(num < 1.2f))
+		else if (!(lSpeedRatio < 1.2f))
 		{
 			gHORCondition[lSelectHORNo] = 3;
 		}
-		else if (!(num < 0.8f))
+		else if (!(lSpeedRatio < 0.8f))
 		{
 			gHORCondition[lSelectHORNo] = 4;
 		}
