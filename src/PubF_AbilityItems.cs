@@ -65,13 +65,13 @@ public partial class PubF : MonoBehaviour
     /// </summary>
     public static Texture2D getFitTex(int lFit)
     {
-        int num = 5;
-        if (lFit >= 90) num = 1;
-        else if (lFit >= 80) num = 2;
-        else if (lFit >= 70) num = 3;
-        else if (lFit >= 60) num = 4;
-        else num = 5;
-        return TexPT_horse_condition[num];
+        int lIconIndex = 5;
+        if (lFit >= 90) lIconIndex = 1;
+        else if (lFit >= 80) lIconIndex = 2;
+        else if (lFit >= 70) lIconIndex = 3;
+        else if (lFit >= 60) lIconIndex = 4;
+        else lIconIndex = 5;
+        return TexPT_horse_condition[lIconIndex];
     }
 
     /// <summary>
@@ -80,19 +80,19 @@ public partial class PubF : MonoBehaviour
     /// </summary>
     public static bool isFitChange(int lFit, int lNewFit)
     {
-        int num = 0;
-        int num2 = 0;
-        if (lFit >= 90) num = 1;
-        else if (lFit >= 80) num = 2;
-        else if (lFit >= 70) num = 3;
-        else if (lFit >= 60) num = 4;
-        else num = 5;
-        if (lNewFit >= 90) num2 = 1;
-        else if (lNewFit >= 80) num2 = 2;
-        else if (lNewFit >= 70) num2 = 3;
-        else if (lNewFit >= 60) num2 = 4;
-        else num2 = 5;
-        return num != num2;
+        int lFitBand = 0;
+        int lNewFitBand = 0;
+        if (lFit >= 90) lFitBand = 1;
+        else if (lFit >= 80) lFitBand = 2;
+        else if (lFit >= 70) lFitBand = 3;
+        else if (lFit >= 60) lFitBand = 4;
+        else lFitBand = 5;
+        if (lNewFit >= 90) lNewFitBand = 1;
+        else if (lNewFit >= 80) lNewFitBand = 2;
+        else if (lNewFit >= 70) lNewFitBand = 3;
+        else if (lNewFit >= 60) lNewFitBand = 4;
+        else lNewFitBand = 5;
+        return lFitBand != lNewFitBand;
     }
 
     /// <summary>
@@ -628,33 +628,33 @@ public partial class PubF : MonoBehaviour
     /// </summary>
     public static string[] AdjuctEngName(string lOldEngName, int lEachLineLen)
     {
-        string[] array = new string[2];
-        int num = lEachLineLen;
+        string[] lLines = new string[2];
+        int lBreakPos = lEachLineLen;
         if (Len(lOldEngName) > lEachLineLen)
         {
             // Searches backward from the line limit so the first line comes out as long as
             // possible. Example: "Silver Storm King" with limit 10 finds the space at position 7,
             // giving "Silver " and "Storm King".
-            for (int i = num; i >= 1; i--)
+            for (int i = lBreakPos; i >= 1; i--)
             {
                 if (Mid(lOldEngName, i, 1) == " ")
                 {
-                    // If no space is found, num keeps the limit and the name is cut mid-word at
+                    // If no space is found, lBreakPos keeps the limit and the name is cut mid-word at
                     // exactly lEachLineLen characters.
-                    num = i;
+                    lBreakPos = i;
                     break;
                 }
             }
-            array[0] = Left(lOldEngName, num);
+            lLines[0] = Left(lOldEngName, lBreakPos);
             // The second line takes everything after the break, so it can be longer than
             // lEachLineLen.
-            array[1] = Mid(lOldEngName, num + 1, Len(lOldEngName) - num);
+            lLines[1] = Mid(lOldEngName, lBreakPos + 1, Len(lOldEngName) - lBreakPos);
         }
         else
         {
-            array[0] = lOldEngName;
-            array[1] = string.Empty;
+            lLines[0] = lOldEngName;
+            lLines[1] = string.Empty;
         }
-        return array;
+        return lLines;
     }
 }
