@@ -58,56 +58,56 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 	{
 		if (gShowSeries)
 		{
-			int num = default(int);
-			int num2 = default(int);
-			int num3 = default(int);
-			int num5 = 1;
+			int lIndex = default(int);
+			int lHorseNo = default(int);
+			int lRowCount = default(int);
+			int lGroup = 1;
 			DrawF.Draw_Dark_BG();
 			UnityEngine.Vector4 vector = DrawF.Draw_NewBox(1, 830, 520, true, TxtF.Series_Group[gSelectSeries]);
 			ButSeriesClose = PubF.ARect((int)vector.z, (int)vector.w, 46, 46);
-			num = 1;
+			lIndex = 1;
 			// Index 0 of the button arrays is unused; buttons 1 to 6 are placed 90 units apart, so
 			// button 3 sits at x + 220.
-			while (num < ButSeriesNo.Length)
+			while (lIndex < ButSeriesNo.Length)
 			{
-				ref UnityEngine.Rect reference = ref ButSeriesNo[num];
-				reference = DrawF.Draw_NewButtonDown(1, (int)(vector.x + 40f + (float)((num - 1) * 90)), (int)(vector.y + 70f), 60, gMDSeriesNo[num], false, gSelectSeries == num);
-				PubF.DrawNumber(PubF.CStr(num), (int)(vector.x + 40f + (float)((num - 1) * 90)), (int)(vector.y + 70f), 60, 52, 4, new UnityEngine.Color(0f, 0.8f, 0f));
-				num++;
+				ref UnityEngine.Rect reference = ref ButSeriesNo[lIndex];
+				reference = DrawF.Draw_NewButtonDown(1, (int)(vector.x + 40f + (float)((lIndex - 1) * 90)), (int)(vector.y + 70f), 60, gMDSeriesNo[lIndex], false, gSelectSeries == lIndex);
+				PubF.DrawNumber(PubF.CStr(lIndex), (int)(vector.x + 40f + (float)((lIndex - 1) * 90)), (int)(vector.y + 70f), 60, 52, 4, new UnityEngine.Color(0f, 0.8f, 0f));
+				lIndex++;
 			}
 			gSeriesHorseNo = 0;
-			num = 1;
-			while (num < RaceF.gRaceGroup.Length)
+			lIndex = 1;
+			while (lIndex < RaceF.gRaceGroup.Length)
 			{
 				// Only the first series race that matches, is a tracked-horse type (gSeriesType 1)
 				// and comes before a horse is found triggers the search, so gSeriesHorseNo is set
 				// at most once per frame and rows are then marked for that one horse.
-				if (RaceF.gRaceSeries[num5, num] == gSelectSeries && RuntimeServices.EqualityOperator(PubF.gSeriesType[RaceF.gRaceSeries[num5, num]], 1) && gSeriesHorseNo == 0)
+				if (RaceF.gRaceSeries[lGroup, lIndex] == gSelectSeries && RuntimeServices.EqualityOperator(PubF.gSeriesType[RaceF.gRaceSeries[lGroup, lIndex]], 1) && gSeriesHorseNo == 0)
 				{
-					num2 = 1;
-					while (num2 < PubF.gHORID.length)
+					lHorseNo = 1;
+					while (lHorseNo < PubF.gHORID.length)
 					{
-						if (RuntimeServices.EqualityOperator(PubF.gHORCurRaceCount[num2], RaceF.gRAICount) && !RuntimeServices.EqualityOperator(PubF.gHORCurRecord[num2], string.Empty))
+						if (RuntimeServices.EqualityOperator(PubF.gHORCurRaceCount[lHorseNo], RaceF.gRAICount) && !RuntimeServices.EqualityOperator(PubF.gHORCurRecord[lHorseNo], string.Empty))
 						{
-							object obj = PubF.gHORCurRecord[num2];
-							if (!(obj is string))
+							object lCandidateRecord = PubF.gHORCurRecord[lHorseNo];
+							if (!(lCandidateRecord is string))
 							{
-								obj = RuntimeServices.Coerce(obj, typeof(string));
+								lCandidateRecord = RuntimeServices.Coerce(lCandidateRecord, typeof(string));
 							}
 							// Each horse record holds one character per race group, taken at
-							// position num by Mid; a "Z" at that position excludes the horse, so
+							// position lIndex by Mid; a "Z" at that position excludes the horse, so
 							// the first horse whose record for the current race count has any
 							// other character is tracked.
-							if (PubF.Mid((string)obj, num, 1) != "Z")
+							if (PubF.Mid((string)lCandidateRecord, lIndex, 1) != "Z")
 							{
-								gSeriesHorseNo = num2;
+								gSeriesHorseNo = lHorseNo;
 								break;
 							}
 						}
-						num2++;
+						lHorseNo++;
 					}
 				}
-				num++;
+				lIndex++;
 			}
 			PubF.Draw_New_HeaderDetail(2, (int)(vector.x + 40f), (int)(vector.y + 140f), 150, 500, false);
 			DrawF.DrawText(TxtF.Series_ConditionTitle, (int)(vector.x + 40f), (int)(vector.y + 140f), 150, 46, new UnityEngine.Vector3(0.9f, 0.9f), UnityEngine.Color.white, PubF.gDefaultColor, 4);
@@ -131,65 +131,65 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 			// The display area is scaled through GUI.matrix by ALeft(1) and ATop(1), so its
 			// coordinates are in layout units, not screen pixels.
 			gSeriesScrollPos = UnityEngine.GUI.BeginScrollView(gSeriesScrollDispArea, gSeriesScrollPos, gSeriesScrollArea, UnityEngine.GUIStyle.none, UnityEngine.GUIStyle.none);
-			num = 1;
-			while (num < RaceF.gRaceGroup.Length)
+			lIndex = 1;
+			while (lIndex < RaceF.gRaceGroup.Length)
 			{
-				if (RaceF.gRaceSeries[num5, num] == gSelectSeries)
+				if (RaceF.gRaceSeries[lGroup, lIndex] == gSelectSeries)
 				{
-					num3++;
-					PubF.SetDetailArr(0, PubF.CStr(num), 3, UnityEngine.Color.white, 4);
-					PubF.SetDetailArr(1, RaceF.gRaceDesc[num5, num], 1, UnityEngine.Color.white, 3);
-					PubF.SetDetailArr(2, PubF.CStr(RaceF.gRaceRacecourse[num5, num]), 1, UnityEngine.Color.white, 4);
+					lRowCount++;
+					PubF.SetDetailArr(0, PubF.CStr(lIndex), 3, UnityEngine.Color.white, 4);
+					PubF.SetDetailArr(1, RaceF.gRaceDesc[lGroup, lIndex], 1, UnityEngine.Color.white, 3);
+					PubF.SetDetailArr(2, PubF.CStr(RaceF.gRaceRacecourse[lGroup, lIndex]), 1, UnityEngine.Color.white, 4);
 					// An international race shows its own icon ahead of the class icons; classes
 					// other than 8, 7 and 6 leave column 3 unset.
-					if (RaceF.gRaceInt[num5, num] == 1)
+					if (RaceF.gRaceInt[lGroup, lIndex] == 1)
 					{
 						PubF.SetDetailArr(3, PubF.TexPT_icon_GIint, 58, 40);
 					}
-					else if (RaceF.gRaceClass[num5, num] == 8)
+					else if (RaceF.gRaceClass[lGroup, lIndex] == 8)
 					{
 						PubF.SetDetailArr(3, PubF.TexPT_icon_GI, 58, 40);
 					}
-					else if (RaceF.gRaceClass[num5, num] == 7)
+					else if (RaceF.gRaceClass[lGroup, lIndex] == 7)
 					{
 						PubF.SetDetailArr(3, PubF.TexPT_icon_GII, 58, 40);
 					}
-					else if (RaceF.gRaceClass[num5, num] == 6)
+					else if (RaceF.gRaceClass[lGroup, lIndex] == 6)
 					{
 						PubF.SetDetailArr(3, PubF.TexPT_icon_GIII, 58, 40);
 					}
 					// Column 5 is cleared with a null texture on every row, so a first-place icon
 					// from an earlier row never carries over.
 					PubF.SetDetailArr(5, (UnityEngine.Texture)null, 65, 50);
-					if (RuntimeServices.EqualityOperator(PubF.gSeriesType[RaceF.gRaceSeries[num5, num]], 1) && gSeriesHorseNo > 0)
+					if (RuntimeServices.EqualityOperator(PubF.gSeriesType[RaceF.gRaceSeries[lGroup, lIndex]], 1) && gSeriesHorseNo > 0)
 					{
-						object obj2 = PubF.gHORCurRecord[gSeriesHorseNo];
-						if (!(obj2 is string))
+						object lTrackedRecord = PubF.gHORCurRecord[gSeriesHorseNo];
+						if (!(lTrackedRecord is string))
 						{
-							obj2 = RuntimeServices.Coerce(obj2, typeof(string));
+							lTrackedRecord = RuntimeServices.Coerce(lTrackedRecord, typeof(string));
 						}
-						if (PubF.Mid((string)obj2, num, 1) == "1")
+						if (PubF.Mid((string)lTrackedRecord, lIndex, 1) == "1")
 						{
 							PubF.SetDetailArr(5, PubF.TexPT_icon_First, 65, 50);
 						}
 					}
-					PubF.Draw_New_Bar_Detail(2, num3, false, 0, 60 * (num3 - 1));
-					if (PubF.getSandLandNo(RaceF.gRaceLand[num5, num]))
+					PubF.Draw_New_Bar_Detail(2, lRowCount, false, 0, 60 * (lRowCount - 1));
+					if (PubF.getSandLandNo(RaceF.gRaceLand[lGroup, lIndex]))
 					{
-						DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
+						DrawF.DrawSimpleTexture(PubF.Texbox_detail_8, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lRowCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
 					}
 					else
 					{
-						DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (num3 - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
+						DrawF.DrawSimpleTexture(PubF.Texbox_detail_7, PubF.ObjVal(PubF.gHeaderLeft[4]), 1 + 60 * (lRowCount - 1), PubF.ObjVal(PubF.gHeaderWidth[4]), 58, true);
 					}
-					DrawF.DrawTextScroll(RuntimeServices.op_Addition(PubF.CStr(RaceF.gRaceDistance[num5, num]), TxtF.Horse_Meter), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[4]), 60 * (num3 - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[4]), 60, 0, 23, UnityEngine.Color.white, PubF.gDefaultColor, 4, false, true);
+					DrawF.DrawTextScroll(RuntimeServices.op_Addition(PubF.CStr(RaceF.gRaceDistance[lGroup, lIndex]), TxtF.Horse_Meter), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderLeft[4]), 60 * (lRowCount - 1), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHeaderWidth[4]), 60, 0, 23, UnityEngine.Color.white, PubF.gDefaultColor, 4, false, true);
 				}
-				num++;
+				lIndex++;
 			}
 			// The content height is set after the rows are drawn, so the scroll view sees this
 			// frame's row count only on the next frame; each row is 60 units tall, so 5 rows give
 			// a height of 300.
-			gSeriesScrollArea.height = num3 * 60;
+			gSeriesScrollArea.height = lRowCount * 60;
 			UnityEngine.GUI.EndScrollView();
 			// The matrix must go back to identity after EndScrollView, or every later GUI draw in
 			// the frame would stay scaled.
@@ -216,7 +216,7 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 	{
 		if (gShowSeries)
 		{
-			int num = default(int);
+			int lSeriesNo = default(int);
 			lPressPos = ControlF.MouseUpEvent();
 			// isPress is reset on every mouse-up, so the check below always runs; the flag then
 			// records whether a series button, the close button or the water effect took this
@@ -224,17 +224,17 @@ public class RaceSeriesF : UnityEngine.MonoBehaviour
 			isPress = false;
 			if (!isPress)
 			{
-				num = 1;
-				while (num < ButSeriesNo.Length)
+				lSeriesNo = 1;
+				while (lSeriesNo < ButSeriesNo.Length)
 				{
-					if (ControlF.isMouseUp(ButSeriesNo[num], lPressPos.x, lPressPos.y))
+					if (ControlF.isMouseUp(ButSeriesNo[lSeriesNo], lPressPos.x, lPressPos.y))
 					{
-						gSelectSeries = num;
+						gSelectSeries = lSeriesNo;
 						SoundF.SoundPlay(0, SoundF.AudSelect, SoundF.gSoundVolume, false);
 						isPress = true;
 						break;
 					}
-					num++;
+					lSeriesNo++;
 				}
 			}
 			if (!isPress && ControlF.isMouseUp(ButSeriesClose, lPressPos.x, lPressPos.y))
