@@ -11,23 +11,23 @@ public partial class MainF : MonoBehaviour
 	/// </summary>
 	public virtual void getReplayRunningValue()
 	{
-		int num = 0;
+		int lHorseNo = 0;
 		// The check only covers the first entry of a frame; each array is assumed to hold whole
 		// frames for every horse.
 		if (RunV.gRacReplayHorCount <= RunV.gRacReplayHorArr.length - 1)
 		{
-			num = 1;
-			while (num <= RunV.gNoofRacingHorse)
+			lHorseNo = 1;
+			while (lHorseNo <= RunV.gNoofRacingHorse)
 			{
-				RunV.gRacRunHor[num] = RuntimeServices.UnboxSingle(RunV.gRacReplayHorArr[RunV.gRacReplayHorCount]);
+				RunV.gRacRunHor[lHorseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayHorArr[RunV.gRacReplayHorCount]);
 				RunV.gRacReplayHorCount++;
-				RunV.gRacRunVer[num] = RuntimeServices.UnboxSingle(RunV.gRacReplayVerArr[RunV.gRacReplayVerCount]);
+				RunV.gRacRunVer[lHorseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayVerArr[RunV.gRacReplayVerCount]);
 				RunV.gRacReplayVerCount++;
-				RunV.gRacRunImageNo[num] = RuntimeServices.UnboxInt32(RunV.gRacReplayImageNoArr[RunV.gRacReplayImageNoCount]);
+				RunV.gRacRunImageNo[lHorseNo] = RuntimeServices.UnboxInt32(RunV.gRacReplayImageNoArr[RunV.gRacReplayImageNoCount]);
 				RunV.gRacReplayImageNoCount++;
-				RunV.gRacRunCurSpeed[num] = RuntimeServices.UnboxSingle(RunV.gRacReplayCurSpeedArr[RunV.gRacReplayCurSpeedCount]);
+				RunV.gRacRunCurSpeed[lHorseNo] = RuntimeServices.UnboxSingle(RunV.gRacReplayCurSpeedArr[RunV.gRacReplayCurSpeedCount]);
 				RunV.gRacReplayCurSpeedCount++;
-				num++;
+				lHorseNo++;
 			}
 			RunV.gRacRunTheFastestHorseNo = RunF.FindTheFastestHorseNo();
 			// Once the third-placed horse is 20 units past the finish, 100 position units per
@@ -140,8 +140,8 @@ public partial class MainF : MonoBehaviour
 				lRunningSoundVolume -= 0.4f * RunV.gTimeElapsed * 0.001f;
 				if (!(lRunningSoundVolume < 0f))
 				{
-					int num4 = RunV.gRacClass;
-					if (num4 == 7 || num4 == 8)
+					int lFinishClass = RunV.gRacClass;
+					if (lFinishClass == 7 || lFinishClass == 8)
 					{
 						SoundF.SoundPlay(0, AudRunningBG, lRunningSoundVolume + 0.4f, true);
 					}
@@ -154,8 +154,8 @@ public partial class MainF : MonoBehaviour
 			else
 			{
 				lRunningSoundVolume = 0.4f;
-				int num5 = RunV.gRacClass;
-				if (num5 == 7 || num5 == 8)
+				int lRunClass = RunV.gRacClass;
+				if (lRunClass == 7 || lRunClass == 8)
 				{
 					SoundF.SoundPlay(0, AudRunningBG, lRunningSoundVolume + 0.4f, true);
 				}
@@ -253,33 +253,33 @@ public partial class MainF : MonoBehaviour
 	/// </summary>
 	public virtual float CalDistanceCircle(GameObject lCenter, GameObject lStart, GameObject lEnd)
 	{
-		float num = Vector3.Distance(lStart.transform.position, lCenter.transform.position);
-		float num2 = 0f;
-		float num3 = 0f;
+		float lRadius = Vector3.Distance(lStart.transform.position, lCenter.transform.position);
+		float lAngle = 0f;
+		float lArcLength = 0f;
 		if (!(lStart.transform.eulerAngles.y <= lEnd.transform.eulerAngles.y))
 		{
 			if (gTrack_LeftRight == 1)
 			{
-				num2 = 360f - lStart.transform.eulerAngles.y + lEnd.transform.eulerAngles.y;
+				lAngle = 360f - lStart.transform.eulerAngles.y + lEnd.transform.eulerAngles.y;
 			}
 			else
 			{
-				num2 = lStart.transform.eulerAngles.y - lEnd.transform.eulerAngles.y;
+				lAngle = lStart.transform.eulerAngles.y - lEnd.transform.eulerAngles.y;
 			}
 		}
 		else if (gTrack_LeftRight == 1 || lStart.transform.eulerAngles.y == lEnd.transform.eulerAngles.y)
 		{
-			num2 = lEnd.transform.eulerAngles.y - lStart.transform.eulerAngles.y;
+			lAngle = lEnd.transform.eulerAngles.y - lStart.transform.eulerAngles.y;
 		}
 		else
 		{
-			num2 = 360f - lEnd.transform.eulerAngles.y + lStart.transform.eulerAngles.y;
+			lAngle = 360f - lEnd.transform.eulerAngles.y + lStart.transform.eulerAngles.y;
 		}
-		if (!(num2 <= 0f))
+		if (!(lAngle <= 0f))
 		{
-			num3 = num * 2f * RunV.gPI * (num2 / 360f);
+			lArcLength = lRadius * 2f * RunV.gPI * (lAngle / 360f);
 		}
-		return num3;
+		return lArcLength;
 	}
 
 	public virtual void MouseDown()
