@@ -555,33 +555,33 @@ public class RanchF : MonoBehaviour
 				// Horses flagged as received by transfer have their name drawn in blue.
 				if (RuntimeServices.EqualityOperator(gRanchTransferHorse[(int) Transferable], 1))
 				{
-					int num = 1;
+					int lTransferNameCol = 1;
 					object read = gRanchName[(int) Transferable];
 					if (!(read is string))
 					{
 						read = RuntimeServices.Coerce(read, typeof(string));
 					}
-					PubF.SetDetailArr(num, (string) read, 1, Color.blue, 3);
+					PubF.SetDetailArr(lTransferNameCol, (string) read, 1, Color.blue, 3);
 				}
 				else
 				{
-					int num2 = 1;
+					int lNameCol = 1;
 					object read2 = gRanchName[(int) Transferable];
 					if (!(read2 is string))
 					{
 						read2 = RuntimeServices.Coerce(read2, typeof(string));
 					}
-					PubF.SetDetailArr(num2, (string) read2, 1, Color.white, 3);
+					PubF.SetDetailArr(lNameCol, (string) read2, 1, Color.white, 3);
 				}
 				if (lRanchPage == 1)
 				{
-					int num3 = 4;
+					int lSexCol = 4;
 					object read3 = gRanchSex[(int) Transferable];
 					if (!(read3 is string))
 					{
 						read3 = RuntimeServices.Coerce(read3, typeof(string));
 					}
-					PubF.SetDetailArr(num3, PubF.getSpecialHorseTex((string) read3, RuntimeServices.UnboxInt32(gRanchHR[(int) Transferable])));
+					PubF.SetDetailArr(lSexCol, PubF.getSpecialHorseTex((string) read3, RuntimeServices.UnboxInt32(gRanchHR[(int) Transferable])));
 					PubF.SetDetailArr(5, PubF.getHorseAge(RuntimeServices.UnboxInt32(gRanchNoofMonth[(int) Transferable])), 3, Color.yellow, 4);
 					// A cross is shown when gRanchBorn is 2 or the not-transfer flag is set.
 					// Otherwise a tick is shown.
@@ -819,7 +819,7 @@ public class RanchF : MonoBehaviour
 	/// </summary>
 	public virtual void MouseUp()
 	{
-		int num = 0;
+		int lRow = 0;
 		lPressPos = ControlF.MouseUpEvent();
 		isPress = false;
 		if (gRanchScreen == 0)
@@ -837,11 +837,11 @@ public class RanchF : MonoBehaviour
 				SoundF.SoundPlay(0, SoundF.AudClose, SoundF.gSoundVolume, false);
 				isPress = true;
 			}
-			for (num = 1; !isPress && gRanchCombineMode && num < ButCombine.length; num++)
+			for (lRow = 1; !isPress && gRanchCombineMode && lRow < ButCombine.length; lRow++)
 			{
-				if (ControlF.isMouseUp((Rect) ButCombine[num], lPressPos.x, lPressPos.y))
+				if (ControlF.isMouseUp((Rect) ButCombine[lRow], lPressPos.x, lPressPos.y))
 				{
-					CombineHorseSelect(RuntimeServices.UnboxInt32(lCombineSortNo[num]));
+					CombineHorseSelect(RuntimeServices.UnboxInt32(lCombineSortNo[lRow]));
 					SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 					isPress = true;
 				}
@@ -1201,14 +1201,14 @@ public class RanchF : MonoBehaviour
 			{
 				if (!isPress)
 				{
-					num = 1;
-					while (num <= ButBreed.length - 1)
+					lRow = 1;
+					while (lRow <= ButBreed.length - 1)
 					{
-						if (ControlF.isMouseUp((Rect) ButBreed[num], lPressPos.x, lPressPos.y))
+						if (ControlF.isMouseUp((Rect) ButBreed[lRow], lPressPos.x, lPressPos.y))
 						{
 							// gRanchSelect is a display row number. The horse data is always
 							// reached through gRanchSortNo[gRanchSelect].
-							gRanchSelect = num;
+							gRanchSelect = lRow;
 							int func = 1;
 							int hhcNo = RuntimeServices.UnboxInt32(gRanchHHCNo[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])]);
 							object read = gRanchName[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])];
@@ -1221,23 +1221,23 @@ public class RanchF : MonoBehaviour
 							isPress = true;
 							break;
 						}
-						num++;
+						lRow++;
 					}
 				}
 				if (!isPress)
 				{
-					num = 1;
-					while (num <= ButRanch.length - 1)
+					lRow = 1;
+					while (lRow <= ButRanch.length - 1)
 					{
-						if (ControlF.isMouseUp((Rect) ButRanch[num], lPressPos.x, lPressPos.y))
+						if (ControlF.isMouseUp((Rect) ButRanch[lRow], lPressPos.x, lPressPos.y))
 						{
-							gRanchSelect = num;
+							gRanchSelect = lRow;
 							Debug.Log((gRanchID[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])]).ToString() + "-" + gRanchName[RuntimeServices.UnboxInt32(gRanchSortNo[gRanchSelect])]);
 							SoundF.SoundPlay(0, SoundF.AudClick, SoundF.gSoundVolume, false);
 							isPress = true;
 							break;
 						}
-						num++;
+						lRow++;
 					}
 				}
 			}
