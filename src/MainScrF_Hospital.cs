@@ -13,15 +13,15 @@ public partial class MainScrF : MonoBehaviour
 		Vector4 val = DrawF.Draw_NewBox(2, 128, 70, 340, 568, false, string.Empty, false);
 		// The horse's period value is stored boxed and may not be a string, so it is coerced
 		// before CheckHorseStatus.
-		object obj = PubF.gHORPeriod[gSelectHorseNo];
-		if (!(obj is string))
+		object lPeriodObj = PubF.gHORPeriod[gSelectHorseNo];
+		if (!(lPeriodObj is string))
 		{
-			obj = RuntimeServices.Coerce(obj, typeof(string));
+			lPeriodObj = RuntimeServices.Coerce(lPeriodObj, typeof(string));
 		}
-		int num = PubF.CheckHorseStatus((string)obj, RuntimeServices.UnboxInt32(PubF.gHORAge[gSelectHorseNo]));
+		int lHorseStatus = PubF.CheckHorseStatus((string)lPeriodObj, RuntimeServices.UnboxInt32(PubF.gHORAge[gSelectHorseNo]));
 		// Only the enabled branch stores the returned rectangle in ButNewHospital, so only that
 		// branch makes the row clickable.
-		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem1[gSelectHorseNo], 0) && num >= 2)
+		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem1[gSelectHorseNo], 0) && lHorseStatus >= 2)
 		{
 			// Rows are 80 pixels apart, starting at y offsets 20, 100, 180, 260 and 340 inside the
 			// box. Icons sit 5 pixels higher and 3 pixels further left than the button.
@@ -55,7 +55,7 @@ public partial class MainScrF : MonoBehaviour
 		}
 		// Item 2 reads its flag through ObjVal, while the other rows compare the boxed value with
 		// EqualityOperator. Keep both forms agreeing on zero.
-		if (lHospitalButtonOn && PubF.ObjVal(PubF.gHORUseItem2[gSelectHorseNo]) != 0 && num >= 2)
+		if (lHospitalButtonOn && PubF.ObjVal(PubF.gHORUseItem2[gSelectHorseNo]) != 0 && lHorseStatus >= 2)
 		{
 			ButNewHospital[2] = DrawF.Draw_NewButtonDown(5, (int)(val.x + 20f), (int)(val.y + 100f), 305, lMDNewHospital[2], false, gTrainingNew_Hospital == 2);
 			DrawF.DrawButtonDown(PubF.TexHS_btn_training_injection[2], (int)(val.x + 17f), (int)(val.y + 95f), 62, 62, lMDNewHospital[2]);
@@ -81,7 +81,7 @@ public partial class MainScrF : MonoBehaviour
 			PubF.DrawNumber(PubF.CStr(PubF.gUserItem[2]), (int)(val.x + 263f), (int)(val.y + 100f), 60, 53, 4, Color.gray);
 			ButNewHospital[2] = new Rect(0f, 0f, 0f, 0f);
 		}
-		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem3[gSelectHorseNo], 0) && num >= 2)
+		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem3[gSelectHorseNo], 0) && lHorseStatus >= 2)
 		{
 			ButNewHospital[3] = DrawF.Draw_NewButtonDown(5, (int)(val.x + 20f), (int)(val.y + 180f), 305, lMDNewHospital[3], false, gTrainingNew_Hospital == 3);
 			DrawF.DrawButtonDown(PubF.TexHS_btn_training_injection[3], (int)(val.x + 17f), (int)(val.y + 175f), 62, 62, lMDNewHospital[3]);
@@ -108,7 +108,7 @@ public partial class MainScrF : MonoBehaviour
 		// Item 4 needs two more conditions than the others: gHORBorn must be non-zero and
 		// gHORBornFlag must not be 100. If either fails while gHORUseItem4 is non-zero, the row is
 		// greyed but still shows the item name, not the warning.
-		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem4[gSelectHorseNo], 0) && !RuntimeServices.EqualityOperator(PubF.gHORBorn[gSelectHorseNo], 0) && !RuntimeServices.EqualityOperator(PubF.gHORBornFlag[gSelectHorseNo], 100) && num >= 2)
+		if (lHospitalButtonOn && !RuntimeServices.EqualityOperator(PubF.gHORUseItem4[gSelectHorseNo], 0) && !RuntimeServices.EqualityOperator(PubF.gHORBorn[gSelectHorseNo], 0) && !RuntimeServices.EqualityOperator(PubF.gHORBornFlag[gSelectHorseNo], 100) && lHorseStatus >= 2)
 		{
 			ButNewHospital[4] = DrawF.Draw_NewButtonDown(5, (int)(val.x + 20f), (int)(val.y + 260f), 305, lMDNewHospital[4], false, gTrainingNew_Hospital == 4);
 			DrawF.DrawButtonDown(PubF.TexHS_btn_training_injection[4], (int)(val.x + 17f), (int)(val.y + 255f), 62, 62, lMDNewHospital[4]);
@@ -134,7 +134,7 @@ public partial class MainScrF : MonoBehaviour
 		}
 		// The feed row uses the opposite test from the item rows. It is enabled when gHORUseFood1
 		// equals 0, and a value of 1 shows the eat warning instead.
-		if (lHospitalButtonOn && RuntimeServices.EqualityOperator(PubF.gHORUseFood1[gSelectHorseNo], 0) && num >= 2)
+		if (lHospitalButtonOn && RuntimeServices.EqualityOperator(PubF.gHORUseFood1[gSelectHorseNo], 0) && lHorseStatus >= 2)
 		{
 			ButNewHospital[5] = DrawF.Draw_NewButtonDown(5, (int)(val.x + 20f), (int)(val.y + 340f), 305, lMDNewHospital[5], false, gTrainingNew_Hospital == 5);
 			DrawF.DrawButtonDown(PubF.TexTR_FoodIcon[3], (int)(val.x + 17f), (int)(val.y + 335f), 62, 62, lMDNewHospital[5]);
@@ -165,7 +165,7 @@ public partial class MainScrF : MonoBehaviour
 		DrawF.Draw_New_Separate(1, (int)val.x, (int)(val.y + 480f), 342, false);
 		// Confirm is enabled whenever any row index is selected, on the same status and button
 		// checks as the rows. It does not re-check the selected item's own flag.
-		if (lHospitalButtonOn && gTrainingNew_Hospital != 0 && num >= 2)
+		if (lHospitalButtonOn && gTrainingNew_Hospital != 0 && lHorseStatus >= 2)
 		{
 			ButNewHospital_Confirm = DrawF.Draw_NewButtonDown(3, (int)(val.x + 95f), (int)(val.y + 500f), 150, 5L, lMDNewHospital_Confirm);
 			DrawF.DrawText(TxtF.TrainingNew_HospitalConfirm, (int)(val.x + 95f), (int)(val.y + 500f), 150, 53, new Vector3(0.9f, 0.9f, 0f), Color.black, PubF.gDefaultColor, 4);
