@@ -189,7 +189,7 @@ public class BuyItemF : MonoBehaviour
 	{
 		if (gShowBuyItem)
 		{
-			int num2 = 0;
+			int lPackNo = 0;
 			DrawF.Draw_Dark_BG();
 			UnityEngine.Vector4 vector = DrawF.Draw_NewBox(2, 680, 310, true);
 			// The close button is a 46 by 46 rectangle at the corner position returned in z and w
@@ -204,148 +204,148 @@ public class BuyItemF : MonoBehaviour
 			// icon texture differs between blocks.
 			if (gBuyItemNo == 1)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexTR_btn_buy_ginseng[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexTR_btn_buy_ginseng[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
 					// The button rectangle is saved so that MouseDown and MouseUp can hit-test it.
 					// Those handlers run after this loop in the same frame.
-					ref UnityEngine.Rect reference = ref ButBuyItem[num2];
-					reference = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					ref UnityEngine.Rect reference = ref ButBuyItem[lPackNo];
+					reference = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 2)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexTR_btn_buy_beer[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference2 = ref ButBuyItem[num2];
-					reference2 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexTR_btn_buy_beer[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference2 = ref ButBuyItem[lPackNo];
+					reference2 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 3)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexTR_btn_buy_vitamin[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference3 = ref ButBuyItem[num2];
-					reference3 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexTR_btn_buy_vitamin[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference3 = ref ButBuyItem[lPackNo];
+					reference3 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 6)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_1[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference4 = ref ButBuyItem[num2];
-					reference4 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_1[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference4 = ref ButBuyItem[lPackNo];
+					reference4 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 7)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_2[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference5 = ref ButBuyItem[num2];
-					reference5 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_2[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference5 = ref ButBuyItem[lPackNo];
+					reference5 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 8)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_3[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference6 = ref ButBuyItem[num2];
-					reference6 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_3[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference6 = ref ButBuyItem[lPackNo];
+					reference6 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 9)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_4[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference7 = ref ButBuyItem[num2];
-					reference7 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexHS_btn_training_injection_4[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference7 = ref ButBuyItem[lPackNo];
+					reference7 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			if (gBuyItemNo == 10)
 			{
-				num2 = 1;
-				while (num2 <= 3)
+				lPackNo = 1;
+				while (lPackNo <= 3)
 				{
-					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (num2 - 1) * 220), (int)(vector.y + 30));
-					DrawF.DrawSimpleTexture(TexTR_rider_ticket[num2], (int)(vector.x + 68 + (num2 - 1) * 220), (int)(vector.y + 105));
-					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[num2])), (int)(vector.x + 50 + (num2 - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
-					ref UnityEngine.Rect reference8 = ref ButBuyItem[num2];
-					reference8 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (num2 - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[num2], gMDBuyItem[num2], false, false);
+					DrawF.DrawSimpleTexture(PubF.TexPT_btn_purchase_box, (int)(vector.x + 20 + (lPackNo - 1) * 220), (int)(vector.y + 30));
+					DrawF.DrawSimpleTexture(TexTR_rider_ticket[lPackNo], (int)(vector.x + 68 + (lPackNo - 1) * 220), (int)(vector.y + 105));
+					PubF.DrawNumber(RuntimeServices.op_Addition("x", PubF.CStr(gBuyItem_Qty[lPackNo])), (int)(vector.x + 50 + (lPackNo - 1) * 220), (int)(vector.y + 40), 150, 50, 4, Color.yellow);
+					ref UnityEngine.Rect reference8 = ref ButBuyItem[lPackNo];
+					reference8 = DrawF.Draw_NewButtonDown(12, (int)(vector.x + 40 + (lPackNo - 1) * 220 + 10), (int)(vector.y + 216), 140, gBuyItem_Coin[lPackNo], gMDBuyItem[lPackNo], false, false);
 					if (ItemListF.CheckItemX2(1, gBuyItemNo))
 					{
 						gBuyItemX2 = 2;
-						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (num2 - 1) * 220), (int)(vector.y + 160));
+						DrawF.DrawSimpleTexture(PubF.TexSH_x2, (int)(vector.x + 150 + (lPackNo - 1) * 220), (int)(vector.y + 160));
 					}
-					num2++;
+					lPackNo++;
 				}
 			}
 			// Input is ignored while a network request or a message box is active, so a purchase
