@@ -483,24 +483,24 @@ public partial class MainScrF : MonoBehaviour
     /// </summary>
     public virtual bool CheckRaceEnd(long lRacCount, int lRacNo)
     {
-        bool flag = true;
+        bool lRaceEnded = true;
         if ((lRacCount == 0L) || (lRacNo == 0))
         {
-            flag = false;
+            lRaceEnded = false;
         }
-        if (flag && (lRacCount > RaceF.gRAICount))
+        if (lRaceEnded && (lRacCount > RaceF.gRAICount))
         {
-            flag = false;
+            lRaceEnded = false;
         }
         // In the current round, only races with a number below gRAIRacNo have ended. For example,
         // with gRAIRacNo = 4, races 1 to 3 have ended.
-        if (flag && (lRacCount == RaceF.gRAICount) && (lRacNo >= RaceF.gRAIRacNo))
+        if (lRaceEnded && (lRacCount == RaceF.gRAICount) && (lRacNo >= RaceF.gRAIRacNo))
         {
-            flag = false;
+            lRaceEnded = false;
         }
         // The most recent race is held back until a short delay after its computed start time has
         // passed. This gives the race time to play before its result is treated as final.
-        if (flag && (lRacCount == RaceF.gRAILastCount) && (lRacNo == RaceF.gRAILastRacNo))
+        if (lRaceEnded && (lRacCount == RaceF.gRAILastCount) && (lRacNo == RaceF.gRAILastRacNo))
         {
             DateTime time = new DateTime();
             // The start is taken as the current race's start time, gRaceStartTimeCur, minus that
@@ -511,9 +511,9 @@ public partial class MainScrF : MonoBehaviour
             time = time.AddSeconds(30 + PubF.Int(PubF.Rnd() * 15));
             if (PubF.getCurDateTime(DateTime.Now) < time)
             {
-                flag = false;
+                lRaceEnded = false;
             }
         }
-        return flag;
+        return lRaceEnded;
     }
 }
