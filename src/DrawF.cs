@@ -490,11 +490,11 @@ public class DrawF : MonoBehaviour
         {
             gDATInterval[lChannel] = gDATInterval[lChannel] + lTimeElapsed;
         }
-        object obj = lTexture[gDATTexNo[lChannel]];
+        object lFrameTex = lTexture[gDATTexNo[lChannel]];
         // UnityScript arrays hold plain objects, so an entry that is not already a Texture is
         // coerced through the Boo runtime before the cast.
-        if (!(obj is Texture)) obj = RuntimeServices.Coerce(obj, typeof(Texture));
-        DrawSimpleTexture((UnityEngine.Texture)obj, lLeft, lTop);
+        if (!(lFrameTex is Texture)) lFrameTex = RuntimeServices.Coerce(lFrameTex, typeof(Texture));
+        DrawSimpleTexture((UnityEngine.Texture)lFrameTex, lLeft, lTop);
     }
 
     public static UnityEngine.Vector3 DrawTextureMoveIn(UnityEngine.Texture lTexture,
