@@ -9,6 +9,7 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
     public virtual  void  InitHorseItem(bool lFirst)
 	{
 		bool IsChage = false;
+		bool lLineChanged = false;
 		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectItemHA, PubF.gHORHA[gSelectHorseNo])))))
 		{
 			gSelectItemHA = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORHA[gSelectHorseNo]);
@@ -19,16 +20,16 @@ public partial class MainScrF  : UnityEngine.MonoBehaviour
 			gSelectLineColour = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]);
 			// The rope texture is rebuilt only when the line colour itself changes.
 			PrepareRopeTex(gSelectLineColour);
-			PrepareHeadTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), gSelectLineColour);
-			PrepareFaceTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), gSelectLineColour);
+			lLineChanged = true;
 			IsChage = true;
 		}
-		if (((lFirst) || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectFaceColour1, PubF.gHORMarkColor1[gSelectHorseNo])))))
+		if (((lFirst) || lLineChanged || (!(Boo.Lang.Runtime.RuntimeServices.EqualityOperator(gSelectFaceColour1, PubF.gHORMarkColor1[gSelectHorseNo])))))
 		{
 			gSelectFaceColour1 = Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]);
 			// lSelectFacePart drops to 0 when face colour 1 is 0 and is 1 for any other value.
 			if (gSelectFaceColour1 == 0) {lSelectFacePart = 0;} else {lSelectFacePart = 1;}
-			// The head and face textures depend on both the face colour and the line colour.
+			// The head and face textures depend on both the face colour and the line colour, so a
+			// change of either rebuilds them, once.
 			PrepareHeadTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]));
 			PrepareFaceTex(Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORMarkColor1[gSelectHorseNo]), Boo.Lang.Runtime.RuntimeServices.UnboxInt32(PubF.gHORLineColor[gSelectHorseNo]));
 			IsChage = true;
