@@ -48,11 +48,6 @@ public partial class NetProcessF : MonoBehaviour
 				return;
 			}
 			int i = 0;
-			if (PubF.gRaceCardLastNo == 0)
-			{
-				RaceF.gRaceTierceOpen = 0;
-				RaceF.gRaceTierceJackpot = 0L;
-			}
 			PubF.gArr = PubF.getData2(lData, PubF.gSep);
 			lIndex = 0;
 			if (PubF.gRaceCardLastNo == 0)
