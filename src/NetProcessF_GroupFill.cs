@@ -193,22 +193,12 @@ public partial class NetProcessF : MonoBehaviour
 		lNo += 1;
 		// When the count is zero or less, the arrays are reallocated with only the unused index 0,
 		// and the loop below does not run.
-		if (lCount > 0)
-		{
-			PubF.gUSIID = new long[lCount + 1];
-			PubF.gUSIType = new int[lCount + 1];
-			PubF.gUSIColor = new Color[lCount + 1];
-			PubF.gUSIEyeNo = new int[lCount + 1];
-			PubF.gUSIPatternNo = new int[lCount + 1];
-		}
-		else
-		{
-			PubF.gUSIID = new long[1];
-			PubF.gUSIType = new int[1];
-			PubF.gUSIColor = new Color[1];
-			PubF.gUSIEyeNo = new int[1];
-			PubF.gUSIPatternNo = new int[1];
-		}
+		int lSize = System.Math.Max(lCount, 0) + 1;
+		PubF.gUSIID = new long[lSize];
+		PubF.gUSIType = new int[lSize];
+		PubF.gUSIColor = new Color[lSize];
+		PubF.gUSIEyeNo = new int[lSize];
+		PubF.gUSIPatternNo = new int[lSize];
 		for (i = 1; i <= lCount; i++)
 		{
 			PubF.gUSIID[i] = ((long)(PubF.ArrayNum(PubF.gArr, lNo)));
