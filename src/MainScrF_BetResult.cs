@@ -391,22 +391,12 @@ public partial class MainScrF : MonoBehaviour
     }
 
     /// <summary>
-    /// Returns the index string with the given entry and its following separator removed.
+    /// Returns the index string with the given entry and its following separator removed. The
+    /// index holds each key once, each followed by the separator (SaveDataF.SaveBetting).
     /// </summary>
     private static String RemoveIndexEntry(String index, String entry)
     {
-        String sep = PubF.gSep;
-        String wrapped = sep + index;
-        int pos = wrapped.IndexOf(sep + entry + sep, StringComparison.Ordinal);
-        if (pos >= 0)
-        {
-            return wrapped.Remove(pos + sep.Length, entry.Length + sep.Length).Substring(sep.Length);
-        }
-        if (wrapped.EndsWith(sep + entry, StringComparison.Ordinal))
-        {
-            return index.Substring(0, index.Length - entry.Length);
-        }
-        return index;
+        return (PubF.gSep + index).Replace(PubF.gSep + entry + PubF.gSep, PubF.gSep).Substring(PubF.gSep.Length);
     }
 
     /// <summary>
