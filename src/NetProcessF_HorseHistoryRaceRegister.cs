@@ -122,7 +122,7 @@ public partial class NetProcessF : MonoBehaviour
 
             // Coin Not Enugh
             if (lMessageType == 4)
-                MsgBoxF.Start_MsgBox(TxtF.getMsg("", PubF.CStr(PubF.gCoin)), 1);
+                MsgBoxF.Start_MsgBox(TxtF.getMsg("User_NoCoin", PubF.CStr(PubF.gCoin)), 1);
         }
 
         else if (lRtnCode != string.Empty)
